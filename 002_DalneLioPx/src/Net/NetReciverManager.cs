@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using com.zenvovex.chat.protocol.protobuf;
+using com.zenvovex.px.protocol.protobuf;
+
+namespace DalneLio.Px.Net
+{
+    /// <summary>
+    /// 用于接收和推送消息
+    /// </summary>
+    public class NetReciverManager
+    {
+        private static NetReciverManager instance;
+
+        private List<INetStateReceiver> netStateList = new List<INetStateReceiver>();
+        private Dictionary<Cmds, List<IPushRecevier>> _pushRecevierDic = new Dictionary<Cmds, List<IPushRecevier>>();
+
+        private List<IDownloadResProgressReceiver> downloadResProgressReceiverList = new List<IDownloadResProgressReceiver>();
+
+
+        public static NetReciverManager Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new NetReciverManager();
+
+                }
+                return instance;
+            }
+        }
+
+        /// <summary>
+        /// 注册主服务器的主动推送
+        /// </summary>
+        public void RegisterAllPushReceviers()
+        {
+            RegisterPushReceviers(Cmds.NOTIFY_MY_TASK, ActivityModel.Instance, DailyTaskModel.Instance,GuildTaskModel.Instance);
+            RegisterPushReceviers(Cmds.NOTIFY_ARENA_DETAIL, ArenaModel.Instance);
+            RegisterPushReceviers(Cmds.NOTIFY_PLAYER_RECH, PayModel.Instance, ActivityPayGoldRankingModel.Instance);
+            RegisterPushReceviers(Cmds.NOTIFT_CURRENCY, PayModel.Instance);
+            RegisterPushReceviers(Cmds.NOTIFY_APPLICANT_LIST, GuildModel.Instance);
+            RegisterPushReceviers(Cmds.NOTIFY_GUILD_MEMBER, GuildModel.Instance);
+            RegisterPushReceviers(Cmds.NOTIFY_GUILD_INFO, GuildModel.Instance);
+            RegisterPushReceviers(Cmds.RES_MAILS, MailModel.Instance);
+            //加入travmap
+            RegisterPushReceviers(Cmds.RES_TRAV_MAP, SingletonBase<TimeCenter>.Instance);
+            RegisterPushReceviers(Cmds.PUSH_TROOP, TroopModel.Instance);
+            RegisterPushReceviers(Cmds.NOTIFY_AAA, PlayerModel.Instance);
+            //开服活动
+            RegisterPushReceviers(Cmds.NOTIFY_MY_ACTIVE, ActivityManagerModel.Instance);
+            RegisterPushReceviers(Cmds.RES_ROOM_LIST, StarCraftSceneModel.Instance);
+
+        }
+
+        /// <summary>
+        /// 注册主服务器的主动推送的监听
+        /// </summary>
+        /// <param name="cmd"></param>
+        /// <param name="recevier"></param>
+        static void RegisterPushReceviers(Cmds cmd, params IPushRecevier[] receviers)
+        {
+            for (int i = 0; i < receviers.Length; i++)
+            {
+                IPushRecevier recevier = receviers[i];
+                Instance._pushRecevierDic.AddIfNotExists(cmd, new List<IPushRecevier>());
+                if (!Instance._pushRecevierDic[cmd].Contains(recevier))
+                {
+                    Instance._pushRecevierDic[cmd].Add(recevier);
+                }
+            }
+        }
+        /// <summary>
+        /// 注册主服务器网络连接状态
+        /// </summary>
+        public static void RegisterNetStateReceiver(INetStateReceiver netStateReceiver)
+        {
+            if (!Instance.netStateList.Contains(netStateReceiver))
+            {
+                Instance.netStateList.Add(netStateReceiver);
+            }
+        }
+        /// <summary>
+        /// 取消注册主服务器网络连接状态
+        /// </summary>
+        public static void UnRegisterNetStateReceiver(INetStateReceiver netStateReceiver)
+        {
+            if (Instance.netStateList.Contains(netStateReceiver))
+            {
+                Instance.netStateList.Remove(netStateReceiver);
+            }
+        }
+        /// <summary>
+        /// 注册下载资源进度
+        /// </summary>
+        public static void RegisterDownloadResProgressReceiver(IDownloadResProgressReceiver receiver)
+        {
+            if (!Instance.downloadResProgressReceiverList.Contains(receiver))
+            {
+                Instance.downloadResProgressReceiverList.Add(receiver);
+            }
+        }
+        /// <summary>
+        /// 取消注册下载资源
+        /// </summary>
+        public static void UnRegisterDownloadResProgressReceiver(IDownloadResProgressReceiver receiver)
+        {
+            if (Instance.downloadResProgressReceiverList.Contains(receiver))
+            {
+                Instance.downloadResProgressReceiverList.Remove(receiver);
+            }
+        }
+        /// <summary>
+        /// 接收主服务器网络通讯状态
+        /// </summary>
+        public static void ReceiveNetState(ConnectionStateData state)
+        {
+            for (int i = 0; i < Instance.netStateList.Count; i++)
+            {
+                Instance.netStateList[i].ReceiverState(state);
+            }
+        }
+        /// <summary>
+        /// 接收主服务器网络通讯数据
+        /// </summary>
+        public static void ReceivePushMsg(Message msg)
+        {
+
+            if (!Instance._pushRecevierDic.ContainsKey(msg.Cmd))
+                return;
+
+            List<IPushRecevier> recevier = Instance._pushRecevierDic[msg.Cmd];
+
+            if (recevier.IsNullOrEmpty())
+                return;
+
+            for (int i = 0; i < recevier.Count; i++)
+            {
+                recevier[i].ReceviePush(msg);
+            }
+        }
+
+        /// <summary>
+        /// 接收聊天服务器网络通讯状态
+        /// </summary>
+        public static void ReceiveTalkServerNetState(TalkNetManager.TalkConnectionState state)
+        {
+
+            for (int i = 0; i < Instance.netStateList.Count; i++)
+            {
+                Instance.netStateList[i].ReceiverTalkServerState(state);
+            }
+        }
+
+
+
+        /// <summary>
+        /// 接收聊天服务器网络通讯数据
+        /// </summary>
+        public static void ReceiveTalkServerPushMsg(TKMessage msg)
+        {
+
+            for (int i = 0; i < Instance.netStateList.Count; i++)
+            {
+                Instance.netStateList[i].ReceiveTalkServerPushMsg(msg);
+            }
+        }
+        /// <summary>
+        /// 接收下载资源进度
+        /// </summary>
+        /// <param name="state"></param>
+        /// <param name="fileCount"></param>
+        /// <param name="fileNowSeq"></param>
+        /// <param name="filesSizeCountStr"></param>
+        /// <param name="filesSizeNowStr"></param>
+        /// <param name="progress"></param>
+        public static void ReceiveDownloadResProgress(NetResUtil.ResDownloadState state, int fileCount, int fileNowSeq, string filesSizeCountStr, string filesSizeNowStr, int progress)
+        {
+            for (int i = 0; i < Instance.downloadResProgressReceiverList.Count; i++)
+            {
+                Instance.downloadResProgressReceiverList[i].ReceiverProgress(state, fileCount, fileNowSeq, filesSizeCountStr, filesSizeNowStr, progress);
+            }
+
+        }
+
+
+    }
+}
