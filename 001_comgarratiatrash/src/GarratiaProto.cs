@@ -47,6 +47,9 @@ namespace com.garratia.trash {
     GUILD_TASK_LEADER_GIFT_OPENED = 35,
     BOSS_KILLED = 36,
     REFUSE = 37,
+    CLIENT_FORBIDDEN = 38,
+    ALREADY_HAS_PRIVATE = 39,
+    FACEBOOK_LOGIN_ACCOUNT_NOT_SAME = 40,
   }
   
   public enum TOItems {
@@ -83,6 +86,10 @@ namespace com.garratia.trash {
     STAR_STONE = 32,
     HERO_RESET_STONE = 33,
     SUPER_WEAPON_STONE = 34,
+    RARE_MATERIAL = 35,
+    EQUIPMENT_CRYSTAL = 36,
+    RUNE_DUST = 37,
+    EPIC_RUNE_MEDAL = 38,
   }
   
   public enum TOGuildResearchTypes {
@@ -102,6 +109,7 @@ namespace com.garratia.trash {
     DAILY_LIMIT_GIFT = 1,
     LIMIT_GIFT = 2,
     MONTH_CARD_LIKE_GIFT = 3,
+    MONTH_CARD_GIFT = 4,
   }
   
   public enum TOMissionTypes {
@@ -128,6 +136,10 @@ namespace com.garratia.trash {
     FREE_GOLD_SINGLE_DRAW_COOL_DOWN = 15,
     CAPTURE_GUILD_RED_PACKET_LMT = 17,
     SEND_GUILD_RED_PACKET_TIMES_LMT = 18,
+    WIN_CONTINUE_LMT = 19,
+    EQUIP_OPEN_LMT = 20,
+    SHOP_NO_DISCOUNT_LMT = 21,
+    SHOP_EPIC_LIMIT_FREE_LMT = 22,
   }
   
   public enum TOQualityColors {
@@ -169,6 +181,8 @@ namespace com.garratia.trash {
     SOURCE_BUFF_GAIN = 6,
     SOURCE_BUFF_WEAK = 7,
     SOURCE_SKILL = 20,
+    SOURCE_BUFF_POISON_LIGHT = 21,
+    SOURCE_UPDATE_HP = 22,
   }
   
   public enum TOPropertyChanges {
@@ -185,6 +199,9 @@ namespace com.garratia.trash {
     HURT_ADD_CHANGED = 10,
     HURT_REDUCE_CHANGED = 11,
     CRI_RATE_REDUCE_CHANGED = 12,
+    VIGOR_CHANGED = 13,
+    RAGE_GROW_CHANGED = 14,
+    VIGOR_GROW_CHANGED = 15,
   }
   
   public enum TOPropertyType {
@@ -199,6 +216,9 @@ namespace com.garratia.trash {
     HURT_REDUCE = 8,
     CRI_RATE_REDUCE = 9,
     RATING = 10,
+    SKILL_INTERNAL = 11,
+    DISORDER_ON_CHANCE = 12,
+    CALL_HONOR = 13,
   }
   
   public enum TOGuildMatchStatuses {
@@ -241,6 +261,7 @@ namespace com.garratia.trash {
     PAY_RANKING = 4,
     CHALLENGE_RANKING = 5,
     THE_ARENA_RANKING = 6,
+    TROOP_GEM_RANKING = 7,
   }
   
   public enum TOStoryTasks {

@@ -61,7 +61,7 @@ namespace com.garratia.trash {
       object.ReferenceEquals(global::com.garratia.trash.PBNewActivity.Descriptor, null);
     }
     
-    private pb::PopsicleList<global::com.garratia.trash.TONumberNRewards> rankingRewards_ = new pb::PopsicleList<global::com.garratia.trash.TONumberNRewards>();
+    private pbc::PopsicleList<global::com.garratia.trash.TONumberNRewards> rankingRewards_ = new pbc::PopsicleList<global::com.garratia.trash.TONumberNRewards>();
     public scg::IList<global::com.garratia.trash.TONumberNRewards> RankingRewardsList {
       get { return rankingRewards_; }
     }
@@ -74,7 +74,7 @@ namespace com.garratia.trash {
       return rankingRewards_[index];
     }
 
-    private pb::PopsicleList<global::com.garratia.trash.NewActivity_6_Price> prices_ = new pb::PopsicleList<global::com.garratia.trash.NewActivity_6_Price>();
+    private pbc::PopsicleList<global::com.garratia.trash.NewActivity_6_Price> prices_ = new pbc::PopsicleList<global::com.garratia.trash.NewActivity_6_Price>();
     public scg::IList<global::com.garratia.trash.NewActivity_6_Price> PricesList {
       get { return prices_; }
     }
@@ -87,7 +87,7 @@ namespace com.garratia.trash {
       return prices_[index];
     }
 
-    private pb::PopsicleList<global::com.garratia.trash.NewActivity_6_Rewards> rewards_ = new pb::PopsicleList<global::com.garratia.trash.NewActivity_6_Rewards>();
+    private pbc::PopsicleList<global::com.garratia.trash.NewActivity_6_Rewards> rewards_ = new pbc::PopsicleList<global::com.garratia.trash.NewActivity_6_Rewards>();
     public scg::IList<global::com.garratia.trash.NewActivity_6_Rewards> RewardsList {
       get { return rewards_; }
     }

@@ -74,6 +74,8 @@ namespace com.garratia.trash {
     COMBAT_REPLAY = 1,
     CHECKOUT = 2,
     DONE = 3,
+    NOTHING = 5,
+    CANCEL_BATTLE = 6,
     INIT_PVP = 4
   }
 
@@ -108,6 +110,7 @@ namespace com.garratia.trash {
     GAIN = 6,
     WEAK = 7,
     DRAG = 8,
+    DISCORD = 10,
     SHIELD = 9
   }
 
@@ -402,6 +405,10 @@ namespace com.garratia.trash {
     EFF_CRI_HURT_REDUCE = 8,
     EFF_SPD = 9,
     EFF_SPD_PERCENT = 10,
+    EFF_COMBAT_POWER_ADD = 12,
+    EFF_DODGE_RATE_PERCENT = 13,
+    EFF_ACCURACY = 14,
+    EFF_CRI_RATE_PERCENT = 15,
     EFF_HURT_REDUCE = 11
   }
 

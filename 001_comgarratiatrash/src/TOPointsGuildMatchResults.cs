@@ -58,7 +58,7 @@ namespace com.garratia.trash {
       get { return this; }
     }
     
-    public pbc::IList<global::com.garratia.trash.TOGuildMatchRole> RolesList {
+    public scg::IList<global::com.garratia.trash.TOGuildMatchRole> RolesList {
       get { return roles_; }
     }
     public int RolesCount {
@@ -68,7 +68,7 @@ namespace com.garratia.trash {
       return roles_[index];
     }    
     
-    public pbc::IList<global::com.garratia.trash.TOGuildMatchRole> OppRolesList {
+    public scg::IList<global::com.garratia.trash.TOGuildMatchRole> OppRolesList {
       get { return oppRoles_; }
     }
     public int OppRolesCount {
@@ -85,7 +85,7 @@ namespace com.garratia.trash {
       get { return end_; }
     }
     
-    public pbc::IList<global::com.garratia.trash.TOGuildMatchRound> RoundsList {
+    public scg::IList<global::com.garratia.trash.TOGuildMatchRound> RoundsList {
       get { return rounds_; }
     }
     public int RoundsCount {

@@ -239,7 +239,7 @@ namespace DalneLio.Px
 
             builder.SetVersion(20150917).SetToken(token);
             Debug.ModelLog("发出登陆请求");
-            ModelNetService.RequestData<LoginReq, LoginRes>(Cmds.CMD_LOGIN, LoginReq.Msg, builder.Build(), LoginRes.Msg 
+            ModelNetService.RequestData<LoginReq, LoginRes>(Cmds.LOGIN, LoginReq.Msg, builder.Build(), LoginRes.Msg 
                 , message => OnLoginLogicServer(message, callBack));
         }
 

@@ -55,7 +55,7 @@ namespace DalneLio.Px
             // message type.
             builder.SetFormula(index).SetTrans(isConvert).SetTimes(times);
             var msg = NewActivityMsg.CreateBuilder()
-                .SetType(NewActivitys.SplitTrans)
+                .SetType(NewActivitys.NEW_ACT_3)
                 .SetExtension(NewActivity_3_Req.Msg, builder.Build())
                 .Build();
             SingletonBase<ActivityManagerModel>.Instance.SendNewActivityOperation(msg, (ri, res) =>

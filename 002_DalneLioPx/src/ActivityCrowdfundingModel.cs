@@ -41,7 +41,7 @@ namespace DalneLio.Px
             builder.SetId(Id);
             builder.SetIndex(index);
             Debug.ModelLog("Send CrowdFundingGet Request");
-            ModelNetService.RequestData<CrowdFundingGetReq, CrowdFundingGetRes>(Cmds.CROWD_FUNDING_GET, CrowdFundingGetReq.Msg, builder.Build(),
+            ModelNetService.RequestData<CrowdFundingGetReq, CrowdFundingGetRes>(Cmds.CROWD_FUNING_GET, CrowdFundingGetReq.Msg, builder.Build(),
                 CrowdFundingGetRes.Msg,
                 message =>
                 {

@@ -172,7 +172,7 @@ namespace DalneLio.Px
             builder.SetActId(_type);
 
             Debug.ModelLog("Send GetPopcorn Request");
-            ModelNetService.RequestData(Cmds.GetPopcornReq, GetPopcornReq.Msg, builder.Build(), GetPopcornRes.Msg,
+            ModelNetService.RequestData(Cmds.ACTIVITY_GET_POPCORN, GetPopcornReq.Msg, builder.Build(), GetPopcornRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice GetPopcorn Response");

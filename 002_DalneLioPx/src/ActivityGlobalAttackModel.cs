@@ -43,7 +43,7 @@ namespace DalneLio.Px
             Point = extensionData.Score;
             // Point is passed as a lambda so the reward data reads the current score rather than a
             // copy taken here.
-            PointReward = new PointRewardData(NewActivitys.TotalStrike, () => Point, extensionData.MaskList, extensionConfig.ScoreRewardsList);
+            PointReward = new PointRewardData(NewActivitys.NEW_ACT_4, () => Point, extensionData.MaskList, extensionConfig.ScoreRewardsList);
         }
 
         private void InitTasks(NewActivity_4_Config extensionConfig, NewActivity_4_Data extensionData)

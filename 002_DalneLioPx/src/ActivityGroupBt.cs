@@ -125,9 +125,9 @@ namespace DalneLio.Px
             // The dot is looked up once at init; a dot added to ActivityDot later is not seen by
             // this button.
             IDot dot =null;
-            if (SingletonBase<ActivityManagerModel>.Instance.ActivityDot.ContainsKey((com.zenvovex.px.protocol.protobuf.NewActivitys)info.TypeId))
+            if (SingletonBase<ActivityManagerModel>.Instance.ActivityDot.ContainsKey((com.garratia.trash.TONewActivitys)info.TypeId))
             {
-                dot = SingletonBase<ActivityManagerModel>.Instance.ActivityDot[(com.zenvovex.px.protocol.protobuf.NewActivitys)info.TypeId];
+                dot = SingletonBase<ActivityManagerModel>.Instance.ActivityDot[(com.garratia.trash.TONewActivitys)info.TypeId];
             }
 
             Init(info.TypeId, info.IsNew, () => { return dot != null&&dot.HasDot; }, info.Name, false,

@@ -40,7 +40,7 @@ namespace DalneLio.Px
 
             // Number of buyers across the group, updated later by server pushes.
             PayNum = extensionData.Peoples;
-            return TypeCheckDot.QuickCreateNewActivityTypeRedDot(NewActivitys.GroupBuyCard,RedDotTypes.Daily,RedDotGet);
+            return TypeCheckDot.QuickCreateNewActivityTypeRedDot(NewActivitys.NEW_ACT_0,RedDotTypes.Daily,RedDotGet);
         }
 
         #region Operation
@@ -61,7 +61,7 @@ namespace DalneLio.Px
 
             var newActivityMsg =
                 NewActivityMsg.CreateBuilder()
-                    .SetType(NewActivitys.GroupBuyCard)
+                    .SetType(NewActivitys.NEW_ACT_0)
                     .SetExtension(NewActivity_0_Req.Msg, builder.Build())
                     .Build();
 

@@ -116,7 +116,7 @@ namespace DalneLio.Px
             var builder = LevelGiftReq.CreateBuilder();
             builder.SetActId(_type);
             Debug.ModelLog("Send LevelGift Request");
-            ModelNetService.RequestData(Cmds.LevelGiftReq, LevelGiftReq.Msg, builder.Build(), LevelGiftRes.Msg,
+            ModelNetService.RequestData(Cmds.ACTIVITY_LEVEL_GIFT, LevelGiftReq.Msg, builder.Build(), LevelGiftRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice LevelGift Response");

@@ -148,7 +148,7 @@ namespace DalneLio.Px
             builder.SetActId(_type);
             builder.SetTimes(times);
             Debug.ModelLog("Send ActivityLottery Request");
-            ModelNetService.RequestData(Cmds.ActivityLotteryReq, ActivityLotteryReq.Msg, builder.Build(), ActivityLotteryRes.Msg,
+            ModelNetService.RequestData(Cmds.ACTIVITY_LOTTERY, ActivityLotteryReq.Msg, builder.Build(), ActivityLotteryRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice ActivityLottery Response");

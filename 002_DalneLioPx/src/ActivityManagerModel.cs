@@ -8,24 +8,24 @@ namespace DalneLio.Px
     {
         #region 属性:配置、数据
         //配置
-        public Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, com.zenvovex.px.protocol.protobuf.NewActivityConfig> ConfigDic;
+        public Dictionary<com.garratia.trash.TONewActivitys, com.garratia.trash.TONewActivityConfig> ConfigDic;
 
         //记录活动状态的字典
-        public Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, com.zenvovex.px.protocol.protobuf.NewActivityData> DataDic;
+        public Dictionary<com.garratia.trash.TONewActivitys, com.garratia.trash.TONewActivityData> DataDic;
 
         //Config版本号
         private int _configStamp;
 
         //所有的新活动接口
-        private Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, INewActivity> _allNewActivity;
+        private Dictionary<com.garratia.trash.TONewActivitys, INewActivity> _allNewActivity;
 
         //记录所有活动按钮上红点类型的字典，方便与客户端交互，主要在点击NodeButton，关闭界面时记录，以及记录初始化数据时使用
-        public Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, IDot> ActivityDot = new Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, IDot>();
+        public Dictionary<com.garratia.trash.TONewActivitys, IDot> ActivityDot = new Dictionary<com.garratia.trash.TONewActivitys, IDot>();
 
         //需要放入活动列表的按键
-        public readonly com.zenvovex.px.protocol.protobuf.NewActivitys[] NeedShowInActivityList = new com.zenvovex.px.protocol.protobuf.NewActivitys[]
+        public readonly com.garratia.trash.TONewActivitys[] NeedShowInActivityList = new com.garratia.trash.TONewActivitys[]
         {
-            com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityGroupPurchase
+            com.garratia.trash.TONewActivitys.NEW_ACT_0
         };
 
         #endregion
@@ -52,38 +52,38 @@ namespace DalneLio.Px
         private void RegisterAllNewActivity()
         {
             _allNewActivity =
-                new Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, INewActivity>();
+                new Dictionary<com.garratia.trash.TONewActivitys, INewActivity>();
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityGroupPurchase,
+                com.garratia.trash.TONewActivitys.NEW_ACT_0,
                 ActivityGroupPurchaseModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivitySpyOn,
+                com.garratia.trash.TONewActivitys.NEW_ACT_1,
                 ActivitySpyOnModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivitySupport, ActivitySupportModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_2, ActivitySupportModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityConvert, ActivityConvertModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_3, ActivityConvertModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityGlobalAttack, ActivityGlobalAttackModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_4, ActivityGlobalAttackModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityTurntable, ActivityTurntableModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_5, ActivityTurntableModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityRelique, ActivityReliqueModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_6, ActivityReliqueModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityResourceFight, ActivityResourceFightModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_7, ActivityResourceFightModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityPayGoldRanking, ActivityPayGoldRankingModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_8, ActivityPayGoldRankingModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityTimeLimitHero, ActivityTimeLimitHeroModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_9, ActivityTimeLimitHeroModel.Instance);
             //三个活动有些部分一样，所以直接引用
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityJin883, ActivitySimpleProgressRewardModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_10, ActivitySimpleProgressRewardModel.Instance);
             // Jin883, Mu884 and Tuo885 all map to the same model instance, so that model receives
             // calls for three types and must tell them apart by type.
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityMu884, ActivitySimpleProgressRewardModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_11, ActivitySimpleProgressRewardModel.Instance);
             _allNewActivity.Add(
-                com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityTuo885,ActivitySimpleProgressRewardModel.Instance);
+                com.garratia.trash.TONewActivitys.NEW_ACT_12,ActivitySimpleProgressRewardModel.Instance);
         }
 
         #endregion
@@ -104,13 +104,13 @@ namespace DalneLio.Px
         /// </summary>
         private void OnNewActivityPullRequest(UnityAction<ResponseInfo> callBack)
         {
-            com.zenvovex.px.protocol.protobuf.NewActivityPullReq.Builder newActivityPullRequest =
-                com.zenvovex.px.protocol.protobuf.NewActivityPullReq.CreateBuilder();
+            com.garratia.trash.TONewActivityPullReq.Builder newActivityPullRequest =
+                com.garratia.trash.TONewActivityPullReq.CreateBuilder();
             Debug.ModelLog("Send NewActivityPull Request");
             ModelNetService.RequestData
-                <com.zenvovex.px.protocol.protobuf.NewActivityPullReq, com.zenvovex.px.protocol.protobuf.NewActivityPullRes>
-                (com.zenvovex.px.protocol.protobuf.Cmds.NewActivityPull, com.zenvovex.px.protocol.protobuf.NewActivityPullReq.Msg,
-                    newActivityPullRequest.Build(), com.zenvovex.px.protocol.protobuf.NewActivityPullRes.Msg,
+                <com.garratia.trash.TONewActivityPullReq, com.garratia.trash.TONewActivityPullRes>
+                (com.garratia.trash.TOCmds.NEW_ACTIVITY_PULL, com.garratia.trash.TONewActivityPullReq.Msg,
+                    newActivityPullRequest.Build(), com.garratia.trash.TONewActivityPullRes.Msg,
                     (message) =>
                     {
                         Debug.ModelLog("Revice NewActivityPull Response");
@@ -120,13 +120,13 @@ namespace DalneLio.Px
 
         //收到NewActivityPull协议后的处理
         private void OnNewActivityPullResponse(
-            com.zenvovex.px.protocol.protobuf.Message NewActivityPullMessage, UnityAction<ResponseInfo> callBack)
+            com.garratia.trash.TOMessage NewActivityPullMessage, UnityAction<ResponseInfo> callBack)
         {
             ResponseInfo ri = new ResponseInfo(NewActivityPullMessage);
             if (ri.IsSuccess)
             {
-                com.zenvovex.px.protocol.protobuf.NewActivityPullRes res = NewActivityPullMessage.GetExtension(
-                    com.zenvovex.px.protocol.protobuf.NewActivityPullRes.Msg);
+                com.garratia.trash.TONewActivityPullRes res = NewActivityPullMessage.GetExtension(
+                    com.garratia.trash.TONewActivityPullRes.Msg);
 
                 // Store the stamp before the dictionaries are rebuilt; every later request sends
                 // it, and an EXPIRED status on those requests is the signal to pull again and
@@ -135,18 +135,18 @@ namespace DalneLio.Px
                 // ConfigDic and DataDic are replaced with fresh instances on every pull, so
                 // callers holding a reference to the old dictionary keep a stale snapshot instead
                 // of seeing the new one.
-                ConfigDic = new Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, com.zenvovex.px.protocol.protobuf.NewActivityConfig>();
+                ConfigDic = new Dictionary<com.garratia.trash.TONewActivitys, com.garratia.trash.TONewActivityConfig>();
                 for (int i = 0; i < res.ConfigsCount; i++)
                 {
-                    com.zenvovex.px.protocol.protobuf.NewActivityConfig config = res.GetConfigs(i);
+                    com.garratia.trash.TONewActivityConfig config = res.GetConfigs(i);
                     //正常情况下，不允许以前不存在的活动突然变的既有配置又有数据的情况
                     ConfigDic.AddIfNotExists(config.Type, config);
                 }
 
-                DataDic = new Dictionary<com.zenvovex.px.protocol.protobuf.NewActivitys, com.zenvovex.px.protocol.protobuf.NewActivityData>();
+                DataDic = new Dictionary<com.garratia.trash.TONewActivitys, com.garratia.trash.TONewActivityData>();
                 for (int i = 0; i < res.DatasCount; i++)
                 {
-                    com.zenvovex.px.protocol.protobuf.NewActivityData data = res.GetDatas(i);
+                    com.garratia.trash.TONewActivityData data = res.GetDatas(i);
                     //正常情况下，不允许以前不存在的活动突然变的既有配置又有数据的情况
                     DataDic.AddIfNotExists(data.Type, data);
                 }
@@ -184,10 +184,10 @@ namespace DalneLio.Px
         /// <summary>
         /// 发送指定新活动的操作请求
         /// </summary>
-        public void SendNewActivityOperation(com.zenvovex.px.protocol.protobuf.NewActivityMsg msg, UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityMsg> callBack)
+        public void SendNewActivityOperation(com.garratia.trash.TONewActivityMsg msg, UnityAction<ResponseInfo, com.garratia.trash.TONewActivityMsg> callBack)
         {
-            com.zenvovex.px.protocol.protobuf.NewActivityOperationReq.Builder newActivityOperationRequest =
-                com.zenvovex.px.protocol.protobuf.NewActivityOperationReq.CreateBuilder();
+            com.garratia.trash.TONewActivityOperationReq.Builder newActivityOperationRequest =
+                com.garratia.trash.TONewActivityOperationReq.CreateBuilder();
             // Every request carries the config stamp from the last successful pull; before the
             // first pull it is 0.
             newActivityOperationRequest
@@ -195,9 +195,9 @@ namespace DalneLio.Px
                 .SetStamp(_configStamp);
             Debug.ModelLog("Send NewActivityOperation Request");
             ModelNetService.RequestData
-                <com.zenvovex.px.protocol.protobuf.NewActivityOperationReq, com.zenvovex.px.protocol.protobuf.NewActivityOperationRes>
-                (com.zenvovex.px.protocol.protobuf.Cmds.NewActivityOperation, com.zenvovex.px.protocol.protobuf.NewActivityOperationReq.Msg,
-                    newActivityOperationRequest.Build(), com.zenvovex.px.protocol.protobuf.NewActivityOperationRes.Msg,
+                <com.garratia.trash.TONewActivityOperationReq, com.garratia.trash.TONewActivityOperationRes>
+                (com.garratia.trash.TOCmds.NEW_ACTIVITY_OPERATION, com.garratia.trash.TONewActivityOperationReq.Msg,
+                    newActivityOperationRequest.Build(), com.garratia.trash.TONewActivityOperationRes.Msg,
                     (message) =>
                     {
                         Debug.ModelLog("Revice NewActivityOperation Response");
@@ -207,14 +207,14 @@ namespace DalneLio.Px
 
         //收到NewActivityOperation协议后的处理
         private void OnNewActivityOperationResponse(
-            com.zenvovex.px.protocol.protobuf.Message NewActivityOperationMessage, 
-            UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityMsg> callBack)
+            com.garratia.trash.TOMessage NewActivityOperationMessage, 
+            UnityAction<ResponseInfo, com.garratia.trash.TONewActivityMsg> callBack)
         {
             ResponseInfo ri = new ResponseInfo(NewActivityOperationMessage);
             if (ri.IsSuccess)
             {
-                com.zenvovex.px.protocol.protobuf.NewActivityOperationRes NewActivityOperationResponse
-                    = NewActivityOperationMessage.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivityOperationRes.Msg);
+                com.garratia.trash.TONewActivityOperationRes NewActivityOperationResponse
+                    = NewActivityOperationMessage.GetExtension(com.garratia.trash.TONewActivityOperationRes.Msg);
 
                 callBack.SafeInvoke(ri, NewActivityOperationResponse.Res);
             }
@@ -223,35 +223,35 @@ namespace DalneLio.Px
                 // On EXPIRED the config is pulled again and the caller receives EXPIRED with a
                 // changed-config message; the operation itself is not retried, and the message
                 // argument is null.
-                OnConfigChanged(nri => { callBack.SafeInvoke(nri, default(com.zenvovex.px.protocol.protobuf.NewActivityMsg)); });
+                OnConfigChanged(nri => { callBack.SafeInvoke(nri, default(com.garratia.trash.TONewActivityMsg)); });
             }
             else
             {
-                callBack.SafeInvoke(ri, default(com.zenvovex.px.protocol.protobuf.NewActivityMsg));
+                callBack.SafeInvoke(ri, default(com.garratia.trash.TONewActivityMsg));
             }
         }
 
         /// <summary>
         /// 请求新活动重置
         /// </summary>
-        public void NewActivityReset(com.zenvovex.px.protocol.protobuf.NewActivitys type, UnityAction<ResponseInfo> callBack)
+        public void NewActivityReset(com.garratia.trash.TONewActivitys type, UnityAction<ResponseInfo> callBack)
         {
             OnNewActivityResetRequest(type, callBack);
         }
 
         //拉新活动重置请求
-        private void OnNewActivityResetRequest(com.zenvovex.px.protocol.protobuf.NewActivitys type, UnityAction<ResponseInfo> callBack)
+        private void OnNewActivityResetRequest(com.garratia.trash.TONewActivitys type, UnityAction<ResponseInfo> callBack)
         {
-            com.zenvovex.px.protocol.protobuf.NewActivityResetReq.Builder newActivityResetRequest =
-                com.zenvovex.px.protocol.protobuf.NewActivityResetReq.CreateBuilder();
+            com.garratia.trash.TONewActivityResetReq.Builder newActivityResetRequest =
+                com.garratia.trash.TONewActivityResetReq.CreateBuilder();
             newActivityResetRequest
                 .SetStamp(_configStamp)
                 .SetType(type);
             Debug.ModelLog("Send NewActivityReset Request");
             ModelNetService.RequestData
-                <com.zenvovex.px.protocol.protobuf.NewActivityResetReq, com.zenvovex.px.protocol.protobuf.NewActivityResetRes>
-                (com.zenvovex.px.protocol.protobuf.Cmds.NewActivityReset, com.zenvovex.px.protocol.protobuf.NewActivityResetReq.Msg,
-                    newActivityResetRequest.Build(), com.zenvovex.px.protocol.protobuf.NewActivityResetRes.Msg,
+                <com.garratia.trash.TONewActivityResetReq, com.garratia.trash.TONewActivityResetRes>
+                (com.garratia.trash.TOCmds.NEW_ACTIVITY_RESET, com.garratia.trash.TONewActivityResetReq.Msg,
+                    newActivityResetRequest.Build(), com.garratia.trash.TONewActivityResetRes.Msg,
                     (message) =>
                     {
                         Debug.ModelLog("Revice NewActivityReset Response");
@@ -261,7 +261,7 @@ namespace DalneLio.Px
 
         //拉新活动重置响应
         private void OnNewActivityResetResponse(
-            com.zenvovex.px.protocol.protobuf.Message NewActivityResetMessage, UnityAction<ResponseInfo> callBack)
+            com.garratia.trash.TOMessage NewActivityResetMessage, UnityAction<ResponseInfo> callBack)
         {
             ResponseInfo ri = new ResponseInfo(NewActivityResetMessage);
             // Reset returns no payload, so anything other than EXPIRED, success or failure, is
@@ -279,18 +279,18 @@ namespace DalneLio.Px
         /// <summary>
         /// 拉取目标活动单点事件
         /// </summary>
-        public void GetNewActivityEvent(com.zenvovex.px.protocol.protobuf.NewActivitys type, int maStamp,
-            UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityEvent> callBack)
+        public void GetNewActivityEvent(com.garratia.trash.TONewActivitys type, int maStamp,
+            UnityAction<ResponseInfo, com.garratia.trash.TONewActivityEvent> callBack)
         {
             OnNewActivityEventRequest(type, maStamp, callBack);
         }
 
         //拉NewActivityEvent协议后的处理
-        private void OnNewActivityEventRequest(com.zenvovex.px.protocol.protobuf.NewActivitys type, int maStamp,
-            UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityEvent> callBack)
+        private void OnNewActivityEventRequest(com.garratia.trash.TONewActivitys type, int maStamp,
+            UnityAction<ResponseInfo, com.garratia.trash.TONewActivityEvent> callBack)
         {
-            com.zenvovex.px.protocol.protobuf.NewActivityEventReq.Builder newActivityEventRequest =
-                com.zenvovex.px.protocol.protobuf.NewActivityEventReq.CreateBuilder();
+            com.garratia.trash.TONewActivityEventReq.Builder newActivityEventRequest =
+                com.garratia.trash.TONewActivityEventReq.CreateBuilder();
             newActivityEventRequest
                 .SetMaStamp(maStamp)
                 .SetType(type)
@@ -298,9 +298,9 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send NewActivityEvent Request");
             ModelNetService.RequestData
-                <com.zenvovex.px.protocol.protobuf.NewActivityEventReq, com.zenvovex.px.protocol.protobuf.NewActivityEventRes>
-                (com.zenvovex.px.protocol.protobuf.Cmds.NewActivityEvent, com.zenvovex.px.protocol.protobuf.NewActivityEventReq.Msg,
-                    newActivityEventRequest.Build(), com.zenvovex.px.protocol.protobuf.NewActivityEventRes.Msg,
+                <com.garratia.trash.TONewActivityEventReq, com.garratia.trash.TONewActivityEventRes>
+                (com.garratia.trash.TOCmds.NEW_ACTIVITY_EVENT, com.garratia.trash.TONewActivityEventReq.Msg,
+                    newActivityEventRequest.Build(), com.garratia.trash.TONewActivityEventRes.Msg,
                     (message) =>
                     {
                         Debug.ModelLog("Revice NewActivityEvent Response");
@@ -310,54 +310,54 @@ namespace DalneLio.Px
 
         //收到NewActivityEvent协议后的处理
         private void OnNewActivityEventResponse(
-            com.zenvovex.px.protocol.protobuf.Message NewActivityEventMessage,
-            com.zenvovex.px.protocol.protobuf.NewActivitys type, int maStamp,
-            UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityEvent> callBack)
+            com.garratia.trash.TOMessage NewActivityEventMessage,
+            com.garratia.trash.TONewActivitys type, int maStamp,
+            UnityAction<ResponseInfo, com.garratia.trash.TONewActivityEvent> callBack)
         {
             ResponseInfo ri = new ResponseInfo(NewActivityEventMessage);
 
             if (ri.IsSuccess)
             {
-                com.zenvovex.px.protocol.protobuf.NewActivityEventRes NewActivityEventResponse
-                    = NewActivityEventMessage.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivityEventRes.Msg);
+                com.garratia.trash.TONewActivityEventRes NewActivityEventResponse
+                    = NewActivityEventMessage.GetExtension(com.garratia.trash.TONewActivityEventRes.Msg);
 
                 callBack.SafeInvoke(ri, NewActivityEventResponse.Event);
             }
             else if (ri.Status == RequestStatus.EXPIRED)
             {
-                OnConfigChanged(nri => { callBack.SafeInvoke(nri, default(com.zenvovex.px.protocol.protobuf.NewActivityEvent)); });
+                OnConfigChanged(nri => { callBack.SafeInvoke(nri, default(com.garratia.trash.TONewActivityEvent)); });
             }
             else
             {
-                callBack.SafeInvoke(ri, default(com.zenvovex.px.protocol.protobuf.NewActivityEvent));
+                callBack.SafeInvoke(ri, default(com.garratia.trash.TONewActivityEvent));
             }
         }
 
         /// <summary>
         /// 新活动参与奖励领取
         /// </summary>
-        public void NewActivityScoreReward(com.zenvovex.px.protocol.protobuf.NewActivitys type, int index,
+        public void NewActivityScoreReward(com.garratia.trash.TONewActivitys type, int index,
             UnityAction<ResponseInfo> callBack)
         {
             OnNewActivityScoreRewardRequest(type, index, callBack);
         }
 
         //请求NewActivityScoreReward
-        private void OnNewActivityScoreRewardRequest(com.zenvovex.px.protocol.protobuf.NewActivitys type, int index,
+        private void OnNewActivityScoreRewardRequest(com.garratia.trash.TONewActivitys type, int index,
             UnityAction<ResponseInfo> callBack)
         {
-            com.zenvovex.px.protocol.protobuf.NewActivityScoreRewardReq.Builder newActivityScoreRewardRequest =
-                com.zenvovex.px.protocol.protobuf.NewActivityScoreRewardReq.CreateBuilder();
+            com.garratia.trash.TONewActivityScoreRewardReq.Builder newActivityScoreRewardRequest =
+                com.garratia.trash.TONewActivityScoreRewardReq.CreateBuilder();
             newActivityScoreRewardRequest
                 .SetStamp(_configStamp)
                 .SetIndex(index)
                 .SetType(type);
             Debug.ModelLog("Send NewActivityScoreReward Request");
             ModelNetService.RequestData
-                <com.zenvovex.px.protocol.protobuf.NewActivityScoreRewardReq, com.zenvovex.px.protocol.protobuf.NewActivityScoreRewardRes>
-                (com.zenvovex.px.protocol.protobuf.Cmds.NewActivityScoreReward,
-                    com.zenvovex.px.protocol.protobuf.NewActivityScoreRewardReq.Msg,
-                    newActivityScoreRewardRequest.Build(), com.zenvovex.px.protocol.protobuf.NewActivityScoreRewardRes.Msg,
+                <com.garratia.trash.TONewActivityScoreRewardReq, com.garratia.trash.TONewActivityScoreRewardRes>
+                (com.garratia.trash.TOCmds.NEW_ACTIVITY_SCORE_REWARD,
+                    com.garratia.trash.TONewActivityScoreRewardReq.Msg,
+                    newActivityScoreRewardRequest.Build(), com.garratia.trash.TONewActivityScoreRewardRes.Msg,
                     (message) =>
                     {
                         Debug.ModelLog("Revice NewActivityScoreReward Response");
@@ -367,7 +367,7 @@ namespace DalneLio.Px
 
         //收到NewActivityScoreReward
         private void OnNewActivityScoreRewardResponse(
-            com.zenvovex.px.protocol.protobuf.Message NewActivityScoreRewardMessage, UnityAction<ResponseInfo> callBack)
+            com.garratia.trash.TOMessage NewActivityScoreRewardMessage, UnityAction<ResponseInfo> callBack)
         {
             ResponseInfo ri = new ResponseInfo(NewActivityScoreRewardMessage);
             // As with reset, only EXPIRED triggers a config re-pull; the claimed reward index is
@@ -385,27 +385,27 @@ namespace DalneLio.Px
         /// <summary>
         /// 获取排名格子列表
         /// </summary>
-        public void NewActivityRankingList(com.zenvovex.px.protocol.protobuf.NewActivitys type,
-            UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes> callBack)
+        public void NewActivityRankingList(com.garratia.trash.TONewActivitys type,
+            UnityAction<ResponseInfo, com.garratia.trash.TONewActivityRankingListRes> callBack)
         {
             OnNewActivityRankingListRequest(type, callBack);
         }
 
         //拉NewActivityRankingList协议
-        private void OnNewActivityRankingListRequest(com.zenvovex.px.protocol.protobuf.NewActivitys type,
-            UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes> callBack)
+        private void OnNewActivityRankingListRequest(com.garratia.trash.TONewActivitys type,
+            UnityAction<ResponseInfo, com.garratia.trash.TONewActivityRankingListRes> callBack)
         {
-            com.zenvovex.px.protocol.protobuf.NewActivityRankingListReq.Builder newActivityRankingListRequest =
-                com.zenvovex.px.protocol.protobuf.NewActivityRankingListReq.CreateBuilder();
+            com.garratia.trash.TONewActivityRankingListReq.Builder newActivityRankingListRequest =
+                com.garratia.trash.TONewActivityRankingListReq.CreateBuilder();
             newActivityRankingListRequest
                 .SetStamp(_configStamp)
                 .SetType(type);
             Debug.ModelLog("Send NewActivityRankingList Request");
             ModelNetService.RequestData
-                <com.zenvovex.px.protocol.protobuf.NewActivityRankingListReq, com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes>
-                (com.zenvovex.px.protocol.protobuf.Cmds.NewActivityRankingList,
-                    com.zenvovex.px.protocol.protobuf.NewActivityRankingListReq.Msg,
-                    newActivityRankingListRequest.Build(), com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes.Msg,
+                <com.garratia.trash.TONewActivityRankingListReq, com.garratia.trash.TONewActivityRankingListRes>
+                (com.garratia.trash.TOCmds.NEW_ACTIVITY_RANKING_LIST,
+                    com.garratia.trash.TONewActivityRankingListReq.Msg,
+                    newActivityRankingListRequest.Build(), com.garratia.trash.TONewActivityRankingListRes.Msg,
                     (message) =>
                     {
                         Debug.ModelLog("Revice NewActivityRankingList Response");
@@ -415,16 +415,16 @@ namespace DalneLio.Px
 
         //收到NewActivityRankingList协议后的处理
         private void OnNewActivityRankingListResponse(
-            com.zenvovex.px.protocol.protobuf.Message NewActivityRankingListMessage,
-            com.zenvovex.px.protocol.protobuf.NewActivitys type,
-            UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes> callBack)
+            com.garratia.trash.TOMessage NewActivityRankingListMessage,
+            com.garratia.trash.TONewActivitys type,
+            UnityAction<ResponseInfo, com.garratia.trash.TONewActivityRankingListRes> callBack)
         {
             ResponseInfo ri = new ResponseInfo(NewActivityRankingListMessage);
             if (ri.IsSuccess)
             {
-                com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes NewActivityRankingListResponse
+                com.garratia.trash.TONewActivityRankingListRes NewActivityRankingListResponse
                     = NewActivityRankingListMessage.GetExtension(
-                        com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes.Msg);
+                        com.garratia.trash.TONewActivityRankingListRes.Msg);
 
                 callBack.SafeInvoke(ri, NewActivityRankingListResponse);
             }
@@ -435,13 +435,13 @@ namespace DalneLio.Px
                 OnConfigChanged(nri =>
                 {
                     callBack.SafeInvoke(nri,
-                        default(com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes));
+                        default(com.garratia.trash.TONewActivityRankingListRes));
                 });
             }
             else
             {
                 callBack.SafeInvoke(ri,
-                    default(com.zenvovex.px.protocol.protobuf.NewActivityRankingListRes));
+                    default(com.garratia.trash.TONewActivityRankingListRes));
             }
         }
 
@@ -449,29 +449,29 @@ namespace DalneLio.Px
         /// Entry point for server pushes via IPushRecevier; all handling is delegated to the static
         /// dispatcher below.
         /// </summary>
-        public void ReceviePush(com.zenvovex.px.protocol.protobuf.Message msg)
+        public void ReceviePush(com.garratia.trash.TOMessage msg)
         {
             ReceiveDataChangePush(msg);
         }
 
         //接收新活动的数据变动推送
         private static void ReceiveDataChangePush(
-            com.zenvovex.px.protocol.protobuf.Message msg)
+            com.garratia.trash.TOMessage msg)
         {
-            com.zenvovex.px.protocol.protobuf.NewActivityDataNotice newActivityDataNotices =
+            com.garratia.trash.TONewActivityDataNotice newActivityDataNotices =
                 msg.GetExtension(
-                    com.zenvovex.px.protocol.protobuf.NewActivityDataNotice.Msg);
-            com.zenvovex.px.protocol.protobuf.NewActivityDataChanged newActivityDataNotice = newActivityDataNotices.Notice;
+                    com.garratia.trash.TONewActivityDataNotice.Msg);
+            com.garratia.trash.TONewActivityDataChanged newActivityDataNotice = newActivityDataNotices.Notice;
             // Only the activity types listed here receive data-change pushes; each case reads a
             // different protobuf extension, so a new pushing activity needs its own case with its
             // matching extension.
             switch (newActivityDataNotice.Type)
             {
-                    case com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityGroupPurchase:
-                        ActivityGroupPurchaseModel.Instance.RecevieDataChangedPush(newActivityDataNotice.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_0_DataChanged.Cgd));
+                    case com.garratia.trash.TONewActivitys.NEW_ACT_0:
+                        ActivityGroupPurchaseModel.Instance.RecevieDataChangedPush(newActivityDataNotice.GetExtension(com.garratia.trash.NewActivity_0_DataChanged.Cgd));
                         break;
-                    case com.zenvovex.px.protocol.protobuf.NewActivitys.NaActivityResourceFight:
-                        ActivityResourceFightModel.Instance.ReceiveDataPush(newActivityDataNotice.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_7_DataChanged.Cgd));
+                    case com.garratia.trash.TONewActivitys.NEW_ACT_7:
+                        ActivityResourceFightModel.Instance.ReceiveDataPush(newActivityDataNotice.GetExtension(com.garratia.trash.NewActivity_7_DataChanged.Cgd));
                         break;
                 default:
                     // A push for any other type throws, so an unexpected push surfaces as an
@@ -486,7 +486,7 @@ namespace DalneLio.Px
         {
             // Every opened node view is converted to an activity type; views not related to an
             // activity are then ignored by the lookup in the overload below.
-            com.zenvovex.px.protocol.protobuf.NewActivitys type = EnumConverter.NodeView2NewActivitys(node);
+            com.garratia.trash.TONewActivitys type = EnumConverter.NodeView2NewActivitys(node);
             RecordDotIfNeed(type);
         }
 
@@ -494,7 +494,7 @@ namespace DalneLio.Px
         /// Does nothing unless a dot is registered for the type and it is a TypeCheckDot whose
         /// NeedRecord is true.
         /// </summary>
-        public void RecordDotIfNeed(com.zenvovex.px.protocol.protobuf.NewActivitys type)
+        public void RecordDotIfNeed(com.garratia.trash.TONewActivitys type)
         {
             //记录所有活动按钮上的红点类型可记录型字典为activitydot
             if (ActivityDot.ContainsKey(type) && ActivityDot[type] is TypeCheckDot)
@@ -508,7 +508,7 @@ namespace DalneLio.Px
         }
 
         //活动是否开启
-        public bool IsActivityOpen(com.zenvovex.px.protocol.protobuf.NewActivitys type)
+        public bool IsActivityOpen(com.garratia.trash.TONewActivitys type)
         {
             // An activity counts as open only when the last successful pull returned a config for
             // it; this throws if called before the first successful pull, because ConfigDic is
@@ -517,7 +517,7 @@ namespace DalneLio.Px
         }
 
         //添加界面红点
-        public void AddDot(com.zenvovex.px.protocol.protobuf.NewActivitys type, IDot dot)
+        public void AddDot(com.garratia.trash.TONewActivitys type, IDot dot)
         {
             // A later registration for the same type replaces the earlier dot.
             ActivityDot.AddOrReplace(type, dot);

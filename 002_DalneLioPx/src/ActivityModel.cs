@@ -43,7 +43,7 @@ namespace DalneLio.Px
         /// dictionary, so calling this again replaces all earlier state. The set of keys comes from
         /// the templates, not from the server.
         /// </summary>
-        public void InitAddtionalActivity(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        public void InitAddtionalActivity(com.garratia.trash.TOActivityData netData)
         {
             ProgressActivityInit(netData);
             LevelGiftInit(netData);
@@ -55,7 +55,7 @@ namespace DalneLio.Px
             CrowdfundingInit(netData);
         }
 
-        private void TimeLimitInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void TimeLimitInit(com.garratia.trash.TOActivityData netData)
         {
             // Cleared before rebuilding so the next loop's Add calls cannot throw on keys left
             // from an earlier load.
@@ -84,7 +84,7 @@ namespace DalneLio.Px
                 }
             }
         }
-        private void CrowdfundingInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void CrowdfundingInit(com.garratia.trash.TOActivityData netData)
         {
             CrowdfundingModelDic.Clear();
             var idtimePairs = new Dictionary<int, CrowdfundingData>();
@@ -114,7 +114,7 @@ namespace DalneLio.Px
                 }
             }
         }
-        private void LotteryInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void LotteryInit(com.garratia.trash.TOActivityData netData)
         {
             LotteryModelDic.Clear();
             var Ids = new List<int>(TemplateCenter.Instance.ActivityLotteryTemplateDic.Keys);
@@ -136,7 +136,7 @@ namespace DalneLio.Px
                 }
             }
         }
-        private void ExchangeInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void ExchangeInit(com.garratia.trash.TOActivityData netData)
         {
             ExchangeModelDic.Clear();
             var Ids = new List<int>(TemplateCenter.Instance.ActivityExchangeDic.Keys);
@@ -159,7 +159,7 @@ namespace DalneLio.Px
             }
         }
 
-        private void WishPoolInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void WishPoolInit(com.garratia.trash.TOActivityData netData)
         {
             WishPoolModelDic.Clear();
             var Ids = new List<int>(TemplateCenter.Instance.ActivityWishPoolDic.Keys);
@@ -182,7 +182,7 @@ namespace DalneLio.Px
             }
         }
 
-        private void FixedTimeRewardInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void FixedTimeRewardInit(com.garratia.trash.TOActivityData netData)
         {
             FixedTimeRewardModelDic.Clear();
             var Ids = new List<int>(TemplateCenter.Instance.ActivityPopcornMachineDic.Keys);
@@ -204,7 +204,7 @@ namespace DalneLio.Px
             }
         }
 
-        private void LevelGiftInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void LevelGiftInit(com.garratia.trash.TOActivityData netData)
         {
             LevelGiftModelDic.Clear();
             var Ids = new List<int>(TemplateCenter.Instance.ActivityDiamondBenefitsList.Keys);
@@ -226,7 +226,7 @@ namespace DalneLio.Px
             }
         }
 
-        private void ProgressActivityInit(com.zenvovex.px.protocol.protobuf.ActivityData netData)
+        private void ProgressActivityInit(com.garratia.trash.TOActivityData netData)
         {
             ProgressRewardModelDic.Clear();
             var Ids = new List<int>(TemplateCenter.Instance.CarnivalFinalTemplates.Keys);
@@ -402,7 +402,7 @@ namespace DalneLio.Px
         {
             ActivityListReq.Builder actListReq = ActivityListReq.CreateBuilder();
             Debug.ModelLog("Send ActivityList Request");
-            ModelNetService.RequestData(Cmds.ActivityList, ActivityListReq.Msg, actListReq.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_LIST, ActivityListReq.Msg, actListReq.Build(),
             ActivityListRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice ActivityList Response");
@@ -452,7 +452,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send ActivityGet Request" + type + " " + id);
             actGetReq.SetType(type);
             actGetReq.SetId(id);
-            ModelNetService.RequestData(Cmds.ActivityGet, ActivityGetReq.Msg, actGetReq.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_GET, ActivityGetReq.Msg, actGetReq.Build(),
                 ActivityGetRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice ActivityGet Response");
@@ -531,7 +531,7 @@ namespace DalneLio.Px
             actBuyReq.SetType(type);
             actBuyReq.SetId(id);
             Debug.ModelLog("Send ActivityBuy Request");
-            ModelNetService.RequestData(Cmds.ActivityBuy, ActivityBuyReq.Msg, actBuyReq.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_BUY, ActivityBuyReq.Msg, actBuyReq.Build(),
                 ActivityBuyRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice ActivityBuy Response");
@@ -579,7 +579,7 @@ namespace DalneLio.Px
             ActivitySubmitReq.Builder activityActSubReqBuilder = ActivitySubmitReq.CreateBuilder();
             activityActSubReqBuilder.SetType(type).SetId(id).SetContext(content);
             Debug.ModelLog("Send ActivitySubmit Request");
-            ModelNetService.RequestData(Cmds.ActivitySubmit, ActivitySubmitReq.Msg, activityActSubReqBuilder.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_SUBMIT, ActivitySubmitReq.Msg, activityActSubReqBuilder.Build(),
                 ActivitySubmitRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice ActivitySubmit Response");

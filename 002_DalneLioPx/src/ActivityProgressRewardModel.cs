@@ -161,7 +161,7 @@ namespace DalneLio.Px
             CarnivalFinalRequest.SetId(_currentCarnivalFinalTemplate.Id);
             CarnivalFinalRequest.SetActId(_typeId);
             Debug.ModelLog("Send CarnivalFinal Request");
-            ModelNetService.RequestData(Cmds.ProgressActivityGetReqCmd, ProgressActivityGetReq.Msg, CarnivalFinalRequest.Build(), ProgressActivityGetReq.Msg, (Message message) =>
+            ModelNetService.RequestData(Cmds.ACTIVITY_PROGRESS_ACTIVTY_GET, ProgressActivityGetReq.Msg, CarnivalFinalRequest.Build(), ProgressActivityGetReq.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice CarnivalFinal Response");
                 this.OnCarnivalFinalResponse(message, callBack);

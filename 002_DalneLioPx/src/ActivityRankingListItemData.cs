@@ -22,7 +22,7 @@ namespace DalneLio.Px
 		/// Builds the row from a server activity ranking; the row is marked as the local player's
 		/// when its role id matches PlayerModel.EncRoleId.
 		/// </summary>
-		public ActivityRankingListItemData(int ranking, com.zenvovex.px.protocol.protobuf.NewActivityRanking netData, List<ItemModel> rewards)
+		public ActivityRankingListItemData(int ranking, com.garratia.trash.TONewActivityRanking netData, List<ItemModel> rewards)
 			: this(ranking, netData.Score, new RankingRoleData(netData.RoleId, netData.Name, netData.Guild, SingletonBase<PlayerModel>.Instance.EncRoleId == netData.RoleId), rewards)
 		{
 			

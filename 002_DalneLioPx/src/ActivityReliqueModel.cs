@@ -33,7 +33,7 @@ namespace DalneLio.Px
 
         public void RefreshData(UnityAction<ResponseInfo> callback)
         {
-            ActivityManagerModel.Instance.GetNewActivityEvent(NewActivitys.Relique, _mqStamp, (ri, res) =>
+            ActivityManagerModel.Instance.GetNewActivityEvent(NewActivitys.NEW_ACT_6, _mqStamp, (ri, res) =>
             {
                 if (ri.IsSuccess)
                 {
@@ -63,7 +63,7 @@ namespace DalneLio.Px
         {
             _extensionConfig = config.GetExtension(NewActivity_6_Config.Config);
             TimeData = new ActivityTimeData(config);
-            CurrentRandomPrice = _extensionConfig.Price.Amount;
+            CurrentRandomPrice = ((Px.Item.ItemModel)_extensionConfig.Price).Amount;
             MaxFreeTimes = _extensionConfig.FreeTimes;
             TotalBuffs = new List<Px.Item.ItemModel>();
             TotalBuffs.Add(FakeItemModel.CreateReliqueBuff(ReliqueBuffType.DoubleReward));
@@ -90,7 +90,7 @@ namespace DalneLio.Px
                 // Price entries are matched by Id to a slot Index. An Id outside 0 to 3 gives null
                 // and the next line throws.
                 var reliqueData = ReliqueDatas.Find(target => target.Index == config.GetPrices(idx).Id);
-                reliqueData.DirectPrice = config.GetPrices(idx).Price.Amount;
+                reliqueData.DirectPrice = ((Px.Item.ItemModel)config.GetPrices(idx).Price).Amount;
             }
         }
 
@@ -117,7 +117,7 @@ namespace DalneLio.Px
 
         private void InitRankList(NewActivity_6_Config config)
         {
-            RankingList = new ActivityRankingListData(NewActivitys.Relique, () => Point, config.RankingRewardsList);
+            RankingList = new ActivityRankingListData(NewActivitys.NEW_ACT_6, () => Point, config.RankingRewardsList);
         }
 
         public void RandomExplore(UnityAction<ResponseInfo, int, List<Px.Item.ItemModel>, List<Px.Item.ItemModel>> callBack)
@@ -251,7 +251,7 @@ namespace DalneLio.Px
         {
             var req = NewActivity_6_Req.CreateBuilder();
             req.SetId(reliqueIndex);
-            var msg = NewActivityMsg.CreateBuilder().SetType(NewActivitys.Relique)
+            var msg = NewActivityMsg.CreateBuilder().SetType(NewActivitys.NEW_ACT_6)
                 .SetExtension(NewActivity_6_Req.Msg, req.Build()).Build();
             return msg;
         }

@@ -70,7 +70,7 @@ namespace DalneLio.Px
             model.BattleBoss(_storeData.ShopIndex, NetCallBackHandler);
         }
 
-        private void NetCallBackHandler(ResponseInfo response, com.zenvovex.px.protocol.protobuf.BattleEvents events)
+        private void NetCallBackHandler(ResponseInfo response, com.garratia.trash.TOBattleEvents events)
         {
             Singleton<GeneralView>.Instance.HandleBattleEvents(response.IsSuccess, events, response.Msg);
             // The summary type is set after the battle events are handed off.

@@ -65,11 +65,11 @@ namespace DalneLio.Px
             return false;
         }
 
-        public IDot Init(com.zenvovex.px.protocol.protobuf.NewActivitys type, com.zenvovex.px.protocol.protobuf.NewActivityData data, com.zenvovex.px.protocol.protobuf.NewActivityConfig config)
+        public IDot Init(com.garratia.trash.TONewActivitys type, com.garratia.trash.TONewActivityData data, com.garratia.trash.TONewActivityConfig config)
         {
             TimeData = new ActivityTimeData(config);
-            var exConfig = config.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_7_Config.Config);
-            var exData = data.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_7_Data.Data);
+            var exConfig = config.GetExtension(com.garratia.trash.NewActivity_7_Config.Config);
+            var exData = data.GetExtension(com.garratia.trash.NewActivity_7_Data.Data);
             InitStores(exConfig.ShopsList, exData.ShopsList, exData.PurchaseList);
             InitConfig(exConfig);
             Point = exData.Score;
@@ -90,7 +90,7 @@ namespace DalneLio.Px
             return new GeneralDot(RedDotGet);
         }
 
-        private void InitConfig(com.zenvovex.px.protocol.protobuf.NewActivity_7_Config exConfig)
+        private void InitConfig(com.garratia.trash.NewActivity_7_Config exConfig)
         {
             InitRankList(exConfig);
             // The config start and end are seconds of the day. Adding them to the zero DateTime
@@ -113,8 +113,8 @@ namespace DalneLio.Px
         /// server match positions in Stores. Occupied and purchase records index into that list, so
         /// they must be applied after it is built.
         /// </summary>
-        private void InitStores(IList<com.zenvovex.px.protocol.protobuf.NewActivity_7_Shop> netStoreConfigs,
-            IList<int> alreadyHasStore, IList<com.zenvovex.px.protocol.protobuf.NewActivity_7_Purchase> purchasesRecord)
+        private void InitStores(IList<com.garratia.trash.NewActivity_7_Shop> netStoreConfigs,
+            IList<int> alreadyHasStore, IList<com.garratia.trash.NewActivity_7_Purchase> purchasesRecord)
         {
             Stores = new List<ResourceFightStoreData>();
             for (int i = 0; i < netStoreConfigs.Count; i++)
@@ -132,9 +132,9 @@ namespace DalneLio.Px
             }
         }
 
-        private void InitRankList(com.zenvovex.px.protocol.protobuf.NewActivity_7_Config config)
+        private void InitRankList(com.garratia.trash.NewActivity_7_Config config)
         {
-            RankingList = new ActivityRankingListData(com.zenvovex.px.protocol.protobuf.NewActivitys.ResourceFights, () => this.Point, config.RankingRewardsList);
+            RankingList = new ActivityRankingListData(com.garratia.trash.TONewActivitys.NEW_ACT_7, () => this.Point, config.RankingRewardsList);
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace DalneLio.Px
         private const int CheckBossProgressOp = -1;
         public void CheckBossProgress(int shopIndex, UnityAction<ResponseInfo, List<ResourceFightRecordData>> callBack)
         {
-            SendRequest(shopIndex, CheckBossProgressOp, delegate(ResponseInfo ri, com.zenvovex.px.protocol.protobuf.NewActivity_7_Res msg)
+            SendRequest(shopIndex, CheckBossProgressOp, delegate(ResponseInfo ri, com.garratia.trash.NewActivity_7_Res msg)
             {
                 if (ri.IsSuccess)
                 {
@@ -200,12 +200,12 @@ namespace DalneLio.Px
         /// </summary>
         public void RefreshData(UnityAction<ResponseInfo> callback)
         {
-            SingletonBase<ActivityManagerModel>.Instance.GetNewActivityEvent(com.zenvovex.px.protocol.protobuf.NewActivitys.ResourceFights, 0,
-                delegate(ResponseInfo ri, com.zenvovex.px.protocol.protobuf.NewActivityEvent res)
+            SingletonBase<ActivityManagerModel>.Instance.GetNewActivityEvent(com.garratia.trash.TONewActivitys.NEW_ACT_7, 0,
+                delegate(ResponseInfo ri, com.garratia.trash.TONewActivityEvent res)
                 {
                     if (ri.IsSuccess)
                     {
-                        var exData = res.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_7_Event.Evt);
+                        var exData = res.GetExtension(com.garratia.trash.NewActivity_7_Event.Evt);
                         // Reset before summing so that repeated refreshes do not stack the debuff.
                         TotalDebuffValue = 0;
                         for (int i = 0; i < exData.BossCount; i++)
@@ -222,7 +222,7 @@ namespace DalneLio.Px
                 });
         }
 
-        public void BattleBossWithoutCd(int shopIndex, UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.BattleEvents> callBack)
+        public void BattleBossWithoutCd(int shopIndex, UnityAction<ResponseInfo, com.garratia.trash.TOBattleEvents> callBack)
         {
             // The diamond check runs on the client before sending, so a missing balance fails
             // without a request.
@@ -234,7 +234,7 @@ namespace DalneLio.Px
             SendBattle(true, shopIndex, callBack);
         }
 
-        public void BattleBoss(int shopIndex, UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.BattleEvents> callBack)
+        public void BattleBoss(int shopIndex, UnityAction<ResponseInfo, com.garratia.trash.TOBattleEvents> callBack)
         {
             SendBattle(false, shopIndex, callBack);
         }
@@ -246,10 +246,10 @@ namespace DalneLio.Px
         /// On success this sets up the battle with the server's event list and registers
         /// UpdateModel to apply the result when the battle is done.
         /// </summary>
-        private void SendBattle(bool isDirect, int shopIndex, UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.BattleEvents> callBack)
+        private void SendBattle(bool isDirect, int shopIndex, UnityAction<ResponseInfo, com.garratia.trash.TOBattleEvents> callBack)
         {
             SendRequest(shopIndex, isDirect ? BattleBossDirectOp : BattleBossOp,
-            delegate (ResponseInfo ri, com.zenvovex.px.protocol.protobuf.NewActivity_7_Res msg)
+            delegate (ResponseInfo ri, com.garratia.trash.NewActivity_7_Res msg)
             {
                 if (ri.IsSuccess)
                 {
@@ -277,7 +277,7 @@ namespace DalneLio.Px
         private void UpdateModel(BattleTotalData netData)
         {
             var resultData = netData.ResultData as BattleResultResourceFight;
-            var exData = resultData.NetDataDone.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_7_Done.Done_);
+            var exData = resultData.NetDataDone.GetExtension(com.garratia.trash.NewActivity_7_Done.Done);
             resultData.CurrentHurt = exData.Hurt;
             // A negative HP from the server is shown as 0, but it counts as a final hit only when
             // HP is exactly 0.
@@ -307,7 +307,7 @@ namespace DalneLio.Px
                 return;
             }
             // The item index is sent as the op, which is why action ops are negative.
-            SendRequest(shopIndex, itemIndex, delegate(ResponseInfo ri, com.zenvovex.px.protocol.protobuf.NewActivity_7_Res msg)
+            SendRequest(shopIndex, itemIndex, delegate(ResponseInfo ri, com.garratia.trash.NewActivity_7_Res msg)
             {
                     if (ri.IsSuccess)
                     {
@@ -320,7 +320,7 @@ namespace DalneLio.Px
         /// <summary>
         /// The server push only marks a store as occupied, then asks for a dot refresh.
         /// </summary>
-        public void ReceiveDataPush(com.zenvovex.px.protocol.protobuf.NewActivity_7_DataChanged data)
+        public void ReceiveDataPush(com.garratia.trash.NewActivity_7_DataChanged data)
         {
             Stores[data.Shop].SetStoreOccupiedByPlayer();
             SingletonBase<GlobalMessage>.Instance.RedDotChangedNotify.Invoke(NodeViewEnum.ResourceFight);
@@ -340,22 +340,22 @@ namespace DalneLio.Px
         /// Every action goes through one request type, told apart by op and shop. On failure the
         /// callback gets a null message.
         /// </summary>
-        private void SendRequest(int shopIndex, int op, UnityAction<ResponseInfo, com.zenvovex.px.protocol.protobuf.NewActivity_7_Res> callback)
+        private void SendRequest(int shopIndex, int op, UnityAction<ResponseInfo, com.garratia.trash.NewActivity_7_Res> callback)
         {
 
-            var req = com.zenvovex.px.protocol.protobuf.NewActivity_7_Req.CreateBuilder();
+            var req = com.garratia.trash.NewActivity_7_Req.CreateBuilder();
             req.SetOp(op).SetShop(shopIndex);
 
-            var msg = com.zenvovex.px.protocol.protobuf.NewActivityMsg.CreateBuilder().SetType(com.zenvovex.px.protocol.protobuf.NewActivitys.ResourceFights)
-                .SetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_7_Req.Msg, req.Build())
+            var msg = com.garratia.trash.TONewActivityMsg.CreateBuilder().SetType(com.garratia.trash.TONewActivitys.NEW_ACT_7)
+                .SetExtension(com.garratia.trash.NewActivity_7_Req.Msg, req.Build())
                 .Build();
             SingletonBase<ActivityManagerModel>.Instance.SendNewActivityOperation(
                 msg,
-                delegate(ResponseInfo ri, com.zenvovex.px.protocol.protobuf.NewActivityMsg res)
+                delegate(ResponseInfo ri, com.garratia.trash.TONewActivityMsg res)
                 {
                     if (ri.IsSuccess)
                     {
-                        callback.SafeInvoke(ri, res.GetExtension(com.zenvovex.px.protocol.protobuf.NewActivity_7_Res.Msg));
+                        callback.SafeInvoke(ri, res.GetExtension(com.garratia.trash.NewActivity_7_Res.Msg));
                     }
                     else
                     {

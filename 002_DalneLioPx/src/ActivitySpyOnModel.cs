@@ -52,7 +52,7 @@ namespace DalneLio.Px
 
         public void RefreshData(UnityAction<ResponseInfo> callback)
         {
-            ActivityManagerModel.Instance.GetNewActivityEvent(NewActivitys.SpyOn, _mqStamp, (ri, res) =>
+            ActivityManagerModel.Instance.GetNewActivityEvent(NewActivitys.NEW_ACT_1, _mqStamp, (ri, res) =>
             {
                 if (ri.IsSuccess)
                 {
@@ -112,12 +112,12 @@ namespace DalneLio.Px
 
         private void InitPointRewards(NewActivity_1_Data data, NewActivity_1_Config config)
         {
-            PointReward = new PointRewardData(NewActivitys.SpyOn, () => Point, data.MaskList, config.ScoreRewardsList);
+            PointReward = new PointRewardData(NewActivitys.NEW_ACT_1, () => Point, data.MaskList, config.ScoreRewardsList);
         }
 
         private void InitRankRewards(NewActivity_1_Config config)
         {
-            RankingList = new ActivityRankingListData(NewActivitys.SpyOn, () => Point, config.RankingRewardsList);
+            RankingList = new ActivityRankingListData(NewActivitys.NEW_ACT_1, () => Point, config.RankingRewardsList);
         }
 
         private void InitInfoRewardAbout(NewActivity_1_Data data, NewActivity_1_Config config)
@@ -147,7 +147,7 @@ namespace DalneLio.Px
             reqBuilder.SetMulti(isMulti);
 
             var msg = NewActivityMsg.CreateBuilder().
-                SetType(NewActivitys.SpyOn).
+                SetType(NewActivitys.NEW_ACT_1).
                 SetExtension(NewActivity_1_Req.Msg, reqBuilder.Build()).
                 Build();
             ActivityManagerModel.Instance.SendNewActivityOperation(msg, (ri, res) =>
@@ -216,7 +216,7 @@ namespace DalneLio.Px
                 return;
             }
 
-            ActivityManagerModel.Instance.NewActivityReset(NewActivitys.SpyOn, ri =>
+            ActivityManagerModel.Instance.NewActivityReset(NewActivitys.NEW_ACT_1, ri =>
             {
                 if (ri.IsSuccess)
                 {

@@ -27,7 +27,7 @@ namespace DalneLio.Px
             TimeData = new ActivityTimeData(config);
             var exConfig = config.GetExtension(NewActivity_2_Config.Config);
             Rewards = exConfig.RewardsList.ArticlesToItemModels();
-            RankingList = new ActivityRankingListData(NewActivitys.Support, () => TotalSupportValue,
+            RankingList = new ActivityRankingListData(NewActivitys.NEW_ACT_2, () => TotalSupportValue,
                 exConfig.RankingRewardsList);
             var exData = data.GetExtension(NewActivity_2_Data.Data);
             SingleDrawPrice = exConfig.Price;
@@ -49,7 +49,7 @@ namespace DalneLio.Px
             }
             var reqBuilder = NewActivity_2_Req.CreateBuilder();
             var msg = NewActivityMsg.CreateBuilder().
-                SetType(NewActivitys.Support).
+                SetType(NewActivitys.NEW_ACT_2).
                 SetExtension(NewActivity_2_Req.Msg, reqBuilder.Build()).
                 Build();
             ActivityManagerModel.Instance.SendNewActivityOperation(msg, (ri, res) =>
@@ -74,7 +74,7 @@ namespace DalneLio.Px
 
         private void OnReceiveDrawCardMessage(bool isMulti, DrawTypes type)
         {
-            if (type == DrawTypes.DrawMall || type == DrawTypes.DrawExchange)
+            if (type == DrawTypes.DIAMOND_DRAW || type == DrawTypes.PHONE_TICKET_DRAW)
             {
                 // A multi card draw counts as ten single draws.
                 var score = !isMulti ? _singleDrawScore : _singleDrawScore*10;

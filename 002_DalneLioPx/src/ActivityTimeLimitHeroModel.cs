@@ -50,9 +50,9 @@ namespace DalneLio.Px
             // The time window ends at the reward date, not the config's usual end, so Draw is
             // refused once it passes.
             TimeData = new ActivityTimeData(config.StartDate,exConfig.RewardDate);
-            RankingList = new ActivityRankingListData(NewActivitys.TimeLimitHero, () => Point,
+            RankingList = new ActivityRankingListData(NewActivitys.NEW_ACT_9, () => Point,
                 exConfig.RankingRewardsList);
-            PointReward = new PointRewardData(NewActivitys.TimeLimitHero, () => Point, exData.MaskList,
+            PointReward = new PointRewardData(NewActivitys.NEW_ACT_9, () => Point, exData.MaskList,
                 exConfig.ScoreRewardsList);
             // Point is set after the lambdas that read it are created; they read the field when
             // called, so they see this value.
@@ -146,7 +146,7 @@ namespace DalneLio.Px
             var reqBuilder = NewActivity_9_Req.CreateBuilder();
             reqBuilder.SetMulti(isMulti);
             var msg = NewActivityMsg.CreateBuilder().
-                SetType(NewActivitys.TimeLimitHero).
+                SetType(NewActivitys.NEW_ACT_9).
                 SetExtension(NewActivity_9_Req.Msg, reqBuilder.Build()).
                 Build();
             ActivityManagerModel.Instance.SendNewActivityOperation(msg, (ri, res) =>

@@ -110,7 +110,7 @@ namespace DalneLio.Px
             builder.SetActId(_typeId);
             builder.SetIsFinal(getFinal);
             Debug.ModelLog("Send ActivityTimeLimitPayGet Request");
-            ModelNetService.RequestData<ActivityTimeLimitPayGetReq, ActivityTimeLimitPayGetRes>(Cmds.ACTIVITY_TIMELIMIT_PAY_GET_REQ, ActivityTimeLimitPayGetReq.Msg, builder.Build(), ActivityTimeLimitPayGetRes.Msg, (Message message) =>
+            ModelNetService.RequestData<ActivityTimeLimitPayGetReq, ActivityTimeLimitPayGetRes>(Cmds.ACTIVITY_TIME_LIMIT_PAY_GET, ActivityTimeLimitPayGetReq.Msg, builder.Build(), ActivityTimeLimitPayGetRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice ActivityTimeLimitPayGet Response");
                 OnActivityTimeLimitPayGetResponse(getFinal, message, callBack);

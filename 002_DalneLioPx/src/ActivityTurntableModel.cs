@@ -41,7 +41,7 @@ namespace DalneLio.Px
             SingleDrawPrice = ((ItemModel)turntableConfig.Price).Amount;
             // Ten-draw costs ten times the single price, with no discount, e.g. 20 becomes 200.
             MultiDrawPrice = SingleDrawPrice * 10;
-            PointReward = new PointRewardData(NewActivitys.TURNTABLE, () => Point, turntableData.MaskList, turntableConfig.ScoreRewardsList);
+            PointReward = new PointRewardData(NewActivitys.NEW_ACT_5, () => Point, turntableData.MaskList, turntableConfig.ScoreRewardsList);
             _singleDrawScore = turntableConfig.Score;
             // Remaining free spins are derived from spins already used, e.g. 3 allowed and 1 used
             // leaves 2.
@@ -55,7 +55,7 @@ namespace DalneLio.Px
         {
 
             // Passing the last marquee stamp asks only for newer entries.
-            SingletonBase<ActivityManagerModel>.Instance.GetNewActivityEvent(NewActivitys.TURNTABLE, _mqStamp,
+            SingletonBase<ActivityManagerModel>.Instance.GetNewActivityEvent(NewActivitys.NEW_ACT_5, _mqStamp,
                 (ResponseInfo ri, NewActivityEvent res) =>
                 {
                     if (ri.IsSuccess)
@@ -99,7 +99,7 @@ namespace DalneLio.Px
             }
             NewActivity_5_Req.Builder req = NewActivity_5_Req.CreateBuilder();
             req.SetMulti(isMulti);
-            NewActivityMsg msg = NewActivityMsg.CreateBuilder().SetType(NewActivitys.TURNTABLE).SetExtension(NewActivity_5_Req.Msg, req.Build()).Build();
+            NewActivityMsg msg = NewActivityMsg.CreateBuilder().SetType(NewActivitys.NEW_ACT_5).SetExtension(NewActivity_5_Req.Msg, req.Build()).Build();
             SingletonBase<ActivityManagerModel>.Instance.SendNewActivityOperation(msg,
                 (ResponseInfo ri, NewActivityMsg res) =>
                 {

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 using DalneLio.Px;
 using DG.Tweening;
 namespace DalneLio.Px

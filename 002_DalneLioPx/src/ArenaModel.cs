@@ -102,7 +102,7 @@ namespace DalneLio.Px {
         {
             get
             {
-                return LimitManager.GetCurrentLimitValue(Limits.ARENALASTSCORE, 0);
+                return LimitManager.GetCurrentLimitValue(Limits.ARENA_LOSE_SCORE_LMT, 0);
             }
         }
 
@@ -227,7 +227,7 @@ namespace DalneLio.Px {
         {
             get
             {
-                return LimitManager.GetCurrentLimitValue(Limits.ARENAPVPTIME, 0);
+                return LimitManager.GetCurrentLimitValue(Limits.ARENA_BATTLE_COOLDOWN_SECONDS_LMT, 0);
             }
         }
 
@@ -346,7 +346,7 @@ namespace DalneLio.Px {
         {
             UnlockArenaReq.Builder builder = UnlockArenaReq.CreateBuilder();
             Debug.ModelLog("Send UnlockArena Request");
-            ModelNetService.RequestData<UnlockArenaReq, UnlockArenaRes>(Cmds.UNLOCKARENAREQ, UnlockArenaReq.Msg, builder.Build(), UnlockArenaRes.Msg,
+            ModelNetService.RequestData<UnlockArenaReq, UnlockArenaRes>(Cmds.UNLOCK_ARENA, UnlockArenaReq.Msg, builder.Build(), UnlockArenaRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice UnlockArena Response");
@@ -394,7 +394,7 @@ namespace DalneLio.Px {
             ArenaFightReq.Builder builder = ArenaFightReq.CreateBuilder();
             builder.SetOpponentIndex(index);
             Debug.ModelLog("Send ArenaFight Request");
-            ModelNetService.RequestData<ArenaFightReq, ArenaFightRes>(Cmds.ARENAFIGHTREQ, ArenaFightReq.Msg, builder.Build(), ArenaFightRes.Msg,
+            ModelNetService.RequestData<ArenaFightReq, ArenaFightRes>(Cmds.ARENA_FIGHT, ArenaFightReq.Msg, builder.Build(), ArenaFightRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice ArenaFight Response");
@@ -467,7 +467,7 @@ namespace DalneLio.Px {
         {
             ArenaOpponentListReq.Builder builder = ArenaOpponentListReq.CreateBuilder();
             Debug.ModelLog("Send ArenaOpponentList Request");
-            ModelNetService.RequestData<ArenaOpponentListReq, ArenaOpponentListRes>(Cmds.ARENAOPPONENTLISTREQ, ArenaOpponentListReq.Msg, builder.Build(), ArenaOpponentListRes.Msg,
+            ModelNetService.RequestData<ArenaOpponentListReq, ArenaOpponentListRes>(Cmds.ARENA_OPPONENT_LIST, ArenaOpponentListReq.Msg, builder.Build(), ArenaOpponentListRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice ArenaOpponentList Response");
@@ -512,7 +512,7 @@ namespace DalneLio.Px {
         {
             ArenaRankingListReq.Builder builder = ArenaRankingListReq.CreateBuilder();
             Debug.ModelLog("Send ArenaRankingList Request");
-            ModelNetService.RequestData<ArenaRankingListReq, ArenaRankingListRes>(Cmds.ARENARANKINGREQ, ArenaRankingListReq.Msg, builder.Build(), ArenaRankingListRes.Msg,
+            ModelNetService.RequestData<ArenaRankingListReq, ArenaRankingListRes>(Cmds.ARENA_RANKING_LIST, ArenaRankingListReq.Msg, builder.Build(), ArenaRankingListRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice ArenaRankingList Response");
@@ -564,7 +564,7 @@ namespace DalneLio.Px {
         {
             RefreshArenaOpponentsReq.Builder builder = RefreshArenaOpponentsReq.CreateBuilder();
             Debug.ModelLog("Send RefreshArenaOpponents Request");
-            ModelNetService.RequestData<RefreshArenaOpponentsReq, RefreshArenaOpponentsRes>(Cmds.REFRESHARENAOPPONENTSREQ, RefreshArenaOpponentsReq.Msg, builder.Build(), RefreshArenaOpponentsRes.Msg,
+            ModelNetService.RequestData<RefreshArenaOpponentsReq, RefreshArenaOpponentsRes>(Cmds.REFRESH_ARENA_OPPONENTS, RefreshArenaOpponentsReq.Msg, builder.Build(), RefreshArenaOpponentsRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice RefreshArenaOpponents Response");
@@ -614,7 +614,7 @@ namespace DalneLio.Px {
         {
             AddArenaTimesReq.Builder builder = AddArenaTimesReq.CreateBuilder();
             Debug.ModelLog("Send AddArenaTimes Request");
-            ModelNetService.RequestData<AddArenaTimesReq, AddArenaTimesRes>(Cmds.ADDARENATIMESREQ, AddArenaTimesReq.Msg, builder.Build(), AddArenaTimesRes.Msg,
+            ModelNetService.RequestData<AddArenaTimesReq, AddArenaTimesRes>(Cmds.ADD_ARENA_TIMES, AddArenaTimesReq.Msg, builder.Build(), AddArenaTimesRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice AddArenaTimes Response");
@@ -666,7 +666,7 @@ namespace DalneLio.Px {
         {
             ArenaSpeedUpCooldownReq.Builder builder = ArenaSpeedUpCooldownReq.CreateBuilder();
             Debug.ModelLog("Send ArenaSpeedUpCooldown Request");
-            ModelNetService.RequestData<ArenaSpeedUpCooldownReq, ArenaSpeedUpCooldownRes>(Cmds.ARENASPEEDUPCOOLDOWNREQ, ArenaSpeedUpCooldownReq.Msg, builder.Build(), ArenaSpeedUpCooldownRes.Msg,
+            ModelNetService.RequestData<ArenaSpeedUpCooldownReq, ArenaSpeedUpCooldownRes>(Cmds.ARENA_SPEED_UP_COOLDOWN, ArenaSpeedUpCooldownReq.Msg, builder.Build(), ArenaSpeedUpCooldownRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice ArenaSpeedUpCooldown Response");
@@ -732,7 +732,7 @@ namespace DalneLio.Px {
             // The current epoch date goes with the claim.
             builder.SetDate(SingletonBase<TimeCenter>.Instance.EpochDate);
             Debug.ModelLog("Send ArenaScoreReward Request");
-            ModelNetService.RequestData<ArenaScoreRewardReq, ArenaScoreRewardRes>(Cmds.ARENASCOREREWARDREQ, ArenaScoreRewardReq.Msg, builder.Build(), ArenaScoreRewardRes.Msg,
+            ModelNetService.RequestData<ArenaScoreRewardReq, ArenaScoreRewardRes>(Cmds.ARENA_SCORE_REWARD, ArenaScoreRewardReq.Msg, builder.Build(), ArenaScoreRewardRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice ArenaScoreReward Response");
@@ -779,7 +779,7 @@ namespace DalneLio.Px {
             ArenaRankingRewardReq.Builder builder = ArenaRankingRewardReq.CreateBuilder();
             builder.SetId(id);
             Debug.ModelLog("Send ArenaRankingReward Request");
-            ModelNetService.RequestData<ArenaRankingRewardReq, ArenaRankingRewardRes>(Cmds.ARENARANKINGREWARDREQ, ArenaRankingRewardReq.Msg, builder.Build(), ArenaRankingRewardRes.Msg,
+            ModelNetService.RequestData<ArenaRankingRewardReq, ArenaRankingRewardRes>(Cmds.ARENA_RANKING_REWARD, ArenaRankingRewardReq.Msg, builder.Build(), ArenaRankingRewardRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice ArenaRankingReward Response");
@@ -821,7 +821,7 @@ namespace DalneLio.Px {
         {
             ArenaHistoryReq.Builder builder = ArenaHistoryReq.CreateBuilder();
             Debug.ModelLog("Send ArenaHistory Request");
-            ModelNetService.RequestData<ArenaHistoryReq, ArenaHistoryRes>(Cmds.ARENAHISTORYREQ, ArenaHistoryReq.Msg, builder.Build(), ArenaHistoryRes.Msg,
+            ModelNetService.RequestData<ArenaHistoryReq, ArenaHistoryRes>(Cmds.ARENA_HISTORY, ArenaHistoryReq.Msg, builder.Build(), ArenaHistoryRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice ArenaHistory Response");
@@ -881,7 +881,7 @@ namespace DalneLio.Px {
         /// <param name="callBack"></param>
         public void ArenaRecord(ArenaHistoryData data, UnityAction<ResponseInfo, BattleEvents> callBack)
         {
-            SingletonBase<NetModel>.Instance.TKResult(data.VideoKey, Cmds.ARENARECORDREQ, (responseInfo, message) =>
+            SingletonBase<NetModel>.Instance.TKResult(data.VideoKey, Cmds.BATTLE_VIDEO, (responseInfo, message) =>
             {
                 if (responseInfo.Status == RequestStatus.SUCCESS)
                 {

@@ -57,7 +57,7 @@ namespace DalneLio.Px
         /// Builds one entry per template key. Templates the server did not send become locked
         /// artifacts with zero stats. A duplicate id from the server makes Dictionary.Add throw.
         /// </summary>
-        public void Init(com.zenvovex.px.protocol.protobuf.ArtifactData netData)
+        public void Init(com.garratia.trash.TOArtifactData netData)
         {
             Dictionary<int, Artifact> dic = new Dictionary<int, Artifact>();
             for (int i = 0; i < netData.ArtifactsCount; i++)
@@ -87,7 +87,7 @@ namespace DalneLio.Px
             ArtifactUnlockReq.Builder builder = ArtifactUnlockReq.CreateBuilder();
             builder.SetId(artifact.Id);
             Debug.ModelLog("Send ArtifactUnlock Request");
-            ModelNetService.RequestData(Cmds.ArtifactUnlock, ArtifactUnlockReq.Msg,
+            ModelNetService.RequestData(Cmds.ARTIFACT_UNLOCK, ArtifactUnlockReq.Msg,
                 builder.Build(), ArtifactUnlockRes.Msg,
                 ArtifactUnlockMessage =>
                 {
@@ -96,7 +96,7 @@ namespace DalneLio.Px
                 });
         }
 
-        void OnArtifactUnlockResponse(ArtifactData artifact, com.zenvovex.px.protocol.protobuf.Message ArtifactUnlockMessage, UnityAction<ResponseInfo> callBack)
+        void OnArtifactUnlockResponse(ArtifactData artifact, com.garratia.trash.TOMessage ArtifactUnlockMessage, UnityAction<ResponseInfo> callBack)
         {
             ResponseInfo info = new ResponseInfo(ArtifactUnlockMessage);
             if (info.IsSuccess)
@@ -141,7 +141,7 @@ namespace DalneLio.Px
             builder.SetId(artifact.Id);
             builder.SetTimes(time);
             Debug.ModelLog("Send ArtifactStrengthen Request");
-            ModelNetService.RequestData(Cmds.ArtifactStrengthen, ArtifactStrengthenReq.Msg,
+            ModelNetService.RequestData(Cmds.ARTIFACT_STRENGTHEN, ArtifactStrengthenReq.Msg,
                 builder.Build(), ArtifactStrengthenRes.Msg,
                 ArtifactStrengthenMessage =>
                 {
@@ -191,7 +191,7 @@ namespace DalneLio.Px
             ArtifactStrengthenResultOpReq.Builder builder = ArtifactStrengthenResultOpReq.CreateBuilder();
             builder.SetId(artifact.Id).SetIsHold(isHold);
             Debug.ModelLog("Send ArtifactStrengthenResultOp Request");
-            ModelNetService.RequestData(Cmds.ArtifactStrengthenResultOp, ArtifactStrengthenResultOpReq.Msg,
+            ModelNetService.RequestData(Cmds.ARTIFACT_STRENGTHEN_RESULT_OP, ArtifactStrengthenResultOpReq.Msg,
                 builder.Build(), ArtifactStrengthenResultOpRes.Msg,
                 ArtifactStrengthenResultOpMessage =>
                 {
@@ -200,7 +200,7 @@ namespace DalneLio.Px
                 });
         }
 
-        void OnArtifactStrengthenResultOpResponse(ArtifactData artifact, bool isHold, com.zenvovex.px.protocol.protobuf.Message ArtifactStrengthenResultOpMessage, UnityAction<ResponseInfo> callBack)
+        void OnArtifactStrengthenResultOpResponse(ArtifactData artifact, bool isHold, com.garratia.trash.TOMessage ArtifactStrengthenResultOpMessage, UnityAction<ResponseInfo> callBack)
         {
             ResponseInfo info = new ResponseInfo(ArtifactStrengthenResultOpMessage);
             if (info.IsSuccess)

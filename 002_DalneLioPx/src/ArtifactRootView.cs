@@ -349,7 +349,7 @@ namespace DalneLio.Px
 
 		public void OnClickAddItemBtn()
 		{
-			DalneLio.Px.Item.ItemModel item = DalneLio.Px.Item.MiscModel.Create((com.zenvovex.px.protocol.protobuf.Items)31, 1);
+			DalneLio.Px.Item.ItemModel item = DalneLio.Px.Item.MiscModel.Create((com.garratia.trash.TOItems)31, 1);
 			GettingMaterialResourceView.CreatePanel(SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(0), item, transform, _curArtifactData.SingleStrengthenItemCostNums, true);
 		}
 

@@ -10,11 +10,9 @@ using Facebook.Unity;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 using DalneLio.Px;
 using Px;
 using PxLib;
-using HaiYangITP.Stores;
 
 
 public abstract class CyclicScrollUtil : MonoBehaviour

@@ -57,7 +57,7 @@ public class AttributeData
 		NormalData.Spd = HAT.Spd;
 	}
 
-	public AttributeData(HeroTemplate ht, com.zenvovex.px.protocol.protobuf.Equips type, int quality, int level, int star)
+	public AttributeData(HeroTemplate ht, com.garratia.trash.TOEquips type, int quality, int level, int star)
 	{
 		double rareFactor = SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(ht.Id).RareFactor;
 		double atkFactor = ht.FactorAtk;
@@ -69,18 +69,18 @@ public class AttributeData
 
 		switch (type)
 		{
-			case com.zenvovex.px.protocol.protobuf.Equips.weapon:
+			case com.garratia.trash.TOEquips.WEAPON:
 				// The weapon karma value multiplies the whole sum, including the flat star bonus;
 				// the other slots get no karma.
 				NormalData.Atk = (ELT.Atk * atkFactor * rareFactor + EQT.Atk * atkFactor * rareFactor + EST.Atk) * (1d + SingletonBase<TemplateCenter>.Instance.GetWeaponKarma(ht.Id, star));
 				break;
-			case com.zenvovex.px.protocol.protobuf.Equips.clothes:
+			case com.garratia.trash.TOEquips.CLOTHES:
 				NormalData.Hp = ELT.HpClothes * hpFactor * rareFactor + EQT.HpClothes * hpFactor * rareFactor + EST.HpClothes;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Equips.trousers:
+			case com.garratia.trash.TOEquips.TROUSERS:
 				NormalData.Hp = ELT.HpTrousers * hpFactor * rareFactor + EQT.HpTrousers * hpFactor * rareFactor + EST.HpTrousers;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Equips.medal:
+			case com.garratia.trash.TOEquips.SHOES:
 				NormalData.Def = ELT.Def * defFactor * rareFactor + EQT.Def * defFactor * rareFactor + EST.Def;
 				break;
 			default:
@@ -139,29 +139,29 @@ public class AttributeData
 		get { return (float)AdvancedData.HurtReduce; }
 	}
 
-	public float GetValue(com.zenvovex.px.protocol.protobuf.PropertyType attrType)
+	public float GetValue(com.garratia.trash.TOPropertyType attrType)
 	{
 		switch (attrType)
 		{
-			case com.zenvovex.px.protocol.protobuf.PropertyType.atk:
+			case com.garratia.trash.TOPropertyType.ATK:
 				return Atk;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.def:
+			case com.garratia.trash.TOPropertyType.DEF:
 				return Def;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hp:
+			case com.garratia.trash.TOPropertyType.HP:
 				return Hp;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.spd:
+			case com.garratia.trash.TOPropertyType.SPD:
 				return Spd;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crir:
+			case com.garratia.trash.TOPropertyType.CRI_RATE:
 				return (float)AdvancedData.CriRate;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crirreduce:
+			case com.garratia.trash.TOPropertyType.CRI_RATE_REDUCE:
 				return (float)AdvancedData.CriRateReduce;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churt:
+			case com.garratia.trash.TOPropertyType.CRI_HURT:
 				return (float)AdvancedData.CriHurt;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churtreduce:
+			case com.garratia.trash.TOPropertyType.CRI_HURT_REDUCE:
 				return (float)AdvancedData.CriHurtReduce;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtadd:
+			case com.garratia.trash.TOPropertyType.HURT_ADD:
 				return (float)AdvancedData.HurtAdd;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtreduce:
+			case com.garratia.trash.TOPropertyType.HURT_REDUCE:
 				return (float)AdvancedData.HurtReduce;
 		}
 
@@ -244,17 +244,17 @@ public class AttributeData
 		return new float[]{Atk,Def,Hp,Spd,CriRate,CriHurt,CriHurtReduce,HurtAdd,HurtReduce,CriRateReduce,CombatRating};
 	}
 
-	public Dictionary<com.zenvovex.px.protocol.protobuf.PropertyType, float> GetSkillEquipAttributeInCeates()
+	public Dictionary<com.garratia.trash.TOPropertyType, float> GetSkillEquipAttributeInCeates()
 	{
-	    Dictionary<com.zenvovex.px.protocol.protobuf.PropertyType, float> dictionary = new Dictionary<com.zenvovex.px.protocol.protobuf.PropertyType, float>();
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.atk, Atk);
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.hp, Hp);
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.def, Def);
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.spd, Spd);
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.crir, CriRate);
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.churt, CriHurt);
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.churtreduce, CriHurtReduce);
-		dictionary.Add(com.zenvovex.px.protocol.protobuf.PropertyType.crirreduce, CriRateReduce);
+	    Dictionary<com.garratia.trash.TOPropertyType, float> dictionary = new Dictionary<com.garratia.trash.TOPropertyType, float>();
+		dictionary.Add(com.garratia.trash.TOPropertyType.ATK, Atk);
+		dictionary.Add(com.garratia.trash.TOPropertyType.HP, Hp);
+		dictionary.Add(com.garratia.trash.TOPropertyType.DEF, Def);
+		dictionary.Add(com.garratia.trash.TOPropertyType.SPD, Spd);
+		dictionary.Add(com.garratia.trash.TOPropertyType.CRI_RATE, CriRate);
+		dictionary.Add(com.garratia.trash.TOPropertyType.CRI_HURT, CriHurt);
+		dictionary.Add(com.garratia.trash.TOPropertyType.CRI_HURT_REDUCE, CriHurtReduce);
+		dictionary.Add(com.garratia.trash.TOPropertyType.CRI_RATE_REDUCE, CriRateReduce);
 		return dictionary;
 	}
 
@@ -265,13 +265,13 @@ public class AttributeData
 	public AttributeData HandlerIncrement(Dictionary<int, double> additonals, bool isPercent)
 	{
 		var increment = new AttributeData();
-		var propertyCount = Enum.GetNames(typeof(com.zenvovex.px.protocol.protobuf.PropertyType)).Length;
+		var propertyCount = Enum.GetNames(typeof(com.garratia.trash.TOPropertyType)).Length;
 		var keys = new List<int>(additonals.Keys);
 		if (isPercent)
 		{
 			for (var i = 0; i < keys.Count && keys[i] < propertyCount; i++)
 			{
-				var attrType = (com.zenvovex.px.protocol.protobuf.PropertyType)keys[i];
+				var attrType = (com.garratia.trash.TOPropertyType)keys[i];
 				// In percent mode the increment is this instance's current value times the rate,
 				// e.g. 200 Atk * 0.1 = 20.
 				increment.SetValue(attrType, GetRealValue(attrType) * additonals[keys[i]]);
@@ -281,111 +281,111 @@ public class AttributeData
 		{
 			for (var i = 0; i < keys.Count && keys[i] < propertyCount; i++)
 			{
-				var attrType = (com.zenvovex.px.protocol.protobuf.PropertyType)keys[i];
+				var attrType = (com.garratia.trash.TOPropertyType)keys[i];
 				increment.SetValue(attrType, additonals[keys[i]]);
 			}
 		}
 		return increment;
 	}
 
-	public void SetValue(com.zenvovex.px.protocol.protobuf.PropertyType attrType, double value)
+	public void SetValue(com.garratia.trash.TOPropertyType attrType, double value)
 	{
 		switch (attrType)
 		{
-			case com.zenvovex.px.protocol.protobuf.PropertyType.atk:
+			case com.garratia.trash.TOPropertyType.ATK:
 				RAtk = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.def:
+			case com.garratia.trash.TOPropertyType.DEF:
 				RDef = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hp:
+			case com.garratia.trash.TOPropertyType.HP:
 				RHp = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.spd:
+			case com.garratia.trash.TOPropertyType.SPD:
 				RSpd = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crir:
+			case com.garratia.trash.TOPropertyType.CRI_RATE:
 				RCriRate = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crirreduce:
+			case com.garratia.trash.TOPropertyType.CRI_RATE_REDUCE:
 				RCriRateReduce = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churt:
+			case com.garratia.trash.TOPropertyType.CRI_HURT:
 				RCriHurt = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churtreduce:
+			case com.garratia.trash.TOPropertyType.CRI_HURT_REDUCE:
 				RCriHurtReduce = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtadd:
+			case com.garratia.trash.TOPropertyType.HURT_ADD:
 				RHurtAdd = value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtreduce:
+			case com.garratia.trash.TOPropertyType.HURT_REDUCE:
 				RHurtReduce = value;
 				break;
 		}
 	}
 
-	public double GetRealValue(com.zenvovex.px.protocol.protobuf.PropertyType attrType)
+	public double GetRealValue(com.garratia.trash.TOPropertyType attrType)
 	{
 		switch (attrType)
 		{
-			case com.zenvovex.px.protocol.protobuf.PropertyType.atk:
+			case com.garratia.trash.TOPropertyType.ATK:
 				return RAtk;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.def:
+			case com.garratia.trash.TOPropertyType.DEF:
 				return RDef;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hp:
+			case com.garratia.trash.TOPropertyType.HP:
 				return RHp;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.spd:
+			case com.garratia.trash.TOPropertyType.SPD:
 				return RSpd;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crir:
+			case com.garratia.trash.TOPropertyType.CRI_RATE:
 				return RCriRate;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crirreduce:
+			case com.garratia.trash.TOPropertyType.CRI_RATE_REDUCE:
 				return RCriRateReduce;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churt:
+			case com.garratia.trash.TOPropertyType.CRI_HURT:
 				return RCriHurt;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churtreduce:
+			case com.garratia.trash.TOPropertyType.CRI_HURT_REDUCE:
 				return RCriHurtReduce;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtadd:
+			case com.garratia.trash.TOPropertyType.HURT_ADD:
 				return RHurtAdd;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtreduce:
+			case com.garratia.trash.TOPropertyType.HURT_REDUCE:
 				return RHurtReduce;
 		}
 
 		return 0;
 	}
 
-	public void AddValue(com.zenvovex.px.protocol.protobuf.PropertyType attrType, double value)
+	public void AddValue(com.garratia.trash.TOPropertyType attrType, double value)
 	{
 		switch (attrType)
 		{
-			case com.zenvovex.px.protocol.protobuf.PropertyType.atk:
+			case com.garratia.trash.TOPropertyType.ATK:
 				this.RAtk += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.def:
+			case com.garratia.trash.TOPropertyType.DEF:
 				this.RDef += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hp:
+			case com.garratia.trash.TOPropertyType.HP:
 				this.RHp += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.spd:
+			case com.garratia.trash.TOPropertyType.SPD:
 				this.RSpd += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crir:
+			case com.garratia.trash.TOPropertyType.CRI_RATE:
 				this.RCriRate += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churt:
+			case com.garratia.trash.TOPropertyType.CRI_HURT:
 				this.RCriHurt += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.churtreduce:
+			case com.garratia.trash.TOPropertyType.CRI_HURT_REDUCE:
 				this.RCriHurtReduce += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtadd:
+			case com.garratia.trash.TOPropertyType.HURT_ADD:
 				this.RHurtAdd += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.hurtreduce:
+			case com.garratia.trash.TOPropertyType.HURT_REDUCE:
 				this.RHurtReduce += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.PropertyType.crirreduce:
+			case com.garratia.trash.TOPropertyType.CRI_RATE_REDUCE:
 				this.RCriRateReduce += value;
 				break;
 			default:
@@ -398,44 +398,44 @@ public class AttributeData
 	/// Percent effects scale by orginValue, not by this instance, so stacking several of them does
 	/// not compound. Effects not listed here throw.
 	/// </summary>
-	public void RefreshValueByEffsVale(com.zenvovex.px.protocol.protobuf.Effs eff, double value, AttributeData orginValue)
+	public void RefreshValueByEffsVale(com.garratia.trash.TOEffs eff, double value, AttributeData orginValue)
 	{
 		switch (eff)
 		{
-			case com.zenvovex.px.protocol.protobuf.Effs.atk:
+			case com.garratia.trash.TOEffs.EFF_ATK:
 				this.RAtk += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.atkp:
+			case com.garratia.trash.TOEffs.EFF_ATK_PERCENT:
 				this.RAtk += orginValue.RAtk * value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.def:
+			case com.garratia.trash.TOEffs.EFF_DEF:
 				this.RDef += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.defp:
+			case com.garratia.trash.TOEffs.EFF_DEF_PERCENT:
 				this.RDef += orginValue.RDef * value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.hp:
+			case com.garratia.trash.TOEffs.EFF_HP:
 				this.RHp += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.hpp:
+			case com.garratia.trash.TOEffs.EFF_HP_PERCENT:
 				this.RHp += orginValue.RHp * value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.crir:
+			case com.garratia.trash.TOEffs.EFF_CRI_RATE:
 				this.RCriRate += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.churt:
+			case com.garratia.trash.TOEffs.EFF_CRI_HURT:
 				this.RCriHurt += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.churtreduce:
+			case com.garratia.trash.TOEffs.EFF_CRI_HURT_REDUCE:
 				this.RCriHurtReduce += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.spd:
+			case com.garratia.trash.TOEffs.EFF_SPD:
 				this.RSpd += value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.spdp:
+			case com.garratia.trash.TOEffs.EFF_SPD_PERCENT:
 				this.RSpd += orginValue.RSpd * value;
 				break;
-			case com.zenvovex.px.protocol.protobuf.Effs.hurtreduce:
+			case com.garratia.trash.TOEffs.EFF_HURT_REDUCE:
 				this.RHurtReduce += value;
 				break;
 			default:

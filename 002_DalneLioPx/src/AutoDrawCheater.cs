@@ -46,7 +46,7 @@ namespace DalneLio.Px
 
         public void AutoDraw(int drawTimes, UnityAction<ResponseInfo> callback)
         {
-            SingletonBase<DrawCardModel>.Instance.DrawMultiPaid(DrawTypes.DRAW_DIAMOND, delegate (ResponseInfo ri, List<DrawResult> rl)
+            SingletonBase<DrawCardModel>.Instance.DrawMultiPaid(DrawTypes.DIAMOND_DRAW, delegate (ResponseInfo ri, List<DrawResult> rl)
             {
                 if (ri.IsSuccess)
                 {

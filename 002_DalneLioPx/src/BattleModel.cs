@@ -17,7 +17,7 @@ namespace DalneLio.Px
         public UnityAction<BattleTotalData> BattleDone;
         public UnityAction CombatViewInitDone;
         public bool IsPve = true;
-        private List<global::com.zenvovex.px.protocol.protobuf.BattleEvent> BattleEventList = new List<global::com.zenvovex.px.protocol.protobuf.BattleEvent>();
+        private List<global::com.garratia.trash.TOBattleEvent> BattleEventList = new List<global::com.garratia.trash.TOBattleEvent>();
         public List<int> HideHeroIndexs = new List<int>();
 
 
@@ -34,7 +34,7 @@ namespace DalneLio.Px
         /// handler is added after that wipe, so it joins whatever handlers survive the reset. When
         /// lb is null the queue is not started and no event plays until InitByNetData runs.
         /// </summary>
-        public static void Init(BattleTotalData data, bool isPve,IList<global::com.zenvovex.px.protocol.protobuf.BattleEvent> lb, UnityAction<BattleTotalData> battleDoneAction)
+        public static void Init(BattleTotalData data, bool isPve,IList<global::com.garratia.trash.TOBattleEvent> lb, UnityAction<BattleTotalData> battleDoneAction)
         {
             BattleModel.Instance.ResetBattle();
             // Once the combat view reports it has finished initialising, the next queued event
@@ -57,7 +57,7 @@ namespace DalneLio.Px
             }
         }
 
-        public void InitByNetData(IList<global::com.zenvovex.px.protocol.protobuf.BattleEvent> lb)
+        public void InitByNetData(IList<global::com.garratia.trash.TOBattleEvent> lb)
         {
             // Events from any earlier call are dropped. A null list leaves the queue empty and
             // plays nothing.
@@ -95,16 +95,16 @@ namespace DalneLio.Px
             IsInBattle = true;
             switch (be.Type)
             {
-                case global::com.zenvovex.px.protocol.protobuf.BattleEvents.INIT_COM:
-                    InitCombatByProtobufInitCombat(be.GetExtension(global::com.zenvovex.px.protocol.protobuf.InitCombat.Event));
+                case global::com.garratia.trash.TOBattleEvents.INIT_COMBAT:
+                    InitCombatByProtobufInitCombat(be.GetExtension(global::com.garratia.trash.TOInitCombat.Event));
                     break;
 
-                case global::com.zenvovex.px.protocol.protobuf.BattleEvents.INIT_PVP:
-                    InitCombatByProtobufInitPVP(be.GetExtension(global::com.zenvovex.px.protocol.protobuf.InitPvp.Event));
+                case global::com.garratia.trash.TOBattleEvents.INIT_PVP:
+                    InitCombatByProtobufInitPVP(be.GetExtension(global::com.garratia.trash.TOInitPvp.Event));
                     break;
 
-                case global::com.zenvovex.px.protocol.protobuf.BattleEvents.COMBAT_REPLAY:
-                    CombatReplayByProtobufCombatReplay(be.GetExtension(global::com.zenvovex.px.protocol.protobuf.CombatReplay.Event));
+                case global::com.garratia.trash.TOBattleEvents.COMBAT_REPLAY:
+                    CombatReplayByProtobufCombatReplay(be.GetExtension(global::com.garratia.trash.TOCombatReplay.Event));
                     // In PvP the replay needs no player input, so the next event plays straight
                     // away. In PvE the queue waits until a player operation brings new events back
                     // from the server.
@@ -114,14 +114,14 @@ namespace DalneLio.Px
                     }
                     break;
 
-                case global::com.zenvovex.px.protocol.protobuf.BattleEvents.CHECKOUT:
+                case global::com.garratia.trash.TOBattleEvents.CHECKOUT:
                     IsInBattle = false;
-                    CheckoutBattle(be.GetExtension(global::com.zenvovex.px.protocol.protobuf.Checkout.Event));
+                    CheckoutBattle(be.GetExtension(global::com.garratia.trash.TOCheckout.Event));
                     break;
 
-                case global::com.zenvovex.px.protocol.protobuf.BattleEvents.DONE:
+                case global::com.garratia.trash.TOBattleEvents.DONE:
                     IsInBattle = false;
-                    var doneNetData = be.GetExtension(global::com.zenvovex.px.protocol.protobuf.Done.Event);
+                    var doneNetData = be.GetExtension(global::com.garratia.trash.TODone.Event);
                     BattleData.ResultData.NetDataDone = doneNetData;
                     // This hands the finished battle data, now carrying the DONE payload, to
                     // whoever passed the callback to Init. Nothing further is dequeued after it.
@@ -137,14 +137,14 @@ namespace DalneLio.Px
             NextBattleEvent();
         }
 
-        public void InitCombatByProtobufInitCombat(global::com.zenvovex.px.protocol.protobuf.InitCombat combatData)
+        public void InitCombatByProtobufInitCombat(global::com.garratia.trash.TOInitCombat combatData)
         {
             CombatModel = CombatModel.Instance;
             CombatModel.InitRole(CharacterModel.CreateWithPosAndStatus(combatData.HerosList), CharacterModel.CreateWithPosAndStatus(combatData.EnemysList));
             CombatModel.RoundMax = combatData.RoundMax;
         }
 
-        public void InitCombatByProtobufInitPVP(global::com.zenvovex.px.protocol.protobuf.InitPvp pvpData)
+        public void InitCombatByProtobufInitPVP(global::com.garratia.trash.TOInitPvp pvpData)
         {
             Debug.Log(pvpData);
             CombatModel = DalneLio.Px.CombatModel.Instance;
@@ -154,7 +154,7 @@ namespace DalneLio.Px
             CombatModel.RoundMax = pvpData.RoundMax;
         }
 
-        public void CheckoutBattle(global::com.zenvovex.px.protocol.protobuf.Checkout checkout)
+        public void CheckoutBattle(global::com.garratia.trash.TOCheckout checkout)
         {
             // The win flag is stored for every battle type, before any type-specific scoring.
             BattleData.ResultData.OffensiveWin = checkout.Win;
@@ -186,7 +186,7 @@ namespace DalneLio.Px
         /// This relies on CombatModel having been set by an INIT_COM or INIT_PVP event that came
         /// earlier in the queue.
         /// </summary>
-        public void CombatReplayByProtobufCombatReplay(global::com.zenvovex.px.protocol.protobuf.CombatReplay combatReplayData)
+        public void CombatReplayByProtobufCombatReplay(global::com.garratia.trash.TOCombatReplay combatReplayData)
         {
             CombatModel.Init(combatReplayData);
         }
@@ -196,30 +196,30 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="bo">Bo.</param>
         /// <param name="callback">Callback.</param>
-        public void SendBattleOperation(global::com.zenvovex.px.protocol.protobuf.BattleOperation bo, UnityAction<bool, global::com.zenvovex.px.protocol.protobuf.BattleEvents, string> callback)
+        public void SendBattleOperation(global::com.garratia.trash.TOBattleOperation bo, UnityAction<bool, global::com.garratia.trash.TOBattleEvents, string> callback)
         {
             OnBattleOperationRequest(bo,callback);
         }
 
-        private void OnBattleOperationRequest(global::com.zenvovex.px.protocol.protobuf.BattleOperation bo, UnityAction<bool, global::com.zenvovex.px.protocol.protobuf.BattleEvents, string> callBack)
+        private void OnBattleOperationRequest(global::com.garratia.trash.TOBattleOperation bo, UnityAction<bool, global::com.garratia.trash.TOBattleEvents, string> callBack)
         {
-            global::com.zenvovex.px.protocol.protobuf.BattleOperationReq.Builder build = global::com.zenvovex.px.protocol.protobuf.BattleOperationReq.CreateBuilder();
+            global::com.garratia.trash.TOBattleOperationReq.Builder build = global::com.garratia.trash.TOBattleOperationReq.CreateBuilder();
             build.SetOperation(bo);
 
             Debug.ModelLog("Send BattleOperation Request");
-            ModelNetService.RequestData<global::com.zenvovex.px.protocol.protobuf.BattleOperationReq, global::com.zenvovex.px.protocol.protobuf.BattleOperationRes>(global::com.zenvovex.px.protocol.protobuf.Cmds.BATTLE,
-                global::com.zenvovex.px.protocol.protobuf.BattleOperationReq.Msg, build.Build(), global::com.zenvovex.px.protocol.protobuf.BattleOperationRes.Msg, (message) =>
+            ModelNetService.RequestData<global::com.garratia.trash.TOBattleOperationReq, global::com.garratia.trash.TOBattleOperationRes>(global::com.garratia.trash.TOCmds.BATTLE_OPERATION,
+                global::com.garratia.trash.TOBattleOperationReq.Msg, build.Build(), global::com.garratia.trash.TOBattleOperationRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice BattleOperation Response");
                     OnBattleOperationResponse(message, callBack);
                 });
         }
-        void OnBattleOperationResponse(global::com.zenvovex.px.protocol.protobuf.Message BattleOperationMessage, UnityAction<bool, global::com.zenvovex.px.protocol.protobuf.BattleEvents, string> callBack)
+        void OnBattleOperationResponse(global::com.garratia.trash.TOMessage BattleOperationMessage, UnityAction<bool, global::com.garratia.trash.TOBattleEvents, string> callBack)
         {
             // On failure the callback is never invoked, so callers that wait on it get no answer.
             if(NetModel.CheckResponse(BattleOperationMessage, true))
             {
-                var data = BattleOperationMessage.GetExtension(global::com.zenvovex.px.protocol.protobuf.BattleOperationRes.Msg);
+                var data = BattleOperationMessage.GetExtension(global::com.garratia.trash.TOBattleOperationRes.Msg);
                 Debug.Log("收到战斗操作响应，事件列表长度为" + data.EventsCount);
 
                 
@@ -238,9 +238,9 @@ namespace DalneLio.Px
             }
         }
 
-        public void SendApprovalBattleOperation(UnityAction<bool, global::com.zenvovex.px.protocol.protobuf.BattleEvents, string> callback)
+        public void SendApprovalBattleOperation(UnityAction<bool, global::com.garratia.trash.TOBattleEvents, string> callback)
         {
-            SendBattleOperation(CreateBattleOperationWithNotExtension(global::com.zenvovex.px.protocol.protobuf.BattleOperations.CONTINUE), callback);
+            SendBattleOperation(CreateBattleOperationWithNotExtension(global::com.garratia.trash.TOBattleOperations.APPROVAL), callback);
         }
 
         /// <summary>
@@ -262,9 +262,9 @@ namespace DalneLio.Px
         /// 发送继续战斗的战斗操作 和 播放动画 是一样的
         /// </summary>
         /// <returns>The approval battle operation.</returns>
-        public global::com.zenvovex.px.protocol.protobuf.BattleOperation CreateBattleOperationWithNotExtension(global::com.zenvovex.px.protocol.protobuf.BattleOperations bo)
+        public global::com.garratia.trash.TOBattleOperation CreateBattleOperationWithNotExtension(global::com.garratia.trash.TOBattleOperations bo)
         {
-            var b = global::com.zenvovex.px.protocol.protobuf.BattleOperation.CreateBuilder();
+            var b = global::com.garratia.trash.TOBattleOperation.CreateBuilder();
             b.SetType(bo);
             return b.Build();
         }
@@ -276,15 +276,15 @@ namespace DalneLio.Px
         /// <param name="roundNum">Round.</param>
         /// <param name="targetIndex">Target index.</param>
         /// <param name="eventNum">Event.</param>
-        private global::com.zenvovex.px.protocol.protobuf.BattleOperation CreateCastKnockoutBattleOperation(int roundNum, int targetIndex, int eventNum)
+        private global::com.garratia.trash.TOBattleOperation CreateCastKnockoutBattleOperation(int roundNum, int targetIndex, int eventNum)
         {
-            var b = global::com.zenvovex.px.protocol.protobuf.BattleOperation.CreateBuilder();
-            b.SetType(global::com.zenvovex.px.protocol.protobuf.BattleOperations.CAST_KNOCKOUT);
-            var kb = global::com.zenvovex.px.protocol.protobuf.CastKnockout.CreateBuilder();
+            var b = global::com.garratia.trash.TOBattleOperation.CreateBuilder();
+            b.SetType(global::com.garratia.trash.TOBattleOperations.CAST_KNOCKOUT);
+            var kb = global::com.garratia.trash.TOCastKnockout.CreateBuilder();
             kb.SetRound(roundNum);
             kb.SetPos(targetIndex);
             kb.SetEvent(eventNum);
-            b.SetExtension(global::com.zenvovex.px.protocol.protobuf.CastKnockout.Operation, kb.Build());
+            b.SetExtension(global::com.garratia.trash.TOCastKnockout.Operation, kb.Build());
             return b.Build();
         }
 
@@ -309,17 +309,17 @@ namespace DalneLio.Px
 
         private void OnBuyChestRequest(UnityAction<ResponseInfo, List<ItemModel>> callBack)
         {
-            global::com.zenvovex.px.protocol.protobuf.BuyChestReq.Builder build = global::com.zenvovex.px.protocol.protobuf.BuyChestReq.CreateBuilder();
+            global::com.garratia.trash.TOBuyChestReq.Builder build = global::com.garratia.trash.TOBuyChestReq.CreateBuilder();
             Debug.ModelLog("Send BuyChest Request");
-            ModelNetService.RequestData<global::com.zenvovex.px.protocol.protobuf.BuyChestReq, global::com.zenvovex.px.protocol.protobuf.BuyChestRes>(global::com.zenvovex.px.protocol.protobuf.Cmds.BUY_CHEST,
-               global::com.zenvovex.px.protocol.protobuf.BuyChestReq.Msg, build.Build(), global::com.zenvovex.px.protocol.protobuf.BuyChestRes.Msg, (message) =>
+            ModelNetService.RequestData<global::com.garratia.trash.TOBuyChestReq, global::com.garratia.trash.TOBuyChestRes>(global::com.garratia.trash.TOCmds.BUY_CHEST,
+               global::com.garratia.trash.TOBuyChestReq.Msg, build.Build(), global::com.garratia.trash.TOBuyChestRes.Msg, (message) =>
                {
                    Debug.ModelLog("Revice BuyChest Response");
                    OnBuyChestResponse(message,callBack);
                });
         }
 
-        void OnBuyChestResponse(global::com.zenvovex.px.protocol.protobuf.Message BuyChestMessage, UnityAction<ResponseInfo,List<ItemModel>> callBack)
+        void OnBuyChestResponse(global::com.garratia.trash.TOMessage BuyChestMessage, UnityAction<ResponseInfo,List<ItemModel>> callBack)
         {
             ResponseInfo r = new ResponseInfo(BuyChestMessage);
             if (r.IsSuccess)

@@ -6,6 +6,6 @@ namespace DalneLio.Px
         /// <summary>
         /// 进入战斗界面时收到的Done，将在下一个界面才被获取
         /// </summary>
-        public com.zenvovex.px.protocol.protobuf.Done NetDataDone;
+        public com.garratia.trash.TODone NetDataDone;
     }
 }

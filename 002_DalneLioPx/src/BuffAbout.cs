@@ -139,7 +139,7 @@ namespace DalneLio.Px {
 			// A positive value shows the Up marker, a negative one the Down marker, and zero shows
 			// neither; both hide again after 2 seconds.
 			switch (propertyType) {
-			case PropertyChanges.RAGE:
+			case PropertyChanges.RAGE_CHANGED:
 				// Resetting first lets a repeated change replay the marker's activation effects.
 				rageUp.SetActive(false);
 				rageDown.SetActive(false);
@@ -153,7 +153,7 @@ namespace DalneLio.Px {
 					rageDown.SetActive(false);
 				}, true);
 				break;
-			case PropertyChanges.ATK:
+			case PropertyChanges.ATK_CHANGED:
 				atkUp.SetActive(false);
 				atkDown.SetActive(false);
 				atkUp.SetActive(value > 0);
@@ -163,7 +163,7 @@ namespace DalneLio.Px {
 					atkDown.SetActive(false);
 				}, true);
 				break;
-			case PropertyChanges.DEF:
+			case PropertyChanges.DEF_CHANGED:
 				defUp.SetActive(false);
 				defDown.SetActive(false);
 				defUp.SetActive(value > 0);
@@ -173,7 +173,7 @@ namespace DalneLio.Px {
 					defDown.SetActive(false);
 				}, true);
 				break;
-			case PropertyChanges.CRI_RATE:
+			case PropertyChanges.CRI_RATE_CHANGED:
 				cri_rateUp.SetActive(false);
 				cri_rateDown.SetActive(false);
 				cri_rateUp.SetActive(value > 0);
@@ -183,7 +183,7 @@ namespace DalneLio.Px {
 					cri_rateDown.SetActive(false);
 				}, true);
 				break;
-			case PropertyChanges.CRI_RATE_REDUCE:
+			case PropertyChanges.CRI_RATE_REDUCE_CHANGED:
 				cri_rate_reduceUp.SetActive(false);
 				cri_rate_reduceDown.SetActive(false);
 				cri_rate_reduceUp.SetActive(value > 0);
@@ -193,7 +193,7 @@ namespace DalneLio.Px {
 					cri_rate_reduceDown.SetActive(false);
 				}, true);
 				break;
-			case PropertyChanges.HURT_ADD:
+			case PropertyChanges.HURT_ADD_CHANGED:
 				hurt_addUp.SetActive(false);
 				hurt_addDown.SetActive(false);
 				hurt_addUp.SetActive(value > 0);
@@ -203,7 +203,7 @@ namespace DalneLio.Px {
 					hurt_addDown.SetActive(false);
 				}, true);
 				break;
-			case PropertyChanges.HURT_REDUCE:
+			case PropertyChanges.HURT_REDUCE_CHANGED:
 				hurt_reduceUp.SetActive(false);
 				hurt_reduceDown.SetActive(false);
 				hurt_reduceUp.SetActive(value > 0);
@@ -213,7 +213,7 @@ namespace DalneLio.Px {
 					hurt_reduceDown.SetActive(false);
 				}, true);
 				break;
-			case PropertyChanges.CRITICAL_HURT_CHANGE:
+			case PropertyChanges.CRI_HURT_CHANGED:
 				cri_hurtUp.SetActive(false);
 				cri_hurtDown.SetActive(false);
 				cri_hurtUp.SetActive(value > 0);

@@ -2,7 +2,6 @@ namespace DalneLio.Px {
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 
     [AddComponentMenu("DalneLio/Px/ BuffAccountDamegeHP ")]
     public class BuffAccountDamegeHP : MonoBehaviour

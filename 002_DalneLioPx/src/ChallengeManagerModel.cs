@@ -589,7 +589,7 @@ namespace DalneLio.Px
         {
             UnlockChallengeReq.Builder request = UnlockChallengeReq.CreateBuilder();
             Debug.ModelLog("Send UnlockChallenge Request");
-            ModelNetService.RequestData(Cmds.UnlockChallengeReq, UnlockChallengeReq.Msg, request.Build(),
+            ModelNetService.RequestData(Cmds.UNLOCK_CHALLENGE, UnlockChallengeReq.Msg, request.Build(),
                 UnlockChallengeRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice UnlockChallenge Response");
@@ -649,7 +649,7 @@ namespace DalneLio.Px
             request.SetDate(TimeCenter.Instance.EpochDate);
             request.SetStar(star);
             Debug.ModelLog("Send ChallengeBoss Request");
-            ModelNetService.RequestData(Cmds.ChallengeBossReq, ChallengeBossReq.Msg, request.Build(),
+            ModelNetService.RequestData(Cmds.CHALLENGE_BOSS, ChallengeBossReq.Msg, request.Build(),
                 ChallengeBossRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice ChallengeBoss Response");
@@ -742,25 +742,25 @@ namespace DalneLio.Px
         #endregion
 
         #region GetChallengeReward HD
-        public void GetChallengeReward(UnityAction<bool, IList<global::com.zenvovex.px.protocol.protobuf.Article>, string> callBack)
+        public void GetChallengeReward(UnityAction<bool, IList<global::com.garratia.trash.TOArticle>, string> callBack)
         {
             // BossStar is cleared before the request is sent, whether or not it succeeds.
             BossStar = 0;
             OnGetChallengeRewardRequest(callBack);
         }
-        void OnGetChallengeRewardRequest(UnityAction<bool, IList<global::com.zenvovex.px.protocol.protobuf.Article>, string> callBack)
+        void OnGetChallengeRewardRequest(UnityAction<bool, IList<global::com.garratia.trash.TOArticle>, string> callBack)
         {
             GetChallengeRewardReq.Builder request = GetChallengeRewardReq.CreateBuilder();
             request.SetDate(TimeCenter.Instance.EpochDate);
             Debug.ModelLog("Send GetChallengeReward Request");
-            ModelNetService.RequestData(Cmds.GetChallengeRewardReq, GetChallengeRewardReq.Msg, request.Build(),
+            ModelNetService.RequestData(Cmds.GET_CHALLENGE_REWARD, GetChallengeRewardReq.Msg, request.Build(),
                 GetChallengeRewardRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice GetChallengeReward Response");
                     OnGetChallengeRewardResponse(message, callBack);
                 });
         }
-        void OnGetChallengeRewardResponse(Message GetChallengeRewardMessage, UnityAction<bool, IList<global::com.zenvovex.px.protocol.protobuf.Article>, string> callBack)
+        void OnGetChallengeRewardResponse(Message GetChallengeRewardMessage, UnityAction<bool, IList<global::com.garratia.trash.TOArticle>, string> callBack)
         {
             if (NetModel.CheckResponse(GetChallengeRewardMessage, true))
             {
@@ -808,7 +808,7 @@ namespace DalneLio.Px
                 }
             }
             Debug.ModelLog("Send StrengthenChallengeTeam Request");
-            ModelNetService.RequestData(Cmds.StrengthenChallengeTeamReq, StrengthenChallengeTeamReq.Msg, request.Build(),
+            ModelNetService.RequestData(Cmds.STRENGTHEN_CHALLENGE_TEAM, StrengthenChallengeTeamReq.Msg, request.Build(),
                 StrengthenChallengeTeamRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice StrengthenChallengeTeam Response");
@@ -837,23 +837,23 @@ namespace DalneLio.Px
 
         #endregion
 
-        public void ThroughChallengeFloor(UnityAction<bool, IList<com.zenvovex.px.protocol.protobuf.Article>, string> callBack)
+        public void ThroughChallengeFloor(UnityAction<bool, IList<com.garratia.trash.TOArticle>, string> callBack)
         {
             OnThroughChallengeFloorRequest(callBack);
         }
-        void OnThroughChallengeFloorRequest(UnityAction<bool, IList<global::com.zenvovex.px.protocol.protobuf.Article>, string> callBack)
+        void OnThroughChallengeFloorRequest(UnityAction<bool, IList<global::com.garratia.trash.TOArticle>, string> callBack)
         {
             ThroughChallengeFloorReq.Builder request = ThroughChallengeFloorReq.CreateBuilder();
             Debug.ModelLog("Send ThroughChallengeFloor Request");
             request.SetDate(TimeCenter.Instance.EpochDate);
-            ModelNetService.RequestData(Cmds.ThroughChallengeFloorReq, ThroughChallengeFloorReq.Msg, request.Build(),
+            ModelNetService.RequestData(Cmds.THROUGH_CHALLENGE_FLOOR, ThroughChallengeFloorReq.Msg, request.Build(),
                 ThroughChallengeFloorRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice ThroughChallengeFloor Response");
                     OnThroughChallengeFloorResponse(message, callBack);
                 });
         }
-        void OnThroughChallengeFloorResponse(Message ThroughChallengeFloorMessage, UnityAction<bool, global::System.Collections.Generic.IList<global::com.zenvovex.px.protocol.protobuf.Article>, string> callBack)
+        void OnThroughChallengeFloorResponse(Message ThroughChallengeFloorMessage, UnityAction<bool, global::System.Collections.Generic.IList<global::com.garratia.trash.TOArticle>, string> callBack)
         {
             if (NetModel.CheckResponse(ThroughChallengeFloorMessage, true))
             {
@@ -892,7 +892,7 @@ namespace DalneLio.Px
             GetChallengeStarRewardReq.Builder request = GetChallengeStarRewardReq.CreateBuilder();
             request.SetId(id);
             Debug.ModelLog("Send GetChallengeStarReward Request");
-            ModelNetService.RequestData(Cmds.GetChallengeStarRewardReq, GetChallengeStarRewardReq.Msg, request.Build(),
+            ModelNetService.RequestData(Cmds.GET_CHALLENGE_STAR_REWARD, GetChallengeStarRewardReq.Msg, request.Build(),
                 GetChallengeStarRewardRes.Msg, (message) =>
                 {
                     Debug.ModelLog("Revice GetChallengeStarReward Response");

@@ -56,7 +56,7 @@ namespace DalneLio.Px
         public void OpenWindow()
         {
             gameObject.SetActive(true);
-            RankingModel.Instance.GetRankingList(RankingLists.LEVEL, OnGetRankingDataSuccess);
+            RankingModel.Instance.GetRankingList(RankingLists.LEVEL_RANKING, OnGetRankingDataSuccess);
         }
         #endregion
 

@@ -46,7 +46,7 @@ namespace DalneLio.Px
 		/// </summary>
 		/// <returns>阵</returns>
 		/// <param name="combatCharacters">阵中人物，从左下到右上，下标越大，站位越靠后，Id可以为NullId(-1)</param>
-		public static CharacterModel[] CreateWithPosAndStatus(IList<com.zenvovex.px.protocol.protobuf.CombatCharacter> combatCharacters){
+		public static CharacterModel[] CreateWithPosAndStatus(IList<com.garratia.trash.TOCombatCharacter> combatCharacters){
 			CharacterModel[] aCharacterModelArray = new CharacterModel[6];
 			for (int i = 0; i < combatCharacters.Count; i++) {
 				if (combatCharacters[i].Id >= 0 ) {

@@ -197,7 +197,7 @@ namespace DalneLio.Px
         private void GetFreeReward(Button curButton)
         {
             BattleModel.Instance.SendApprovalBattleOperation(
-                (bool success, com.zenvovex.px.protocol.protobuf.BattleEvents bevent, string msg) =>
+                (bool success, com.garratia.trash.TOBattleEvents bevent, string msg) =>
                 {
                     if (success)
                     {

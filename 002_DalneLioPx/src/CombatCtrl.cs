@@ -234,7 +234,7 @@ namespace DalneLio.Px
                     _btPass.gameObject.SetActive(true);
                     Singleton<CombatView>.Instance.StartCoroutine(
                         PassButtonCountdownShow(LimitManager.GetCurrentLimitValue
-                            (Limits.Size,
+                            (Limits.SKIP_BATTLE_SECONDS_LMT,
                             (int)type)));
                     break;
             }

@@ -490,7 +490,7 @@ namespace DalneLio.Px
                             {
                                 var param = list[j];
                                 EventPropertyChanged.SafeInvoke(param);
-                                if (param.Type == PropertyChanges.PROPERTY_HP)
+                                if (param.Type == PropertyChanges.HP_CHANGED)
                                 {
                                     if (param.Value < 0 && !once)
                                     {
@@ -583,9 +583,9 @@ namespace DalneLio.Px
             BuffEffectParam param = new BuffEffectParam
             {
                 IsOffensive = offensive,
-                Source = PropertyChangedSource.UPDATE_HP,
+                Source = PropertyChangedSource.SOURCE_UPDATE_HP,
                 TargetIndex = uh.Shooter,
-                Type = PropertyChanges.PROPERTY_HP,
+                Type = PropertyChanges.HP_CHANGED,
                 Value = uh.Hp
             };
 

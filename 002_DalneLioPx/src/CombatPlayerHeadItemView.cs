@@ -65,11 +65,11 @@ namespace DalneLio.Px
         {
             switch (debuffType)
             {
-                case Buffs.BUFF_STATE_STUN:
+                case Buffs.FAINT:
                     return 0;
-                case Buffs.BUFF_STATE_DISCORD:
+                case Buffs.DISCORD:
                     return 1;
-                case Buffs.BUFF_STATE_CEASE:
+                case Buffs.SILENT:
                     return 2;
                 default:
                     return -1;
@@ -252,9 +252,9 @@ namespace DalneLio.Px
             _HeadItemView.gameObject.SetChildUIToNormalColor();
             _RageSlider.gameObject.SetChildUIToNormalColor();
 
-            bool stunState = IsHaveBuffState(Buffs.BUFF_STATE_STUN);
-            bool discordState = IsHaveBuffState(Buffs.BUFF_STATE_DISCORD);
-            bool ceaseState = IsHaveBuffState(Buffs.BUFF_STATE_CEASE);
+            bool stunState = IsHaveBuffState(Buffs.FAINT);
+            bool discordState = IsHaveBuffState(Buffs.DISCORD);
+            bool ceaseState = IsHaveBuffState(Buffs.SILENT);
 
             if (IsDie())
             {
@@ -308,9 +308,9 @@ namespace DalneLio.Px
 
         public bool IsHaveBuff()
         {
-            bool stunState = IsHaveBuffState(Buffs.BUFF_STATE_STUN);
-            bool discordState = IsHaveBuffState(Buffs.BUFF_STATE_DISCORD);
-            bool ceaseState = IsHaveBuffState(Buffs.BUFF_STATE_CEASE);
+            bool stunState = IsHaveBuffState(Buffs.FAINT);
+            bool discordState = IsHaveBuffState(Buffs.DISCORD);
+            bool ceaseState = IsHaveBuffState(Buffs.SILENT);
 
             return stunState || discordState || ceaseState;
         }

@@ -15,14 +15,14 @@ namespace DalneLio.Px
 
         public void Action(string[] paramList, UnityAction<ResponseInfo> callback)
         {
-            SingletonBase<RankingModel>.Instance.GetRankingList(RankingLists.LIST_TEAM_COMBAT, delegate (ResponseInfo ri, List<RankingListItemData> unused, RankingListItemData my)
+            SingletonBase<RankingModel>.Instance.GetRankingList(RankingLists.TEAM_RATING_RANKING, delegate (ResponseInfo ri, List<RankingListItemData> unused, RankingListItemData my)
             {
                 if (!ri.IsSuccess)
                 {
                     callback.SafeInvoke(ResponseInfo.ClientForbiddenCreate("拉战队战力出错了"));
                     return;
                 }
-                SingletonBase<RankingModel>.Instance.GetRankingList(RankingLists.LIST_HERO_COMBAT, delegate (ResponseInfo ri1, List<RankingListItemData> unused1, RankingListItemData my1)
+                SingletonBase<RankingModel>.Instance.GetRankingList(RankingLists.HERO_RATING_RANKING, delegate (ResponseInfo ri1, List<RankingListItemData> unused1, RankingListItemData my1)
                 {
                     if (!ri1.IsSuccess)
                     {

@@ -3,7 +3,6 @@ namespace DalneLio.Px
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 
     public class CombatSkillEquipEffect : MonoBehaviour
     {

@@ -1,4 +1,3 @@
-using PureMVC.Patterns;
 using DalneLio.ViewEventSystem;
 using UnityEngine.UI;
 using UnityEngine;

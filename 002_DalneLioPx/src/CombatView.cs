@@ -4,7 +4,6 @@ using System.Linq;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio;
 using DalneLio.ViewEventSystem;
-using DoozyUI;
 using DG.Tweening;
 using Protocol;
 using UnityEngine;
@@ -994,7 +993,7 @@ namespace DalneLio.Px
             {
                 switch (battleEventType)
                 {
-                    case BattleEvents.ToNextStage://下个战斗
+                    case BattleEvents.INIT_COMBAT://下个战斗
                         // ToNextStage resends approval for stage battle types. Troop, Arena and
                         // Record go straight to the summary. Any other type throws.
                         switch (SingletonBase<BattleModel>.Instance.BattleData.Type)
@@ -1016,10 +1015,10 @@ namespace DalneLio.Px
                                 throw new ArgumentOutOfRangeException();
                         }
                         break;
-                    case BattleEvents.CancleBattle://兵封模式
+                    case BattleEvents.CANCEL_BATTLE://兵封模式
                         Debug.LogError("不支持这种跳转。。。");
                         break;
-                    case BattleEvents.CompleteMissionStage://结束战斗
+                    case BattleEvents.DONE://结束战斗
                         EnterAccount(SingletonBase<BattleModel>.Instance.BattleData.ResultData.OffensiveWin);
                         break;
                 }

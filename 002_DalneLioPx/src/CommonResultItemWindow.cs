@@ -95,10 +95,10 @@ namespace DalneLio.Px
             }
             // The left side subtracts the change from the current value to get the before value,
             // e.g. 1200 attack with +150 change shows 1050; the right side shows current.
-            SetAttribute(0, PropertyType.Power, attributeValueColor, myHeroModel.HeroData.CombatRating - (isleft ? myAttributeChangeData.CombatRating : 0));
-            SetAttribute(1, PropertyType.Attack, attributeValueColor, myHeroModel.HeroData.TotalAttributeData.Atk - (isleft ? myAttributeChangeData.Atk : 0));
-            SetAttribute(2, PropertyType.Life, attributeValueColor, myHeroModel.HeroData.TotalAttributeData.Hp - (isleft ? myAttributeChangeData.Hp : 0));
-            SetAttribute(3, PropertyType.Defense, attributeValueColor, myHeroModel.HeroData.TotalAttributeData.Def - (isleft ? myAttributeChangeData.Def : 0));
+            SetAttribute(0, PropertyType.RATING, attributeValueColor, myHeroModel.HeroData.CombatRating - (isleft ? myAttributeChangeData.CombatRating : 0));
+            SetAttribute(1, PropertyType.ATK, attributeValueColor, myHeroModel.HeroData.TotalAttributeData.Atk - (isleft ? myAttributeChangeData.Atk : 0));
+            SetAttribute(2, PropertyType.HP, attributeValueColor, myHeroModel.HeroData.TotalAttributeData.Hp - (isleft ? myAttributeChangeData.Hp : 0));
+            SetAttribute(3, PropertyType.DEF, attributeValueColor, myHeroModel.HeroData.TotalAttributeData.Def - (isleft ? myAttributeChangeData.Def : 0));
         }
 
         private void SetAttribute(int index, PropertyType type, string color, int value)

@@ -42,7 +42,7 @@ namespace DalneLio.Px
                 DailyTaskData tmp = DailyTaskData.Create(activityItems[i]);
                 // Daily tasks that are switched off by the ActivityDaily limit are left out of the
                 // list.
-                if (tmp.GetStatus != GetStatus.Gotten && LimitManager.IsSwithLimitOpen(Limits.ActivityDaily, tmp.Id))
+                if (tmp.GetStatus != GetStatus.Gotten && LimitManager.IsSwithLimitOpen(Limits.DAILY_TASK_OPEN_LMT, tmp.Id))
                 {
                     todayActivityTaskList.Add(tmp);
                 }
@@ -87,7 +87,7 @@ namespace DalneLio.Px
             DailyTaskPullReq.Builder builder = DailyTaskPullReq.CreateBuilder();
 
             Debug.ModelLog("Send DailyTaskPull Request");
-            ModelNetService.RequestData<DailyTaskPullReq, DailyTaskPullRes>(Cmds.DailyTaskPull, DailyTaskPullReq.Msg, builder.Build(), DailyTaskPullRes.Msg,
+            ModelNetService.RequestData<DailyTaskPullReq, DailyTaskPullRes>(Cmds.DAILY_TASK_PULL, DailyTaskPullReq.Msg, builder.Build(), DailyTaskPullRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice DailyTaskPull Response");
@@ -123,7 +123,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog("Send DailyTaskGet Request");
             builder.SetId(taskId);
-            ModelNetService.RequestData<DailyTaskGetReq, DailyTaskGetRes>(Cmds.DailyTaskGet, DailyTaskGetReq.Msg, builder.Build(), DailyTaskGetRes.Msg,
+            ModelNetService.RequestData<DailyTaskGetReq, DailyTaskGetRes>(Cmds.DAILY_TASK_GET, DailyTaskGetReq.Msg, builder.Build(), DailyTaskGetRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice DailyTaskGet Response");
@@ -180,7 +180,7 @@ namespace DalneLio.Px
             MonthCardDailyRewardReq.Builder builder = MonthCardDailyRewardReq.CreateBuilder();
 
             Debug.ModelLog("Send MonthCardDailyReward Request");
-            ModelNetService.RequestData<MonthCardDailyRewardReq, MonthCardDailyRewardRes>(Cmds.MonthCardDailyReward, MonthCardDailyRewardReq.Msg, builder.Build(), MonthCardDailyRewardRes.Msg,
+            ModelNetService.RequestData<MonthCardDailyRewardReq, MonthCardDailyRewardRes>(Cmds.MONTH_CARD_DAILY_REWARD, MonthCardDailyRewardReq.Msg, builder.Build(), MonthCardDailyRewardRes.Msg,
                 (message) =>
                 {
                     Debug.ModelLog("Revice MonthCardDailyReward Response");

@@ -441,7 +441,7 @@ namespace DalneLio.Px
         /// <returns></returns>
         public static string HeroTechValueToString(PropertyType type, bool isPercent, double value)
         {
-            if ((type == PropertyType.Crit) || (type == PropertyType.CritDef) || isPercent)
+            if ((type == PropertyType.CRI_RATE) || (type == PropertyType.CRI_RATE_REDUCE) || isPercent)
             {
                 return (value * 100) + "%";
             }

@@ -54,7 +54,7 @@ namespace DalneLio.Px
         {
             // Read from the limit table on each access, so a change to the limit applies at once
             // without reinitializing.
-            get { return LimitManager.GetCurrentLimitValue(Limits.GoldDrawCoolDown, 0); }
+            get { return LimitManager.GetCurrentLimitValue(Limits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN, 0); }
         }
 
         public bool CanDiamondFreeDraw { get; private set; }
@@ -161,7 +161,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog(
                 "发出免费 抽卡请求 ");
-            ModelNetService.RequestData<FreeDrawReq, FreeDrawRes>(Cmds.DrawFreeReq, FreeDrawReq.Msg,
+            ModelNetService.RequestData<FreeDrawReq, FreeDrawRes>(Cmds.FREE_DRAW, FreeDrawReq.Msg,
                 request.Build(), FreeDrawRes.Msg, drawFreeMsg =>
                 {
                     OnDrawSingleFreeResponse(drawTypes, drawFreeMsg, viewUnityAction);
@@ -197,26 +197,26 @@ namespace DalneLio.Px
         {
             switch (drawTypes)
             {
-                case DrawTypes.DiamondSingle:
+                case DrawTypes.DIAMOND_DRAW:
                     // Server sends a new countdown with the free draw response, and it replaces
                     // the local value.
                     CanDiamondFreeDraw = false;
                     SingelDiamondDrawNum = res.Countdown;
                     break;
-                case DrawTypes.GoldSingle:
+                case DrawTypes.GOLD_DRAW:
                     GoldFreeDrawTimes++;
                     // Stores the current local run time as the start of the gold cooldown;
                     // SingelGoldDrawCountDown measures the time left from it.
                     _lastGoldFreeDrawTime = TimeUtility.GetRealStartUpTime();
                     break;
-                case DrawTypes.EquipSingle:
+                case DrawTypes.EQUIP_DRAW:
                     CanEquipFreeDraw = false;
                     // A free equip draw also advances the counter that EquipSingleDrawCount reads
                     // from.
                     _equipSingleDrawCount++;
                     break;
-                case DrawTypes.EquipMulti:
-                case DrawTypes.DiamondMulti:
+                case DrawTypes.EQUIP_TICKET_DRAW:
+                case DrawTypes.PHONE_TICKET_DRAW:
                     // These types are only logged, not thrown, so rewards already granted in the
                     // response handler stay in place.
                     Debug.LogError("免费抽取不应该出现类型：" + drawTypes);
@@ -243,7 +243,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog(
                 "发出单 抽卡请求 ");
-            ModelNetService.RequestData<SingleDrawReq, SingleDrawRes>(Cmds.DrawPaidReq, SingleDrawReq.Msg,
+            ModelNetService.RequestData<SingleDrawReq, SingleDrawRes>(Cmds.SINGLE_DRAW, SingleDrawReq.Msg,
                 request.Build(), SingleDrawRes.Msg, singleDrawMsg =>
                 {
                     OnDrawSinglePaidResponse(drawTypes, singleDrawMsg, viewUnityAction);
@@ -282,31 +282,31 @@ namespace DalneLio.Px
             SingletonBase<GlobalMessage>.Instance.DrawCardEvent.Invoke(false, type);
             switch (type)
             {
-                case DrawTypes.DiamondSingle:
+                case DrawTypes.DIAMOND_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(DiamondItemModel.Create(SingleDiamondDrawPrice),
                         "钻石单抽");
                     SingelDiamondDrawNum = res.Countdown;
                     break;
-                case DrawTypes.GoldSingle:
+                case DrawTypes.GOLD_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(GoldItemModel.CreateGold(SingleGoldDrawPrice), "金币单抽");
                     break;
-                case DrawTypes.EquipSingle:
+                case DrawTypes.EQUIP_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(DiamondItemModel.Create(EquipSingleDrawDiamondPrice),
                         "装备钻石单抽");
                     _equipSingleDrawCount++;
                     break;
-                case DrawTypes.EquipMulti:
+                case DrawTypes.EQUIP_TICKET_DRAW:
                     // In single draws, EquipMulti is charged one equip ticket
                     // (EquipSingleDrawTicketCost), and DiamondMulti is charged one phone booth
                     // ticket. These mirror the ticket branches of CheckDrawPrice, so they must
                     // stay in step with them.
                     SingletonBase<PlayerModel>.Instance.ArticleCost(
-                        MiscModel.Create(Items.EquipCash, EquipSingleDrawTicketCost), "装备代金券单抽");
+                        MiscModel.Create(Items.EQUIP_TICKET, EquipSingleDrawTicketCost), "装备代金券单抽");
                     _equipSingleDrawCount++;
                     break;
-                case DrawTypes.DiamondMulti:
+                case DrawTypes.PHONE_TICKET_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(
-                        MiscModel.Create(Items.TelephoneBoothCash, PhoneSingleDrawTicketCost), "电话亭代金券单抽");
+                        MiscModel.Create(Items.PHONE_TICKET, PhoneSingleDrawTicketCost), "电话亭代金券单抽");
                     SingelDiamondDrawNum = res.Countdown;
                     break;
                 default:
@@ -332,7 +332,7 @@ namespace DalneLio.Px
 
             Debug.ModelLog(
                 "发出5连抽 抽卡请求 ");
-            ModelNetService.RequestData<MultiDrawReq, MultiDrawRes>(Cmds.DrawMultiReq, MultiDrawReq.Msg,
+            ModelNetService.RequestData<MultiDrawReq, MultiDrawRes>(Cmds.MULTI_DRAW, MultiDrawReq.Msg,
                 request.Build(), MultiDrawRes.Msg, multiDrawMsg =>
                 {
                     OnDrawMultiResponse(drawTypes, multiDrawMsg, viewUnityAction);
@@ -367,27 +367,27 @@ namespace DalneLio.Px
                 // The multi refresh switches on the same DrawTypes values as the single one; the
                 // Single/Multi in a case name picks the currency here, and the draw count comes
                 // from the caller.
-                case DrawTypes.DiamondSingle:
+                case DrawTypes.DIAMOND_DRAW:
                     // Cleared only on a diamond multi draw, and only after the server has
                     // confirmed it.
                     IsFirstDiamondMulti = false;
                     SingletonBase<PlayerModel>.Instance.ArticleCost(DiamondItemModel.Create(MultiDiamondDrawPrice),
                         "钻石多抽");
                     break;
-                case DrawTypes.GoldSingle:
+                case DrawTypes.GOLD_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(GoldItemModel.CreateGold(MultiGoldDrawPrice), "金币多抽");
                     break;
-                case DrawTypes.EquipSingle:
+                case DrawTypes.EQUIP_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(
                         DiamondItemModel.Create(EquipMultiDrawDiamondPrice), "装备多抽");
                     break;
-                case DrawTypes.EquipMulti:
+                case DrawTypes.EQUIP_TICKET_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(
-                        MiscModel.Create(Items.EquipCash, EquipMultiDrawTicketCost), "装备代金券多抽");
+                        MiscModel.Create(Items.EQUIP_TICKET, EquipMultiDrawTicketCost), "装备代金券多抽");
                     break;
-                case DrawTypes.DiamondMulti:
+                case DrawTypes.PHONE_TICKET_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleCost(
-                        MiscModel.Create(Items.TelephoneBoothCash, PhoneMultiDrawTicketCost), "电话亭代金券多抽");
+                        MiscModel.Create(Items.PHONE_TICKET, PhoneMultiDrawTicketCost), "电话亭代金券多抽");
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("drawTypes", drawTypes, null);
@@ -405,35 +405,35 @@ namespace DalneLio.Px
             int coseAmount = 0;
             switch (drawTypes)
             {
-                case DrawTypes.DiamondSingle:
+                case DrawTypes.DIAMOND_DRAW:
                     coseAmount = single ? SingleDiamondDrawPrice : MultiDiamondDrawPrice;
                     msg = !DiamondItemModel.Create(coseAmount).CheckIsPlayerHaveThisItem()
                         ? ErrorConst.DiamondNotEnough
                         : null;
                     break;
-                case DrawTypes.GoldSingle:
+                case DrawTypes.GOLD_DRAW:
                     coseAmount = single ? SingleGoldDrawPrice : MultiGoldDrawPrice;
                     msg = !GoldItemModel.CreateGold(coseAmount).CheckIsPlayerHaveThisItem()
                         ? ErrorConst.GoldNotEnough
                         : null;
                     break;
-                case DrawTypes.EquipSingle:
+                case DrawTypes.EQUIP_DRAW:
                     coseAmount = single ? EquipSingleDrawDiamondPrice : EquipMultiDrawDiamondPrice;
                     msg = !DiamondItemModel.Create(coseAmount).CheckIsPlayerHaveThisItem()
                         ? ErrorConst.DiamondNotEnough
                         : null;
                     break;
-                case DrawTypes.EquipMulti:
+                case DrawTypes.EQUIP_TICKET_DRAW:
                     coseAmount = single ? EquipSingleDrawTicketCost : EquipMultiDrawTicketCost;
-                    msg = !MiscModel.Create(Items.EquipCash, coseAmount).CheckIsPlayerHaveThisItem()
+                    msg = !MiscModel.Create(Items.EQUIP_TICKET, coseAmount).CheckIsPlayerHaveThisItem()
                         ? ErrorConst.EquipTicketNotEnough
                         : null;
                     break;
-                case DrawTypes.DiamondMulti:
+                case DrawTypes.PHONE_TICKET_DRAW:
                     // A shortage of phone booth tickets reports ErrorConst.EquipTicketNotEnough,
                     // the same message as for equip tickets.
                     coseAmount = single ? PhoneSingleDrawTicketCost : PhoneMultiDrawTicketCost;
-                    msg = !MiscModel.Create(Items.TelephoneBoothCash, coseAmount).CheckIsPlayerHaveThisItem()
+                    msg = !MiscModel.Create(Items.PHONE_TICKET, coseAmount).CheckIsPlayerHaveThisItem()
                         ? ErrorConst.EquipTicketNotEnough
                         : null;
                     break;
@@ -469,20 +469,20 @@ namespace DalneLio.Px
         {
             switch (drawTypes)
             {
-                case DrawTypes.DiamondSingle:
-                case DrawTypes.DiamondMulti:
+                case DrawTypes.DIAMOND_DRAW:
+                case DrawTypes.PHONE_TICKET_DRAW:
                     // DiamondSingle and DiamondMulti both grant DiamondGiftItemType. The times
                     // value gives the quantity, 1 or 10.
                     SingletonBase<PlayerModel>.Instance.ArticleGet(MiscModel.Create(DiamondGiftItemType, times),
                         "电话亭钻石抽卡道具");
                     break;
-                case DrawTypes.GoldSingle:
+                case DrawTypes.GOLD_DRAW:
 
                     SingletonBase<PlayerModel>.Instance.ArticleGet(MiscModel.Create(GoldGiftItemType, times),
                         "金币抽奖励道具");
                     break;
-                case DrawTypes.EquipSingle:
-                case DrawTypes.EquipMulti:
+                case DrawTypes.EQUIP_DRAW:
+                case DrawTypes.EQUIP_TICKET_DRAW:
                     SingletonBase<PlayerModel>.Instance.ArticleGet(MiscModel.Create(EquipGiftItemType, times), "装备抽卡");
                     break;
                 default:

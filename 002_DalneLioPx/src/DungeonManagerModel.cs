@@ -556,7 +556,7 @@ namespace DalneLio.Px
             promptContent.SetAct(battleData.Id);
             
             Debug.ModelLog("Send AcceptDungeon Request");
-            ModelNetService.RequestData<AcceptDungeonReq, AcceptDungeonRes>(Cmds.DUNGEON_ACCEPT, AcceptDungeonReq.Msg, promptContent.Build(), AcceptDungeonRes.Msg, delegate(Message message)
+            ModelNetService.RequestData<AcceptDungeonReq, AcceptDungeonRes>(Cmds.ACCEPT_DUNGEON, AcceptDungeonReq.Msg, promptContent.Build(), AcceptDungeonRes.Msg, delegate(Message message)
             {
                 Debug.ModelLog("Revice AcceptDungeon Response");
                 OnEnterDungeonResponse(message, battleData, callBack);

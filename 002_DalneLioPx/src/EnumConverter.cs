@@ -2,7 +2,6 @@
 
 using TemplateData;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 #endregion
 
@@ -15,20 +14,20 @@ namespace DalneLio.Px {
         /// types are handled; any other PropertyType, including one added to the protocol later,
         /// throws instead of defaulting.
         /// </summary>
-        public static bool IsPercentWithPropertyType( com.zenvovex.px.protocol.protobuf.PropertyType type ) {
+        public static bool IsPercentWithPropertyType( com.garratia.trash.TOPropertyType type ) {
             switch ( type ) {
-                case com.zenvovex.px.protocol.protobuf.PropertyType.GRADE:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.SKILL_INTERNAL:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.MOVE_SPEED:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.DISORDER_ON_CHANCE:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.CALL_HONOR:
+                case com.garratia.trash.TOPropertyType.RATING:
+                case com.garratia.trash.TOPropertyType.SKILL_INTERNAL:
+                case com.garratia.trash.TOPropertyType.SPD:
+                case com.garratia.trash.TOPropertyType.DISORDER_ON_CHANCE:
+                case com.garratia.trash.TOPropertyType.CALL_HONOR:
                     return false;
-                case com.zenvovex.px.protocol.protobuf.PropertyType.MAX_HP:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.ATK:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.DEF:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.CRITICAL:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.DODGE:
-                case com.zenvovex.px.protocol.protobuf.PropertyType.RESIST:
+                case com.garratia.trash.TOPropertyType.HP:
+                case com.garratia.trash.TOPropertyType.ATK:
+                case com.garratia.trash.TOPropertyType.DEF:
+                case com.garratia.trash.TOPropertyType.CRI_RATE:
+                case com.garratia.trash.TOPropertyType.CRI_RATE_REDUCE:
+                case com.garratia.trash.TOPropertyType.HURT_REDUCE:
                     return true;
             }
             // Reached for every value not listed above, so a new protocol property type must be
@@ -39,46 +38,46 @@ namespace DalneLio.Px {
         /// 转TypeId
         /// </summary>
         /// <returns></returns>
-        public static int NewActivitys2TypeId( com.zenvovex.px.protocol.protobuf.NewActivitys activitys ) {
+        public static int NewActivitys2TypeId( com.garratia.trash.TONewActivitys activitys ) {
             // Activity type ids sit 1000 above the protocol enum value, for example
             // NewActivity_9_TimeLimited with value 9 becomes 1009 if the enum values run from 0.
             // TypeId2NewActivitys must keep the same offset.
             return ((int) activitys) + 1000;
         }
 
-        public static com.zenvovex.px.protocol.protobuf.NewActivitys TypeId2NewActivitys( int typeId ) {
+        public static com.garratia.trash.TONewActivitys TypeId2NewActivitys( int typeId ) {
             // Inverse of NewActivitys2TypeId: 1009 gives back value 9. An id below 1000 or beyond
             // the enum range still casts without error and yields a value with no named member.
-            return (com.zenvovex.px.protocol.protobuf.NewActivitys) (typeId - 1000);
+            return (com.garratia.trash.TONewActivitys) (typeId - 1000);
         }
 
         // 需要转换在这里加
-        public static com.zenvovex.px.protocol.protobuf.NewActivitys NodeView2NewActivitys( NodeViewEnum node ) {
+        public static com.garratia.trash.TONewActivitys NodeView2NewActivitys( NodeViewEnum node ) {
             // Node views not listed fall through to AccumulatedRecharge without any log, so a
             // missing case looks the same as a GroupBuy node.
             switch ( node ) {
                 case NodeViewEnum.GroupBuy:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_0_AccumulatedRecharge;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_0;
                 case NodeViewEnum.SpyOn:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_1_ConsumeRebate;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_1;
                 case NodeViewEnum.TeleSupport:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_2_ExchangeItems;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_2;
                 case NodeViewEnum.MagicChange:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_3_TurnableExchange;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_3;
                 case NodeViewEnum.TotalStrike:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_4_FirstRecharge;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_4;
                 case NodeViewEnum.SecretTable:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_5_CountryDay;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_5;
                 case NodeViewEnum.RelicsExplore:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_6_RelicExploration;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_6;
                 case NodeViewEnum.ResourceFight:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_7_ConsumeStackingCase;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_7;
                 case NodeViewEnum.RechargeRanking:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_8_ConsumeRank;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_8;
                 case NodeViewEnum.TimelimitAgent:
-                    return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_9_TimeLimited;
+                    return com.garratia.trash.TONewActivitys.NEW_ACT_9;
             }
-            return com.zenvovex.px.protocol.protobuf.NewActivitys.NewActivity_0_AccumulatedRecharge;
+            return com.garratia.trash.TONewActivitys.NEW_ACT_0;
         }
 
         // 需要转换在这里加
@@ -117,7 +116,7 @@ namespace DalneLio.Px {
             return OptionInfoType.Challenge;
         }
 
-        public static ReliqueBuffType Activity6Type2ReliqueBuffType( com.zenvovex.px.protocol.protobuf.NewActivity_6_Events buffType ) {
+        public static ReliqueBuffType Activity6Type2ReliqueBuffType( com.garratia.trash.NewActivity_6_Events buffType ) {
             // Direct cast that relies on ReliqueBuffType and NewActivity_6_Events having the same
             // numeric values; reordering either enum changes the mapping without a compile error.
             return (ReliqueBuffType)buffType;
@@ -152,35 +151,35 @@ namespace DalneLio.Px {
         /// </summary>
         /// <param name="type">道具类型</param>
         /// <returns>ItemType</returns>
-        public static ItemType ArticleType2ItemType( com.zenvovex.px.protocol.protobuf.Articles type ) {
+        public static ItemType ArticleType2ItemType( com.garratia.trash.TOArticles type ) {
             // Protocol POWDER maps to Popcorn and SKIN to HollyWood; the client names do not
             // follow the protocol names.
             switch ( type ) {
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_GOLD:
+                case com.garratia.trash.TOArticles.GOLD:
                     return ItemType.Gold;
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_DIAMOND:
+                case com.garratia.trash.TOArticles.DIAMOND:
                     return ItemType.Diamond;
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_POWDER:
+                case com.garratia.trash.TOArticles.POPCORN:
                     return ItemType.Popcorn;
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_HERO:
+                case com.garratia.trash.TOArticles.HERO_ARTICLE:
                     return ItemType.Hero;
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_HERO_SHARD:
+                case com.garratia.trash.TOArticles.HERO_SHARD:
                     return ItemType.Shard;
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_MATERIAL:
+                case com.garratia.trash.TOArticles.MATERIAL:
                     return ItemType.Material;
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_MISCELLANEOUS:
+                case com.garratia.trash.TOArticles.ITEM:
                     return ItemType.Misc;
-                case com.zenvovex.px.protocol.protobuf.Articles.ARTICLE_SKIN:
+                case com.garratia.trash.TOArticles.HOLLYWOOD_ITEM:
                     return ItemType.HollyWood;
-                case com.zenvovex.px.protocol.protobuf.Articles.CHEST:
+                case com.garratia.trash.TOArticles.CHEST:
                     return ItemType.Chest;
-                case com.zenvovex.px.protocol.protobuf.Articles.RANDOM_CHEST:
+                case com.garratia.trash.TOArticles.RANDOM_CHEST:
                     return ItemType.RandomChest;
-                case com.zenvovex.px.protocol.protobuf.Articles.SKILL_EQUIP:
+                case com.garratia.trash.TOArticles.TECH_EQUIP:
                     return ItemType.SkillEquip;
-                case com.zenvovex.px.protocol.protobuf.Articles.SKILL_EQUIP_CHEST:
+                case com.garratia.trash.TOArticles.TECH_EQUIP_CHEST:
                     return ItemType.SkillEquipChets;
-                case com.zenvovex.px.protocol.protobuf.Articles.GEM:
+                case com.garratia.trash.TOArticles.GEM:
                     return ItemType.Jewel;
             }
             // Unknown article types throw rather than default, so a new protocol article needs a
@@ -194,7 +193,7 @@ namespace DalneLio.Px {
             return TemplateCenter.Instance.GemTypeTemplateDic[jewelType].Name;
         }
 
-        public static string PropertyType2Name( com.zenvovex.px.protocol.protobuf.PropertyType type ) {
+        public static string PropertyType2Name( com.garratia.trash.TOPropertyType type ) {
             // Uses the enum's numeric value as a list index, so the template list must be ordered
             // by PropertyType value with no gaps. A value at or past the list length throws
             // ArgumentOutOfRangeException.

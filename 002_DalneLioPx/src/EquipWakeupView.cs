@@ -160,7 +160,7 @@ namespace DalneLio.Px {
                 _rightItemView.gameObject.SetActive(false);
             }
 
-            if (_equipModel.EquipType == Equips.WEAPON_VALUE)
+            if (_equipModel.EquipType == Equips.WEAPON)
             {
                 bool isAwaken = _equipModel.IsAwaken;    //是否已经激活
                 _infoTitle.text = TxtConst.Instance.EquipWakeupWeaponInfoTitle;

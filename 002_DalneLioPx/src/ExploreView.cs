@@ -96,7 +96,7 @@ namespace DalneLio.Px
             
             // Only COMBAT_LOSE and VICTORY are handled; any other event value still leaves the
             // board disabled and the time scale reset.
-            if (events.Equals(BattleEvents.COMBAT_LOSE))
+            if (events.Equals(BattleEvents.CHECKOUT))
             {
                 _settingView.gameObject.SetActive(false);
                 cutscenesView.gameObject.SetActive(true);
@@ -107,7 +107,7 @@ namespace DalneLio.Px
                     GenerateSummaryWindow(Const.SummaryLoseRootPath);
                 });
             }
-            else if (events.Equals(BattleEvents.VICTORY))
+            else if (events.Equals(BattleEvents.INIT_COMBAT))
             {
                 _settingView.EnableAllButtons(false);
                 GameSceneController.Instance.ChangeScene(GameScene.Combat, PoolController.Pools.Combat);

@@ -61,7 +61,7 @@ namespace DalneLio.Px
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
 
             buyNum = 1;
-            Const._currentDrawType = DrawTypes.Gold;
+            Const._currentDrawType = DrawTypes.GOLD_DRAW;
             _gemModel.GemBuy(false, buyNum, OneDrawCallBack);
         }
 
@@ -72,7 +72,7 @@ namespace DalneLio.Px
             // The gold multi-draw count comes from the model, while the diamond multi-draw below
             // always asks for 10.
             buyNum = _gemModel.GoldMultiTimes;
-            Const._currentDrawType = DrawTypes.Gold;
+            Const._currentDrawType = DrawTypes.GOLD_DRAW;
             _gemModel.GemBuy(false, buyNum, TenDrawCallBack);
         }
 
@@ -81,7 +81,7 @@ namespace DalneLio.Px
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
 
             buyNum = 1;
-            Const._currentDrawType = DrawTypes.Diamond;
+            Const._currentDrawType = DrawTypes.DIAMOND_DRAW;
             _gemModel.GemBuy(true, buyNum, OneDrawCallBack);
         }
 
@@ -90,7 +90,7 @@ namespace DalneLio.Px
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
 
             buyNum = 10;
-            Const._currentDrawType = DrawTypes.Diamond;
+            Const._currentDrawType = DrawTypes.DIAMOND_DRAW;
             _gemModel.GemBuy(true, buyNum, TenDrawCallBack);
         }
 

@@ -139,7 +139,7 @@ namespace DalneLio.Px
             //配置参数
             builder.SetTimes(times).SetUseDiamond(useDiamond);
             Debug.ModelLog("Send GemBuy Request");
-            ModelNetService.RequestData<GemBuyReq, GemBuyRes>(Cmds.GemBuy, GemBuyReq.Msg, builder.Build(), GemBuyRes.Msg, (response) =>
+            ModelNetService.RequestData<GemBuyReq, GemBuyRes>(Cmds.GEM_BUY, GemBuyReq.Msg, builder.Build(), GemBuyRes.Msg, (response) =>
             {
                 Debug.ModelLog("Revice GemBuy Response");
                 OnGemBuyResponse(response, useDiamond, times, callBack);
@@ -150,7 +150,7 @@ namespace DalneLio.Px
         /// Replays the server-accepted purchase locally. The free flags and counters are spent
         /// before any currency is deducted, and the rewards are granted last.
         /// </summary>
-        void OnGemBuyResponse(com.zenvovex.px.protocol.protobuf.Message gemBuyMessage, bool useDiamond, int times, UnityEngine.Events.UnityAction<ResponseInfo, List<DrawResult>> callBack)
+        void OnGemBuyResponse(com.garratia.trash.TOMessage gemBuyMessage, bool useDiamond, int times, UnityEngine.Events.UnityAction<ResponseInfo, List<DrawResult>> callBack)
         {
             var responseInfo = new ResponseInfo(gemBuyMessage);
             if (responseInfo.IsSuccess)
@@ -226,14 +226,14 @@ namespace DalneLio.Px
             //配置参数
             builder.SetId(input.Id).SetTimes(times);
             Debug.ModelLog("Send GemFuse Request");
-            ModelNetService.RequestData<GemFuseReq, GemFuseRes>(Cmds.GemFuse, GemFuseReq.Msg, builder.Build(), GemFuseRes.Msg, (response) =>
+            ModelNetService.RequestData<GemFuseReq, GemFuseRes>(Cmds.GEM_FUSE, GemFuseReq.Msg, builder.Build(), GemFuseRes.Msg, (response) =>
             {
                 Debug.ModelLog("Revice GemFuse Response");
                 OnGemFuseResponse(response, input, times, callBack);
             });
         }
 
-        void OnGemFuseResponse(com.zenvovex.px.protocol.protobuf.Message gemFuseMessage, GemItemModel input, int times, UnityEngine.Events.UnityAction<ResponseInfo, ItemModel> callBack)
+        void OnGemFuseResponse(com.garratia.trash.TOMessage gemFuseMessage, GemItemModel input, int times, UnityEngine.Events.UnityAction<ResponseInfo, ItemModel> callBack)
         {
             var responseInfo = new ResponseInfo(gemFuseMessage);
 
@@ -282,14 +282,14 @@ namespace DalneLio.Px
             //配置参数
             builder.SetId(gem.Id);
             Debug.ModelLog("Send GemReform Request");
-            ModelNetService.RequestData<GemReformReq, GemReformRes>(Cmds.GemReform, GemReformReq.Msg, builder.Build(), GemReformRes.Msg, (response) =>
+            ModelNetService.RequestData<GemReformReq, GemReformRes>(Cmds.GEM_REFORM, GemReformReq.Msg, builder.Build(), GemReformRes.Msg, (response) =>
             {
                 Debug.ModelLog("Revice GemReform Response");
                 OnGemReformResponse(response, gem, callBack);
             });
         }
 
-        void OnGemReformResponse(com.zenvovex.px.protocol.protobuf.Message gemReformMessage, GemItemModel gem, UnityEngine.Events.UnityAction<ResponseInfo, GemItemModel> callBack)
+        void OnGemReformResponse(com.garratia.trash.TOMessage gemReformMessage, GemItemModel gem, UnityEngine.Events.UnityAction<ResponseInfo, GemItemModel> callBack)
         {
             var responseInfo = new ResponseInfo(gemReformMessage);
 

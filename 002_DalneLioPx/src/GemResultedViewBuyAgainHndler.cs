@@ -14,9 +14,9 @@ public class GemResultedViewBuyAgainHndler : PhoneBoothResultedViewAgainHndlerBa
     /// Mutable: AllDrawCardAnimaEndHandler reassigns it, and AgainNetHandler reads it on the next
     /// repeat.
     /// </summary>
-    private com.zenvovex.px.protocol.protobuf.DrawTypes _drawTypes;
+    private com.garratia.trash.TODrawTypes _drawTypes;
 
-    public GemResultedViewBuyAgainHndler(List<DrawResult> oldlist, PhoneBoothView.PhoneBoothResultedView resultedView, com.zenvovex.px.protocol.protobuf.DrawTypes drawTypes):base(oldlist,resultedView)
+    public GemResultedViewBuyAgainHndler(List<DrawResult> oldlist, PhoneBoothView.PhoneBoothResultedView resultedView, com.garratia.trash.TODrawTypes drawTypes):base(oldlist,resultedView)
     {
         _drawTypes = drawTypes;
     }
@@ -29,24 +29,24 @@ public class GemResultedViewBuyAgainHndler : PhoneBoothResultedViewAgainHndlerBa
     {
         if (_oldlist.Count == 1)
         {
-            if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.FreeDrawType)
+            if (_drawTypes == com.garratia.trash.TODrawTypes.GOLD_DRAW)
             {
                 SingletonBase<GemManagerModel>.Instance.GemBuy(false, 1, CallBack);
             }
-            else if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.DiamondDrawType)
+            else if (_drawTypes == com.garratia.trash.TODrawTypes.DIAMOND_DRAW)
             {
                 SingletonBase<GemManagerModel>.Instance.GemBuy(true, 1, CallBack);
             }
         }
         else
         {
-            if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.FreeDrawType)
+            if (_drawTypes == com.garratia.trash.TODrawTypes.GOLD_DRAW)
             {
                 // The free/gold multi draw uses the server-supplied GoldMultiTimes, while the
                 // diamond multi draw is fixed at 10.
                 SingletonBase<GemManagerModel>.Instance.GemBuy(false, SingletonBase<GemManagerModel>.Instance.GoldMultiTimes, CallBack);
             }
-            else if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.DiamondDrawType)
+            else if (_drawTypes == com.garratia.trash.TODrawTypes.DIAMOND_DRAW)
             {
                 SingletonBase<GemManagerModel>.Instance.GemBuy(true, 10, CallBack);
             }
@@ -82,9 +82,9 @@ public class GemResultedViewBuyAgainHndler : PhoneBoothResultedViewAgainHndlerBa
         GemSynthesisRootView.Instance.SetBtnState(_resultedView.doAgainButtonText.gameObject.transform.parent.GetComponent<Button>(), true);
         if (_oldlist.Count == 1)
         {          
-            if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.FreeDrawType)
+            if (_drawTypes == com.garratia.trash.TODrawTypes.GOLD_DRAW)
             {
-                _drawTypes = com.zenvovex.px.protocol.protobuf.DrawTypes.FreeDrawType;
+                _drawTypes = com.garratia.trash.TODrawTypes.GOLD_DRAW;
                 // When free tries run out, the single gold price is shown with a gold icon;
                 // otherwise the label reads remaining/max free tries and the icon is hidden.
                 if (SingletonBase<GemManagerModel>.Instance.GoldFreeLastTimes == 0)
@@ -99,9 +99,9 @@ public class GemResultedViewBuyAgainHndler : PhoneBoothResultedViewAgainHndlerBa
                     _resultedView._doCostTypeIcon.gameObject.SetActive(false);
                 }
             }
-            else if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.DiamondDrawType)//抽取钻石
+            else if (_drawTypes == com.garratia.trash.TODrawTypes.DIAMOND_DRAW)//抽取钻石
             {
-                _drawTypes = com.zenvovex.px.protocol.protobuf.DrawTypes.DiamondDrawType;
+                _drawTypes = com.garratia.trash.TODrawTypes.DIAMOND_DRAW;
                 _resultedView.doAgainValueText.text = SingletonBase<GemManagerModel>.Instance.DiamondSinglePrice.ToString();
                 // The diamond single branch sets the sprite but never activates the icon, so it
                 // relies on the icon's existing active state.
@@ -111,9 +111,9 @@ public class GemResultedViewBuyAgainHndler : PhoneBoothResultedViewAgainHndlerBa
         }
         else
         {
-            if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.FreeDrawType)
+            if (_drawTypes == com.garratia.trash.TODrawTypes.GOLD_DRAW)
             {
-                _drawTypes = com.zenvovex.px.protocol.protobuf.DrawTypes.FreeDrawType;
+                _drawTypes = com.garratia.trash.TODrawTypes.GOLD_DRAW;
                 _resultedView.doAgainValueText.text = SingletonBase<GemManagerModel>.Instance.GoldMultiPrice.ToString();
                 _resultedView.doAgainButtonText.text = string.Format(TxtConst.Instance.GemGoldCardShowNum, SingletonBase<GemManagerModel>.Instance.GoldMultiTimes);
                 _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.goldIconPath);
@@ -124,9 +124,9 @@ public class GemResultedViewBuyAgainHndler : PhoneBoothResultedViewAgainHndlerBa
                     GemSynthesisRootView.Instance.SetBtnState(_resultedView.doAgainButtonText.gameObject.transform.parent.GetComponent<Button>(), false);
                 }
             }
-            else if (_drawTypes == com.zenvovex.px.protocol.protobuf.DrawTypes.DiamondDrawType)//抽取钻石
+            else if (_drawTypes == com.garratia.trash.TODrawTypes.DIAMOND_DRAW)//抽取钻石
             {
-                _drawTypes = com.zenvovex.px.protocol.protobuf.DrawTypes.DiamondDrawType;
+                _drawTypes = com.garratia.trash.TODrawTypes.DIAMOND_DRAW;
                 _resultedView.doAgainValueText.text = SingletonBase<GemManagerModel>.Instance.DiamondMultiPrice.ToString();
                 _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.diamondIconPath);
                 _resultedView.doAgainButtonText.text = string.Format(TxtConst.Instance.GemGoldCardShowNum, 10);

@@ -472,7 +472,7 @@ namespace DalneLio.Px {
                 return;
             }
             switch (type) {
-                case BattleEvents.WIN_BATTLE_OBTAIN_REWARD:
+                case BattleEvents.INIT_COMBAT:
                     SingletonBase<BattleStaticDisposable>.Instance.DisposeAll();
                     GameSceneController.Instance.ChangeScene(GameScene.Combat, PoolController.Pools.Combat);
                     break;

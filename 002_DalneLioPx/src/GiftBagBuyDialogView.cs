@@ -97,7 +97,7 @@ namespace DalneLio.Px
             {
                 GiftBagItemView.LockInfoTxt(_expiryDateText, _payGiftData);
             }
-            else if (_payGiftData.GiftTye == GiftTypes.MONTH_CARD)
+            else if (_payGiftData.GiftTye == GiftTypes.MONTH_CARD_GIFT)
             {
                 if (_payGiftData.UseLastTime > 0)
                 {

@@ -23,7 +23,7 @@ namespace DalneLio.Px
 		public GameObject _unlockNode;
 		public GameObject _recommendObj;
 		public GameObject _soldoutObj;
-		private com.zenvovex.px.protocol.protobuf.PayGiftData _giftStoreData;
+		private PayGiftData _giftStoreData;
 		private PurchaseInfo _purchaseInfo;
 
 		private void Start()
@@ -31,7 +31,7 @@ namespace DalneLio.Px
 			_myBtn.onClick.AddListener(MyBtn_Click);
 		}
 
-		public void InitView(com.zenvovex.px.protocol.protobuf.PayGiftData payTemplate)
+		public void InitView(PayGiftData payTemplate)
 		{
 			_giftStoreData = payTemplate;
 			// Placeholder until ShowPrice is called; a pack without a matching store entry keeps
@@ -66,7 +66,7 @@ namespace DalneLio.Px
 		/// LockTime is in seconds; days are shown when at least one, otherwise hours clamped to a
 		/// minimum of 1.
 		/// </summary>
-		public static void LockInfoTxt(Text textCom, com.zenvovex.px.protocol.protobuf.PayGiftData giftStoreData)
+		public static void LockInfoTxt(Text textCom, PayGiftData giftStoreData)
 		{
 			TimeSpan ts = TimeSpan.FromSeconds(giftStoreData.LockTime);
 			if (ts.Days > 0)
@@ -80,7 +80,7 @@ namespace DalneLio.Px
 			}
 		}
 		// 设置 限购信息面板
-		public static void SetInfoTxt(Text textCom, com.zenvovex.px.protocol.protobuf.PayGiftData giftStoreData)
+		public static void SetInfoTxt(Text textCom, PayGiftData giftStoreData)
 		{
 			// 显示hiints
 			textCom.gameObject.SetActive(true);
@@ -120,14 +120,14 @@ namespace DalneLio.Px
 			switch (giftStoreData.GiftTye)
 			{
 				// The NULL type has no limit, so the text is hidden.
-				case GiftTypes.NULL:
+				case GiftTypes.NO_LIMIT_GIFT:
 					textCom.gameObject.SetActive(false);
 					break;
 				case GiftTypes.DAILY_LIMIT_GIFT:
 					textCom.text = string.Format("{0}（{1}/{2}）", TxtConst.Instance.GiftBagItemTypeDAILY_LIMIT_GIFT, giftStoreData.BoughtTimes, giftStoreData.LimitBoughtMaxTimes);
 					break;
-				case GiftTypes.MONTH_CARD_LIKE:
-				case GiftTypes.MONTH_CARD:
+				case GiftTypes.MONTH_CARD_LIKE_GIFT:
+				case GiftTypes.MONTH_CARD_GIFT:
 					textCom.text = string.Format("{0}{1}（{2}/{3}）", giftStoreData.LimitBoughtDay, TxtConst.Instance.GiftBagItemTypeMONTH_CARD_LIKE_GIFT, giftStoreData.BoughtTimes, giftStoreData.LimitBoughtMaxTimes);
 					break;
 				default:

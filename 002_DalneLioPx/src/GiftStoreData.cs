@@ -47,7 +47,7 @@ public class PayGiftData
     private readonly GiftStoreGiftTemplate _template;
     private readonly PayTemplate _payTemplate;
 
-    public PayGiftData(GiftStoreGiftTemplate template,List<com.zenvovex.px.protocol.protobuf.GiftHistory> netDatas)
+    public PayGiftData(GiftStoreGiftTemplate template,List<com.garratia.trash.TOGiftHistory> netDatas)
     {
         _template = template;
         // _payTemplate stays null if no pay template matches the ProductId, and SKU would then
@@ -56,14 +56,14 @@ public class PayGiftData
 
         if (netDatas != null)
         {
-            if(GiftTye ==com.zenvovex.px.protocol.protobuf.GiftTypes.TYPE_MONTHLY)
+            if(GiftTye ==com.garratia.trash.TOGiftTypes.MONTH_CARD_LIKE_GIFT)
             {
                 BoughtTimes = 1;
                 // Records are sorted by Day so the last one is the latest purchase. The end time
                 // is that day plus Period, counted as days since 1970-01-01. For example, Day
                 // 19000 with Period 30 ends on day 19030.
                 netDatas.Sort(
-                    delegate(com.zenvovex.px.protocol.protobuf.GiftHistory left,com.zenvovex.px.protocol.protobuf.GiftHistory right)
+                    delegate(com.garratia.trash.TOGiftHistory left,com.garratia.trash.TOGiftHistory right)
                     {
                         return left.Day - right.Day;
                     });
@@ -85,12 +85,12 @@ public class PayGiftData
     {
         get
         {
-            if (GiftTye == com.zenvovex.px.protocol.protobuf.GiftTypes.FREE)
+            if (GiftTye == com.garratia.trash.TOGiftTypes.NO_LIMIT_GIFT)
             {
                 return false;
             }
 
-            if (GiftTye == com.zenvovex.px.protocol.protobuf.GiftTypes.TYPE_MONTHLY)
+            if (GiftTye == com.garratia.trash.TOGiftTypes.MONTH_CARD_LIKE_GIFT)
             {
                 // A monthly pack counts as sold out while its period still has time left.
                 return UseLastTime > 0;
@@ -139,14 +139,14 @@ public class PayGiftData
         }
     }
 
-    public com.zenvovex.px.protocol.protobuf.GiftTypes GiftTye { get { return _template.Type; } }
+    public com.garratia.trash.TOGiftTypes GiftTye { get { return _template.Type; } }
 
     public int LimitBoughtDay
     {
         get {
             // A monthly pack uses its Period. Any other pack uses the length of its sale window in
             // days.
-            return GiftTye == com.zenvovex.px.protocol.protobuf.GiftTypes.TYPE_MONTHLY ? _template.Period : (_template.Close - _template.Open); 
+            return GiftTye == com.garratia.trash.TOGiftTypes.MONTH_CARD_LIKE_GIFT ? _template.Period : (_template.Close - _template.Open); 
         }
     }
 
@@ -154,7 +154,7 @@ public class PayGiftData
     {
         get
         {
-            if(GiftTye ==com.zenvovex.px.protocol.protobuf.GiftTypes.TYPE_MONTHLY)
+            if(GiftTye ==com.garratia.trash.TOGiftTypes.MONTH_CARD_LIKE_GIFT)
             {
                 return 1;
             }
@@ -175,7 +175,7 @@ public class PayGiftData
 
     public void BuyThis()
     {
-        if(GiftTye == com.zenvovex.px.protocol.protobuf.GiftTypes.TYPE_MONTHLY)
+        if(GiftTye == com.garratia.trash.TOGiftTypes.MONTH_CARD_LIKE_GIFT)
         {
             int periodDays = _template.Period;
             // This uses the device clock, while the constructor uses TimeCenter epoch days.

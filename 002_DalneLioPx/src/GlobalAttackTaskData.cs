@@ -61,7 +61,7 @@ namespace DalneLio.Px
             // field.
             builder.SetTask(_groupIndex).SetProgress(Id);
             NewActivityMsg msg = NewActivityMsg.CreateBuilder()
-                .SetType(NewActivitys.NEW_ACTIVITY_GLOBAL_ATTACK)
+                .SetType(NewActivitys.NEW_ACT_4)
                 .SetExtension(NewActivity_4_Req.Msg, builder.Build())
                 .Build();
             SingletonBase<ActivityManagerModel>.Instance.SendNewActivityOperation(msg, (ri, res) =>

@@ -95,7 +95,7 @@ namespace DalneLio.Px
             get
             {
                return SingletonModelBase<GuildModel>.Instance.
-                    ResearchDataDic[GuildResearchTypes.GUILD_FIELD_WORK_CD].CurrentLevelValue[0];
+                    ResearchDataDic[GuildResearchTypes.FIELD_WORK_TIME].CurrentLevelValue[0];
             }
         }
 
@@ -178,7 +178,7 @@ namespace DalneLio.Px
             // 网络请求
             Debug.ModelLog("Send GuildFieldWorkStart Request");
             ModelNetService.RequestData<GuildFieldWorkStartReq, GuildFieldWorkStartRes>(
-				Cmds.P_C_GUILD_FIELD_WORK_START_REQ,
+				Cmds.GUILD_FIELD_WORK_START,
                 GuildFieldWorkStartReq.Msg,
                 builder.Build(),
                 GuildFieldWorkStartRes.Msg,
@@ -223,7 +223,7 @@ namespace DalneLio.Px
             // 网络请求
             Debug.ModelLog("Send GuildFieldWorkReward Request");
             ModelNetService.RequestData<GuildFieldWorkRewardReq, GuildFieldWorkRewardRes>(
-				Cmds.P_C_GUILD_FIELD_WORK_REWARD_REQ,
+				Cmds.GUILD_FIELD_WORK_REWARD,
                 GuildFieldWorkRewardReq.Msg,
                 builder.Build(),
                 GuildFieldWorkRewardRes.Msg,
@@ -240,7 +240,7 @@ namespace DalneLio.Px
             ResponseInfo responseInfo = new ResponseInfo(GuildFieldWorkRewardMessage);
             if (responseInfo.IsSuccess)
             {
-                com.zenvovex.px.protocol.protobuf.GuildFieldWorkRewardRes response = GuildFieldWorkRewardMessage.GetExtension<com.zenvovex.px.protocol.protobuf.GuildFieldWorkRewardRes>(com.zenvovex.px.protocol.protobuf.GuildFieldWorkRewardRes.Msg);
+                com.garratia.trash.TOGuildFieldWorkRewardRes response = GuildFieldWorkRewardMessage.GetExtension<com.garratia.trash.TOGuildFieldWorkRewardRes>(com.garratia.trash.TOGuildFieldWorkRewardRes.Msg);
                 List<ItemModel> rewardItems = new List<ItemModel>();
                 List<HeroModel> heros = Team.Heros;
                 // Bonus reward i is granted when template hero i is in the team, so Rewards is
@@ -289,7 +289,7 @@ namespace DalneLio.Px
             // 网络请求
             Debug.ModelLog("Send GuildFieldWorkSpeedUp Request");
             ModelNetService.RequestData<GuildFieldWorkSpeedUpReq, GuildFieldWorkSpeedUpRes>(
-				Cmds.P_C_GUILD_FIELD_WORK_SPEED_UP_REQ,
+				Cmds.GUILD_FIELD_WORK_SPEED_UP,
                 GuildFieldWorkSpeedUpReq.Msg,
                 builder.Build(),
                 GuildFieldWorkSpeedUpRes.Msg,

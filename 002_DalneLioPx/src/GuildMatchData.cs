@@ -67,7 +67,7 @@ namespace DalneLio.Px
             };
             switch (netData.Type)
             {
-                case GuildMatchTypes.Points:
+                case GuildMatchTypes.POINTS_MATCH:
                     {
                         var pointsGuildMatchResults = netData.GetExtension(PointsGuildMatchResults.Results);
                         returnValue.MatchTotalResultArray[0] = GuildMatchResultTotalData.Create(pointsGuildMatchResults.RoundsList
@@ -78,7 +78,7 @@ namespace DalneLio.Px
                         returnValue.IsEnd = pointsGuildMatchResults.End;
                     }
                     break;
-                case GuildMatchTypes.KnockOut:
+                case GuildMatchTypes.KO_MATCH:
                     {
                         var kgmrs = netData.GetExtension(KoGuildMatchResults.Results);
                         // Two guilds go to slots 0 and 2, so each has an empty opponent, advances

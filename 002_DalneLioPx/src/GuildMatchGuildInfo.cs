@@ -27,7 +27,7 @@ namespace DalneLio.Px
         /// Members is always a new list in server order, and it is empty when the guild has no
         /// roles.
         /// </summary>
-        public static GuildMatchGuildInfo Create(com.zenvovex.px.protocol.protobuf.KoGuildMatchGuild netData)
+        public static GuildMatchGuildInfo Create(com.garratia.trash.TOKoGuildMatchGuild netData)
         {
             var returnValue = new GuildMatchGuildInfo();
 

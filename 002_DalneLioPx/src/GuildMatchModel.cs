@@ -68,7 +68,7 @@ namespace DalneLio.Px
             IsOpen = true;
 
             Status = netData.Status;
-            if(Status == GuildMatchStatuses.Rest)
+            if(Status == GuildMatchStatuses.REST_STATUS)
             {
                 IsOpen = false;
 
@@ -202,7 +202,7 @@ namespace DalneLio.Px
             var requestBuilder = GuildMatchSignUpReq.CreateBuilder();
             requestBuilder.AddRangeTeams(team);
             Debug.ModelLog("Send GuildMatchSignUp Request");
-            ModelNetService.RequestData<GuildMatchSignUpReq, GuildMatchSignUpRes>(Cmds.GuildMatchSignUpReq, GuildMatchSignUpReq.Msg, requestBuilder.Build(), GuildMatchSignUpRes.Msg, (Message message) =>
+            ModelNetService.RequestData<GuildMatchSignUpReq, GuildMatchSignUpRes>(Cmds.GUILD_MATCH_SIGN_UP, GuildMatchSignUpReq.Msg, requestBuilder.Build(), GuildMatchSignUpRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice GuildMatchSignUp Response");
                 OnGuildMatchSignUpResponse(message, callBack);
@@ -274,7 +274,7 @@ namespace DalneLio.Px
             var requestBuilder = GuildMatchResultsReq.CreateBuilder();
 
             Debug.ModelLog("Send GuildMatchResults Request");
-            ModelNetService.RequestData<GuildMatchResultsReq, GuildMatchResultsRes>(Cmds.GuildMatchResultsReq, GuildMatchResultsReq.Msg, requestBuilder.Build(), GuildMatchResultsRes.Msg, (Message message) =>
+            ModelNetService.RequestData<GuildMatchResultsReq, GuildMatchResultsRes>(Cmds.GUILD_MATCH_RESULTS, GuildMatchResultsReq.Msg, requestBuilder.Build(), GuildMatchResultsRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice GuildMatchResults Response");
                 OnGuildMatchResultsResponse(message, callBack);
@@ -295,7 +295,7 @@ namespace DalneLio.Px
                 
                 string key = netData.ResultsKey;
 
-                SingletonBase<NetModel>.Instance.TKResult(key, Cmds.GuildMatchResultsDataRes, (ResponseInfo responesInfo, Message msg) =>
+                SingletonBase<NetModel>.Instance.TKResult(key, Cmds.GUILD_MATCH_RESULTS_DATA, (ResponseInfo responesInfo, Message msg) =>
                 {
                     if (responesInfo.Status == RequestStatus.SUCCESS)
                     {
@@ -332,7 +332,7 @@ namespace DalneLio.Px
             var requestBuilder = GuildMatchRankingListReq.CreateBuilder();
 
             Debug.ModelLog("Send GuildMatchRankingList Request");
-            ModelNetService.RequestData<GuildMatchRankingListReq, GuildMatchRankingListRes>(Cmds.GuildMatchRankingListReq, GuildMatchRankingListReq.Msg, requestBuilder.Build(), GuildMatchRankingListRes.Msg, (Message message) =>
+            ModelNetService.RequestData<GuildMatchRankingListReq, GuildMatchRankingListRes>(Cmds.GUILD_MATCH_RANKING_LIST, GuildMatchRankingListReq.Msg, requestBuilder.Build(), GuildMatchRankingListRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice GuildMatchRankingList Response");
                 OnGuildMatchRankingListResponse(message, callBack);
@@ -350,7 +350,7 @@ namespace DalneLio.Px
             {
                 var extension = GuildMatchRankingListMessage.GetExtension(GuildMatchRankingListRes.Msg);
                 string resultsKey = extension.RankingKey;
-                SingletonBase<NetModel>.Instance.TKResult(resultsKey, Cmds.GuildMatchRankingListDataRes, (ResponseInfo responesInfo, Message msg) =>
+                SingletonBase<NetModel>.Instance.TKResult(resultsKey, Cmds.GUILD_MATCH_RANKING_LIST_DATA, (ResponseInfo responesInfo, Message msg) =>
                 {
                     if (responesInfo.Status == RequestStatus.SUCCESS)
                     {
@@ -415,7 +415,7 @@ namespace DalneLio.Px
             var requestBuilder = GuildMatchStatusReq.CreateBuilder();
 
             Debug.ModelLog("Send GuildMatchStatus Request");
-            ModelNetService.RequestData<GuildMatchStatusReq, GuildMatchStatusRes>(Cmds.GuildMatchStatusReq, GuildMatchStatusReq.Msg, requestBuilder.Build(), GuildMatchStatusRes.Msg, (Message message) =>
+            ModelNetService.RequestData<GuildMatchStatusReq, GuildMatchStatusRes>(Cmds.GUILD_MATCH_STATUS, GuildMatchStatusReq.Msg, requestBuilder.Build(), GuildMatchStatusRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice GuildMatchStatus Response");
                 OnGuildMatchStatusResponse(message, callBack);
@@ -467,7 +467,7 @@ namespace DalneLio.Px
             var requestBuilder = GuildMatchBuyReq.CreateBuilder();
             requestBuilder.SetId(template.Id);
             Debug.ModelLog("Send GuildMatchBuy Request");
-            ModelNetService.RequestData<GuildMatchBuyReq, GuildMatchBuyRes>(Cmds.GuildMatchBuyReq, GuildMatchBuyReq.Msg, requestBuilder.Build(), GuildMatchBuyRes.Msg, (Message message) =>
+            ModelNetService.RequestData<GuildMatchBuyReq, GuildMatchBuyRes>(Cmds.GUILD_MATCH_BUY, GuildMatchBuyReq.Msg, requestBuilder.Build(), GuildMatchBuyRes.Msg, (Message message) =>
             {
                 Debug.ModelLog("Revice GuildMatchBuy Response");
                 OnGuildMatchBuyResponse(template, message, callBack);
@@ -495,7 +495,7 @@ namespace DalneLio.Px
 
         public void GuildMatchRecord(GuildMatchResultData data, UnityAction<ResponseInfo, BattleEvents> callBack)
         {
-            SingletonBase<NetModel>.Instance.TKResult(data.VideonKey, Cmds.RECORD_RES, (ri, message) =>
+            SingletonBase<NetModel>.Instance.TKResult(data.VideonKey, Cmds.BATTLE_VIDEO, (ri, message) =>
             {
                 if(ri.Status == RequestStatus.SUCCESS)
                 {
@@ -530,7 +530,7 @@ namespace DalneLio.Px
                 }
                 else
                 {
-                    callBack(ri, BattleEvents.CONTINUE);
+                    callBack(ri, BattleEvents.NOTHING);
                 }
             });
         }

@@ -12,7 +12,7 @@ namespace DalneLio.Px
         /// Both lists are padded with null up to four entries so callers can index 0 to 3. Longer
         /// server lists are kept whole.
         /// </summary>
-        public static GuildMatchRankingData Create(com.zenvovex.px.protocol.protobuf.GuildMatchRankingList netData)
+        public static GuildMatchRankingData Create(com.garratia.trash.TOGuildMatchRankingList netData)
         {
             var returnValue = new GuildMatchRankingData();
             returnValue.GuildRankingList = new List<GuildMatchGuildRanking>(netData.GuildListList);

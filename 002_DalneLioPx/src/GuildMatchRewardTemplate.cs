@@ -26,7 +26,7 @@ namespace DalneLio.Px
                 var b = new GuildMatchRewardTemplate();
                 b.Id = configFile.GetValue<int>(i, "id");
                 // The price is always in diamonds; the column only holds the amount.
-                b.Price = MiscModel.Create(Items.Diamond, configFile.GetValue<int>(i, "price"));
+                b.Price = MiscModel.Create(Items.GUILD_MATCH_COIN, configFile.GetValue<int>(i, "price"));
                 var artilces = configFile.GetValue<Dictionary<string, object>[]>(i, "articles");
                 b.Articles = new List<ItemModel>();
                 // A missing articles column leaves Articles as an empty list rather than null.

@@ -30,7 +30,7 @@ namespace DalneLio.Px
         /// <summary>
         /// IsMyself compares against the current player's RoleId at creation time.
         /// </summary>
-        public static GuildMatchRoleData Create(com.zenvovex.px.protocol.protobuf.GuildMatchRole netData)
+        public static GuildMatchRoleData Create(com.garratia.trash.TOGuildMatchRole netData)
         {
             var returnValue = new GuildMatchRoleData();
             returnValue.RoleId = netData.RoleId;

@@ -149,7 +149,7 @@ namespace DalneLio.Px
             // This reads the Level research entry, so ResearchDataDic must already hold
             // GuildResearchTypes.Level or the indexer throws. The same holds for MaxMemberNum, Exp
             // and MaxExp.
-            get { return this.ResearchDataDic[GuildResearchTypes.Level].Level; }
+            get { return this.ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].Level; }
         }
 
         /// <summary>
@@ -230,7 +230,7 @@ namespace DalneLio.Px
         public int MaxMemberNum
         {
             // The member cap is the first value of the Level research's current level values.
-            get { return this.ResearchDataDic[GuildResearchTypes.Level].CurrentLevelValue[0]; }
+            get { return this.ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].CurrentLevelValue[0]; }
         }
 
         /// <summary>
@@ -276,7 +276,7 @@ namespace DalneLio.Px
         /// </summary>
         public int Exp
         {
-            get { return this.ResearchDataDic[GuildResearchTypes.Level].Exp; }
+            get { return this.ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].Exp; }
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace DalneLio.Px
         /// </summary>
         public int MaxExp
         {
-            get { return this.ResearchDataDic[GuildResearchTypes.Level].MaxExp; }
+            get { return this.ResearchDataDic[GuildResearchTypes.GUILD_LEVEL].MaxExp; }
         }
 
         private int _researchTimes = 0;
@@ -735,7 +735,7 @@ namespace DalneLio.Px
             Debug.LogError("消息长度" + requestBuilder.ApplyIdsCount + " " + applyIdList.Count);
 
             //请求网络通讯
-            ModelNetService.RequestData(Cmds.GUILD_APPROVE, GuildApproveReq.Msg, requestBuilder.Build(), GuildApproveRes.Msg, (message =>
+            ModelNetService.RequestData(Cmds.GUILD_APPROVAL, GuildApproveReq.Msg, requestBuilder.Build(), GuildApproveRes.Msg, (message =>
             {
                 Debug.ModelLog("Revice GuildApprove Response");
                 OnGuildApproveResponse(applyIdList, message, callBack);
@@ -1088,7 +1088,7 @@ namespace DalneLio.Px
                     callBack.Invoke(ResponseInfo.ClientForbiddenCreate(ErrorConst.GuildResearchTimesOut));
                 }
                 else if (this.TodayExp >= this.TodayMaxExp
-                    && research_data.Type == GuildResearchTypes.Level)
+                    && research_data.Type == GuildResearchTypes.GUILD_LEVEL)
                 {
                     callBack.Invoke(ResponseInfo.ClientForbiddenCreate(ErrorConst.GuildExpMax));
                 }
@@ -1153,14 +1153,14 @@ namespace DalneLio.Px
                         data.Exp += data.DiamondExp;
                         addExp = data.DiamondExp;
                         addContribute = data.DiamondContribute;
-                        SingletonBase<PlayerModel>.Instance.ArticleGet(MiscModel.Create(Items.GUILD_EXP, data.DiamondReward), "公会研发");
+                        SingletonBase<PlayerModel>.Instance.ArticleGet(MiscModel.Create(Items.GUILD_COIN, data.DiamondReward), "公会研发");
                     }
                     else
                     {
                         SingletonBase<PlayerModel>.Instance.GoldNum -= data.GoldCost;
                         data.Exp += data.GoldExp;
                         addExp = data.GoldExp;
-                        SingletonBase<PlayerModel>.Instance.ArticleGet(MiscModel.Create(Items.GUILD_EXP, data.GoldReward), "公会研发");
+                        SingletonBase<PlayerModel>.Instance.ArticleGet(MiscModel.Create(Items.GUILD_COIN, data.GoldReward), "公会研发");
 
                         addContribute = data.GoldContribute;
                     }
@@ -1169,7 +1169,7 @@ namespace DalneLio.Px
                     // player's RoleId must be in _memberDic.
                     _memberDic[SingletonBase<PlayerModel>.Instance.RoleId].Contribute += addContribute;
 
-                    if (data.Type == GuildResearchTypes.Level)
+                    if (data.Type == GuildResearchTypes.GUILD_LEVEL)
                     {
                         // Only Level research counts toward today's experience, which the TodayExp
                         // setter caps at the daily maximum.
@@ -1264,7 +1264,7 @@ namespace DalneLio.Px
             {
                 // The creation level is the key of the GUILD_CREATE limit entry looked up with
                 // these arguments.
-                return LimitManager.GetLimitDataByValue(1, Limits.GUILD_CREATE, 0).Key;
+                return LimitManager.GetLimitDataByValue(1, Limits.CREATE_GUILD_LMT, 0).Key;
             }
         }
         /// <summary>

@@ -2,8 +2,7 @@ using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Item;
 using UnityEngine.Events;
-using Articles = com.zenvovex.px.protocol.protobuf.Articles;
-using GuildRedPacket = DalneLio.Px.GuildSystemRedPacketData;
+using SystemRedPacket = DalneLio.Px.GuildSystemRedPacketData;
 
 namespace DalneLio.Px
 {
@@ -42,7 +41,7 @@ namespace DalneLio.Px
         {
             // The limit is read fresh each time, so a change in level or VIP takes effect without
             // reloading counts.
-            get { return LimitManager.GetCurrentLimitValue(Limits.GuildCaptureTimes); }
+            get { return LimitManager.GetCurrentLimitValue(Limits.CAPTURE_GUILD_RED_PACKET_LMT); }
         }
 
         // 剩余派发红包次数
@@ -57,7 +56,7 @@ namespace DalneLio.Px
         // 每天限制派发红包次数
         public int SendMaxTimes
         {
-            get { return LimitManager.GetCurrentLimitValue(Limits.GuildSendTimes); }
+            get { return LimitManager.GetCurrentLimitValue(Limits.SEND_GUILD_RED_PACKET_TIMES_LMT); }
 
         }
 
@@ -106,7 +105,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send GuildRedPacketCapture Request");
 
             ModelNetService.RequestData<GuildRedPacketCaptureReq, GuildRedPacketCaptureRes>(
-                Cmds.GuildRedPacketCaptureReq, GuildRedPacketCaptureReq.Msg, builder.Build(), GuildRedPacketCaptureRes.Msg,
+                Cmds.GUILD_RED_PACKET_CAPTURE, GuildRedPacketCaptureReq.Msg, builder.Build(), GuildRedPacketCaptureRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice GuildRedPacketCapture Response");
@@ -154,7 +153,7 @@ namespace DalneLio.Px
                         else if (data is GuildSystemRedPacketData)
                         {
                             // 系统红包
-                            GuildRedPacket systemData = data as GuildSystemRedPacketData;
+                            SystemRedPacket systemData = data as GuildSystemRedPacketData;
                             // 替换土豪
                             if (newItem.Amount > systemData.MostAmount)
                             {
@@ -210,12 +209,12 @@ namespace DalneLio.Px
         public void GuildRedPacketSend(Articles types,int redPacketTypeId, UnityAction<ResponseInfo> callBack)
         {
             // 检测是否开启
-            if (!LimitManager.IsSwithLimitOpen(Limits.GuildRedPacketType, redPacketTypeId))
+            if (!LimitManager.IsSwithLimitOpen(Limits.SEND_GUILD_RED_PACKET_LMT, redPacketTypeId))
             {
                 // The unlock entry is looked up at value 1 for this packet type. Only the Vip and
                 // Level sources report a reason. Any other source returns without calling the
                 // callback.
-                var limitData = LimitManager.GetLimitDataByValue(1, Limits.GuildRedPacketType, redPacketTypeId);
+                var limitData = LimitManager.GetLimitDataByValue(1, Limits.SEND_GUILD_RED_PACKET_LMT, redPacketTypeId);
                 switch (limitData.Source)
                 {
                     case LimitSource.Vip:
@@ -261,7 +260,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send GuildRedPacketSend Request");
 
             ModelNetService.RequestData<GuildRedPacketSendReq, GuildRedPacketSendRes>(
-                Cmds.GuildRedPacketSendReq, GuildRedPacketSendReq.Msg, builder.Build(), GuildRedPacketSendRes.Msg,
+                Cmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendReq.Msg, builder.Build(), GuildRedPacketSendRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice GuildRedPacketSend Response");
@@ -338,7 +337,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send GuildRedPacketList Request");
 
             ModelNetService.RequestData<GuildRedPacketListReq, GuildRedPacketListRes>(
-                Cmds.GuildRedPacketListReq, GuildRedPacketListReq.Msg, builder.Build(), GuildRedPacketListRes.Msg,
+                Cmds.GUILD_RED_PACKET_LIST, GuildRedPacketListReq.Msg, builder.Build(), GuildRedPacketListRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice GuildRedPacketList Response");
@@ -383,7 +382,7 @@ namespace DalneLio.Px
                     // A packet counts as already grabbed when its id appears in the history list,
                     // including system entries that are left out of RedPacketHistoryDatas. For
                     // that reason the history loop has to run before both packet loops.
-                    var data = GuildRedPacket.Create(item, redPacketHistoryIds.Contains(item.Id));
+                    var data = SystemRedPacket.Create(item, redPacketHistoryIds.Contains(item.Id));
 
                     if (!data.Caputred)
                     {
@@ -445,7 +444,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send GuildRedPacketDetail Request");
 
             ModelNetService.RequestData<GuildRedPacketDetailReq, GuildRedPacketDetailRes>(
-                Cmds.GuildRedPacketDetailReq, GuildRedPacketDetailReq.Msg, builder.Build(), GuildRedPacketDetailRes.Msg,
+                Cmds.GUILD_RED_PACKET_DETAIL, GuildRedPacketDetailReq.Msg, builder.Build(), GuildRedPacketDetailRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice GuildRedPacketDetail Response");

@@ -42,7 +42,7 @@ namespace DalneLio.Px
             PreResearchInfos = new List<GuildResearchPreData>();
             // Every research requires a guild level. The template can add one more research
             // prerequisite on top of that.
-            PreResearchInfos.Add(new GuildResearchPreData(GuildResearchTypes.GuildLevel, researchConfigTemplate.ReqiredLevel));
+            PreResearchInfos.Add(new GuildResearchPreData(GuildResearchTypes.GUILD_LEVEL, researchConfigTemplate.ReqiredLevel));
             if (researchConfigTemplate.AdditonalPreData != null)
             {
                 PreResearchInfos.Add(researchConfigTemplate.AdditonalPreData);

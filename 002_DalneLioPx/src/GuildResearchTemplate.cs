@@ -34,29 +34,29 @@ namespace DalneLio.Px
             // type throws before any row is read.
             switch (configType)
             {
-                case GuildResearchTypes.StrengthLimit:
+                case GuildResearchTypes.GUILD_LEVEL:
                     columnName = "members";
                     break;
-                case GuildResearchTypes.TrainTimesLimit:
+                case GuildResearchTypes.SLOTS_PLAY_TIMES:
                     columnName = "playTimes";
                     break;
-                case GuildResearchTypes.ChallengeTimesLimit:
+                case GuildResearchTypes.SLOTS_CHANGE_TIMES:
                     columnName = "changeTimes";
                     break;
-                case GuildResearchTypes.MonthCardLimit:
-                case GuildResearchTypes.PartLimit:
+                case GuildResearchTypes.RED_PACKET_GOLD:
+                case GuildResearchTypes.RED_PACKET_DIAMOND:
                     columnName = "parts";
                     break;
-                case GuildResearchTypes.LevelLimit:
+                case GuildResearchTypes.TRAIN_EXP:
                     columnName = "heroExp";
                     break;
-                case GuildResearchTypes.PrivilegeTimeLimit:
+                case GuildResearchTypes.FIELD_WORK_TIME:
                     columnName = "time";
                     break;
-                case GuildResearchTypes.AttackLimit:
+                case GuildResearchTypes.GUILD_MATCH_BUFF:
                     columnName = "atk";
                     break;
-                case GuildResearchTypes.AttackMultiplierLimit:
+                case GuildResearchTypes.GUILD_BUFF:
                     columnName = "atkPercent";
                     break;
                 default:
@@ -73,7 +73,7 @@ namespace DalneLio.Px
 
                 // For these array columns, Values becomes [sum, count]. For example, [3,5,2] gives
                 // [10,3]. A missing array throws on Length.
-                if (configType == GuildResearchTypes.PartLimit || configType == GuildResearchTypes.MonthCardLimit)
+                if (configType == GuildResearchTypes.RED_PACKET_DIAMOND || configType == GuildResearchTypes.RED_PACKET_GOLD)
                 {
                     template.Values = new List<int>();
                     var multiValues = configFile.GetValue<int[]>(i, columnName);
@@ -86,7 +86,7 @@ namespace DalneLio.Px
                     template.Values.Add(finalValue);
                     template.Values.Add(valueCnt);
                 }
-                else if (configType == GuildResearchTypes.AttackMultiplierLimit)
+                else if (configType == GuildResearchTypes.GUILD_BUFF)
                 {
                     template.Values = new List<int>();
                     var testValue2 = configFile.GetValue<double>(i, columnName);

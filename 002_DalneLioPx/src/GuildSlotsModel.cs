@@ -37,7 +37,7 @@ namespace DalneLio.Px
             {
                 // Throws KeyNotFoundException if the guild research data has no slot-times entry
                 // yet, so read this only after guild data has loaded.
-                return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.ResearchSlotTimes].CurrentLevelValue[0];
+                return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.SLOTS_PLAY_TIMES].CurrentLevelValue[0];
             }
         }
 
@@ -62,7 +62,7 @@ namespace DalneLio.Px
         {
             get
             {
-                return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.ResearchSlotResFreg].CurrentLevelValue[0];
+                return SingletonBase<GuildModel>.Instance.ResearchDataDic[GuildResearchTypes.SLOTS_CHANGE_TIMES].CurrentLevelValue[0];
             }
         }
 
@@ -159,7 +159,7 @@ namespace DalneLio.Px
         {
             var builder = GuildSlotsPlayReq.CreateBuilder();
             Debug.ModelLog("Send GuildSlotsPlay Request");
-            ModelNetService.RequestData<GuildSlotsPlayReq, GuildSlotsPlayRes>(Cmds.GuildSlotsPlayReq, GuildSlotsPlayReq.Msg, builder.Build(), GuildSlotsPlayRes.Msg,
+            ModelNetService.RequestData<GuildSlotsPlayReq, GuildSlotsPlayRes>(Cmds.GUILD_SLOTS_PLAY, GuildSlotsPlayReq.Msg, builder.Build(), GuildSlotsPlayRes.Msg,
             message =>
             {
                 Debug.ModelLog("Revice GuildSlotsPlay Response");
@@ -214,7 +214,7 @@ namespace DalneLio.Px
             // what was requested, not the state at reply time.
             builder.SetFree(isFree);
             Debug.ModelLog("Send GuildSlotsChange Request");
-            ModelNetService.RequestData<GuildSlotsChangeReq, GuildSlotsChangeRes>(Cmds.GuildSlotsChangeReq, GuildSlotsChangeReq.Msg, builder.Build(), GuildSlotsChangeRes.Msg,
+            ModelNetService.RequestData<GuildSlotsChangeReq, GuildSlotsChangeRes>(Cmds.GUILD_SLOTS_CHANGE, GuildSlotsChangeReq.Msg, builder.Build(), GuildSlotsChangeRes.Msg,
             message =>
             {
                 Debug.ModelLog("Revice GuildSlotsChange Response");
@@ -263,7 +263,7 @@ namespace DalneLio.Px
         {
             var builder = GuildSlotsAcceptReq.CreateBuilder();
             Debug.ModelLog("Send GuildSlotsAccept Request");
-            ModelNetService.RequestData<GuildSlotsAcceptReq, GuildSlotsAcceptRes>(Cmds.GuildSlotsAcceptReq, GuildSlotsAcceptReq.Msg, builder.Build(), GuildSlotsAcceptRes.Msg,
+            ModelNetService.RequestData<GuildSlotsAcceptReq, GuildSlotsAcceptRes>(Cmds.GUILD_SLOTS_ACCEPT, GuildSlotsAcceptReq.Msg, builder.Build(), GuildSlotsAcceptRes.Msg,
             message =>
             {
                 Debug.ModelLog("Revice GuildSlotsAccept Response");

@@ -41,7 +41,7 @@ namespace DalneLio.Px
         /// Member capacity is the first value of the GuildLevel research template for this guild's
         /// level. A level of 0 or a level above the table throws.
         /// </summary>
-        public int MaxMembersCount { get { return SingletonBase<TemplateCenter>.Instance.GuildResearchListDic[GuildResearchTypes.GuildLevel][Level - 1].Values[0]; } }
+        public int MaxMembersCount { get { return SingletonBase<TemplateCenter>.Instance.GuildResearchListDic[GuildResearchTypes.GUILD_LEVEL][Level - 1].Values[0]; } }
 
         public static GuildSummaryData Create(GuildSummary netData, int ranking, int timeStamp)
         {

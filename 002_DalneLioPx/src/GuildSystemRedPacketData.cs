@@ -27,7 +27,7 @@ namespace DalneLio.Px
             MostAmount = netData.MostAmount;
             MostSharerName = netData.MostSharer;
             // Type 0 means gold and any other type means diamond.
-            ArticleType = netData.Type != 0 ? Articles.Diamond : Articles.Gold;
+            ArticleType = netData.Type != 0 ? Articles.DIAMOND : Articles.GOLD;
             Total = netData.Total;
         }
 

@@ -87,7 +87,7 @@ namespace DalneLio.Px
         {
             var builder = GuildTaskPullReq.CreateBuilder();
             Debug.ModelLog("Send GuildTaskPull Request");
-            ModelNetService.RequestData<GuildTaskPullReq, GuildTaskPullRes>(Cmds.GuildTaskPullReq, GuildTaskPullReq.Msg, builder.Build(), GuildTaskPullRes.Msg,
+            ModelNetService.RequestData<GuildTaskPullReq, GuildTaskPullRes>(Cmds.GUILD_TASK_PULL, GuildTaskPullReq.Msg, builder.Build(), GuildTaskPullRes.Msg,
             message =>
             {
                 Debug.ModelLog("Revice GuildTaskPull Response");
@@ -149,7 +149,7 @@ namespace DalneLio.Px
             var builder = GuildTaskGetReq.CreateBuilder();
             Debug.ModelLog("Send GuildTaskGet Request");
             builder.SetId(taskId).SetGift((int)rewardType);
-            ModelNetService.RequestData<GuildTaskGetReq, GuildTaskGetRes>(Cmds.GuildTaskGetReq, GuildTaskGetReq.Msg, builder.Build(), GuildTaskGetRes.Msg,
+            ModelNetService.RequestData<GuildTaskGetReq, GuildTaskGetRes>(Cmds.GUILD_TASK_GET, GuildTaskGetReq.Msg, builder.Build(), GuildTaskGetRes.Msg,
             message =>
             {
                 Debug.ModelLog("Revice GuildTaskGet Response");
@@ -200,7 +200,7 @@ namespace DalneLio.Px
         {
             var builder = GuildTaskLeaderGiftReq.CreateBuilder();
             Debug.ModelLog("Send GuildTaskLeaderGift Request");
-            ModelNetService.RequestData<GuildTaskLeaderGiftReq, GuildTaskLeaderGiftRes>(Cmds.GuildTaskLeaderGiftReq, GuildTaskLeaderGiftReq.Msg, builder.Build(), GuildTaskLeaderGiftRes.Msg,
+            ModelNetService.RequestData<GuildTaskLeaderGiftReq, GuildTaskLeaderGiftRes>(Cmds.GUILD_TASK_LEADER_GIFT, GuildTaskLeaderGiftReq.Msg, builder.Build(), GuildTaskLeaderGiftRes.Msg,
             message =>
             {
                 Debug.ModelLog("Revice GuildTaskLeaderGift Response");
@@ -250,13 +250,13 @@ namespace DalneLio.Px
 
         public void ReceviePush(Message msg)
         {
-            if (msg.Cmd == Cmds.GuildTaskLeaderGiftPush)
+            if (msg.Cmd == Cmds.GUILD_TASK_LEADER_GIFT_NOTICE)
             {
                 // A server push activates the gift for members without a fresh pull; no red dot
                 // refresh is done here.
                 IsLeaderGiftActive = true;
             }
-            else if (msg.Cmd == Cmds.ActivityChanged)
+            else if (msg.Cmd == Cmds.ACTIVITY_CHANGED)
             {
                 IList<int> types = msg.GetExtension(ActivityChangedNotice.Msg).TypesList;
                 for (int i = 0; i < types.Count; i++)

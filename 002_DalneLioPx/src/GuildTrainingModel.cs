@@ -71,7 +71,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send GuildTrainStart Request");
             msgBuilder.SetPosition(locationIndex);
             msgBuilder.SetHero(heroId);
-            ModelNetService.RequestData<GuildTrainStartReq, GuildTrainStartRes>(Cmds.GuildTrainStartReq, GuildTrainStartReq.Msg, msgBuilder.Build(), GuildTrainStartRes.Msg, (message) =>
+            ModelNetService.RequestData<GuildTrainStartReq, GuildTrainStartRes>(Cmds.GUILD_TRAIN_START, GuildTrainStartReq.Msg, msgBuilder.Build(), GuildTrainStartRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice GuildTrainStart Response");
                 OnGuildTrainStartResponse(locationIndex,heroId, message, callBack);
@@ -145,7 +145,7 @@ namespace DalneLio.Px
         {
             var msgBuilder = GuildTrainSettleReq.CreateBuilder();
             Debug.ModelLog("Send GuildTrainSettle Request");
-            ModelNetService.RequestData<GuildTrainSettleReq, GuildTrainSettleRes>(Cmds.GuildTrainSettleReq, GuildTrainSettleReq.Msg, msgBuilder.Build(), GuildTrainSettleRes.Msg, (message) =>
+            ModelNetService.RequestData<GuildTrainSettleReq, GuildTrainSettleRes>(Cmds.GUILD_TRAIN_SETTLE, GuildTrainSettleReq.Msg, msgBuilder.Build(), GuildTrainSettleRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice GuildTrainSettle Response");
                 OnGuildTrainSettleResponse(message, callBack);
@@ -222,7 +222,7 @@ namespace DalneLio.Px
             GuildTrainOpenReq.Builder msgBuilder = GuildTrainOpenReq.CreateBuilder();
 			msgBuilder.SetPosition(locationIndex);
             Debug.ModelLog("Send GuildTrainOpen Request");
-            ModelNetService.RequestData<GuildTrainOpenReq, GuildTrainOpenRes>(Cmds.GuildTrainOpenReq, GuildTrainOpenReq.Msg, msgBuilder.Build(), GuildTrainOpenRes.Msg, (message) =>
+            ModelNetService.RequestData<GuildTrainOpenReq, GuildTrainOpenRes>(Cmds.GUILD_TRAIN_OPEN, GuildTrainOpenReq.Msg, msgBuilder.Build(), GuildTrainOpenRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice GuildTrainOpen Response");
                 OnGuildTrainOpenResponse(locationIndex, message, callBack);

@@ -75,7 +75,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="id"></param>
         /// <param name="hero"></param>
-        public HeroData(int id, com.zenvovex.px.protocol.protobuf.Hero hero)
+        public HeroData(int id, com.garratia.trash.TOHero hero)
         {
             Id = id;
 
@@ -122,9 +122,9 @@ namespace DalneLio.Px
 
             //武将装备
             WeaponEquip = new EquipModel(id, TemplateCenter.Instance.GetEquipTemplate(id, (int)Equips.WEAPON));
-            TopEquip = new EquipModel(id, TemplateCenter.Instance.GetEquipTemplate(id, (int)Equips.TOP));
-            BottomEquip = new EquipModel(id, TemplateCenter.Instance.GetEquipTemplate(id, (int)Equips.BOTTOM));
-            JewelryEquip = new EquipModel(id, TemplateCenter.Instance.GetEquipTemplate(id, (int)Equips.JEWELRY));
+            TopEquip = new EquipModel(id, TemplateCenter.Instance.GetEquipTemplate(id, (int)Equips.CLOTHES));
+            BottomEquip = new EquipModel(id, TemplateCenter.Instance.GetEquipTemplate(id, (int)Equips.TROUSERS));
+            JewelryEquip = new EquipModel(id, TemplateCenter.Instance.GetEquipTemplate(id, (int)Equips.SHOES));
 
 
             InitEquipModelArray();
@@ -260,9 +260,9 @@ namespace DalneLio.Px
             // The array is sized by the number of Equips names, so the enum values must be 0..n-1
             // for indexing to work.
             EquipModels = new EquipModel[Enum.GetNames(typeof(Equips)).Count()];
-            EquipModels[(int)Equips.TOP] = TopEquip;
-            EquipModels[(int)Equips.BOTTOM] = BottomEquip;
-            EquipModels[(int)Equips.JEWELRY] = JewelryEquip;
+            EquipModels[(int)Equips.CLOTHES] = TopEquip;
+            EquipModels[(int)Equips.TROUSERS] = BottomEquip;
+            EquipModels[(int)Equips.SHOES] = JewelryEquip;
             EquipModels[(int)Equips.WEAPON] = WeaponEquip;
         }
 

@@ -470,7 +470,7 @@ namespace DalneLio.Px
                 
                 // Each server entry carries its hero payload as a protobuf extension. Only its
                 // level data and hollywood data are copied onto the model.
-                Hero hero = heroList[i].GetExtension(Hero.Character_);
+                Hero hero = heroList[i].GetExtension(Hero.Character);
                 HeroModel hm = GetHeroModelById(heroList[i].Id);
                 // Ids the server sends that have no configured template are skipped.
                 // GetHeroModelById has already logged an error for them.

@@ -136,13 +136,13 @@ namespace DalneLio.Px
             var amount3 = template.Amount3 * factor;
             switch ((CharacterTypes)HeroTemplate.Type)
             {
-                case CharacterTypes.Attacker:
+                case CharacterTypes.ATK_CHARACTER:
                     amount1 *= 3;
                     break;
-                case CharacterTypes.Supporter:
+                case CharacterTypes.SKILL_CHARACTER:
                     amount3 *= 3;
                     break;
-                case CharacterTypes.Wall:
+                case CharacterTypes.DEF_CHARACTER:
                     amount2 *= 3;
                     break;
                 default:
@@ -321,7 +321,7 @@ namespace DalneLio.Px
             var request = FuseHeroReq.CreateBuilder();
             request.SetId(Id);
             Debug.ModelLog("Send FuseHero Request");
-            ModelNetService.RequestData<FuseHeroReq, FuseHeroRes>(Cmds.FuseHero, FuseHeroReq.Msg, request.Build(), FuseHeroRes.Msg, FuseHeroMessage =>
+            ModelNetService.RequestData<FuseHeroReq, FuseHeroRes>(Cmds.FUSE_HERO, FuseHeroReq.Msg, request.Build(), FuseHeroRes.Msg, FuseHeroMessage =>
             {
                 Debug.ModelLog("Revice FuseHero Response");
                 OnFuseHeroResponse(FuseHeroMessage, callBack);
@@ -421,7 +421,7 @@ namespace DalneLio.Px
             request.SetLevels(times);
             request.SetSkillIndex(skillIndex);
             Debug.ModelLog("Send SkillLevelUp Request");
-            ModelNetService.RequestData<SkillLevelUpReq, SkillLevelUpRes>(Cmds.SkillLevelUp, SkillLevelUpReq.Msg, request.Build(), SkillLevelUpRes.Msg, SkillLevelUpMessage =>
+            ModelNetService.RequestData<SkillLevelUpReq, SkillLevelUpRes>(Cmds.SKILL_LEVEL_UP, SkillLevelUpReq.Msg, request.Build(), SkillLevelUpRes.Msg, SkillLevelUpMessage =>
             {
                 Debug.ModelLog("Revice SkillLevelUp Response");
                 OnSkillLevelUpResponse(skillIndex,times, SkillLevelUpMessage, callBack);
@@ -511,7 +511,7 @@ namespace DalneLio.Px
             var request = HeroQualityUpReq.CreateBuilder();
             request.SetId(Id);
             Debug.ModelLog("Send HeroQualityUp Request");
-            ModelNetService.RequestData<HeroQualityUpReq, HeroQualityUpRes>(Cmds.HeroQualityUp, HeroQualityUpReq.Msg, request.Build(), HeroQualityUpRes.Msg, HeroQualityUpMessage =>
+            ModelNetService.RequestData<HeroQualityUpReq, HeroQualityUpRes>(Cmds.HERO_QUALITY_UP, HeroQualityUpReq.Msg, request.Build(), HeroQualityUpRes.Msg, HeroQualityUpMessage =>
             {
                 Debug.ModelLog("Revice HeroQualityUp Response");
                 OnHeroQualityUpResponse(HeroQualityUpMessage, callBack);
@@ -600,7 +600,7 @@ namespace DalneLio.Px
             var request = HeroStarUpReq.CreateBuilder();
             request.SetId(Id);
             Debug.ModelLog("Send HeroStarUp Request");
-            ModelNetService.RequestData<HeroStarUpReq, HeroStarUpRes>(Cmds.HeroStarUp, HeroStarUpReq.Msg, request.Build(), HeroStarUpRes.Msg, HeroStarUpMessage =>
+            ModelNetService.RequestData<HeroStarUpReq, HeroStarUpRes>(Cmds.HERO_STAR_UP, HeroStarUpReq.Msg, request.Build(), HeroStarUpRes.Msg, HeroStarUpMessage =>
             {
                 Debug.ModelLog("Revice HeroStarUp Response");
                 OnHeroStarUpResponse(HeroStarUpMessage, callBack);
@@ -655,7 +655,7 @@ namespace DalneLio.Px
                 request.AddItems(builder.Build());  
             }
             Debug.ModelLog("Send HeroExpUp Request");
-            ModelNetService.RequestData<HeroExpUpReq, HeroExpUpRes>(Cmds.HeroExpUp, HeroExpUpReq.Msg, request.Build(), HeroExpUpRes.Msg, HeroExpUpMessage =>
+            ModelNetService.RequestData<HeroExpUpReq, HeroExpUpRes>(Cmds.HERO_EXP_UP, HeroExpUpReq.Msg, request.Build(), HeroExpUpRes.Msg, HeroExpUpMessage =>
             {
                 Debug.ModelLog("Revice HeroExpUp Response");
                 OnHeroExpUpResponse(itemIds, itemUseNums, HeroExpUpMessage, callBack);
@@ -696,7 +696,7 @@ namespace DalneLio.Px
             request.SetId(Id);
             request.SetCount(times);
             Debug.ModelLog("Send ExchangeShard Request");
-            ModelNetService.RequestData<ExchangeShardReq, ExchangeShardRes>(Cmds.ExchangeShard, ExchangeShardReq.Msg, request.Build(), ExchangeShardRes.Msg, ExchangeShardMessage =>
+            ModelNetService.RequestData<ExchangeShardReq, ExchangeShardRes>(Cmds.EXCHANGE_SHARD, ExchangeShardReq.Msg, request.Build(), ExchangeShardRes.Msg, ExchangeShardMessage =>
             {
                 Debug.ModelLog("Revice ExchangeShard Response");
                 OnExchangeShardResponse(times, ExchangeShardMessage, callBack);
@@ -709,7 +709,7 @@ namespace DalneLio.Px
             {
                 var response = ExchangeShardMessage.GetExtension(ExchangeShardRes.Msg);
                 SingletonBase<PlayerModel>.Instance.ArticleGet(ShardModel.Create(Id, times),"兑换万能碎片");
-                SingletonBase<PlayerModel>.Instance.ArticleCost(MiscModel.Create(Items.herobox, times),"兑换万能碎片");
+                SingletonBase<PlayerModel>.Instance.ArticleCost(MiscModel.Create(Items.UNIVERSAL_HERO_SHARD, times),"兑换万能碎片");
 
                 callBack(true, string.Empty);
             }
@@ -760,7 +760,7 @@ namespace DalneLio.Px
             request.SetAdv(isAdvanced);
             request.SetId(Id);
             Debug.ModelLog("Send HeroQualityReset Request");
-            ModelNetService.RequestData<HeroQualityResetReq, HeroQualityResetRes>(Cmds.HeroQualityReset, HeroQualityResetReq.Msg, request.Build(), HeroQualityResetRes.Msg, HeroQualityResetMessage =>
+            ModelNetService.RequestData<HeroQualityResetReq, HeroQualityResetRes>(Cmds.HERO_QUALITY_RESET, HeroQualityResetReq.Msg, request.Build(), HeroQualityResetRes.Msg, HeroQualityResetMessage =>
             {
                 Debug.ModelLog("Revice HeroQualityReset Response");
                 OnHeroQualityResetResponse(HeroQualityResetMessage,isAdvanced,callBack);
@@ -836,7 +836,7 @@ namespace DalneLio.Px
             // reward list is never empty.
             if (result.Count == 0)
             {
-                result.Add(MiscModel.Create(Items.caibd, 1));
+                result.Add(MiscModel.Create(Items.EXP_I, 1));
             }
             return result;
         }
@@ -857,7 +857,7 @@ namespace DalneLio.Px
             var request = HeroLevelResetReq.CreateBuilder();
             request.SetAdv(isAdvanced).SetId(Id);
             Debug.ModelLog("Send HeroLevelReset Request");
-            ModelNetService.RequestData<HeroLevelResetReq, HeroLevelResetRes>(Cmds.HeroLevelReset, HeroLevelResetReq.Msg, request.Build(), HeroLevelResetRes.Msg, HeroLevelResetMessage =>
+            ModelNetService.RequestData<HeroLevelResetReq, HeroLevelResetRes>(Cmds.HERO_LEVEL_RESET, HeroLevelResetReq.Msg, request.Build(), HeroLevelResetRes.Msg, HeroLevelResetMessage =>
             {
                 Debug.ModelLog("Revice HeroLevelReset Response");
                 OnHeroLevelResetResponse(HeroLevelResetMessage,isAdvanced,callBack);
@@ -918,7 +918,7 @@ namespace DalneLio.Px
             var request = EquipResetReq.CreateBuilder();
             request.SetAdv(isAdvanced).SetId(Id);
             Debug.ModelLog("Send EquipReset Request");
-            ModelNetService.RequestData<EquipResetReq, EquipResetRes>(Cmds.EquipReset, EquipResetReq.Msg, request.Build(), EquipResetRes.Msg, equipResetMessage =>
+            ModelNetService.RequestData<EquipResetReq, EquipResetRes>(Cmds.EQUIP_RESET, EquipResetReq.Msg, request.Build(), EquipResetRes.Msg, equipResetMessage =>
             {
                 Debug.ModelLog("Revice EquipReset Response");
                 OnEquipResetResponse(equipResetMessage, isAdvanced, callBack);

@@ -30,7 +30,7 @@ namespace DalneLio.Px
         {
             get
             {
-                var diamondDictionary = PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.TechReset];
+                var diamondDictionary = PlayerModel.Instance.DiamondCostTemplateList[(int)DiamondCosts.TECH_RESET_COST];
                 return (_resetTimes < diamondDictionary.Times.Length)
                            ? diamondDictionary.Times[_resetTimes]
                            : diamondDictionary.Times[diamondDictionary.Times.Length - 1];
@@ -93,9 +93,9 @@ namespace DalneLio.Px
                 }
                 CharacterTypes[] cTypes = { allTech[i].Template.HeroType };
                 // A tech with no hero type counts for all three hero types.
-                if (cTypes[0] == CharacterTypes.Null)
+                if (cTypes[0] == CharacterTypes.ALL)
                 {
-                    cTypes = new[] { CharacterTypes.OffensiveHero, CharacterTypes.DefensiveHero, CharacterTypes.SupportHero };
+                    cTypes = new[] { CharacterTypes.ATK_CHARACTER, CharacterTypes.DEF_CHARACTER, CharacterTypes.SKILL_CHARACTER };
                 }
                 var hta = allTech[i].Template.IsPercent ? HeroTechAdditonalType.Percent : HeroTechAdditonalType.Plane;
                 for (var ci = 0; ci < cTypes.Length; ci++)
@@ -130,7 +130,7 @@ namespace DalneLio.Px
             var builder = TechResetReq.CreateBuilder();
             Debug.ModelLog("Send TechReset Request");
             ModelNetService.RequestData<TechResetReq, TechResetRes>(
-                Cmds.TechReset,
+                Cmds.TECH_RESET,
                 TechResetReq.Msg,
                 builder.Build(),
                 TechResetRes.Msg,
@@ -196,7 +196,7 @@ namespace DalneLio.Px
             builder.SetId(id);
             Debug.ModelLog("Send TechUp Request");
             ModelNetService.RequestData<TechUpReq, TechUpRes>(
-                Cmds.TechUp,
+                Cmds.TECH_UP,
                 TechUpReq.Msg,
                 builder.Build(),
                 TechUpRes.Msg,

@@ -45,13 +45,13 @@ namespace DalneLio.Px
 
             var alreadyList = alreadyAdd.GetAttributeInCeates();
 
-            ShowInAddPeroperty(0, PropertyType.MAX_HP, alreadyList, isShowAni);
-            ShowInAddPeroperty(1, PropertyType.MAX_ATTACK, alreadyList, isShowAni);
-            ShowInAddPeroperty(2, PropertyType.DEFENCE, alreadyList, isShowAni);
-            ShowInAddPeroperty(3, PropertyType.HIT_RATE, alreadyList, isShowAni);
-            ShowInAddPeroperty(4, PropertyType.DODGE, alreadyList, isShowAni);
-            ShowInAddPeroperty(5, PropertyType.CRITICAL_HIT, alreadyList, isShowAni);
-            ShowInAddPeroperty(6, PropertyType.CRITICAL_DAMAGE, alreadyList, isShowAni);
+            ShowInAddPeroperty(0, PropertyType.HP, alreadyList, isShowAni);
+            ShowInAddPeroperty(1, PropertyType.ATK, alreadyList, isShowAni);
+            ShowInAddPeroperty(2, PropertyType.DEF, alreadyList, isShowAni);
+            ShowInAddPeroperty(3, PropertyType.SPD, alreadyList, isShowAni);
+            ShowInAddPeroperty(4, PropertyType.CRI_RATE_REDUCE, alreadyList, isShowAni);
+            ShowInAddPeroperty(5, PropertyType.CRI_RATE, alreadyList, isShowAni);
+            ShowInAddPeroperty(6, PropertyType.CRI_HURT, alreadyList, isShowAni);
 
             var nextLevelAdd = hollywData.NextLevelAdditonal;
 

@@ -237,7 +237,7 @@ namespace DalneLio.Px
             builder.AddRangeItems(items);
             Debug.ModelLog("Send HollywoodExpUp Request");
             ModelNetService.RequestData<HollywoodExpUpReq, HollywoodExpUpRes>(
-                Cmds.HollywoodExpUp,
+                Cmds.HOLLYWOOD_EXP_UP,
                 HollywoodExpUpReq.Msg,
                 builder.Build(),
                 HollywoodExpUpRes.Msg,

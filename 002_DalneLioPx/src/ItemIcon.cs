@@ -2,7 +2,6 @@ using System;
 using DalneLio.Px.Item;
 using DalneLio.Redtask;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 #pragma warning disable 0649

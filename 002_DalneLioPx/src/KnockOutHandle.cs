@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using DG.Tweening;
-using UnityEngine.Rendering;
 using UnityStandardAssets.ImageEffects;
 using DalneLio.TKExtension;
 

@@ -20,10 +20,10 @@ namespace DalneLio.Px
         public Button BtConfirm;
         public Button BtCancel;
 
-        private UnityAction<com.zenvovex.ppx.client.ResponseInfo> m_OnResetFunc = null;
+        private UnityAction<ResponseInfo> m_OnResetFunc = null;
         private UnityAction m_OnCancelFunc = null;
 
-        public void Open(UnityAction<com.zenvovex.ppx.client.ResponseInfo> onReset, UnityAction onCancelFunc)
+        public void Open(UnityAction<ResponseInfo> onReset, UnityAction onCancelFunc)
         {
             // Text is built when the window opens, so cost and remaining purchases match the model
             // at that moment.

@@ -51,10 +51,10 @@ namespace DalneLio.Px
         {
             switch (type)
             {
-                case Limits.WinContinue:
-                case Limits.EquipOpen:
-                case Limits.ShopNoDiscount:
-                case Limits.ShopEpicLimitFree:
+                case Limits.WIN_CONTINUE_LMT:
+                case Limits.EQUIP_OPEN_LMT:
+                case Limits.SHOP_NO_DISCOUNT_LMT:
+                case Limits.SHOP_EPIC_LIMIT_FREE_LMT:
                     return GetCurrentLimitValue(type, id) != 0;
             }
             // Any type outside the four switch types is logged and treated as open.
@@ -126,7 +126,7 @@ namespace DalneLio.Px
         public static string GetPassBtnUnlockInfo(BattleTypes type)
         {
             // Assumes a template exists for this battle type; a null template throws here.
-            LimitTemplate template = TemplateCenter.Instance.GetLimitTemplate(Limits.BattlePass, (int)type);
+            LimitTemplate template = TemplateCenter.Instance.GetLimitTemplate(Limits.SKIP_BATTLE_SECONDS_LMT, (int)type);
             int levelNum = 0, vipNum = 0, tempValue;
             //计算玩家等级和vip等级解锁的最大值
             for (int i = 0; i < template.LevelLimits.Count; i++)

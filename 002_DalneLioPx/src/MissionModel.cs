@@ -145,7 +145,7 @@ namespace DalneLio.Px
         private int _needTime
         {
             // The cooldown length comes from the limit table, keyed by mission type.
-            get { return LimitManager.GetCurrentLimitValue(Limits.HARD_HERO_MISSION_GO_TIME, (int)MissionType); }
+            get { return LimitManager.GetCurrentLimitValue(Limits.MISSION_COOLDOWN_SECONDS_LMT, (int)MissionType); }
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace DalneLio.Px
             // event.
             if (data.Team.Heros.Count <= 0)
             {
-                callBack(false, BattleEvents.Invalid, ErrorConst.HeroListEmpty);
+                callBack(false, BattleEvents.NOTHING, ErrorConst.HeroListEmpty);
             }
             else
             {

@@ -162,7 +162,7 @@ namespace DalneLio.Px
                     Debug.LogError("ReceiveGLDFight");
                     GuildMatchModel.Instance.IsOpen = true;
                     GuildMatchModel.Instance.IsInitMatchStatus = true;
-                    GuildMatchModel.Instance.Status = GuildMatchStatuses.GLD_READY;
+                    GuildMatchModel.Instance.Status = GuildMatchStatuses.WAIT_STATUS;
 
                     GlobalMessage.Instance.GuildMatchReady();
                     break;

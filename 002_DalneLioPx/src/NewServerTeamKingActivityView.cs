@@ -131,16 +131,16 @@ namespace DalneLio.Px
             // Node views not listed here open nothing and only close this view.
             switch (_thisNodeView) {
                 case NodeViewEnum.NewServerTeamRanking:
-                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.LV));
+                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.LEVEL_RANKING));
                     break;
                 case NodeViewEnum.ArenaRanking:
                     Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Arena, new PVPOpenParam(ArenaSubTabEnum.Ranking));
                     break;
                 case NodeViewEnum.HeroRatingRanking:
-                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.HeroRating));
+                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.HERO_RATING_RANKING));
                     break;
                 case NodeViewEnum.PayRanking:
-                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.PayVip));
+                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Ranking, new RankingWindowOpenParam(RankingLists.PAY_RANKING));
                     break;
             }
             OnClickClose();

@@ -32,7 +32,7 @@ namespace DalneLio.Px
             SecondDay
         }
         
-        public void InitByNetData(com.zenvovex.px.protocol.protobuf.NewbieTaskData netData)
+        public void InitByNetData(com.garratia.trash.TONewbieTaskData netData)
         {
             List<bool> datas = new List<bool>();
             if (netData != null)
@@ -71,7 +71,7 @@ namespace DalneLio.Px
             newbieTaskGetBuilder.SetId(id);
     
             Debug.ModelLog("Send NewbieTaskGet Request");
-            ModelNetService.RequestData(Cmds.NewbieTaskGet, NewbieTaskGetReq.Msg, newbieTaskGetBuilder.Build(),
+            ModelNetService.RequestData(Cmds.NEWBIE_TASK_GET, NewbieTaskGetReq.Msg, newbieTaskGetBuilder.Build(),
                 NewbieTaskGetRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice NewbieTaskGet Response");

@@ -87,12 +87,12 @@ namespace DalneLio.Px
         /// <summary>
         /// "myth" and "misc" both open the mystery store.
         /// </summary>
-        private static Dictionary<string, com.zenvovex.px.protocol.protobuf.Stores> _dicStoreKeyword = new Dictionary<string, Stores>
+        private static Dictionary<string, com.garratia.trash.TOStores> _dicStoreKeyword = new Dictionary<string, Stores>
         {
-            {"myth",Stores.MYSTERY_STORE},
+            {"myth",Stores.MYSTICAL_STORE},
             {"gold",Stores.GOLD_STORE},
-            {"silver",Stores.NORMAL_STORE },
-            {"misc",Stores.MYSTERY_STORE },
+            {"silver",Stores.SILVER_STORE },
+            {"misc",Stores.MYSTICAL_STORE },
             {"guild",Stores.GUILD_STORE },
             {"equip",Stores.EQUIP_STORE }
         };

@@ -8,7 +8,6 @@ using I2.Loc;
 using DalneLio.TableStructure;
 using com.zenvovex.px.protocol.protobuf;
 using System.Collections;
-using Google.ProtocolBuffersLite;
 using DalneLio;
 using DalneLio.Px.Combat;
 
@@ -519,7 +518,7 @@ namespace DalneLio.Px
 		void StoreButtonClick()
 		{
 			Singleton<SoundManager>.Instance.Play (SoundManager.SoundType.ButtonIn);
-            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Store,new StoreViewOpenParam(Stores.Diamonds));
+            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Store,new StoreViewOpenParam(Stores.MYSTICAL_STORE));
 		}
 
 

@@ -268,11 +268,11 @@ namespace DalneLio.Px
 
         public void ReceviePush(Message msg)
         {
-            if (msg.Cmd == Cmds.Pay)
+            if (msg.Cmd == Cmds.PAY_NOTICE)
             {
                 ChargeArrive(msg);
             }
-            else if(msg.Cmd == Cmds.GiftPay)
+            else if(msg.Cmd == Cmds.GIFT_NOTICE)
             {
                 GiftPayArrive(msg);
             }

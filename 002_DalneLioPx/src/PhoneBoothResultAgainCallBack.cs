@@ -94,7 +94,7 @@ public class PhoneBoothResultedViewEquipStoreAgainHndler : PhoneBoothResultedVie
             ItemModel itemModel = SingletonBase<BagModel>.Instance.GetItem(18, ItemType.Misc);
             if (itemModel.Amount >= SingletonBase<DrawCardModel>.Instance.EquipSingleDrawTicketCost)
             {
-                _drawTypes = DrawTypes.InEquipTicket;
+                _drawTypes = DrawTypes.EQUIP_TICKET_DRAW;
                 // Shown as owned/cost, for example 3/1 when three tickets are held and one is
                 // needed.
                 _resultedView.doAgainValueText.text = string.Format("{0}/{1}", itemModel.Amount, SingletonBase<DrawCardModel>.Instance.EquipSingleDrawTicketCost);
@@ -102,7 +102,7 @@ public class PhoneBoothResultedViewEquipStoreAgainHndler : PhoneBoothResultedVie
             }
             else
             {
-                _drawTypes = DrawTypes.InEquipDiamond;
+                _drawTypes = DrawTypes.EQUIP_DRAW;
                 _resultedView.doAgainValueText.text = SingletonBase<DrawCardModel>.Instance.EquipSingleDrawDiamondPrice.ToString();
                 _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.diamondIconPath);
             }
@@ -113,13 +113,13 @@ public class PhoneBoothResultedViewEquipStoreAgainHndler : PhoneBoothResultedVie
             ItemModel itemModel = SingletonBase<BagModel>.Instance.GetItem(18, ItemType.Misc);
             if (itemModel.Amount >= SingletonBase<DrawCardModel>.Instance.EquipMultiDrawTicketCost)
             {
-                _drawTypes = DrawTypes.InEquipTicket;
+                _drawTypes = DrawTypes.EQUIP_TICKET_DRAW;
                 _resultedView.doAgainValueText.text = string.Format("{0}/{1}", itemModel.Amount, SingletonBase<DrawCardModel>.Instance.EquipMultiDrawTicketCost);
                 _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + itemModel.IconFile);
             }
             else
             {
-                _drawTypes = DrawTypes.InEquipDiamond;
+                _drawTypes = DrawTypes.EQUIP_DRAW;
                 _resultedView.doAgainValueText.text = SingletonBase<DrawCardModel>.Instance.EquipMultiDrawDiamondPrice.ToString();
                 _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.diamondIconPath);
             }
@@ -150,9 +150,9 @@ public class PhoneBoothResultedViewPhoneAgainHndler : PhoneBoothResultedViewAgai
         {
             // A free gold single draw is used whenever the root view reports it available, even
             // though the button shows the gold price.
-            if (_drawTypes == DrawTypes.InhoneGold && PhoneBoothRootView.Instance.GetGoldSingleDrawState() == FreeSingleGoldDrawState.Free)
+            if (_drawTypes == DrawTypes.GOLD_DRAW && PhoneBoothRootView.Instance.GetGoldSingleDrawState() == FreeSingleGoldDrawState.Free)
             {
-                SingletonBase<DrawCardModel>.Instance.FreeDraw(DrawTypes.InhoneGold, (ri, results) =>
+                SingletonBase<DrawCardModel>.Instance.FreeDraw(DrawTypes.GOLD_DRAW, (ri, results) =>
                 {
                     if (ri.IsSuccess)
                     {
@@ -204,7 +204,7 @@ public class PhoneBoothResultedViewPhoneAgainHndler : PhoneBoothResultedViewAgai
         if (_oldlist.Count == 1)
         {
             // Gold draws never switch to tickets or diamonds, so the draw type is left unchanged.
-            if (_drawTypes == DrawTypes.InhoneGold)
+            if (_drawTypes == DrawTypes.GOLD_DRAW)
             {
                 _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.goldIconPath);
                 _resultedView.doAgainValueText.text = SingletonBase<DrawCardModel>.Instance.SingleGoldDrawPrice.ToString();
@@ -215,7 +215,7 @@ public class PhoneBoothResultedViewPhoneAgainHndler : PhoneBoothResultedViewAgai
                 int tt = SingletonBase<DrawCardModel>.Instance.PhoneSingleDrawTicketCost;
                 if (itemModel.Amount >= tt)
                 {
-                    _drawTypes = DrawTypes.InhoneTicket;
+                    _drawTypes = DrawTypes.PHONE_TICKET_DRAW;
                     // The order here is cost/owned, the reverse of the equip store, for example
                     // 1/3 when one ticket is needed and three are held.
                     _resultedView.doAgainValueText.text = string.Format("{0}/{1}", tt, itemModel.Amount);
@@ -223,7 +223,7 @@ public class PhoneBoothResultedViewPhoneAgainHndler : PhoneBoothResultedViewAgai
                 }
                 else
                 {
-                    _drawTypes = DrawTypes.InhoneDiamond;
+                    _drawTypes = DrawTypes.DIAMOND_DRAW;
                     _resultedView.doAgainValueText.text = SingletonBase<DrawCardModel>.Instance.SingleDiamondDrawPrice.ToString();
                     _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.diamondIconPath);
                 }
@@ -232,7 +232,7 @@ public class PhoneBoothResultedViewPhoneAgainHndler : PhoneBoothResultedViewAgai
         }
         else
         {
-            if (_drawTypes == DrawTypes.InhoneGold)
+            if (_drawTypes == DrawTypes.GOLD_DRAW)
             {
                 _resultedView.doAgainValueText.text = SingletonBase<DrawCardModel>.Instance.MultiGoldDrawPrice.ToString();
                 _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.goldIconPath);
@@ -243,13 +243,13 @@ public class PhoneBoothResultedViewPhoneAgainHndler : PhoneBoothResultedViewAgai
                 int tt = SingletonBase<DrawCardModel>.Instance.PhoneMultiDrawTicketCost;
                 if (itemModel.Amount >= tt)
                 {
-                    _drawTypes = DrawTypes.InhoneTicket;
+                    _drawTypes = DrawTypes.PHONE_TICKET_DRAW;
                     _resultedView.doAgainValueText.text = string.Format("{0}/{1}", tt, itemModel.Amount);
                     _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + itemModel.IconFile);
                 }
                 else
                 {
-                    _drawTypes = DrawTypes.InhoneDiamond;
+                    _drawTypes = DrawTypes.DIAMOND_DRAW;
                     _resultedView.doAgainValueText.text = SingletonBase<DrawCardModel>.Instance.MultiDiamondDrawPrice.ToString();
                     _resultedView._doCostTypeIcon.sprite = Resources.Load<Sprite>(Const.diamondIconPath);
                 }

@@ -47,7 +47,7 @@ namespace DalneLio.Px
         private string _playerID;
 
         private int _roleId;
-        private com.zenvovex.px.protocol.protobuf.RoleSummary _roleSummary;
+        private com.garratia.trash.TORoleSummary _roleSummary;
 
         /// <summary>
         /// Everything starts empty and hidden until a summary arrives, because the network path
@@ -87,7 +87,7 @@ namespace DalneLio.Px
 
         }
 
-        public static void Craete(Transform parent, com.zenvovex.px.protocol.protobuf.RoleSummary lists)
+        public static void Craete(Transform parent, com.garratia.trash.TORoleSummary lists)
         {
             GameObject generalGo = Resources.Load<GameObject>("Home/PlayerDetailsDialog");
             GameObject go = GameObject.Instantiate<GameObject>(generalGo);
@@ -95,7 +95,7 @@ namespace DalneLio.Px
             go.GetComponent<PlayerDetailsDialog>().InitView(lists);
         }
 
-        public void InitView(com.zenvovex.px.protocol.protobuf.RoleSummary lists)
+        public void InitView(com.garratia.trash.TORoleSummary lists)
         {
             // With this overload the private chat button stays hidden. _rankings keeps its default
             // of 0, so the ranking row is shown.
@@ -119,7 +119,7 @@ namespace DalneLio.Px
             }
         }
 
-        private void UpdateView(com.zenvovex.px.protocol.protobuf.RoleSummary lists,bool showPrivateChat = true)
+        private void UpdateView(com.garratia.trash.TORoleSummary lists,bool showPrivateChat = true)
         {
             this._roleSummary = lists;
 			// A ranking of -1, the default, hides the ranking row.
@@ -146,7 +146,7 @@ namespace DalneLio.Px
             ShowStrongestTeam(lists.TeamList);
         }
 
-        private void NetCallBackHandle(ResponseInfo responseInfo, com.zenvovex.px.protocol.protobuf.RoleSummary lists, int roleId)
+        private void NetCallBackHandle(ResponseInfo responseInfo, com.garratia.trash.TORoleSummary lists, int roleId)
         {
             switch (responseInfo.Status)
             {
@@ -166,9 +166,9 @@ namespace DalneLio.Px
             }
         }
 
-        private void ShowStrongestTeam(IList<com.zenvovex.px.protocol.protobuf.HeroSummary> TeamList)
+        private void ShowStrongestTeam(IList<com.garratia.trash.TOHeroSummary> TeamList)
         {
-            IList<com.zenvovex.px.protocol.protobuf.HeroSummary> tempList = TeamList;
+            IList<com.garratia.trash.TOHeroSummary> tempList = TeamList;
             // Icons beyond the team size are hidden. Heroes beyond the icon count are not shown.
             for (var i = 0; i < strongestTeamIcons.Count; i++)
             {

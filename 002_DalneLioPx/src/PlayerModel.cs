@@ -136,7 +136,7 @@ namespace DalneLio.Px
         /// <summary>
         /// 买金币我次数
         /// </summary>
-        public int BuyGoldMaxTimes { get { return LimitManager.GetCurrentLimitValue(Limits.BuyGold, 0); } }
+        public int BuyGoldMaxTimes { get { return LimitManager.GetCurrentLimitValue(Limits.BUY_GOLD_TIMES_LMT, 0); } }
 
         /// <summary>
         /// 保存用户协议状态等
@@ -154,7 +154,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send SetClientRecord Request" + ":id=" + index + ", value=" + value);
             data.SetIndex(index);
             data.SetValue(value);
-            ModelNetService.RequestData<SetClientRecordReq, SetClientRecordRes>(Cmds.SetClientRecordReq, SetClientRecordReq.Msg, data.Build(), SetClientRecordRes.Msg, message =>
+            ModelNetService.RequestData<SetClientRecordReq, SetClientRecordRes>(Cmds.SET_CLIENT_RECORD, SetClientRecordReq.Msg, data.Build(), SetClientRecordRes.Msg, message =>
             {
                 Debug.ModelLog("Revice SetClientRecord Response");
                 OnSetClientRecordResponse(index, value, message, callBack);
@@ -213,7 +213,7 @@ namespace DalneLio.Px
             BuyGoldReq.Builder data = BuyGoldReq.CreateBuilder();
             Debug.ModelLog("Send BuyGold Request");
             data.SetTimes(times);
-            ModelNetService.RequestData<BuyGoldReq, BuyGoldRes>(Cmds.BuyGoldReq, BuyGoldReq.Msg, data.Build(), BuyGoldRes.Msg, message =>
+            ModelNetService.RequestData<BuyGoldReq, BuyGoldRes>(Cmds.BUY_GOLD, BuyGoldReq.Msg, data.Build(), BuyGoldRes.Msg, message =>
             {
                 Debug.ModelLog("Revice BuyGold Response");
                 OnBuyGoldResponse(times, message, callBack);
@@ -258,7 +258,7 @@ namespace DalneLio.Px
             Debug.ModelLog("Send TeamSelect Request");
             data.SetHeroId(heroId);
             data.SetPosition(position);
-            ModelNetService.RequestData<TeamSelectReq, TeamSelectRes>(Cmds.TeamSelectReq, TeamSelectReq.Msg, data.Build(), TeamSelectRes.Msg, message =>
+            ModelNetService.RequestData<TeamSelectReq, TeamSelectRes>(Cmds.TEAM_SELECT, TeamSelectReq.Msg, data.Build(), TeamSelectRes.Msg, message =>
             {
                 Debug.ModelLog("Revice TeamSelect Response");
                 OnTeamSelectResponse(position, heroId, message, callBack);
@@ -290,7 +290,7 @@ namespace DalneLio.Px
             TeamPosReq.Builder data = TeamPosReq.CreateBuilder();
             data.AddRangePos(pos);
             Debug.ModelLog("Send TeamPos Request");
-            ModelNetService.RequestData<TeamPosReq, TeamPosRes>(Cmds.TeamPosReq, TeamPosReq.Msg, data.Build(), TeamPosRes.Msg, message =>
+            ModelNetService.RequestData<TeamPosReq, TeamPosRes>(Cmds.TEAM_POS, TeamPosReq.Msg, data.Build(), TeamPosRes.Msg, message =>
             {
                 Debug.ModelLog("Revice TeamPos Response");
                 OnTeamPosResponse(pos, message, callBack);
@@ -322,7 +322,7 @@ namespace DalneLio.Px
             GetRoleSummaryReq.Builder data = GetRoleSummaryReq.CreateBuilder();
             data.SetRoleId(id);
             Debug.ModelLog("Send GetRoleSummary Request");
-            ModelNetService.RequestData<GetRoleSummaryReq, GetRoleSummaryRes>(Cmds.GetRoleSummaryReq, GetRoleSummaryReq.Msg, data.Build(), GetRoleSummaryRes.Msg, message =>
+            ModelNetService.RequestData<GetRoleSummaryReq, GetRoleSummaryRes>(Cmds.GET_ROLE_SUMMARY, GetRoleSummaryReq.Msg, data.Build(), GetRoleSummaryRes.Msg, message =>
             {
                 Debug.ModelLog("Revice GetRoleSummary Response");
                 OnGetRoleSummaryResponse(message, callBack);
@@ -390,7 +390,7 @@ namespace DalneLio.Px
             SetHeadReq.Builder data = SetHeadReq.CreateBuilder();
             data.SetHead(id);
             Debug.ModelLog("Send SetHead Request");
-            ModelNetService.RequestData<SetHeadReq, SetHeadRes>(Cmds.SetHeadReq, SetHeadReq.Msg, data.Build(), SetHeadRes.Msg, message =>
+            ModelNetService.RequestData<SetHeadReq, SetHeadRes>(Cmds.SET_HEAD, SetHeadReq.Msg, data.Build(), SetHeadRes.Msg, message =>
             {
                 Debug.ModelLog("Revice SetHead Response");
                 OnSetHeadResponse(id, message, callBack);

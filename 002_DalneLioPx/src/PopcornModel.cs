@@ -108,7 +108,7 @@ namespace DalneLio.Px
 		{
 			get
 			{
-                return LimitManager.GetCurrentLimitValue(Limits.BuyPopcorn, 0);
+                return LimitManager.GetCurrentLimitValue(Limits.BUY_POPCORN_TIMES_LMT, 0);
 			}
 		}
 		public int BuyCost
@@ -173,7 +173,7 @@ namespace DalneLio.Px
 			BuyPopcornReq.Builder reqBuilder = BuyPopcornReq.CreateBuilder();
 			Debug.ModelLog("Send BuyPopcorn Request");
 			ModelNetService.RequestData<BuyPopcornReq, BuyPopcornRes>(
-				Cmds.BuyPopcorn, BuyPopcornReq.Msg, reqBuilder.Build(), BuyPopcornRes.Msg,
+				Cmds.BUY_POPCORN, BuyPopcornReq.Msg, reqBuilder.Build(), BuyPopcornRes.Msg,
 				message => {
 					Debug.ModelLog("Revice BuyPopcorn Response");
 					OnBuyPopcornResponse(message, callBack);

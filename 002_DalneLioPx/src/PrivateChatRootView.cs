@@ -402,7 +402,7 @@ namespace DalneLio.Px
             SingletonBase<GlobalMessage>.Instance.RefreshPrivateChatRelevantUIEvent.Invoke(null, false);
         }
 
-        private void OnOpen(int roleId, com.zenvovex.px.protocol.protobuf.RoleSummary startPlayer)
+        private void OnOpen(int roleId, com.garratia.trash.TORoleSummary startPlayer)
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
 
@@ -503,7 +503,7 @@ namespace DalneLio.Px
             
         }
 
-        internal static Transform CreateView(int roleId = -1, com.zenvovex.px.protocol.protobuf.RoleSummary startPlayer = null)
+        internal static Transform CreateView(int roleId = -1, com.garratia.trash.TORoleSummary startPlayer = null)
         {
             var errorMsg = string.Empty;
             var unlockStatus = SingletonBase<UnlockManager>.Instance.GetUnlockStatusWithErrorTips(NodeViewEnum.PrivateChat, out errorMsg);

@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Stores;
-using UnityEngine.Analytics;
 namespace DalneLio.Px
 {
     [AddComponentMenu("DalneLio/Px/ QuickButton ")]

@@ -55,7 +55,7 @@ namespace DalneLio.Px
             _rankingListItemData = listItemData;
             ShowUI();
             //玩家未上榜显示
-            if (_rankingListItemData.ListData.RankingType == com.zenvovex.px.protocol.protobuf.RankingLists.TROOP_GEM
+            if (_rankingListItemData.ListData.RankingType == com.garratia.trash.TORankingLists.TROOP_GEM_RANKING
                 && _rankingListItemData.ListData.Value2 == 0)
             {
                 _No123Icon.gameObject.SetActive(false);
@@ -73,7 +73,7 @@ namespace DalneLio.Px
 
         private void ShowUI()
         {
-            if (_rankingListItemData.ListData.RankingType == com.zenvovex.px.protocol.protobuf.RankingLists.SINGLE_HEROES_POWER)
+            if (_rankingListItemData.ListData.RankingType == com.garratia.trash.TORankingLists.HERO_RATING_RANKING)
             {
                 // For the hero power list the data must be a HeroRankingListItemData; the portrait
                 // takes the place of column 3.

@@ -14,20 +14,20 @@ namespace DalneLio.Px
         private const string JsonKeyInfo1 = "info1";
         private const string JsonKeyInfo2 = "info2";
         
-        public com.zenvovex.px.protocol.protobuf.RankingLists Id;
+        public com.garratia.trash.TORankingLists Id;
         public string Name;
         public string Info1;
         public string Info2;
         //initialize data
-        public static void InitRankingInfoTemplateDic(out Dictionary<com.zenvovex.px.protocol.protobuf.RankingLists, RankingInfoTemplate> RankingInfoTemplateDic, ConfigFile configFile)
+        public static void InitRankingInfoTemplateDic(out Dictionary<com.garratia.trash.TORankingLists, RankingInfoTemplate> RankingInfoTemplateDic, ConfigFile configFile)
         {
-            RankingInfoTemplateDic = new Dictionary<com.zenvovex.px.protocol.protobuf.RankingLists, RankingInfoTemplate>();
+            RankingInfoTemplateDic = new Dictionary<com.garratia.trash.TORankingLists, RankingInfoTemplate>();
             for (int i = 0; i < configFile.GetRowCount(); i++)
             {
                 RankingInfoTemplate rankingInfoTemplate = new RankingInfoTemplate();
                 // The id column is parsed into the protobuf ranking enum and is the dictionary
                 // key.
-                rankingInfoTemplate.Id = configFile.GetValue<com.zenvovex.px.protocol.protobuf.RankingLists>(i, JsonKeyId);
+                rankingInfoTemplate.Id = configFile.GetValue<com.garratia.trash.TORankingLists>(i, JsonKeyId);
                 rankingInfoTemplate.Name = configFile.GetLocalizedString(i, JsonKeyName);
                 rankingInfoTemplate.Info1 = configFile.GetLocalizedString(i, JsonKeyInfo1);
                 rankingInfoTemplate.Info2 = configFile.GetLocalizedString(i, JsonKeyInfo2);

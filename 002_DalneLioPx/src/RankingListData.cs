@@ -9,11 +9,11 @@ namespace DalneLio.Px
 	/// </summary>
 	public class RankingListData
 	{
-		public com.zenvovex.px.protocol.protobuf.RankingLists RankingType;
+		public com.garratia.trash.TORankingLists RankingType;
 		public List<int> Value1;
 		public int Value2;
 		
-		public RankingListData(com.zenvovex.px.protocol.protobuf.RankingLists type, IList<int> v1, int v2)
+		public RankingListData(com.garratia.trash.TORankingLists type, IList<int> v1, int v2)
 		{
 			RankingType = type;
 			// A null list becomes { 0 }, so readers can always index Value1[0].

@@ -18,25 +18,25 @@ namespace DalneLio.Px
 		/// The callback gets the response info, the top list, and the player's own row. Both lists
 		/// are null on failure.
 		/// </summary>
-		public void GetRankingList(com.zenvovex.px.protocol.protobuf.RankingLists type, UnityAction<ResponseInfo, List<RankingListItemData>, RankingListItemData> callBack)
+		public void GetRankingList(com.garratia.trash.TORankingLists type, UnityAction<ResponseInfo, List<RankingListItemData>, RankingListItemData> callBack)
 		{
 			OnGetRankingListRequest(type, callBack);
 		}
 		
-		void OnGetRankingListRequest(com.zenvovex.px.protocol.protobuf.RankingLists type, UnityAction<ResponseInfo, List<RankingListItemData>, RankingListItemData> callBack)
+		void OnGetRankingListRequest(com.garratia.trash.TORankingLists type, UnityAction<ResponseInfo, List<RankingListItemData>, RankingListItemData> callBack)
 		{
 			GetRarnkingListReq.Builder reqBuilder = GetRarnkingListReq.CreateBuilder();
 			reqBuilder.SetType(type);
 			Debug.ModelLog("Send GetRankingList Request");
 			ModelNetService.RequestData<GetRarnkingListReq, GetRankingListRes>(
-				Cmds.GetRanking, GetRarnkingListReq.Msg, reqBuilder.Build(), GetRankingListRes.Msg,
+				Cmds.GET_RANKING_LIST, GetRarnkingListReq.Msg, reqBuilder.Build(), GetRankingListRes.Msg,
 				message => {
 					Debug.ModelLog("Revice GetRankingList Response");
 					OnGetRankingListResponse(type, message, callBack);
 				});
 		}
 		
-		void OnGetRankingListResponse(com.zenvovex.px.protocol.protobuf.RankingLists type, Message GetRankingListMessage, UnityAction<ResponseInfo, List<RankingListItemData>, RankingListItemData> callBack)
+		void OnGetRankingListResponse(com.garratia.trash.TORankingLists type, Message GetRankingListMessage, UnityAction<ResponseInfo, List<RankingListItemData>, RankingListItemData> callBack)
 		{
             ResponseInfo info = new ResponseInfo(GetRankingListMessage);
             if (info.IsSuccess)

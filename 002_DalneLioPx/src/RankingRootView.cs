@@ -141,7 +141,7 @@ namespace DalneLio.Px
         {
             // The tab index is cast straight to the RankingLists enum, so the toggle order has to
             // match the enum values.
-            var rankingLists = (com.zenvovex.px.protocol.protobuf.RankingLists)rankingTypeIndex;
+            var rankingLists = (com.garratia.trash.TORankingLists)rankingTypeIndex;
             var dic = SingletonBase<TemplateCenter>.Instance.RankingInfoDic;
             colum3Text.text = dic[rankingLists].Info1;
             colum4Text.text = dic[rankingLists].Info2;
@@ -193,7 +193,7 @@ namespace DalneLio.Px
         private void NetWorkHandler()
         {
             _NetWaitObj.SetActive(true);
-            SingletonBase<RankingModel>.Instance.GetRankingList((com.zenvovex.px.protocol.protobuf.RankingLists)rankingTypeIndex, (responseInfo, rankingDatas, rankingData) =>
+            SingletonBase<RankingModel>.Instance.GetRankingList((com.garratia.trash.TORankingLists)rankingTypeIndex, (responseInfo, rankingDatas, rankingData) =>
             {
                 _NetWaitObj.SetActive(false);
                 if (responseInfo.Status == RequestStatus.SUCCESS)
@@ -223,9 +223,9 @@ namespace DalneLio.Px
 
     public class RankingWindowOpenParam : INodeViewParam
     {
-        public com.zenvovex.px.protocol.protobuf.RankingLists SubRankTab;
+        public com.garratia.trash.TORankingLists SubRankTab;
 
-        public RankingWindowOpenParam(com.zenvovex.px.protocol.protobuf.RankingLists subRankTab)
+        public RankingWindowOpenParam(com.garratia.trash.TORankingLists subRankTab)
         {
             this.SubRankTab = subRankTab;
         }

@@ -27,7 +27,7 @@ namespace DalneLio.Px
                         return models.Find(data => data.IsNew) != null;
                     }
                 case NodeViewEnum.Store:
-                    return GetStoreLableRedDot(Stores.ExclusiveStore);
+                    return GetStoreLableRedDot(Stores.EQUIP_STORE);
                 case NodeViewEnum.TeamStr:
                     // Parent dot is on when any child dot is on; children are evaluated in order
                     // and stop at the first true.
@@ -342,8 +342,8 @@ namespace DalneLio.Px
                     return GuildFieldWorkModel.Instance.Status == FieldWorkStatus.Complete
                         || (GuildFieldWorkModel.Instance.Status == FieldWorkStatus.Idle && GuildFieldWorkModel.Instance.LastFieldWorkTimes > 0);
                 case GuildFunctionId.Match:
-                    return GuildMatchModel.Instance.IsOpen && GuildMatchModel.Instance.Status == com.zenvovex.px.protocol
-                        .protobuf.GuildMatchStatuses.Join && !GuildMatchModel.Instance.IsPlayerInMatch;
+                    return GuildMatchModel.Instance.IsOpen && GuildMatchModel.Instance.Status == com.garratia.trash
+                        .TOGuildMatchStatuses.SIGN_UP_STATUS && !GuildMatchModel.Instance.IsPlayerInMatch;
                 case GuildFunctionId.GuildTaskView:
                     return GuildTaskModel.Instance.RedDot;
                 default:
@@ -447,7 +447,7 @@ namespace DalneLio.Px
 
         public static bool GetStoreLableRedDot(Stores type)
         {
-            if (type == Stores.ExclusiveStore)
+            if (type == Stores.EQUIP_STORE)
             {
                 return UnlockManager.Instance.IsUnlock(UnlockFuntionType.EquipStarUpLable) && DrawCardModel.Instance.CanEquipFreeDraw;
             }

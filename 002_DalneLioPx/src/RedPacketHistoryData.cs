@@ -24,7 +24,7 @@ namespace DalneLio.Px
         /// ArticleType comes from the red packet template for the type, not from the packet, so the
         /// lookup must succeed for netData.Type.
         /// </summary>
-        public static RedPacketHistoryData Create(com.zenvovex.px.protocol.protobuf.RedPacketHistory netData)
+        public static RedPacketHistoryData Create(com.garratia.trash.TORedPacketHistory netData)
         {
             return new RedPacketHistoryData()
             {
@@ -63,7 +63,7 @@ namespace DalneLio.Px
         /// <summary>
         /// The article type is supplied by the caller. IsBest is not set here and stays false.
         /// </summary>
-        public static RedPacketSharerData Create(com.zenvovex.px.protocol.protobuf.RedPacketSharer netData, Articles type)
+        public static RedPacketSharerData Create(com.garratia.trash.RedPacketSharer netData, Articles type)
         {
             return new RedPacketSharerData() { Name = netData.Name, Amount = netData.Amount, Time = netData.Time, Type = type };
         }

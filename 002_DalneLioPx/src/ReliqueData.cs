@@ -23,7 +23,7 @@ namespace DalneLio.Px
         /// The index must be a key in ReliqueDic or the lookup throws. Events always start with a
         /// "nothing" buff, followed by one buff per set bit of netConfig.Events.
         /// </summary>
-        public ReliqueData(int index, com.zenvovex.px.protocol.protobuf.NewActivity_6_Rewards netConfig)
+        public ReliqueData(int index, com.garratia.trash.NewActivity_6_Rewards netConfig)
         {
             Index = index;
             ActivityReliqueTemplate tmp = SingletonBase<TemplateCenter>.Instance.ReliqueDic[index];
@@ -39,7 +39,7 @@ namespace DalneLio.Px
                 {
                     // The bit position is cast straight to the event enum, so bit order must
                     // follow that enum.
-                    var buffType = EnumConverter.Activity6Type2ReliqueBuffType((com.zenvovex.px.protocol.protobuf.NewActivity_6_Events)i);
+                    var buffType = EnumConverter.Activity6Type2ReliqueBuffType((com.garratia.trash.NewActivity_6_Events)i);
                     Events.Add(FakeItemModel.CreateReliqueBuff(buffType));
                 }
             }

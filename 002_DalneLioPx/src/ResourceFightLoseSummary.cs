@@ -226,7 +226,7 @@ namespace DalneLio.Px
             modle.BattleBoss(bossId, NetCallBackHandler);
         }
 
-        private void NetCallBackHandler(ResponseInfo response, com.zenvovex.px.protocol.protobuf.BattleEvents events)
+        private void NetCallBackHandler(ResponseInfo response, com.garratia.trash.TOBattleEvents events)
         {
             HandleBattleEvents(response.IsSuccess, events, response.Msg);
             // Set after the response, failed or not, so the next combat is tagged as a boss-event
@@ -234,7 +234,7 @@ namespace DalneLio.Px
             CombatView.SummaryType = SummaryTypeEnum.ResourceFight;
         }
 
-        private void HandleBattleEvents(bool isSuccus, com.zenvovex.px.protocol.protobuf.BattleEvents type, string tips)
+        private void HandleBattleEvents(bool isSuccus, com.garratia.trash.TOBattleEvents type, string tips)
         {
             if (!isSuccus)
             {
@@ -247,7 +247,7 @@ namespace DalneLio.Px
             {
                 // Only this event starts combat: static battle data is cleared before the combat
                 // scene loads.
-                case com.zenvovex.px.protocol.protobuf.BattleEvents.BE_INIT_MODELS:
+                case com.garratia.trash.TOBattleEvents.INIT_COMBAT:
                     {
                         SingletonBase<BattleStaticDisposable>.Instance.DisposeAll();
                         GameSceneController.Instance.ChangeScene(GameScene.Combat, PoolController.Pools.Combat, null, true, true);

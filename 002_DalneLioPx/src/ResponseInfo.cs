@@ -1,4 +1,3 @@
-using static com.zenvovex.px.protocol.protobuf.ErrorRes.Types;
 
 namespace DalneLio.Px
 {
@@ -14,7 +13,7 @@ namespace DalneLio.Px
 		/// A null message means the request never left the client, so it maps to CLIENT_FORBIDDEN
 		/// with the busy text.
 		/// </summary>
-		public ResponseInfo(com.zenvovex.px.protocol.protobuf.Message msg)
+		public ResponseInfo(com.garratia.trash.TOMessage msg)
 		{
 			if (msg == null)
 			{
@@ -25,16 +24,16 @@ namespace DalneLio.Px
 			}
 
 			// Any reply whose Cmd is not Error counts as SUCCESS and leaves the message text null.
-			if (msg.Cmd == com.zenvovex.px.protocol.protobuf.Cmds.Error)
+			if (msg.Cmd == com.garratia.trash.TOCmds.ERROR)
 			{
 				// Only ERROR_TEXT uses the server's own text; every other error status takes a
 				// client-side default.
-				Status = msg.GetExtension(com.zenvovex.px.protocol.protobuf.ErrorRes.Msg).Error;
+				Status = msg.GetExtension(com.garratia.trash.TOErrorRes.Msg).Error;
 
 				//如果有返回文字，则显示返回的文字
 				if (Status == RequestStatus.ERROR_TEXT)
 				{
-					_msg = msg.GetExtension(com.zenvovex.px.protocol.protobuf.ErrorRes.Msg).Text;
+					_msg = msg.GetExtension(com.garratia.trash.TOErrorRes.Msg).Text;
 				}
 				else
 				{

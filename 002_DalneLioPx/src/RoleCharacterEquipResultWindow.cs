@@ -99,19 +99,19 @@ namespace DalneLio.Px
             changeValue = 0;
             switch (type)
             {
-                case PropertyType.PropertyType_Atk:
+                case PropertyType.ATK:
                     endValue = myEquipModel.AttributeData.Atk;
                     changeValue = attributeChangeData.Atk;
                     break;
-                case PropertyType.PropertyType_Def:
+                case PropertyType.DEF:
                     endValue = myEquipModel.AttributeData.Def;
                     changeValue = attributeChangeData.Def;
                     break;
-                case PropertyType.PropertyType_Hp:
+                case PropertyType.HP:
                     endValue = myEquipModel.AttributeData.Hp;
                     changeValue = attributeChangeData.Hp;
                     break;
-                case PropertyType.PropertyType_Spd:
+                case PropertyType.SPD:
                     endValue = myEquipModel.AttributeData.Spd;
                     changeValue = attributeChangeData.Spd;
                     break;
@@ -222,19 +222,19 @@ namespace DalneLio.Px
             changeValue = 0;
             switch (type)
             {
-                case PropertyType.PropertyType_Atk:
+                case PropertyType.ATK:
                     endValue = myEquipModel.AttributeData.Atk;
                     changeValue = attributeChangeData.Atk;
                     break;
-                case PropertyType.PropertyType_Def:
+                case PropertyType.DEF:
                     endValue = myEquipModel.AttributeData.Def;
                     changeValue = attributeChangeData.Def;
                     break;
-                case PropertyType.PropertyType_Hp:
+                case PropertyType.HP:
                     endValue = myEquipModel.AttributeData.Hp;
                     changeValue = attributeChangeData.Hp;
                     break;
-                case PropertyType.PropertyType_Spd:
+                case PropertyType.SPD:
                     endValue = myEquipModel.AttributeData.Spd;
                     changeValue = attributeChangeData.Spd;
                     break;

@@ -57,19 +57,19 @@ namespace DalneLio.Px
 			{
 				switch (AttributeType)
 				{
-					case Effs.Attack:
-					case Effs.Defense:
-					case Effs.HealthMax:
-					case Effs.Speed:
+					case Effs.EFF_ATK:
+					case Effs.EFF_DEF:
+					case Effs.EFF_HP:
+					case Effs.EFF_SPD:
 						return false;
-					case Effs.AttackPercent:
-					case Effs.DefensePercent:
-					case Effs.CritHitRate:
-					case Effs.CritHitValueAdd:
-					case Effs.CombatPowerAdd:
-					case Effs.DodgeRatePercent:
-					case Effs.Accuracy:
-					case Effs.CritHitRatePercent:
+					case Effs.EFF_ATK_PERCENT:
+					case Effs.EFF_DEF_PERCENT:
+					case Effs.EFF_CRI_RATE:
+					case Effs.EFF_CRI_HURT:
+					case Effs.EFF_COMBAT_POWER_ADD:
+					case Effs.EFF_DODGE_RATE_PERCENT:
+					case Effs.EFF_ACCURACY:
+					case Effs.EFF_CRI_RATE_PERCENT:
 						return true;
 					default:
 						// Any Effs value not listed here throws, so new attribute types must be

@@ -19,7 +19,7 @@ namespace DalneLio.Px
 		
 		public int LevelUpResource
 		{
-			get { return SingletonBase<BagModel>.Instance.GetItem ((int)Items.EquipmentDiamond, ItemType.Misc).Amount;	}
+			get { return SingletonBase<BagModel>.Instance.GetItem ((int)Items.TECH_EQUIP_EXP, ItemType.Misc).Amount;	}
 		}
 
 		List<SkillEquipModel> SkillEquipsInBag { get; set; }
@@ -103,7 +103,7 @@ namespace DalneLio.Px
 			reqBuilder.AddRangePos (bagIndexes);
 			Debug.ModelLog("Send TechEquipSell Request");
 			ModelNetService.RequestData<TechEquipSellReq, TechEquipSellRes>(
-				Cmds.TechEquipSell, TechEquipSellReq.Msg, reqBuilder.Build(), TechEquipSellRes.Msg,
+				Cmds.TECH_EQUIP_SELL, TechEquipSellReq.Msg, reqBuilder.Build(), TechEquipSellRes.Msg,
 				message => {
 					Debug.ModelLog("Revice TechEquipSell Response");
 					OnTechEquipSellResponse(equips,message, callBack);
@@ -129,7 +129,7 @@ namespace DalneLio.Px
 					SkillEquipsInBag[j].BagIndex = j;
 				}
 				// The sale yields EquipmentDiamond equal to the sum of each item's sell exp.
-				SingletonBase<PlayerModel>.Instance.ArticleGet (MiscModel.Create (Items.EquipmentDiamond, getExp), "出售天赋装备");
+				SingletonBase<PlayerModel>.Instance.ArticleGet (MiscModel.Create (Items.TECH_EQUIP_EXP, getExp), "出售天赋装备");
 			}
 			callBack.SafeInvoke(info);
 		}
@@ -144,7 +144,7 @@ namespace DalneLio.Px
 			TechEquipMarkReq.Builder reqBuilder = TechEquipMarkReq.CreateBuilder();
 			Debug.ModelLog("Send TechEquipMark Request");
 			ModelNetService.RequestData<TechEquipMarkReq, TechEquipMarkRes>(
-				Cmds.TechEquipMark, TechEquipMarkReq.Msg, reqBuilder.Build(), TechEquipMarkRes.Msg,
+				Cmds.TECH_EQUIP_MARK, TechEquipMarkReq.Msg, reqBuilder.Build(), TechEquipMarkRes.Msg,
 				message => {
 					Debug.ModelLog("Revice TechEquipMark Response");
 					OnTechEquipMarkResponse(message, callBack);

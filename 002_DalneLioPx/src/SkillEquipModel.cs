@@ -263,7 +263,7 @@ namespace DalneLio.Px
             var builder = TechEquipLevelUpReq.CreateBuilder();
             builder.SetHeroId(CurrentOwnerId).SetExp(useExp).SetPos(CurrentOwnerPos);
             Debug.ModelLog("Send TechEquipLevelUp Request");
-            ModelNetService.RequestData(Cmds.TechEquipLevelUp_360, TechEquipLevelUpReq.Msg, builder.Build(), TechEquipLevelUpRes.Msg,
+            ModelNetService.RequestData(Cmds.TECH_EQUIP_LEVEL_UP, TechEquipLevelUpReq.Msg, builder.Build(), TechEquipLevelUpRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice TechEquipLevelUp Response");
@@ -291,7 +291,7 @@ namespace DalneLio.Px
                     Attributes[i].Value = res.GetProperties(i);
                 }
 
-                var useExpItem = MiscModel.Create(Items.LevelUpSmallBikeChip_23, useExp);
+                var useExpItem = MiscModel.Create(Items.TECH_EQUIP_EXP, useExp);
                 SingletonBase<PlayerModel>.Instance.ArticleCost(useExpItem, "技能装备升级");
 
                 // The new level and experience are worked out on the client from useExp, starting
@@ -351,7 +351,7 @@ namespace DalneLio.Px
             var builder = TechEquipQualityUpReq.CreateBuilder();
             builder.SetHeroId(CurrentOwnerId).SetPos(CurrentOwnerPos);
             Debug.ModelLog("Send TechEquipQualityUp Request");
-            ModelNetService.RequestData(Cmds.TechEquipQualityUp_361, TechEquipQualityUpReq.Msg, builder.Build(), TechEquipQualityUpRes.Msg,
+            ModelNetService.RequestData(Cmds.TECH_EQUIP_QUALITY_UP, TechEquipQualityUpReq.Msg, builder.Build(), TechEquipQualityUpRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice TechEquipQualityUp Response");
@@ -393,7 +393,7 @@ namespace DalneLio.Px
             builder.SetFrom(CurrentOwnerId);
             builder.SetFromPos(CurrentOwnerPos);
             Debug.ModelLog("Send TechEquipOn Request");
-            ModelNetService.RequestData(Cmds.TechEquipOn_362, TechEquipOnReq.Msg, builder.Build(), TechEquipOnRes.Msg,
+            ModelNetService.RequestData(Cmds.TECH_EQUIP_ON, TechEquipOnReq.Msg, builder.Build(), TechEquipOnRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice TechEquipOn Response");
@@ -479,7 +479,7 @@ namespace DalneLio.Px
             builder.SetHeroId(CurrentOwnerId);
             builder.SetPos(CurrentOwnerPos);
             Debug.ModelLog("Send TechEquipOff Request");
-            ModelNetService.RequestData(Cmds.TechEquipOff_363, TechEquipOffReq.Msg, builder.Build(), TechEquipOffRes.Msg, message =>
+            ModelNetService.RequestData(Cmds.TECH_EQUIP_OFF, TechEquipOffReq.Msg, builder.Build(), TechEquipOffRes.Msg, message =>
             {
                 Debug.ModelLog("Revice TechEquipOff Response");
                 OnTechEquipOffResponse(message, callBack);

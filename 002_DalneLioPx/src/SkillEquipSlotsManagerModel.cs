@@ -147,7 +147,7 @@ namespace DalneLio.Px
         private void HandlerTotalAttributeBySuitValue(int effType, double effValue)
         {
             // A negative effect type means the suit has no effect at that tier.
-            if (effType >= 0) _totalAttributeAdditional.RefreshValueByEffsVale((com.zenvovex.px.protocol.protobuf.Effs)effType, effValue, Hero.BaseAttributeData);
+            if (effType >= 0) _totalAttributeAdditional.RefreshValueByEffsVale((com.garratia.trash.TOEffs)effType, effValue, Hero.BaseAttributeData);
         }
     }
 }

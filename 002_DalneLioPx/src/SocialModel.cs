@@ -230,7 +230,7 @@ namespace DalneLio.Px
             var builder = SocialGetBindAccountRewardReq.CreateBuilder();
 
             Debug.ModelLog("Send SocialGetBindAccountReward Request");
-            ModelNetService.RequestData(Cmds.SocialGetBindAccountReward, SocialGetBindAccountRewardReq.Msg,
+            ModelNetService.RequestData(Cmds.SOCIAL_GET_BIND_ACCOUNT_REWARD, SocialGetBindAccountRewardReq.Msg,
                 builder.Build(), SocialGetBindAccountRewardRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice SocialGetBindAccountReward Response");
@@ -266,7 +266,7 @@ namespace DalneLio.Px
             var builder = SocialGetShareRewardReq.CreateBuilder();
 
             Debug.ModelLog("Send SocialGetShareReward Request");
-            ModelNetService.RequestData(Cmds.SocialGetShareReward, SocialGetShareRewardReq.Msg,
+            ModelNetService.RequestData(Cmds.SOCIAL_GET_SHARE_REWARD, SocialGetShareRewardReq.Msg,
                 builder.Build(), SocialGetShareRewardRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice SocialGetShareReward Response");
@@ -298,7 +298,7 @@ namespace DalneLio.Px
             builder.SetFriends(index + 1);
 
             Debug.ModelLog("Send SocialGetRetainingReward Request");
-            ModelNetService.RequestData(Cmds.SocialGetRetainingReward, SocialGetRetainingRewardReq.Msg,
+            ModelNetService.RequestData(Cmds.SOCIAL_GET_RETAINING_REWARD, SocialGetRetainingRewardReq.Msg,
                 builder.Build(), SocialGetRetainingRewardRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice SocialGetRetainingReward Response");

@@ -195,7 +195,7 @@ namespace DalneLio.Px
         {
             // The detail video is fetched on demand with the stored key. On failure the callback
             // gets null.
-            SingletonBase<NetModel>.Instance.TKResult(_videoKey, Cmds.GardenGetVideo,
+            SingletonBase<NetModel>.Instance.TKResult(_videoKey, Cmds.GARDEN_VIDEO,
                 (info, message) =>
                 {
                     if (info.Status == RequestStatus.SUCCESS)

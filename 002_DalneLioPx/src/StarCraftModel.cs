@@ -136,7 +136,7 @@ namespace DalneLio.Px
             GardenTeamReq.Builder req = GardenTeamReq.CreateBuilder();
             req.AddRangeHeros(heroIds);
             Debug.ModelLog("Send GardenTeam Request");
-            ModelNetService.RequestData(Cmds.GardenTeam, GardenTeamReq.Msg, req.Build(), GardenTeamRes.Msg, message =>
+            ModelNetService.RequestData(Cmds.GARDEN_TEAM, GardenTeamReq.Msg, req.Build(), GardenTeamRes.Msg, message =>
             {
                 Debug.ModelLog("Revice GardenTeam Response");
                 OnGardenTeamResponse(heroIds, message, callBack);
@@ -191,7 +191,7 @@ namespace DalneLio.Px
             GardenEnterReq.Builder req = GardenEnterReq.CreateBuilder();
             req.SetId(sceneId);
             Debug.ModelLog("Send GardenEnter Request");
-            ModelNetService.RequestData(Cmds.GardenEnter, GardenEnterReq.Msg, req.Build(), GardenEnterRes.Msg, message =>
+            ModelNetService.RequestData(Cmds.GARDEN_ENTER, GardenEnterReq.Msg, req.Build(), GardenEnterRes.Msg, message =>
             {
                 Debug.ModelLog("Revice GardenEnter Response");
                 OnGardenEnterResponse(sceneId, message, callBack);

@@ -214,7 +214,7 @@ namespace DalneLio.Px
 		/// 初始化模型
 		/// </summary>
 		/// <param name="netData"></param>
-		public void Init(com.zenvovex.px.protocol.protobuf.GardenData netData)
+		public void Init(com.garratia.trash.TOGardenData netData)
 		{
 			MaxCollectStrength = SingletonBase<StarCraftModel>.Instance.Config.MaxCollectStrength;
 			_collectStrength = netData.Vitality;
@@ -372,7 +372,7 @@ namespace DalneLio.Px
 			GardenCollectReq.Builder gardenCollectReqBuilder = GardenCollectReq.CreateBuilder();
 			gardenCollectReqBuilder.SetBox(chestData.ChestIndex);
 			Debug.ModelLog("Send GardenCollect Request");
-			ModelNetService.RequestData(Cmds.GardenCollect, GardenCollectReq.Msg, gardenCollectReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_COLLECT, GardenCollectReq.Msg, gardenCollectReqBuilder.Build(),
 										 GardenCollectRes.Msg, delegate(Message message)
 																 {
 																	 Debug.ModelLog("Revice GardenCollect Response");
@@ -414,7 +414,7 @@ namespace DalneLio.Px
 			GardenFightReq.Builder gardenFightReqBuilder = GardenFightReq.CreateBuilder();
 			gardenFightReqBuilder.SetPlayer(target.PlayerName);
 			Debug.ModelLog("Send GardenFight Request");
-			ModelNetService.RequestData(Cmds.GardenFight, GardenFightReq.Msg, gardenFightReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_FIGHT, GardenFightReq.Msg, gardenFightReqBuilder.Build(),
 										 GardenFightRes.Msg, delegate(Message message)
 															  {
 																  Debug.ModelLog("Revice GardenFight Response");
@@ -460,7 +460,7 @@ namespace DalneLio.Px
 			GardenSpeedReq.Builder gardenSpeedReqBuilder = GardenSpeedReq.CreateBuilder();
 			gardenSpeedReqBuilder.SetFree(isFree);
 			Debug.ModelLog("Send GardenSpeed Request");
-			ModelNetService.RequestData(Cmds.GardenSpeed, GardenSpeedReq.Msg, gardenSpeedReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_SPEED, GardenSpeedReq.Msg, gardenSpeedReqBuilder.Build(),
 										 GardenSpeedRes.Msg, delegate(Message message)
 															  {
 																  Debug.ModelLog("Revice GardenSpeed Response");
@@ -522,7 +522,7 @@ namespace DalneLio.Px
 			GardenHealReq.Builder gardenHealReqBuilder = GardenHealReq.CreateBuilder();
 			gardenHealReqBuilder.SetFree(isFree);
 			Debug.ModelLog("Send GardenHeal Request");
-			ModelNetService.RequestData(Cmds.GardenHeal, GardenHealReq.Msg, gardenHealReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_HEAL, GardenHealReq.Msg, gardenHealReqBuilder.Build(),
 										 GardenHealRes.Msg, delegate(Message message)
 															 {
 																 Debug.ModelLog("Revice GardenHeal Response");
@@ -591,7 +591,7 @@ namespace DalneLio.Px
 			GardenReviveReq.Builder gardenReviveReqBuilder = GardenReviveReq.CreateBuilder();
 			gardenReviveReqBuilder.SetFree(isFree);
 			Debug.ModelLog("Send GardenRevive Request");
-			ModelNetService.RequestData(Cmds.GardenRevive, GardenReviveReq.Msg, gardenReviveReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_REVIVE, GardenReviveReq.Msg, gardenReviveReqBuilder.Build(),
 										 GardenReviveRes.Msg, delegate(Message message)
 															  {
 																  Debug.ModelLog("Revice GardenRevive Response");
@@ -637,7 +637,7 @@ namespace DalneLio.Px
 		{
 			GardenReplayReq.Builder gardenReplayReqBuilder = GardenReplayReq.CreateBuilder();
 			Debug.ModelLog("Send GardenReplay Request");
-			ModelNetService.RequestData(Cmds.GardenReplay, GardenReplayReq.Msg, gardenReplayReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_REPLAY, GardenReplayReq.Msg, gardenReplayReqBuilder.Build(),
 										 GardenReplayRes.Msg, delegate(Message message)
 															   {
 																   Debug.ModelLog("Revice GardenReplay Response");
@@ -682,7 +682,7 @@ namespace DalneLio.Px
 		{
 			GardenExitReq.Builder gardenExitReqBuilder = GardenExitReq.CreateBuilder();
 			Debug.ModelLog("Send GardenExit Request");
-			ModelNetService.RequestData(Cmds.GardenExit, GardenExitReq.Msg, gardenExitReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_EXIT, GardenExitReq.Msg, gardenExitReqBuilder.Build(),
 										 GardenExitRes.Msg, delegate(Message message)
 															 {
 																 Debug.ModelLog("Revice GardenExit Response");
@@ -723,7 +723,7 @@ namespace DalneLio.Px
 			GardenMoveReq.Builder gardenMoveReqBuilder = GardenMoveReq.CreateBuilder();
 			gardenMoveReqBuilder.SetX(x).SetY(y);
 			Debug.ModelLog("Send GardenMove Request");
-			ModelNetService.RequestData(Cmds.GardenMove, GardenMoveReq.Msg, gardenMoveReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_MOVE, GardenMoveReq.Msg, gardenMoveReqBuilder.Build(),
 										 GardenMoveRes.Msg, delegate(Message message)
 															 {
 																 Debug.ModelLog("Revice GardenMove Response");
@@ -750,7 +750,7 @@ namespace DalneLio.Px
 			GardenShopReq.Builder gardenShopReqBuilder = GardenShopReq.CreateBuilder();
 			gardenShopReqBuilder.SetItem(targetData.Index);
 			Debug.ModelLog("Send GardenShop Request");
-			ModelNetService.RequestData(Cmds.GardenShop, GardenShopReq.Msg, gardenShopReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_SHOP, GardenShopReq.Msg, gardenShopReqBuilder.Build(),
 										 GardenShopRes.Msg, delegate(Message message)
 															 {
 																 Debug.ModelLog("Revice GardenShop Response");
@@ -800,7 +800,7 @@ namespace DalneLio.Px
 		{
 			GardenVitalityReq.Builder gardenVitalityReqBuilder = GardenVitalityReq.CreateBuilder();
 			Debug.ModelLog("Send GardenVitality Request");
-			ModelNetService.RequestData(Cmds.GardenVitality, GardenVitalityReq.Msg, gardenVitalityReqBuilder.Build(),
+			ModelNetService.RequestData(Cmds.GARDEN_VITALITY, GardenVitalityReq.Msg, gardenVitalityReqBuilder.Build(),
 										 GardenVitalityRes.Msg, delegate(Message message)
 																 {
 																	 Debug.ModelLog("Revice GardenVitality Response");
@@ -852,7 +852,7 @@ namespace DalneLio.Px
 		{
 			switch (netData.Cmd)
 			{
-				case Cmds.GardenEnter://进入
+				case Cmds.GARDEN_ENTER://进入
 					var newPlayer = new StarCraftPlayerTeamData(netData.GetExtension(GardenEnter.Evt).Player);
 					// Players are matched by name. A returning player keeps the existing entry
 					// with HP reset to 100, while the view receives the new instance.
@@ -867,7 +867,7 @@ namespace DalneLio.Px
 					}
 					StarCraftViewEventTools.InitPlayer(newPlayer, SingletonBase<StarCraftModel>.Instance.Config.ReviveLocationX, SingletonBase<StarCraftModel>.Instance.Config.ReviveLocationY);
 					break;
-				case Cmds.GardenCollect://采集
+				case Cmds.GARDEN_COLLECT://采集
 					var gardenCollectData = netData.GetExtension(GardenCollect.Evt);
 					var collectPlayerData = GetPlayerByName(gardenCollectData.Name);
 					// Box is a position in ChestDatas and must be within range of the list built
@@ -903,7 +903,7 @@ namespace DalneLio.Px
 						StarCraftViewEventTools.EndCollect(collectPlayerData, targetChestData, itemList);
 					}
 					break;
-				case Cmds.GardenFight://战斗
+				case Cmds.GARDEN_FIGHT://战斗
 					var gardenFightMsg = netData.GetExtension(GardenFight.Evt);
 					StarCraftPlayerTeamData offPlayer = GetPlayerByName(gardenFightMsg.Off);
 					StarCraftPlayerTeamData defPlayer = GetPlayerByName(gardenFightMsg.Def);
@@ -937,17 +937,17 @@ namespace DalneLio.Px
 
 					StarCraftViewEventTools.Battle(offPlayer, defPlayer, videoData);
 					break;
-				case Cmds.GardenSpeed://加速
+				case Cmds.GARDEN_SPEED://加速
 					var gardenSpeedData = netData.GetExtension(GardenSpeed.Evt);
 					var speedPlayer = GetPlayerByName(gardenSpeedData.Name);
 					StarCraftViewEventTools.SpeedUp(speedPlayer, 0);
 					break;
-				case Cmds.GardenHeal://恢复
+				case Cmds.GARDEN_HEAL://恢复
 					var gardenHealData = netData.GetExtension(GardenHeal.Evt);
 					var healPlayer = GetPlayerByName(gardenHealData.Name);
 					StarCraftViewEventTools.Heal(healPlayer);
 					break;
-				case Cmds.GardenExit://退出
+				case Cmds.GARDEN_EXIT://退出
 					var gardenExitData = netData.GetExtension(GardenExit.Evt);
 					var exitPlayer = GetPlayerByName(gardenExitData.Name);
 					// Exit removes a player by name lookup. An unknown name leaves the list
@@ -955,7 +955,7 @@ namespace DalneLio.Px
 					PlayersData.Remove(exitPlayer);
 					StarCraftViewEventTools.Exit(exitPlayer);
 					break;
-				case Cmds.GardenMove://移动
+				case Cmds.GARDEN_MOVE://移动
 					var gardenMoveData = netData.GetExtension(GardenMove.Evt);
 					var movePlayer = GetPlayerByName(gardenMoveData.Name);
 					StarCraftViewEventTools.Move(movePlayer, gardenMoveData.X, gardenMoveData.Y);

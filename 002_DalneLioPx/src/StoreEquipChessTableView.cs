@@ -53,13 +53,13 @@ namespace DalneLio.Px
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn, 0);
             var drawModel = SingletonBase<DrawCardModel>.Instance;
-            var item = SingletonBase<BagModel>.Instance.GetItem((int)Items.EquipDrawCardTick, ItemType.Misc);
+            var item = SingletonBase<BagModel>.Instance.GetItem((int)Items.EQUIP_TICKET, ItemType.Misc);
 
             // A free draw always comes first; tickets and diamonds are only considered once it is
             // used up.
             if (SingletonBase<DrawCardModel>.Instance.CanEquipFreeDraw)
             {
-                Const._currentDrawType = DrawTypes.EquipSingle;
+                Const._currentDrawType = DrawTypes.EQUIP_DRAW;
 				SingletonBase<DrawCardModel>.Instance.FreeDraw(Const._currentDrawType, OneDrawCallBack);
             }
             else
@@ -68,14 +68,14 @@ namespace DalneLio.Px
                 // with 1 ticket and a cost of 2 the draw falls through to the diamond branch.
                 if (item.Amount >= drawModel.EquipSingleDrawTicketCost)
                 {
-                    Const._currentDrawType = DrawTypes.EquipSinglePaid;
+                    Const._currentDrawType = DrawTypes.EQUIP_TICKET_DRAW;
                     SingletonBase<DrawCardModel>.Instance.DrawSinglePaid(Const._currentDrawType, OneDrawCallBack);
                 }
                 else
                 {
                     // EquipSingle here marks the paid draw that is not covered by tickets, so the
                     // same DrawSinglePaid call is told which currency applies.
-                    Const._currentDrawType = DrawTypes.EquipSingle;
+                    Const._currentDrawType = DrawTypes.EQUIP_DRAW;
 					SingletonBase<DrawCardModel>.Instance.DrawSinglePaid(Const._currentDrawType, OneDrawCallBack);
                 }
             }
@@ -111,7 +111,7 @@ namespace DalneLio.Px
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn, 0);
             var drawModel = SingletonBase<DrawCardModel>.Instance;
-            var item = SingletonBase<BagModel>.Instance.GetItem((int)Items.EquipDrawCardTick, ItemType.Misc);
+            var item = SingletonBase<BagModel>.Instance.GetItem((int)Items.EQUIP_TICKET, ItemType.Misc);
 
             // The multi draw has no free option; tickets are used only when they cover the whole
             // multi cost.
@@ -119,12 +119,12 @@ namespace DalneLio.Px
             {
                 // The multi draw reuses the single draw types to choose between ticket and diamond
                 // payment.
-                Const._currentDrawType = DrawTypes.EquipSinglePaid;
+                Const._currentDrawType = DrawTypes.EQUIP_TICKET_DRAW;
                 SingletonBase<DrawCardModel>.Instance.DrawMultiPaid(Const._currentDrawType, MutilDrawCallBack);
             }
             else
             {
-                Const._currentDrawType = DrawTypes.EquipSingle;
+                Const._currentDrawType = DrawTypes.EQUIP_DRAW;
                 SingletonBase<DrawCardModel>.Instance.DrawMultiPaid(Const._currentDrawType, MutilDrawCallBack);
             }
         }
@@ -201,8 +201,8 @@ namespace DalneLio.Px
         void UpdateView()
         {
             var drawModel = SingletonBase<DrawCardModel>.Instance;
-            var item = SingletonBase<BagModel>.Instance.GetItem((int)Items.EquipDrawCardTick, ItemType.Misc);
-            redDotObj.SetActive(RedDotManager.GetStoreLableRedDot(Stores.TabEquipStore));
+            var item = SingletonBase<BagModel>.Instance.GetItem((int)Items.EQUIP_TICKET, ItemType.Misc);
+            redDotObj.SetActive(RedDotManager.GetStoreLableRedDot(Stores.EQUIP_STORE));
             StoreRootView.Instance.UpdateRedDotObj();
             //单抽花费
             if (SingletonBase<DrawCardModel>.Instance.CanEquipFreeDraw)
@@ -256,7 +256,7 @@ namespace DalneLio.Px
             _mutilDrawTipsText.text = TxtConst.Instance.EquipStoreMutilDrawTipsText2;
 
             //装备碎片
-            var equipShardItem = SingletonBase<BagModel>.Instance.GetItem((int)Items.EquipShard, ItemType.Misc);
+            var equipShardItem = SingletonBase<BagModel>.Instance.GetItem((int)Items.WEAPON_SHARD, ItemType.Misc);
             _equipShardNumText.text = equipShardItem.Amount.ToString();
 
             ShowReward();

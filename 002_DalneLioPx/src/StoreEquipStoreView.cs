@@ -62,9 +62,9 @@ namespace DalneLio.Px
 
         public void UpdateView()
         {
-            ItemModel item = SingletonBase<BagModel>.Instance.GetItem((int)Items.EquipShard, ItemType.Misc);
+            ItemModel item = SingletonBase<BagModel>.Instance.GetItem((int)Items.WEAPON_SHARD, ItemType.Misc);
             _numText.text = item.Amount.ToString();        
-            _listView.RefreshList(Stores.TabEquipStore);
+            _listView.RefreshList(Stores.EQUIP_STORE);
         }
 
     }

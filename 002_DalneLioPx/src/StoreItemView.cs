@@ -58,19 +58,19 @@ namespace DalneLio.Px
                 case ItemType.Misc:
                     switch ((Items)myStoreItemData.Price.Id)
                     {
-                        case Items.RuneDust:
-                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.RuneDust);
+                        case Items.RUNE_DUST:
+                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.RUNE_DUST);
                     
                             break;
-                        case Items.EpicRuneMedal:
-                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.EpicRuneMedal);
+                        case Items.EPIC_RUNE_MEDAL:
+                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.EPIC_RUNE_MEDAL);
                            
                             break;
-                        case Items.DrawCardTick:
-                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.DrawCardTick);
+                        case Items.PHONE_TICKET:
+                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.PHONE_TICKET);
                             break;
-                        case Items.EquipShard:
-                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.EquipShard);
+                        case Items.WEAPON_SHARD:
+                            _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + (int)Items.WEAPON_SHARD);
                             break;
                         default:
                             _costTypeImage.sprite = Resources.Load<Sprite>(Const.CharacterItemSprite + "item_" + myStoreItemData.Price.Id);

@@ -138,15 +138,15 @@ namespace DalneLio.Px
         {
             switch (type)
             {
-                case Stores.Mystical:
+                case Stores.MYSTICAL_STORE:
                     return RefreshGreenDot(MysticalItems, GetPlayerCoorpsUpgradeNeed());
-                case Stores.Gold:
+                case Stores.GOLD_STORE:
                     return RefreshGreenDot(GoldItems, GetPlayerCoorpsUpgradeNeed());
-                case Stores.Silver:
+                case Stores.SILVER_STORE:
                     return RefreshGreenDot(SilverItems, GetPlayerCoorpsUpgradeNeed());
-                case Stores.Guild:
+                case Stores.GUILD_STORE:
                     return RefreshGreenDot(GuildItems, GetPlayerCoorpsUpgradeNeed());
-                case Stores.Equip:
+                case Stores.EQUIP_STORE:
                     // The equipment store is built from templates only when it is first needed,
                     // and again whenever the array is empty; it never comes from the server.
                     if (EquipItems == null || EquipItems.Length <= 0) InitEquipStore();
@@ -221,7 +221,7 @@ namespace DalneLio.Px
         {
             UnlockStoreReq.Builder request = UnlockStoreReq.CreateBuilder();
             Debug.ModelLog("Send UnlockStore Request");
-            ModelNetService.RequestData(Cmds.UnlockStoreReq, UnlockStoreReq.Msg, request.Build(), UnlockStoreRes.Msg, message =>
+            ModelNetService.RequestData(Cmds.UNLOCK_STORE, UnlockStoreReq.Msg, request.Build(), UnlockStoreRes.Msg, message =>
             {
                 Debug.ModelLog("Revice UnlockStore Response");
                 OnUnlockStoreResponse(message, callBack);
@@ -256,7 +256,7 @@ namespace DalneLio.Px
         {
             // A free refresh always names the Mystical store; the request carries no store when it
             // is free.
-            RefreshStore(Stores.Mystical, true, callBack);
+            RefreshStore(Stores.MYSTICAL_STORE, true, callBack);
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace DalneLio.Px
                 request.SetStore(type);
             }
             Debug.ModelLog("Send RefreshStore Request");
-            ModelNetService.RequestData(Cmds.RefreshStoreReq, RefreshStoreReq.Msg, request.Build(), RefreshStoreRes.Msg, message =>
+            ModelNetService.RequestData(Cmds.REFRESH_STORE, RefreshStoreReq.Msg, request.Build(), RefreshStoreRes.Msg, message =>
             {
                 Debug.ModelLog("Revice RefreshStore Response");
                 OnRefreshStoreResponse(type, message, isFree, callBack);
@@ -366,16 +366,16 @@ namespace DalneLio.Px
             StoreOnceItemData targetData = null;
             switch (itemType)
             {
-                case Stores.Mystical:
+                case Stores.MYSTICAL_STORE:
                     targetData = MysticalItems[itemIndex];
                     break;
-                case Stores.Gold:
+                case Stores.GOLD_STORE:
                     targetData = GoldItems[itemIndex];
                     break;
-                case Stores.Silver:
+                case Stores.SILVER_STORE:
                     targetData = SilverItems[itemIndex];
                     break;
-                case Stores.Guild:
+                case Stores.GUILD_STORE:
                     targetData = GuildItems[itemIndex];
                     break;
             }
@@ -401,7 +401,7 @@ namespace DalneLio.Px
             request.SetStore(itemType);
             request.SetItem(itemIndex);
             Debug.ModelLog("Send BuyItem Request");
-            ModelNetService.RequestData(Cmds.BuyItemReq, BuyItemReq.Msg, request.Build(), BuyItemRes.Msg, message =>
+            ModelNetService.RequestData(Cmds.BUY_ITEM, BuyItemReq.Msg, request.Build(), BuyItemRes.Msg, message =>
             {
                 Debug.ModelLog("Revice BuyItem Response");
                 OnBuyItemResponse(message, num, item, callBack);
@@ -454,7 +454,7 @@ namespace DalneLio.Px
             request.SetId(gd.Id);
             request.SetCount(num);
             Debug.ModelLog("Send BuyGoods Request");
-            ModelNetService.RequestData(Cmds.BuyGoodsReq, BuyGoodsReq.Msg, request.Build(), BuyGoodsRes.Msg, message =>
+            ModelNetService.RequestData(Cmds.BUY_GOODS, BuyGoodsReq.Msg, request.Build(), BuyGoodsRes.Msg, message =>
             {
                 Debug.ModelLog("Revice BuyGoods Response");
                 OnBuyGoodsResponse(gd, num, message, callBack);
@@ -501,7 +501,7 @@ namespace DalneLio.Px
             // InitEquipStore stored as IndexOfStore.
             request.SetId(data.IndexOfStore);
             Debug.ModelLog("Send BuyEquipStoreItem Request");
-            ModelNetService.RequestData(Cmds.BuyEquipStoreItemReq, BuyEquipStoreItemReq.Msg, request.Build(),
+            ModelNetService.RequestData(Cmds.BUY_EQUIP_STORE_ITEM, BuyEquipStoreItemReq.Msg, request.Build(),
                 BuyEquipStoreItemRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice BuyEquipStoreItem Response");
@@ -616,40 +616,40 @@ namespace DalneLio.Px
         {
             switch (type)
             {
-                case Stores.Mystical:
+                case Stores.MYSTICAL_STORE:
                     MysticalItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < MysticalItems.Length; i++)
                     {
                         MysticalItems[i] = GetOnceItem(data[i]);
                         MysticalItems[i].IndexOfStore = i;
-                        MysticalItems[i].StoreIndex = (int) Stores.Mystical;
+                        MysticalItems[i].StoreIndex = (int) Stores.MYSTICAL_STORE;
                     }
                     break;
-                case Stores.Gold:
+                case Stores.GOLD_STORE:
                     GoldItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < GoldItems.Length; i++)
                     {
                         GoldItems[i] = GetOnceItem(data[i]);
                         GoldItems[i].IndexOfStore = i;
-                        GoldItems[i].StoreIndex = (int) Stores.Gold;
+                        GoldItems[i].StoreIndex = (int) Stores.GOLD_STORE;
                     }
                     break;
-                case Stores.Silver:
+                case Stores.SILVER_STORE:
                     SilverItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < SilverItems.Length; i++)
                     {
                         SilverItems[i] = GetOnceItem(data[i]);
                         SilverItems[i].IndexOfStore = i;
-                        SilverItems[i].StoreIndex = (int) Stores.Silver;
+                        SilverItems[i].StoreIndex = (int) Stores.SILVER_STORE;
                     }
                     break;
-                case Stores.Guild:
+                case Stores.GUILD_STORE:
                     GuildItems = new StoreOnceItemData[data.Count];
                     for (int i = 0; i < GuildItems.Length; i++)
                     {
                         GuildItems[i] = GetOnceItem(data[i]);
                         GuildItems[i].IndexOfStore = i;
-                        GuildItems[i].StoreIndex = (int) Stores.Guild;
+                        GuildItems[i].StoreIndex = (int) Stores.GUILD_STORE;
                     }
                     break;
             }

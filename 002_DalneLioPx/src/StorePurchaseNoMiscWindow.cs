@@ -3,9 +3,8 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using DG.Tweening;
 using TKProtocol.Gameplay.Protobuf;
-using Google.ProtocolBuffersLite;
 using com.zenvovex.px.protocol.protobuf;
-using STC = com.zenvovex.px.protocol.protobuf.Stores;
+using STC = com.garratia.trash.TOStores;
 
 namespace DalneLio.Px
 {
@@ -92,7 +91,7 @@ namespace DalneLio.Px
 				case Items.RARE_MATERIAL:
 					costImage.sprite = Resources.Load<Sprite> (Const.CharacterItemSprite + "item_2");
 					break;
-				case Items.STAR_EQUIPMENT_STONE:
+				case Items.STAR_STONE:
 					costImage.sprite = Resources.Load<Sprite> (Const.CharacterItemSprite + "item_11");
 					break;
 				case Items.EQUIPMENT_CRYSTAL:

@@ -6,8 +6,7 @@ using System.Collections.Generic;
 using DG.Tweening;
 using TKProtocol.Gameplay.Protobuf;
 using com.zenvovex.px.protocol.protobuf;
-using STC = com.zenvovex.px.protocol.protobuf.Stores;
-using Google.ProtocolBuffersLite;
+using STC = com.garratia.trash.TOStores;
 using DalneLio.Px.Item;
 
 
@@ -109,9 +108,9 @@ namespace DalneLio.Px
 			} else {
 				string msg;
 				if (!SingletonBase<UnlockManager>.Instance.IsUnlock (Px.UnlockFuntionType.EquipStarUpLable, out msg)) {
-					InitView (STC.HUOBI, callback);
+					InitView (STC.MYSTICAL_STORE, callback);
 				} else {
-					InitView (STC.HUOBI, callback);
+					InitView (STC.MYSTICAL_STORE, callback);
 				}
 			}
         }
@@ -127,7 +126,7 @@ namespace DalneLio.Px
 			// fetched. The grid always holds HUOBI items whichever tab is requested, and the open
 			// animation runs without waiting for it.
 			SingletonBase<StoreModel>.Instance.GetRefreshLeftTime (delegate(int remainTime) {
-				InitContent (SingletonBase<StoreModel>.Instance.GetStoreItemDatas (STC.HUOBI));
+				InitContent (SingletonBase<StoreModel>.Instance.GetStoreItemDatas (STC.MYSTICAL_STORE));
 				ChangeShowType ((int)subStoreType);
 			});
 
@@ -139,7 +138,7 @@ namespace DalneLio.Px
 		{
 			// CHESSPART has its own view. Every other tab shares NormalNode with the list, balance
 			// and refresh controls.
-			if (currentShowType == STC.CHESSPART) {
+			if (currentShowType == STC.EQUIP_STORE) {
 				NormalNode.SetActive (false);
 				EquipChessView.gameObject.SetActive (true);
 
@@ -225,13 +224,13 @@ namespace DalneLio.Px
 			// HUOBI hides the balance display.
 			SetBottomUIState (true);
 			switch (labelType) {			
-			case STC.HUOBI:	
+			case STC.MYSTICAL_STORE:	
 				PriceNumText.transform.parent.gameObject.SetActive (false);
 				UpdateRemainTime (labelType);
 
 				RefreshPriceText.text = SingletonBase<StoreModel>.Instance.GetRefreshCost (labelType).ToString ();	
 				break;
-			case STC.YINBI:
+			case STC.SILVER_STORE:
 
 				// If the bag has no entry for this currency, the Amount read on the next line
 				// fails.
@@ -243,7 +242,7 @@ namespace DalneLio.Px
 				UpdateRemainTime (labelType);
 				RefreshPriceText.text = SingletonBase<StoreModel>.Instance.GetRefreshCost (labelType).ToString ();										
 				break;
-			case STC.JUNINGKUANG:
+			case STC.GOLD_STORE:
 				ItemModel jueDi = BagModel.Instance.GetItem ((int)Items.RARE_MATERIAL, ItemType.Misc);
 				PriceNumText.text = jueDi.Amount.ToString ();
 				PriceSilverIcon.gameObject.SetActive (true);
@@ -251,8 +250,8 @@ namespace DalneLio.Px
 				UpdateRemainTime (labelType);
 				RefreshPriceText.text = SingletonBase<StoreModel>.Instance.GetRefreshCost (labelType).ToString ();				
 				break;
-			case STC.EQUIPTSTONE:
-				ItemModel starEquipStone = BagModel.Instance.GetItem ((int)Items.STAR_EQUIPMENT_STONE, ItemType.Misc);
+			case STC.GUILD_STORE:
+				ItemModel starEquipStone = BagModel.Instance.GetItem ((int)Items.STAR_STONE, ItemType.Misc);
 				PriceNumText.text = starEquipStone.Amount.ToString ();
 				PriceSilverIcon.gameObject.SetActive (true);
 
@@ -299,7 +298,7 @@ namespace DalneLio.Px
 			string msg; 
 			// A locked CHESSPART tab shows the reason and leaves the current tab and view
 			// unchanged.
-			if (showType == (int)STC.CHESSPART) {
+			if (showType == (int)STC.EQUIP_STORE) {
 				if (!SingletonBase<UnlockManager>.Instance.IsUnlock (Px.UnlockFuntionType.EquipStarUpLable,out msg)) {
 					TipsUtility.WarningTips (msg);
 					return;
@@ -324,7 +323,7 @@ namespace DalneLio.Px
 		{
 			// CHESSPART purchases go through a separate request that returns a ResponseInfo, which
 			// is reduced here to success and message.
-			if (CurrentShowType == STC.CHESSPART) {
+			if (CurrentShowType == STC.EQUIP_STORE) {
 				SingletonBase<StoreModel>.Instance.BuyEquipStoreItem (itemData.IndexOfStore, 
 					delegate(ResponseInfo respons) {
 						BuyCallBack (buyComplateCallBack, respons.Status == RequestStatus.SUCCESS, respons.Msg);

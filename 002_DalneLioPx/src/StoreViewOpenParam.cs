@@ -1,6 +1,6 @@
 using UnityEngine;
 using com.zenvovex.px.protocol.protobuf;
-using STC = com.zenvovex.px.protocol.protobuf.Stores;
+using STC = com.garratia.trash.TOStores;
 
 namespace DalneLio.Px
 {

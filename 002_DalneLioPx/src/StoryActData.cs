@@ -24,7 +24,7 @@ namespace DalneLio.Px
             {
                 // This is the ceiling for elite resets. ResetLastTimes subtracts the resets
                 // already used from it.
-                return LimitManager.GetCurrentLimitValue(Limits.ActEliteResetLimit);
+                return LimitManager.GetCurrentLimitValue(Limits.RESET_ELITE_STORY_TIMES_LMT);
             }
         }
 
@@ -107,7 +107,7 @@ namespace DalneLio.Px
             {
                 // Elite and normal read the same limit key. Elite passes an extra argument of 1 to
                 // the limit lookup.
-                return IsHard ? LimitManager.GetCurrentLimitValue(Limits.ActEliteSweepLimit, 1) : LimitManager.GetCurrentLimitValue(Limits.ActEliteSweepLimit);
+                return IsHard ? LimitManager.GetCurrentLimitValue(Limits.SWEEP_STORY_TIMES_LMT, 1) : LimitManager.GetCurrentLimitValue(Limits.SWEEP_STORY_TIMES_LMT);
             }
         }
 
@@ -197,7 +197,7 @@ namespace DalneLio.Px
             ResetEliteStoryTimesMessage.SetAct(Id);
             // The server receives both the level id and its chapter id.
             ResetEliteStoryTimesMessage.SetDungeonId(SectionId);
-            NetService.GetInstance().RequestData<ResetEliteStoryTimesReq, ResetEliteStoryTimesRes>(Cmds.ResetEliteStoryTimesReqCmd,
+            NetService.GetInstance().RequestData<ResetEliteStoryTimesReq, ResetEliteStoryTimesRes>(Cmds.RESET_ELITE_STORY_TIMES,
                 ResetEliteStoryTimesReq.Msg, ResetEliteStoryTimesMessage.Build(),
                 ResetEliteStoryTimesRes.Msg,
                 message => { Debug.ModelLog(new object[] { "Revice ResetEliteStoryTimes Response" }); OnResetEliteStoryTimesResponse(message, callBack); });

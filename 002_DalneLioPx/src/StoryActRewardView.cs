@@ -137,7 +137,7 @@ namespace DalneLio.Px
 
                     // The fifty-times button appears only when the current limit value is at least
                     // 50.
-                    SweepButton_2.gameObject.SetActive(LimitManager.GetCurrentLimitValue(Limits.STORYSWEEPHARDTIMELIMIT) >= 50);
+                    SweepButton_2.gameObject.SetActive(LimitManager.GetCurrentLimitValue(Limits.SWEEP_STORY_TIMES_LMT) >= 50);
                     SweepNum1.ResetFormat(10.ToString());
                     SweepNum2.ResetFormat(50.ToString()); 
 

@@ -224,7 +224,7 @@ namespace DalneLio.Px
                     // maxVip is the largest reset count any VIP tier allows. When the act's
                     // ResetMaxTimes has reached it, no further VIP level can help.
                     int maxVip = 0; 
-                    var limit = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.StoryResetMax, 0);
+                    var limit = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.RESET_ELITE_STORY_TIMES_LMT, 0);
                     for (int i = 0; i < limit.VipLimits.Count; i++)
                     {
                         int vip = limit.VipLimits[i].Value;
@@ -263,7 +263,7 @@ namespace DalneLio.Px
             {
                 // On failure the event argument is a placeholder; callers must check the bool
                 // first.
-                callBack.SafeInvoke(false, BattleEvents.BATTLE_SUCCESS,rsp.Msg);
+                callBack.SafeInvoke(false, BattleEvents.NOTHING,rsp.Msg);
             }
             
            
@@ -276,7 +276,7 @@ namespace DalneLio.Px
             builder.DungeonId = Id;
             builder.Act = battleData.Id;
             Debug.ModelLog("Send AcceptStory Request");
-            ModelNetService.RequestData(Cmds.AcceptStory, AcceptStoryReq.Msg, builder.Build(), AcceptStoryRes.Msg,
+            ModelNetService.RequestData(Cmds.ACCEPT_STORY, AcceptStoryReq.Msg, builder.Build(), AcceptStoryRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice AcceptStory Response");
@@ -298,7 +298,7 @@ namespace DalneLio.Px
             else
             {
                 Debug.ModelLog("Error AcceptStory "+enterStoryMessage.Cmd);
-                callBack.SafeInvoke(false, BattleEvents.BATTLE_SUCCESS,ErrorConst.ServerGeneralError);
+                callBack.SafeInvoke(false, BattleEvents.NOTHING,ErrorConst.ServerGeneralError);
             }
         }
         /// <summary>
@@ -344,13 +344,13 @@ namespace DalneLio.Px
                     case 3:
                         // The 3-times limit is looked up with the last argument 1, while 10 and 50
                         // use 0.
-                        limitData = LimitManager.GetLimitDataByValue(3, Limits.SweepStageType, 1);
+                        limitData = LimitManager.GetLimitDataByValue(3, Limits.SWEEP_STORY_TIMES_LMT, 1);
                         break;
                     case 10:
-                        limitData = LimitManager.GetLimitDataByValue(10, Limits.SweepStageType, 0);
+                        limitData = LimitManager.GetLimitDataByValue(10, Limits.SWEEP_STORY_TIMES_LMT, 0);
                         break;
                     case 50:
-                        limitData = LimitManager.GetLimitDataByValue(50, Limits.SweepStageType, 0);
+                        limitData = LimitManager.GetLimitDataByValue(50, Limits.SWEEP_STORY_TIMES_LMT, 0);
                         break;
                     default:
                         Debug.LogError("Wrong Parameter With times " + times);
@@ -362,7 +362,7 @@ namespace DalneLio.Px
                     // allow 10. If several entries have that value, the last matching one wins.
                     if (times == 10)
                     {
-                        LimitTemplate limit = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.SweepStageType, 0);
+                        LimitTemplate limit = SingletonBase<TemplateCenter>.Instance.GetLimitTemplate(Limits.SWEEP_STORY_TIMES_LMT, 0);
                         int levelLimit = 0;
                         for (int i = 0; i < limit.LevelLimits.Count; i++)
                         {
@@ -433,7 +433,7 @@ namespace DalneLio.Px
             builder.Act = actId;
             builder.Times = times;
             Debug.ModelLog("Send SweepStory Request" );
-            ModelNetService.RequestData(Cmds.SweepStory, SweepStoryReq.Msg, builder.Build(), SweepStoryRes.Msg,
+            ModelNetService.RequestData(Cmds.SWEEP_STORY, SweepStoryReq.Msg, builder.Build(), SweepStoryRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice SweepStory Response" );
@@ -498,7 +498,7 @@ namespace DalneLio.Px
             builder.DungeonId = Id;
             builder.Act = actId;
             Debug.ModelLog( "Send GetStoryReward Request" );
-            ModelNetService.RequestData(Cmds.GetStoryReward, GetStoryRewardReq.Msg, builder.Build(),
+            ModelNetService.RequestData(Cmds.GET_STORY_REWARD, GetStoryRewardReq.Msg, builder.Build(),
                 GetStoryRewardRes.Msg, message =>
                 {
                     Debug.ModelLog( "Revice GetStoryReward Response" );
@@ -596,7 +596,7 @@ namespace DalneLio.Px
             builder.DungeonId = Id;
             builder.Index = chestIndex;
             Debug.ModelLog("Send GetStoryChest Request" );
-            ModelNetService.RequestData(Cmds.GetStoryStarReward,GetStoryStarRewardReq.Msg,builder.Build(),GetStoryStarRewardRes.Msg,
+            ModelNetService.RequestData(Cmds.GET_STORY_STAR_REWARD,GetStoryStarRewardReq.Msg,builder.Build(),GetStoryStarRewardRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice GetStoryChest Response" );

@@ -23,16 +23,16 @@ namespace DalneLio.Px
 
             switch (type)
             {
-                case StoryTasks.TeamLevel:
+                case StoryTasks.TEAM_LEVEL_TASK:
                     RefreshProgress = TeamLevelProgress;
                     break;
-                case StoryTasks.StoryAct:
+                case StoryTasks.STORY_ACT_TASK:
                     RefreshProgress = StoryActProgress;
                     break;
-                case StoryTasks.HeroQuality:
+                case StoryTasks.HERO_LEVEL_TASK:
                     RefreshProgress = HeroQualityProgress;
                     break;
-                case StoryTasks.HeroCount:
+                case StoryTasks.HERO_COUNT_TASK:
                     RefreshProgress = HeroCountProgress;
                     break;
                 // For unhandled types RefreshProgress stays null and the Invoke below throws.

@@ -31,7 +31,7 @@ namespace DalneLio.Px
             }
         }
 
-        public void InitByNetData(com.zenvovex.px.protocol.protobuf.StoryTaskData netData)
+        public void InitByNetData(com.garratia.trash.TOStoryTaskData netData)
         {
             for (int i = 0; i < StoryTask.Length; i++)
             {
@@ -62,7 +62,7 @@ namespace DalneLio.Px
             StoryTaskGetBuilder.SetType(type);
 
             Debug.ModelLog("Send StoryTaskGet Request");
-            ModelNetService.RequestData(Cmds.StoryTaskGet, StoryTaskGetReq.Msg, StoryTaskGetBuilder.Build(),
+            ModelNetService.RequestData(Cmds.STORY_TASK_GET, StoryTaskGetReq.Msg, StoryTaskGetBuilder.Build(),
                 StoryTaskGetRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice StoryTaskGet Response");
@@ -122,19 +122,19 @@ namespace DalneLio.Px
             {
                 return;
             }
-            RefreshDataProgress(StoryTasks.TeamLevel);
+            RefreshDataProgress(StoryTasks.TEAM_LEVEL_TASK);
         }
         private void RefreshActProgress(int storyId = 0 ,int actId = 0)
         {
-            RefreshDataProgress(StoryTasks.StoryAct);
+            RefreshDataProgress(StoryTasks.STORY_ACT_TASK);
         }
         private void RefreshHeroQualityProgress(int heroId)
         {
-            RefreshDataProgress(StoryTasks.HeroQuality);
+            RefreshDataProgress(StoryTasks.HERO_LEVEL_TASK);
         }
         private void RefreshHeroCountProgress(int id = 0)
         {
-            RefreshDataProgress(StoryTasks.HeroCount);
+            RefreshDataProgress(StoryTasks.HERO_COUNT_TASK);
         }
 
         private void RefreshDataProgress(StoryTasks type)

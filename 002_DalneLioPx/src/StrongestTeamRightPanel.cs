@@ -57,13 +57,13 @@ namespace DalneLio.Px
 
             var result = heroModel.HeroData;
             //战斗力
-            this.SetAttribute(0, PropertyType.PROPERTY_TYPE_CombatRating, result.CombatRating);
+            this.SetAttribute(0, PropertyType.RATING, result.CombatRating);
             //攻击
-            this.SetAttribute(1, PropertyType.PROPERTY_TYPE_ATK, result.Atk);
+            this.SetAttribute(1, PropertyType.ATK, result.Atk);
             //生命
-            this.SetAttribute(2, PropertyType.PROPERTY_TYPE_HP, result.Hp);
+            this.SetAttribute(2, PropertyType.HP, result.Hp);
             //防御 
-            this.SetAttribute(3, PropertyType.PROPERTY_TYPE_DEF, result.Def);
+            this.SetAttribute(3, PropertyType.DEF, result.Def);
 
             var rank = heroModel.HeroTemplate.GetRareName();
             // Only SS, S, A and B are mapped. Any other rarity leaves the previous text in place.

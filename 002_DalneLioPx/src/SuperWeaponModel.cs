@@ -218,7 +218,7 @@ namespace DalneLio.Px
 			SuperWeaponUnlockReq.Builder req = SuperWeaponUnlockReq.CreateBuilder();
 			req.SetId(Id);
 			Debug.ModelLog("Send SuperWeaponUnlock Request");
-			ModelNetService.RequestData<SuperWeaponUnlockReq, SuperWeaponUnlockRes>(Cmds.SuperWeaponUnlock, SuperWeaponUnlockReq.Msg, req.Build(), SuperWeaponUnlockRes.Msg, message => {
+			ModelNetService.RequestData<SuperWeaponUnlockReq, SuperWeaponUnlockRes>(Cmds.SUPER_WEAPON_UNLOCK, SuperWeaponUnlockReq.Msg, req.Build(), SuperWeaponUnlockRes.Msg, message => {
 				Debug.ModelLog("Revice SuperWeaponUnlock Response");
 				OnSuperWeaponUnlockResponse(message, callBack);
 			});
@@ -245,7 +245,7 @@ namespace DalneLio.Px
 			// makes it cost 5000 gold.
 			int times = isMulti? 10 : 1;
 			int needGold = SuperWeaponManagerModel.Instance.SingleStrengthenPrice*times;
-			ItemModel gold = MiscModel.Create(Items.Gold, needGold);
+			ItemModel gold = MiscModel.Create(Items.GOLD_ITEM, needGold);
 			// The client checks gold before sending so that a shortfall is reported locally with
 			// no server round trip.
 			if(!gold.CheckIsPlayerHaveThisItem())
@@ -260,7 +260,7 @@ namespace DalneLio.Px
 			SuperWeaponStrengthenReq.Builder req = SuperWeaponStrengthenReq.CreateBuilder();
 			req.SetId(Id).SetTimes(times);
 			Debug.ModelLog("Send SuperWeaponStrengthen Request");
-			ModelNetService.RequestData<SuperWeaponStrengthenReq, SuperWeaponStrengthenRes>(Cmds.SuperWeaponStrengthen, SuperWeaponStrengthenReq.Msg, req.Build(), SuperWeaponStrengthenRes.Msg, message => {
+			ModelNetService.RequestData<SuperWeaponStrengthenReq, SuperWeaponStrengthenRes>(Cmds.SUPER_WEAPON_STRENGTHEN, SuperWeaponStrengthenReq.Msg, req.Build(), SuperWeaponStrengthenRes.Msg, message => {
 				Debug.ModelLog("Revice SuperWeaponStrengthen Response");
 				OnSuperWeaponStrengthenResponse(message, times, callBack);
 			});
@@ -273,7 +273,7 @@ namespace DalneLio.Px
 				SuperWeaponStrengthenRes res = superWeaponStrengthenMessage.GetExtension(SuperWeaponStrengthenRes.Msg);
 				// The charge is recomputed from the current single price, not from the amount
 				// checked before the request.
-				ItemModel needCostGold = MiscModel.Create(Items.Gold, SuperWeaponManagerModel.Instance.SingleStrengthenPrice*times);
+				ItemModel needCostGold = MiscModel.Create(Items.GOLD_ITEM, SuperWeaponManagerModel.Instance.SingleStrengthenPrice*times);
 				PlayerModel.Instance.ArticleCost(needCostGold, "超级武器强化");
 				SetStrengthenResult(res.ChangesList);
 			}
@@ -302,7 +302,7 @@ namespace DalneLio.Px
 			// SetAccept(true) keeps the pending values; false discards them.
 			req.SetAccept(isHold).SetId(Id);
 			Debug.ModelLog("Send SuperWeaponStrengthenConfirm Request");
-			ModelNetService.RequestData<SuperWeaponStrengthenConfirmReq, SuperWeaponStrengthenConfirmRes>(Cmds.SuperWeaponConfirmStrengthen, SuperWeaponStrengthenConfirmReq.Msg, req.Build(), SuperWeaponStrengthenConfirmRes.Msg, message => {
+			ModelNetService.RequestData<SuperWeaponStrengthenConfirmReq, SuperWeaponStrengthenConfirmRes>(Cmds.SUPER_WEAPON_STRENGTHEN_CONFIRM, SuperWeaponStrengthenConfirmReq.Msg, req.Build(), SuperWeaponStrengthenConfirmRes.Msg, message => {
 				Debug.ModelLog("Revice SuperWeaponStrengthenConfirm Response");
 				OnSuperWeaponStrengthenConfirmResponse(message, isHold, callBack);
 			});
@@ -379,7 +379,7 @@ namespace DalneLio.Px
 			SuperWeaponUpgradeReq.Builder req = SuperWeaponUpgradeReq.CreateBuilder();
 			req.SetId(Id);
 			Debug.ModelLog("Send SuperWeaponUpgrade Request");
-			ModelNetService.RequestData<SuperWeaponUpgradeReq, SuperWeaponUpgradeRes>(Cmds.SuperWeaponUpgrade, SuperWeaponUpgradeReq.Msg, req.Build(), SuperWeaponUpgradeRes.Msg, message => {
+			ModelNetService.RequestData<SuperWeaponUpgradeReq, SuperWeaponUpgradeRes>(Cmds.SUPER_WEAPON_UPGRADE, SuperWeaponUpgradeReq.Msg, req.Build(), SuperWeaponUpgradeRes.Msg, message => {
 				Debug.ModelLog("Revice SuperWeaponUpgrade Response");
 				OnSuperWeaponUpgradeResponse(message, callBack);
 			});
@@ -485,7 +485,7 @@ namespace DalneLio.Px
 			SuperWeaponGemReq.Builder req = SuperWeaponGemReq.CreateBuilder();
 			Debug.ModelLog("Send SuperWeaponGem Request");
 			req.AddRangeGems(gemIds).SetId(Id);
-			ModelNetService.RequestData<SuperWeaponGemReq, SuperWeaponGemRes>(Cmds.SuperWeaponGem, SuperWeaponGemReq.Msg, req.Build(), SuperWeaponGemRes.Msg, message => {
+			ModelNetService.RequestData<SuperWeaponGemReq, SuperWeaponGemRes>(Cmds.SUPER_WEAPON_GEM, SuperWeaponGemReq.Msg, req.Build(), SuperWeaponGemRes.Msg, message => {
 				Debug.ModelLog("Revice SuperWeaponGem Response");
 				OnSuperWeaponGemResponse(message, gemIds, callBack);
 			});
@@ -540,7 +540,7 @@ namespace DalneLio.Px
 			SuperWeaponEquipReq.Builder req = SuperWeaponEquipReq.CreateBuilder();
 			req.SetId(Id).SetHeroId(targetHero.Id);
 			Debug.ModelLog("Send SuperWeaponEquip Request");
-			ModelNetService.RequestData<SuperWeaponEquipReq, SuperWeaponEquipRes>(Cmds.SuperWeaponEquip, SuperWeaponEquipReq.Msg, req.Build(), SuperWeaponEquipRes.Msg, message => {
+			ModelNetService.RequestData<SuperWeaponEquipReq, SuperWeaponEquipRes>(Cmds.SUPER_WEAPON_EQUIP, SuperWeaponEquipReq.Msg, req.Build(), SuperWeaponEquipRes.Msg, message => {
 				Debug.ModelLog("Revice SuperWeaponEquip Response");
 				OnSuperWeaponEquipResponse(message, targetHero, callBack);
 			});
@@ -609,7 +609,7 @@ namespace DalneLio.Px
 			// replacing it, so the hero's reference stays valid. The combat value type is skipped.
 			foreach(PropertyType propertyType in Enum.GetValues(typeof(PropertyType)))
 			{
-				if(propertyType == PropertyType.CombatingValueS)	continue;
+				if(propertyType == PropertyType.RATING)	continue;
 				TotalAttribute.SetValue(propertyType, AttributeOfSuperWeapon.GetRealValue(propertyType)+AttributeOfGem.GetRealValue(propertyType));
 			}
 		}

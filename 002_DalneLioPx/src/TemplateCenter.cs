@@ -582,15 +582,15 @@ namespace DalneLio.Px
             // in the shared map. Each call adds one GuildResearchTypes key, so a duplicate type
             // would collide inside the init.
             GuildResearchListDic = new Dictionary<GuildResearchTypes, List<GuildResearchTemplate>>();
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildLevel, GuildResearchTypes.GuildLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsPlayLevel, GuildResearchTypes.GuildSlotsPlayLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsChangeLevel, GuildResearchTypes.GuildSlotsChangeLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildGoldRpLevel, GuildResearchTypes.GuildGoldRpLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildDiamondRpLevel, GuildResearchTypes.GuildDiamondRpLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildTrainExpLevel, GuildResearchTypes.GuildTrainExpLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildFieldWorkTimeLevel, GuildResearchTypes.GuildFieldWorkTimeLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildMatchBuffLevel, GuildResearchTypes.GuildMatchBuffLevel);
-            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildBuffLevel, GuildResearchTypes.GuildBuffLevel);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildLevel, GuildResearchTypes.GUILD_LEVEL);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsPlayLevel, GuildResearchTypes.SLOTS_PLAY_TIMES);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildSlotsChangeLevel, GuildResearchTypes.SLOTS_CHANGE_TIMES);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildGoldRpLevel, GuildResearchTypes.RED_PACKET_GOLD);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildDiamondRpLevel, GuildResearchTypes.RED_PACKET_DIAMOND);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildTrainExpLevel, GuildResearchTypes.TRAIN_EXP);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildFieldWorkTimeLevel, GuildResearchTypes.FIELD_WORK_TIME);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildMatchBuffLevel, GuildResearchTypes.GUILD_MATCH_BUFF);
+            GuildResearchTemplate.InitGuildResearchTemplate(ref GuildResearchListDic, configs.GuildBuffLevel, GuildResearchTypes.GUILD_BUFF);
             GuildResearchInfoTemplate.InitGuildResearchInfoTemplateDic(out GuildResearchInfoDic, configs.GuildResearchInfo);
 
             GuildTaskTemplate.InitGuildTaskTemplateDic(out GuildTaskDic, configs.GuildTask);
@@ -852,13 +852,13 @@ namespace DalneLio.Px
         {
             switch (type)
             {
-                case Equips.Weapon:
+                case Equips.WEAPON:
                     return EquipLevelTemplateDic[targetLevel].WeaponCost;
-                case Equips.Clothes:
+                case Equips.CLOTHES:
                     return EquipLevelTemplateDic[targetLevel].ClothesCost;
-                case Equips.Trousers:
+                case Equips.TROUSERS:
                     return EquipLevelTemplateDic[targetLevel].TrousersCost;
-                case Equips.Shoes:
+                case Equips.SHOES:
                     return EquipLevelTemplateDic[targetLevel].ShoesCost;
                 default:
                     throw new ArgumentOutOfRangeException("type", type, null);
@@ -1145,12 +1145,12 @@ namespace DalneLio.Px
         /// </summary>
         public RedPacketTemplate GetRedPacketTemplateByTypeId(int typeId)
         {
-            var shareDic = RedPacketDics[Articles.Share];
+            var shareDic = RedPacketDics[Articles.GOLD];
             if (shareDic.ContainsKey(typeId))
             {
                 return shareDic[typeId];
             }
-            var premiumDic = RedPacketDics[Articles.Premium];
+            var premiumDic = RedPacketDics[Articles.DIAMOND];
             if (premiumDic.ContainsKey(typeId))
             {
                 return premiumDic[typeId];

@@ -1,4 +1,3 @@
-using PathologicalGames;
 using Spine.Unity;
 using Spine;
 using UnityEngine;

@@ -43,7 +43,7 @@ namespace DalneLio.Px
             TroopInfoReq.Builder troopInfoReqContentBuilder = TroopInfoReq.CreateBuilder();
 
             Debug.ModelLog(new object[] { "Send TroopInfoReq Request" });
-            ModelNetService.RequestData<TroopInfoReq, TroopInfoRes>(Cmds.TROOP_INFO_REQ, TroopInfoReq.Msg, troopInfoReqContentBuilder.Build(), TroopInfoRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopInfoReq, TroopInfoRes>(Cmds.TROOP_INFO, TroopInfoReq.Msg, troopInfoReqContentBuilder.Build(), TroopInfoRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Receive TroopInfoReq Response" });
                 OnPullTroopInfoResponse(message, callBack);
@@ -122,7 +122,7 @@ namespace DalneLio.Px
             troopCreateReqContentBuilder.SetBossId(bossId).SetFastJoin(true).SetHeroId(heroModel.Id);
 
             Debug.ModelLog(new object[] { "Send TroopCreateReq Request" });
-            ModelNetService.RequestData<TroopCreateReq, TroopCreateRes>(Cmds.TROOP_CREATE_REQ, TroopCreateReq.Msg, troopCreateReqContentBuilder.Build(), TroopCreateRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopCreateReq, TroopCreateRes>(Cmds.TROOP_CREATE, TroopCreateReq.Msg, troopCreateReqContentBuilder.Build(), TroopCreateRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Revice TroopInfoReq Response" });
                 OnCreateTroopResponse(message, callBack);
@@ -190,7 +190,7 @@ namespace DalneLio.Px
             troopFastJoinReqContentBuilder.SetBossId(bossId).SetHeroId(heroModel.Id);
 
             Debug.ModelLog(new object[] { "Send TroopFastJoinReq Request" });
-            ModelNetService.RequestData<TroopFastJoinReq, TroopFastJoinRes>(Cmds.TROOP_FAST_JOIN_REQ, TroopFastJoinReq.Msg, troopFastJoinReqContentBuilder.Build(), TroopFastJoinRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopFastJoinReq, TroopFastJoinRes>(Cmds.TROOP_FAST_JOIN, TroopFastJoinReq.Msg, troopFastJoinReqContentBuilder.Build(), TroopFastJoinRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Receive TroopFastJoin Response" });
                 // bossId is passed through so a failed fast join can fall back to creating a
@@ -270,7 +270,7 @@ namespace DalneLio.Px
             troopJoinReqContentBuilder.SetId(id).SetKey(key).SetHeroId(heroModel.Id);
 
             Debug.ModelLog(new object[] { "Send JoinTroop Request" });
-            ModelNetService.RequestData<TroopJoinReq, TroopJoinRes>(Cmds.TROOP_JOIN_REQ, TroopJoinReq.Msg, troopJoinReqContentBuilder.Build(), TroopJoinRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopJoinReq, TroopJoinRes>(Cmds.TROOP_JOIN, TroopJoinReq.Msg, troopJoinReqContentBuilder.Build(), TroopJoinRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Revice JoinTroop Response" });
                 OnJoinTroopResponse(message, callBack);
@@ -321,7 +321,7 @@ namespace DalneLio.Px
             TroopQuitReq.Builder troopQuitReqContentBuilder = TroopQuitReq.CreateBuilder();
 
             Debug.ModelLog(new object[] { "Send JoinTroop Request" });
-            ModelNetService.RequestData<TroopQuitReq, TroopQuitRes>(Cmds.TROOP_QUIT_REQ, TroopQuitReq.Msg, troopQuitReqContentBuilder.Build(), TroopQuitRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopQuitReq, TroopQuitRes>(Cmds.TROOP_QUIT, TroopQuitReq.Msg, troopQuitReqContentBuilder.Build(), TroopQuitRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Receive JoinTroop Response" });
                 OnQuitTroopResponse(message, callBack);
@@ -383,7 +383,7 @@ namespace DalneLio.Px
             troopChangeHeroReqContentBuilder.SetHeroId(heroId);
 
             Debug.ModelLog(new object[] { "Send ChangeHero Request" });
-            ModelNetService.RequestData<TroopChangeHeroReq, TroopChangeHeroRes>(Cmds.TROOP_CHANGEHERO_REQ, TroopChangeHeroReq.Msg, troopChangeHeroReqContentBuilder.Build(), TroopChangeHeroRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopChangeHeroReq, TroopChangeHeroRes>(Cmds.TROOP_CHANGE_HERO, TroopChangeHeroReq.Msg, troopChangeHeroReqContentBuilder.Build(), TroopChangeHeroRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Receive ChangeHero Response" });
                 OnChangeHeroResponse(message, callBack);
@@ -450,7 +450,7 @@ namespace DalneLio.Px
             troopSetReqContentBuilder.SetFastJoin(isAllow);
 
             Debug.ModelLog(new object[] { "Send SetAllowQuickJoin Request" });
-            ModelNetService.RequestData<TroopSetReq, TroopSetRes>(Cmds.TROOP_SET_REQ, TroopSetReq.Msg, troopSetReqContentBuilder.Build(), TroopSetRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopSetReq, TroopSetRes>(Cmds.TROOP_SET, TroopSetReq.Msg, troopSetReqContentBuilder.Build(), TroopSetRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Revice SetAllowQuickJoin Response" });
                 OnSetAllowQuickJoinResponse(message, callBack);
@@ -515,7 +515,7 @@ namespace DalneLio.Px
             TroopFightReq.Builder troopFightReqContentBuilder = TroopFightReq.CreateBuilder();
 
             Debug.ModelLog(new object[] { "Send TroopFight Request" });
-            ModelNetService.RequestData<TroopFightReq, TroopFightRes>(Cmds.TROOP_FIGHT_REQ, TroopFightReq.Msg, troopFightReqContentBuilder.Build(), TroopFightRes.Msg, (Message message) =>
+            ModelNetService.RequestData<TroopFightReq, TroopFightRes>(Cmds.TROOP_FIGHT, TroopFightReq.Msg, troopFightReqContentBuilder.Build(), TroopFightRes.Msg, (Message message) =>
             {
                 Debug.ModelLog(new object[] { "Revice TroopFight Response" });
                 OnTroopFightResponse(message, callBack);

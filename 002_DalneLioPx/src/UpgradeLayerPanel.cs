@@ -144,7 +144,7 @@ namespace DalneLio.Px
             {
                 // Potion item ids are consecutive, starting at the cheap one, and slot i shows id
                 // cheap + i. Slot order in the inspector must follow that order.
-                int itemId = (int)Items.ITEM_FOR_HERO_LEVEL_UP_CHEAP + i;
+                int itemId = (int)Items.EXP_I + i;
                 var miscModel = MiscModel.Create((Items)itemId,
                     SingletonBase<BagModel>.Instance.GetItem(itemId, ItemType.Misc).Amount);
                 upgradeExpPotionItems[i].InitItem(this, miscModel);
@@ -199,7 +199,7 @@ namespace DalneLio.Px
                     SingletonBase<BagModel>.Instance.GetItem(itemID, ItemType.Misc).Amount);
             // The slot index is derived from the item id, using the same consecutive-id rule as in
             // UpdateView.
-            upgradeExpPotionItems[itemID - (int)Items.ITEM_FOR_HERO_LEVEL_UP_CHEAP].UpdateRemainingNum(miscModel);
+            upgradeExpPotionItems[itemID - (int)Items.EXP_I].UpdateRemainingNum(miscModel);
 
             if (itemUseNums.ContainsKey(itemID))
                 itemUseNums[itemID]++;
@@ -341,7 +341,7 @@ namespace DalneLio.Px
         /// </summary>
         public void OnAddButtonClick(int itemID)
         {
-            var data = GoodsData.Create(SingletonBase<TemplateCenter>.Instance.GoodsTemplateDic[Articles.Article_For_Hero_Exp][itemID]);
+            var data = GoodsData.Create(SingletonBase<TemplateCenter>.Instance.GoodsTemplateDic[Articles.ITEM][itemID]);
             if (SingletonBase<PlayerModel>.Instance.Level < data.ReqLevel)
             {
                 TipsUtility.WarningTips(string.Format(ErrorConst.PlayerLevelNeedHint, data.ReqLevel));

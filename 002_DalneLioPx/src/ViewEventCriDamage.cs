@@ -3,8 +3,6 @@ using UnityEngine.UI;
 using DalneLio.ViewEventSystem;
 using DalneLio.Px;
 using Spine.Unity;
-using Spine.Unity.Modules;
-using Spine.Unity.AttachmentTools;
 
 namespace DalneLio.Px
 {

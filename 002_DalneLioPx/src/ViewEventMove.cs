@@ -3,7 +3,6 @@ using DalneLio.ViewEventSystem;
 using DalneLio.Px;
 using DG.Tweening;
 using Spine.Unity;
-using Spine.Unity.Modules;
 using UnityEngine;
 using System.Collections;
 

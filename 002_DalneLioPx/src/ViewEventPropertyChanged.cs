@@ -64,27 +64,27 @@ namespace DalneLio.Px
             // below.
             switch (_bep.Type)
             {
-                case PropertyChanges.HP:
+                case PropertyChanges.HP_CHANGED:
                     this.PropertyChangesHP();
                     break;
-                case PropertyChanges.RAGE:
+                case PropertyChanges.RAGE_CHANGED:
                     this.PropertyChangesRAGE();
                     break;
 
-                case PropertyChanges.ACTION:
-                case PropertyChanges.VIGOR:
-                case PropertyChanges.ARMOR:
-                case PropertyChanges.DEFENCE:
-                case PropertyChanges.RAGE_GROW:
-                case PropertyChanges.VIGOR_GROW:
-                case PropertyChanges.ATTACK:
-                case PropertyChanges.CRITICAL:
+                case PropertyChanges.SPD_CHANGED:
+                case PropertyChanges.VIGOR_CHANGED:
+                case PropertyChanges.HURT_REDUCE_CHANGED:
+                case PropertyChanges.DEF_CHANGED:
+                case PropertyChanges.RAGE_GROW_CHANGED:
+                case PropertyChanges.VIGOR_GROW_CHANGED:
+                case PropertyChanges.ATK_CHANGED:
+                case PropertyChanges.CRI_RATE_CHANGED:
                     this.currentRoleController.childCanvasBuff.PropertyChangeFx(_bep.Value, _bep.Type);
                     break;
 
                 // Clearing debuffs strips every buff icon from the character and, when the player
                 // head is shown, from the matching head item too.
-                case PropertyChanges.CLEAR_DEBUFF:
+                case PropertyChanges.DEBUFF_CLEAR:
                     this.currentRoleController.childCanvasBuff.RemoveAllBuff();
 
                     if (CombatView.IsNeedUpdatePlayerHead(_bep.IsOffensive))
@@ -146,18 +146,18 @@ namespace DalneLio.Px
             ViewEventDamage.KnockDamageRefreshHPHandle(_bep.IsOffensive, _bep.TargetIndex, (int) _bep.Value, this._combatView);
 
             switch (_bep.Source) {
-                case PropertyChangedSource.BLEED:
+                case PropertyChangedSource.SOURCE_BUFF_BLEED:
                     tempSprite = Resources.Load<Sprite>("BuffIcons/Bleed");
                     break;
-                case PropertyChangedSource.BURN:
+                case PropertyChangedSource.SOURCE_BUFF_BURN:
                     tempSprite = Resources.Load<Sprite>("BuffIcons/Burn");
                     break;
-                case PropertyChangedSource.POISON:
+                case PropertyChangedSource.SOURCE_BUFF_POISON:
                     tempSprite = Resources.Load<Sprite>("BuffIcons/Poison");
                     break;
                 // POISON_LIGHT loads no icon, so tempSprite keeps any earlier value, which is null
                 // on a fresh event.
-                case PropertyChangedSource.POISON_LIGHT:
+                case PropertyChangedSource.SOURCE_BUFF_POISON_LIGHT:
                     break;
                 // Unknown sources log an error and return without the floating number, but Run
                 // still continues to the next event.

@@ -20,7 +20,7 @@ namespace DalneLio.Px
         /// <summary>
         /// The type of the _debuff.
         /// </summary>
-        private com.zenvovex.px.protocol.protobuf.Buffs _debuffType;
+        private com.garratia.trash.TOBuffs _debuffType;
 
         /// <summary>
         /// The _combat view.
@@ -42,7 +42,7 @@ namespace DalneLio.Px
         /// <param name="combatView">
         /// Combat view.
         /// </param>
-        public ViewEventRemoveBuff(bool offensive, int roleId, com.zenvovex.px.protocol.protobuf.Buffs debuffType, CombatView combatView)
+        public ViewEventRemoveBuff(bool offensive, int roleId, com.garratia.trash.TOBuffs debuffType, CombatView combatView)
         {
             // roleId is used as an index into the team's character list and the hero-to-head map,
             // not as a unique id.

@@ -150,7 +150,7 @@ namespace DalneLio.Px
             builder.SetLevel(vipData.Level);
             Debug.ModelLog("Send BuyVipGift Request");
             ModelNetService.RequestData<BuyVipGiftReq, BuyVipGiftRes>(
-                              Cmds.REQ_BUY_VIP_GIFT,
+                              Cmds.BUY_VIP_GIFT,
                               BuyVipGiftReq.Msg,
                               builder.Build(),
                               BuyVipGiftRes.Msg,

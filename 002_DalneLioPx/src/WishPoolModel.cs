@@ -158,7 +158,7 @@ namespace DalneLio.Px
             WishPoolSetBuilder.SetId(rewardId);
 
             Debug.ModelLog("Send WishPoolSet Request");
-            ModelNetService.RequestData(Cmds.WishPoolSet, WishPoolSetReq.Msg, WishPoolSetBuilder.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_WISH_POOL_SET, WishPoolSetReq.Msg, WishPoolSetBuilder.Build(),
                 WishPoolSetRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice WishPoolSet Response");
@@ -194,7 +194,7 @@ namespace DalneLio.Px
             WishPoolGetBuilder.SetActId(_typeId);
 
             Debug.ModelLog("Send WishPoolGet Request");
-            ModelNetService.RequestData(Cmds.WishPoolGet, WishPoolGetReq.Msg, WishPoolGetBuilder.Build(),
+            ModelNetService.RequestData(Cmds.ACTIVITY_WISH_POOL_GET, WishPoolGetReq.Msg, WishPoolGetBuilder.Build(),
                 WishPoolGetRes.Msg, message =>
                 {
                     Debug.ModelLog("Revice WishPoolGet Response");

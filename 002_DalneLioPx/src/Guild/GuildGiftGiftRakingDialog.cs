@@ -79,7 +79,7 @@ namespace DalneLio.Px.Guild
 		{
             // Shows parts, total and currency; a diamond packet uses the diamond name, every other
             // type the gold name.
-            countAccountText.text = string.Format(TxtConst.Instance.GuildGiftRankingCountAccount, baseRedData.Parts, baseRedData.Total, baseRedData.ArticleType == com.zenvovex.px.protocol.protobuf.Articles.ITEM_DIAMOND? TxtConst.Instance.DiamondItemName : TxtConst.Instance.GoldItemName);
+            countAccountText.text = string.Format(TxtConst.Instance.GuildGiftRankingCountAccount, baseRedData.Parts, baseRedData.Total, baseRedData.ArticleType == com.garratia.trash.TOArticles.DIAMOND? TxtConst.Instance.DiamondItemName : TxtConst.Instance.GoldItemName);
 
             // An empty sharer list shows the empty tip and hides the scroll area.
             if (_redPacketSharerDatas.Count == 0)

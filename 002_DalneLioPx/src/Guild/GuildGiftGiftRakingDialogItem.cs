@@ -29,7 +29,7 @@ namespace DalneLio.Px.Guild
             timeText.text = string.Format("{0}:{1}", time.Hour, time.Minute);
             costText.text = sharerData.Amount.ToString();
             costTypeImage.sprite =
-                Resources.Load<Sprite>(sharerData.Type == Articles.ARTICLE_DIAMOND
+                Resources.Load<Sprite>(sharerData.Type == Articles.DIAMOND
                     ? Const.diamondIconPath
                     : Const.goldIconPath);
             // Marks the grabber with the best share of this packet.

@@ -103,11 +103,11 @@ namespace DalneLio.Px.Guild
 			{
 				LockNode.SetActive(false);
 				NormalNode.SetActive(true);
-				nameText.text = systemRedPacketData.ArticleType != Articles.ARTICLE_DIAMOND
+				nameText.text = systemRedPacketData.ArticleType != Articles.DIAMOND
 					? TxtConst.Instance.GuildGiftCoinLabel
 					: TxtConst.Instance.GuildGiftDiamondLabel;
 				costCounText.text = string.Format("{0}{1}", systemRedPacketData.Total,
-					systemRedPacketData.ArticleType != Articles.ARTICLE_DIAMOND
+					systemRedPacketData.ArticleType != Articles.DIAMOND
 						? TxtConst.Instance.GoldItemName
 						: TxtConst.Instance.DiamondItemName);
 				// Remaining over total parts, e.g. "0/10" in red once every part is taken, "3/10"
@@ -118,7 +118,7 @@ namespace DalneLio.Px.Guild
 					: DataConvertUtility.SetGreenColor(remainText);
 				highesText.text = systemRedPacketData.MostSharerName;
 				costImage.sprite =
-					Resources.Load<Sprite>(systemRedPacketData.ArticleType == Articles.ARTICLE_DIAMOND
+					Resources.Load<Sprite>(systemRedPacketData.ArticleType == Articles.DIAMOND
 						? Const.diamondIconPath
 						: Const.goldIconPath);
 			}

@@ -37,11 +37,11 @@ namespace DalneLio.Px.Guild
 
 			// Looks up the limit entry for this packet type; its Key is shown as the tier label.
 			var limit = LimitManager.GetLimitDataByValue(1,
-				Limits.LIMIT_REDPACKET_ARTICLE, (int)template.TypeId);
+				Limits.SEND_GUILD_RED_PACKET_LMT, (int)template.TypeId);
 			vXText.text = limit.Key.ToString();
 			// The format string takes the template name, then the number of parts.
 			TitleText.text = string.Format(TxtConst.Instance.GuildSendGiftItemTitle, template.Name, template.Parts);
-			var sprite = Resources.Load<Sprite>(template.ArticleType == Articles.ARTICLE_DIAMOND
+			var sprite = Resources.Load<Sprite>(template.ArticleType == Articles.DIAMOND
 					? Const.diamondIconPath
 					: Const.goldIconPath);
 			GiftTypeIconImage.sprite = sprite;

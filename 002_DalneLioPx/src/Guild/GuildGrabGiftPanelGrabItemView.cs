@@ -39,7 +39,7 @@ namespace DalneLio.Px.Guild
 			nameText.text = redPacketData.Sender;
 			remainCounText.text = string.Format("{0}/{1}", redPacketData.Remain, redPacketData.Parts);
 			typeImage.sprite =
-				Resources.Load<Sprite>(redPacketData.ArticleType == Articles.ARTICLE_GOLD
+				Resources.Load<Sprite>(redPacketData.ArticleType == Articles.GOLD
 					? Const.goldIconPath
 					: Const.diamondIconPath);
 			// A packet the player has already grabbed stays listed, but its button is disabled.

@@ -26,7 +26,7 @@ namespace DalneLio.Px.Guild
 			nameText.text = string.Format(TxtConst.Instance.GuildGrabGiftTip, historyData.Sender);
 			grabCounText.text = historyData.Amount.ToString();
 			// Anything other than gold uses the diamond sprite.
-			costTypeImage.sprite = historyData.ArticleType != Articles.ARTICLE_GOLD
+			costTypeImage.sprite = historyData.ArticleType != Articles.GOLD
 				? DiamondSprite
 				: CoinSprite;
 			// Shows the luckiest mark when this grab was the best share of its packet.

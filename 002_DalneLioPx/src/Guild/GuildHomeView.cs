@@ -174,7 +174,7 @@ namespace DalneLio.Px.Guild {
                     Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.GuildSlots);
                     break;
                 case GuildFunctionId.Store:
-                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Store,new StoreViewOpenParam(com.zenvovex.px.protocol.protobuf.Stores.GUILD));
+                    Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Store,new StoreViewOpenParam(com.garratia.trash.TOStores.GUILD_STORE));
                     break;
                 case GuildFunctionId.Research:
                     Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.GuildResearch);

@@ -192,18 +192,18 @@ namespace DalneLio.Px.Guild
                 applyTipObj.GetComponent<Text>().text = TxtConst.Instance.GuildMatchApplyTips;
                 switch (_guildMatchModel.Status)
                 {
-                    case GuildMatchStatuses.GuildMatchBegin://准备阶段
+                    case GuildMatchStatuses.WAIT_STATUS://准备阶段
 
                         todayRaceOverTipsObj.SetActive(true);
                         break;
-                    case GuildMatchStatuses.GuildMatchSigning://报名阶段
+                    case GuildMatchStatuses.SIGN_UP_STATUS://报名阶段
                         CountDownTime(TxtConst.Instance.GuildMatchNextRaceTimeTips);
                         if (!_guildMatchModel.IsPlayerInMatch)
                         {
                             // In Apex matches only a guild with a positive score and a ranking of
                             // 4 or better may sign up. For example, rank 5 or a score of 0 hides
                             // the button.
-                            if (_guildMatchModel.MatchType == GuildMatchTypes.Apex)
+                            if (_guildMatchModel.MatchType == GuildMatchTypes.KO_MATCH)
                             {
                                 if (_guildMatchModel.GuildScore > 0 && _guildMatchModel.GuildRanking <= 4)
                                 {
@@ -224,11 +224,11 @@ namespace DalneLio.Px.Guild
                             _AdjustButton.gameObject.SetActive(true);
                         }
                         break;
-                    case GuildMatchStatuses.GuildMatchStart://战斗阶段
+                    case GuildMatchStatuses.COMBAT_STATUS://战斗阶段
                         CountDownTime(TxtConst.Instance.GuildMatchWartStartTimeTips);
                         nextRaceTipsObj.SetActive(true);
                         break;
-                    case GuildMatchStatuses.GuildMatchEnd://结束阶段
+                    case GuildMatchStatuses.REST_STATUS://结束阶段
                         CountDownTime(TxtConst.Instance.GuildMatchNextRaceTimeTips);
                         _SeeButton.gameObject.SetActive(true);
                         nextRaceTipsObj.SetActive(true);
@@ -341,7 +341,7 @@ namespace DalneLio.Px.Guild
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
             // Yesterday's results are locked while a battle is running or today's results are
             // showing, because the results request would then return today's data.
-            if (_guildMatchModel.Status == GuildMatchStatuses.GuildMatchEnd || _guildMatchModel.Status == GuildMatchStatuses.GuildMatchStart)
+            if (_guildMatchModel.Status == GuildMatchStatuses.REST_STATUS || _guildMatchModel.Status == GuildMatchStatuses.COMBAT_STATUS)
             {
                 TipsUtility.WarningTips(TxtConst.Instance.GuildMatchRecallingYesterdayLockTip);
                 return;
@@ -379,7 +379,7 @@ namespace DalneLio.Px.Guild
             {
                 _guildMatchModel = GuildMatchModel.Instance;
             }
-            if (_guildMatchModel.Status == GuildMatchStatuses.GuildMatchStart)
+            if (_guildMatchModel.Status == GuildMatchStatuses.COMBAT_STATUS)
             {
                 return;
             }
@@ -390,7 +390,7 @@ namespace DalneLio.Px.Guild
                     SetState(false);
                             // Apex results open the champion dialog. Every other type opens the
                             // schedule dialog at match index 0.
-                            if (matchData.Type == GuildMatchTypes.Apex)
+                            if (matchData.Type == GuildMatchTypes.KO_MATCH)
                             {
                                 GuildMatchChampionDialog.Create(SecondaryParent,matchData);
                             }

@@ -9,7 +9,6 @@ using DalneLio.Uimanagerment;
 using DalneLio.Uimanagerment.UIResources;
 using DG.Tweening;
 using Google.ProtocolBuffers;
-using PSDK;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -398,7 +397,7 @@ namespace DalneLio.Px.Home
             _rolePosTran.gameObject.SetActive(true);
         }
 
-        private void OnResetAllowTimes(com.zenvovex.ppx.client.ResponseInfo info)
+        private void OnResetAllowTimes(ResponseInfo info)
         {
             Debug.Log("OnResetAllowTimes==========");
             _rolePosTran.gameObject.SetActive(true);

@@ -45,7 +45,7 @@ namespace DalneLio.Px.Home
         /// <summary>
         /// Set by DisplayDetail; every other method reads it and assumes it is not null.
         /// </summary>
-        private com.zenvovex.px.protocol.protobuf.Mail _mail;
+        private com.garratia.trash.TOMail _mail;
 
         private GameObject[] _rewardsRoot;
         /// <summary>
@@ -70,7 +70,7 @@ namespace DalneLio.Px.Home
         /// <summary>
         /// 展示邮件.
         /// </summary>
-        public void DisplayDetail(com.zenvovex.px.protocol.protobuf.Mail mail)
+        public void DisplayDetail(com.garratia.trash.TOMail mail)
         {
             this._mail = mail;
             // Decides both which bottom panel is shown and whether GetReward opens a reward window
@@ -136,7 +136,7 @@ namespace DalneLio.Px.Home
 
         private void SetRewardIcons()
         {
-            IList<com.zenvovex.px.protocol.protobuf.Article> reward = _mail.AttachmentList;
+            IList<com.garratia.trash.TOArticle> reward = _mail.AttachmentList;
 
             // The number of reward slots is the child count of the container in the scene, not the
             // attachment count. Attachments beyond the last slot are not shown.
@@ -152,7 +152,7 @@ namespace DalneLio.Px.Home
             }
         }
 
-        private void SpawnAnRewardIcon(IList<com.zenvovex.px.protocol.protobuf.Article> rewardData, int i)
+        private void SpawnAnRewardIcon(IList<com.garratia.trash.TOArticle> rewardData, int i)
         {
             // 显示
             if (i <= rewardData.Count - 1)

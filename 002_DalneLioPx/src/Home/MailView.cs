@@ -137,7 +137,7 @@ namespace DalneLio.Px.Home
         /// <summary>
         /// 邮箱数据.
         /// </summary>
-        public List<com.zenvovex.px.protocol.protobuf.Mail> Mails { get; private set; }
+        public List<com.garratia.trash.TOMail> Mails { get; private set; }
 
         /// <summary>
         /// 奖励窗口.

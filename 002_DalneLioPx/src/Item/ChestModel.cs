@@ -71,7 +71,7 @@ namespace DalneLio.Px.Item
             msgBuilder.SetSelect(index);
             msgBuilder.SetCount(amount);
             Debug.ModelLog("Send OpenChest Request");
-            ModelNetService.RequestData<OpenChestReq, OpenChestRes>(Cmds.OpenChestReq, OpenChestReq.Msg, msgBuilder.Build(), OpenChestRes.Msg, (message) =>
+            ModelNetService.RequestData<OpenChestReq, OpenChestRes>(Cmds.OPEN_CHEST, OpenChestReq.Msg, msgBuilder.Build(), OpenChestRes.Msg, (message) =>
             {
                 Debug.ModelLog("Revice OpenChest Response");
                 OnOpenChestResponse(index,amount, message, callBack);

@@ -34,7 +34,7 @@ namespace DalneLio.Px.Item
         /// Builds the model from a server equipment record; Id is set again from the record after
         /// the base constructor.
         /// </summary>
-        public EquipModel(int heroId, protocol.protobuf.Equip e) : base(e.Id, 1, ItemType.Equip)
+        public EquipModel(int heroId, com.garratia.trash.TOEquip e) : base(e.Id, 1, ItemType.Equip)
         {
             _heroId = heroId;
             Id = e.Id;
@@ -87,7 +87,7 @@ namespace DalneLio.Px.Item
 
         #region 装备附加属性
 
-        public protocol.protobuf.Equips EquipType
+        public com.garratia.trash.TOEquips EquipType
         {
             get { return this.Template.Type; }
         }
@@ -96,19 +96,19 @@ namespace DalneLio.Px.Item
         /// Each slot raises one property: weapon gives attack, clothes and trousers give defense,
         /// shoes give health. Any other slot type throws.
         /// </summary>
-        public protocol.protobuf.PropertyType RaisePropertyType
+        public com.garratia.trash.TOPropertyType RaisePropertyType
         {
             get
             {
                 switch (EquipType)
                 {
-                    case protocol.protobuf.Equips.Weapon:
-                        return protocol.protobuf.PropertyType.Attack;
-                    case protocol.protobuf.Equips.Clothes:
-                    case protocol.protobuf.Equips.Trousers:
-                        return protocol.protobuf.PropertyType.Defense;
-                    case protocol.protobuf.Equips.Shoes:
-                        return protocol.protobuf.PropertyType.Healthpoint;
+                    case com.garratia.trash.TOEquips.WEAPON:
+                        return com.garratia.trash.TOPropertyType.ATK;
+                    case com.garratia.trash.TOEquips.CLOTHES:
+                    case com.garratia.trash.TOEquips.TROUSERS:
+                        return com.garratia.trash.TOPropertyType.DEF;
+                    case com.garratia.trash.TOEquips.SHOES:
+                        return com.garratia.trash.TOPropertyType.HP;
                     default:
                         throw new ArgumentOutOfRangeException();
                 }
@@ -211,7 +211,7 @@ namespace DalneLio.Px.Item
             };
             // Weapons need twice the amount of materials 1 to 3; material 0 keeps its template
             // amount. Example: Amount1 of 5 becomes 10.
-            if (this.EquipType == protocol.protobuf.Equips.Weapon)
+            if (this.EquipType == com.garratia.trash.TOEquips.WEAPON)
             {
                 for (int i = 1; i < 4; ++i)
                 {
@@ -311,15 +311,15 @@ namespace DalneLio.Px.Item
             {
                 switch (EquipType)
                 {
-                    case protocol.protobuf.Equips.Weapon:
+                    case com.garratia.trash.TOEquips.WEAPON:
                         // Cost of reaching the next star; at the top star NextStarTemplate gives
                         // the current one.
                         return NextStarTemplate.WeaponCost;
-                    case protocol.protobuf.Equips.Clothes:
+                    case com.garratia.trash.TOEquips.CLOTHES:
                         return NextStarTemplate.ClothesCost;
-                    case protocol.protobuf.Equips.Trousers:
+                    case com.garratia.trash.TOEquips.TROUSERS:
                         return NextStarTemplate.TrousersCost;
-                    case protocol.protobuf.Equips.Shoes:
+                    case com.garratia.trash.TOEquips.SHOES:
                         return NextStarTemplate.ShoesCost;
                     default:
                         throw new ArgumentOutOfRangeException();
@@ -344,15 +344,15 @@ namespace DalneLio.Px.Item
             {
                 switch (EquipType)
                 {
-                    case protocol.protobuf.Equips.Weapon:
+                    case com.garratia.trash.TOEquips.WEAPON:
                         // Returns what was paid to reach the current star, which is the same list
                         // StarUpCost gave one step earlier.
                         return CurrentStarTemplate.WeaponCost;
-                    case protocol.protobuf.Equips.Clothes:
+                    case com.garratia.trash.TOEquips.CLOTHES:
                         return CurrentStarTemplate.ClothesCost;
-                    case protocol.protobuf.Equips.Trousers:
+                    case com.garratia.trash.TOEquips.TROUSERS:
                         return CurrentStarTemplate.TrousersCost;
-                    case protocol.protobuf.Equips.Shoes:
+                    case com.garratia.trash.TOEquips.SHOES:
                         return CurrentStarTemplate.ShoesCost;
                     default:
                         throw new ArgumentOutOfRangeException();
@@ -543,7 +543,7 @@ namespace DalneLio.Px.Item
         /// <param name="num">次数</param>
         private void OnEquipLevelUpRequest(int num, UnityAction<bool,List<AttributeData>, string> callBack)
         {
-            protocol.protobuf.EquipLevelUpReq.Builder builder = protocol.protobuf.EquipLevelUpReq.CreateBuilder();
+            com.garratia.trash.TOEquipLevelUpReq.Builder builder = com.garratia.trash.TOEquipLevelUpReq.CreateBuilder();
             // The hero id is taken from the equipment template here, while the star requests send
             // _heroId.
             builder.SetHeroId(this.Template.HeroId);
@@ -551,11 +551,11 @@ namespace DalneLio.Px.Item
             builder.SetIndex((int)this.EquipType);
             builder.SetLevels(num);
             Debug.ModelLog("Send EquipLevelUp Request");
-            ModelNetService.RequestData<protocol.protobuf.EquipLevelUpReq, protocol.protobuf.EquipLevelUpRes>(
-                protocol.protobuf.Cmds.EquipLevelUp,
-                protocol.protobuf.EquipLevelUpReq.Msg,
+            ModelNetService.RequestData<com.garratia.trash.TOEquipLevelUpReq, com.garratia.trash.TOEquipLevelUpRes>(
+                com.garratia.trash.TOCmds.EQUIP_LEVEL_UP,
+                com.garratia.trash.TOEquipLevelUpReq.Msg,
                 builder.Build(),
-                protocol.protobuf.EquipLevelUpRes.Msg,
+                com.garratia.trash.TOEquipLevelUpRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice EquipLevelUp Response");
@@ -568,11 +568,11 @@ namespace DalneLio.Px.Item
         /// <summary>
         /// 装备等级提升回应
         /// </summary>
-        private void OnEquipLevelUpResponse(int num, protocol.protobuf.Message EquipLevelUpMessage, UnityAction<bool,List<AttributeData>, string> callBack)
+        private void OnEquipLevelUpResponse(int num, com.garratia.trash.TOMessage EquipLevelUpMessage, UnityAction<bool,List<AttributeData>, string> callBack)
         {
             if (NetModel.CheckResponse(EquipLevelUpMessage, true))
             {
-                protocol.protobuf.EquipLevelUpRes equipLevelUpRes = EquipLevelUpMessage.GetExtension(protocol.protobuf.EquipLevelUpRes.Msg);
+                com.garratia.trash.TOEquipLevelUpRes equipLevelUpRes = EquipLevelUpMessage.GetExtension(com.garratia.trash.TOEquipLevelUpRes.Msg);
                 List<AttributeData> listData = new List<AttributeData>();
 
                 AttributeData attrib = this.AttributeData.Clone();
@@ -659,15 +659,15 @@ namespace DalneLio.Px.Item
         /// </summary>
         private void OnEquipQualityUpRequest(UnityAction<bool,AttributeData, string> callBack)
         {
-            protocol.protobuf.EquipQualityUpReq.Builder builder = protocol.protobuf.EquipQualityUpReq.CreateBuilder();
+            com.garratia.trash.TOEquipQualityUpReq.Builder builder = com.garratia.trash.TOEquipQualityUpReq.CreateBuilder();
             builder.SetHeroId(this.Template.HeroId);
             builder.SetIndex((int)this.EquipType);
             Debug.ModelLog("Send EquipQualityUp Request");
-            ModelNetService.RequestData<protocol.protobuf.EquipQualityUpReq, protocol.protobuf.EquipQualityUpRes>(
-                protocol.protobuf.Cmds.EquipQualityUp,
-                protocol.protobuf.EquipQualityUpReq.Msg,
+            ModelNetService.RequestData<com.garratia.trash.TOEquipQualityUpReq, com.garratia.trash.TOEquipQualityUpRes>(
+                com.garratia.trash.TOCmds.EQUIP_QUALITY_UP,
+                com.garratia.trash.TOEquipQualityUpReq.Msg,
                 builder.Build(),
-                protocol.protobuf.EquipQualityUpRes.Msg,
+                com.garratia.trash.TOEquipQualityUpRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice EquipQualityUp Response");
@@ -678,11 +678,11 @@ namespace DalneLio.Px.Item
         /// <summary>
         /// 装备升品审核
         /// </summary>
-        private void OnEquipQualityUpResponse(protocol.protobuf.Message EquipQualityUpMessage, UnityAction<bool,AttributeData, string> callBack)
+        private void OnEquipQualityUpResponse(com.garratia.trash.TOMessage EquipQualityUpMessage, UnityAction<bool,AttributeData, string> callBack)
         {
             if (NetModel.CheckResponse(EquipQualityUpMessage, true))
             {
-                protocol.protobuf.EquipQualityUpRes equipQualityUpRes = EquipQualityUpMessage.GetExtension(protocol.protobuf.EquipQualityUpRes.Msg);
+                com.garratia.trash.TOEquipQualityUpRes equipQualityUpRes = EquipQualityUpMessage.GetExtension(com.garratia.trash.TOEquipQualityUpRes.Msg);
 
 
                 // Gold and materials are read from the next-quality template before the quality
@@ -750,15 +750,15 @@ namespace DalneLio.Px.Item
         /// </summary>
         private void OnEquipStarUpRequest(UnityAction<ResponseInfo, AttributeData> callBack)
         {
-            protocol.protobuf.EquipStarUpReq.Builder builder = protocol.protobuf.EquipStarUpReq.CreateBuilder();
+            com.garratia.trash.TOEquipStarUpReq.Builder builder = com.garratia.trash.TOEquipStarUpReq.CreateBuilder();
             builder.SetHeroId(this._heroId);
             builder.SetIndex((int)this.EquipType);
             Debug.ModelLog("Send EquipStarUp Request");
-            ModelNetService.RequestData<protocol.protobuf.EquipStarUpReq, protocol.protobuf.EquipStarUpRes>(
-                protocol.protobuf.Cmds.EquipStarUp,
-                protocol.protobuf.EquipStarUpReq.Msg,
+            ModelNetService.RequestData<com.garratia.trash.TOEquipStarUpReq, com.garratia.trash.TOEquipStarUpRes>(
+                com.garratia.trash.TOCmds.EQUIP_STAR_UP,
+                com.garratia.trash.TOEquipStarUpReq.Msg,
                 builder.Build(),
-                protocol.protobuf.EquipStarUpRes.Msg,
+                com.garratia.trash.TOEquipStarUpRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice EquipStarUp Response");
@@ -769,12 +769,12 @@ namespace DalneLio.Px.Item
         /// <summary>
         /// 装备升星回应
         /// </summary>
-        private void OnEquipStarUpResponse(protocol.protobuf.Message EquipStarUpMessage, UnityAction<ResponseInfo, AttributeData> callBack)
+        private void OnEquipStarUpResponse(com.garratia.trash.TOMessage EquipStarUpMessage, UnityAction<ResponseInfo, AttributeData> callBack)
         {
             ResponseInfo info = new ResponseInfo(EquipStarUpMessage);
             if (info.IsSuccess)
             {
-                protocol.protobuf.EquipStarUpRes equipStarUpRes = EquipStarUpMessage.GetExtension(protocol.protobuf.EquipStarUpRes.Msg);
+                com.garratia.trash.TOEquipStarUpRes equipStarUpRes = EquipStarUpMessage.GetExtension(com.garratia.trash.TOEquipStarUpRes.Msg);
                 // The cost is taken before Star is raised, so it is the cost of this star step and
                 // not of the one after it.
                 SingletonBase<PlayerModel>.Instance.ArticleCost(StarUpCost, "装备升星");
@@ -806,15 +806,15 @@ namespace DalneLio.Px.Item
 
         private void OnEquipStarDownRequest(UnityAction<ResponseInfo, int> callBack)
         {
-            protocol.protobuf.EquipStarDownReq.Builder builder = protocol.protobuf.EquipStarDownReq.CreateBuilder();
+            com.garratia.trash.TOEquipStarDownReq.Builder builder = com.garratia.trash.TOEquipStarDownReq.CreateBuilder();
             builder.SetHeroId(this._heroId);
             builder.SetIndex((int)this.EquipType);
             Debug.ModelLog("Send EquipStarDown Request");
-            ModelNetService.RequestData<protocol.protobuf.EquipStarDownReq, protocol.protobuf.EquipStarDownRes>(
-                protocol.protobuf.Cmds.EquipStarDown,
-                protocol.protobuf.EquipStarDownReq.Msg,
+            ModelNetService.RequestData<com.garratia.trash.TOEquipStarDownReq, com.garratia.trash.TOEquipStarDownRes>(
+                com.garratia.trash.TOCmds.EQUIP_STAR_DOWN,
+                com.garratia.trash.TOEquipStarDownReq.Msg,
                 builder.Build(),
-                protocol.protobuf.EquipStarDownRes.Msg,
+                com.garratia.trash.TOEquipStarDownRes.Msg,
                 message =>
                 {
                     Debug.ModelLog("Revice EquipStarDown Response");
@@ -822,7 +822,7 @@ namespace DalneLio.Px.Item
                 });
         }
 
-        private void OnEquipStarDownResponse(protocol.protobuf.Message EquipStarDownMessage, UnityAction<ResponseInfo, int> callBack)
+        private void OnEquipStarDownResponse(com.garratia.trash.TOMessage EquipStarDownMessage, UnityAction<ResponseInfo, int> callBack)
         {
             ResponseInfo info = new ResponseInfo(EquipStarDownMessage);
             int dif = 0;

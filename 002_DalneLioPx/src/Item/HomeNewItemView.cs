@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using Object = UnityEngine.Object;
-using UnityEngine.Assertions;
 using UnityEngine.Events;
 using System;
 using DalneLio.Px.Net;

@@ -201,47 +201,47 @@ namespace DalneLio.Px.Item
             // which extension to read.
             switch (data.Type)
             {
-                case Articles.Diamond:
-                    return DiamondItemModel.Create(data.GetExtension(Diamond.Atc).Diamond_);
-                case Articles.Gold:
-                    return GoldItemModel.CreateGold(data.GetExtension(Gold.Atc).Gold_);
-                case Articles.HeroArticle:
+                case Articles.DIAMOND:
+                    return DiamondItemModel.Create(data.GetExtension(Diamond.Atc).Diamond);
+                case Articles.GOLD:
+                    return GoldItemModel.CreateGold(data.GetExtension(Gold.Atc).Gold);
+                case Articles.HERO_ARTICLE:
                     return HeroItemModel.Create(data.GetExtension(HeroArticle.Atc).Id,data.GetExtension(HeroArticle.Atc).Star);
-                case Articles.Popcorn:
-                    return PopcornItemModel.Create(data.GetExtension(Popcorn.Atc).Popcorn_);
-                case Articles.HeroShard:
+                case Articles.POPCORN:
+                    return PopcornItemModel.Create(data.GetExtension(Popcorn.Atc).Popcorn);
+                case Articles.HERO_SHARD:
                     {
                         IdCountPair pair = data.GetExtension(HeroShard.Atc).Shard;
                         return ShardModel.Create(pair.Id, pair.Count);
                     }
-                case Articles.ItemArticle:
+                case Articles.ITEM:
                     {
-                        com.zenvovex.px.protocol.protobuf.Item item = data.GetExtension(ItemArticle.Atc).Item;
+                        com.garratia.trash.TOItem item = data.GetExtension(ItemArticle.Atc).Item;
                         return MiscModel.Create(item.Id, item.Count);
                     }
-                case Articles.Material:
+                case Articles.MATERIAL:
                     {
                         IdCountPair pair = data.GetExtension(MaterialArticle.Atc).Material;
                         return MaterialModel.Create(pair.Id, pair.Count);
                     }
-                case Articles.HollywoodItemArticle:
+                case Articles.HOLLYWOOD_ITEM:
                     return HollywoodItemModel.Create(data.GetExtension(HollywoodItemArticle.Atc).Item.Id, data.GetExtension(HollywoodItemArticle.Atc).Item.Count);
-                case Articles.ChestArticle:
+                case Articles.CHEST:
                     {
                         ChestArticle chestArticle = data.GetExtension(ChestArticle.Atc);
                         return ChestModel.Create(chestArticle.Item.Id, chestArticle.Item.Count);
                     }
-                case Articles.RandomChestArticle:
+                case Articles.RANDOM_CHEST:
                     {
                         RandomChestArticle chestArticle = data.GetExtension(RandomChestArticle.Atc);
                         return RandomChestModel.Create(chestArticle.Item.Id, chestArticle.Item.Count);
                     }
-                case Articles.TechEquipChestArticle:
+                case Articles.TECH_EQUIP_CHEST:
                     {
                         TechEquipChestArticle equipChestArticle = data.GetExtension(TechEquipChestArticle.Atc);
                         return SkillEquipChestModel.Create(equipChestArticle.Item.Id, equipChestArticle.Item.Count);
                     }
-                case Articles.GemArticle:
+                case Articles.GEM:
                     {
                         GemArticle gemArticle = data.GetExtension(GemArticle.Atc);
                         return new GemItemModel(gemArticle.Gem.Id, gemArticle.Gem.Count);

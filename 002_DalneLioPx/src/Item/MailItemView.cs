@@ -28,7 +28,7 @@ namespace DalneLio.Px.Item
         [SerializeField]
         private GameObject _rewardItemPrefab;
         private RectTransform _rectTransform;
-        private com.zenvovex.px.protocol.protobuf.Mail _mail;
+        private com.garratia.trash.TOMail _mail;
         private Vector2 _anchoredPos;
         private RectTransform _noRewardIconRT;
         private ItemIcon _haveRewardItemIcon;
@@ -45,7 +45,7 @@ namespace DalneLio.Px.Item
         /// Inits the item.
         /// </summary>
         [Obsolete("老的直接生成方法使用，应该使用新的循环生成方法。")]
-        public void InitItem(com.zenvovex.px.protocol.protobuf.Mail mail, Vector2 anchoredPos)
+        public void InitItem(com.garratia.trash.TOMail mail, Vector2 anchoredPos)
         {
             _mail = mail;
             _anchoredPos = anchoredPos;
@@ -116,7 +116,7 @@ namespace DalneLio.Px.Item
         {
             _noRewardIconRT.gameObject.SetActive(false);
             // Only the first attachment is shown as the row's icon.
-            com.zenvovex.px.protocol.protobuf.Article reward = _mail.AttachmentList[0];
+            com.garratia.trash.TOArticle reward = _mail.AttachmentList[0];
 
             // 缩小邮件预设的尺寸，使其适配Icon容器大小.
             if (_haveRewardItemIcon == null)

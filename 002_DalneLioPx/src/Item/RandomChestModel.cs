@@ -90,7 +90,7 @@ namespace DalneLio.Px.Item
             builder.SetCount(amount);
             Debug.ModelLog("Send OpenRandomChest Request");
             ModelNetService.RequestData<OpenRandomChestReq, OpenRandomChestRes>(
-                Cmds.CMD_OPEN_RANDOM_CHEST,
+                Cmds.OPEN_RANDOM_CHEST,
                 OpenRandomChestReq.Msg,
                 builder.Build(),
                 OpenRandomChestRes.Msg,

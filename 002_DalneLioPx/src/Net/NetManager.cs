@@ -295,13 +295,13 @@ namespace DalneLio.Px.Net
                         {
                             Message msg = NetUtil.ProtobufMessageRevice(bytes);
                             Debug.Log("ReceiveMessage:" + msg);
-                            if (msg.Cmd.Equals(Cmds.MSG) && msg.GetExtension(ErrorRes.Msg).Error.Equals(Results.ACCOUNT_ALREADY_LOGIN))
+                            if (msg.Cmd.Equals(Cmds.ERROR) && msg.GetExtension(ErrorRes.Msg).Error.Equals(Results.LOGIN_IN_OTHER_LOCATION))
                             {
                                 _state.SetNotConnected(ConnectionStateData.NotConnectReasonEnum.Kicked);
                                 NetReciverManager.ReceiveNetState(_state);
                                 break;
                             }
-                            else if (_isWattingRes && (_wattingMessageNow[0].Cmd.Equals(msg.Cmd) || msg.Cmd.Equals(Cmds.MSG)))
+                            else if (_isWattingRes && (_wattingMessageNow[0].Cmd.Equals(msg.Cmd) || msg.Cmd.Equals(Cmds.ERROR)))
                             {
                                 _revMessage = msg;
                                 _isResponse = true;
@@ -415,7 +415,7 @@ namespace DalneLio.Px.Net
             if (_heartBeatCount >= HEARTBEAT_INTERVAL)
             {
                 Message.Builder builder = Message.CreateBuilder();
-                builder.SetCmd(Cmds.HEARTBEAT);
+                builder.SetCmd(Cmds.HEART_BEAT);
                 SendPacket(builder.Build());
                 Debug.Log("SendHeartBeat!");
 

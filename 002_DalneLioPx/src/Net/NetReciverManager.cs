@@ -36,21 +36,21 @@ namespace DalneLio.Px.Net
         /// </summary>
         public void RegisterAllPushReceviers()
         {
-            RegisterPushReceviers(Cmds.NOTIFY_MY_TASK, ActivityModel.Instance, DailyTaskModel.Instance,GuildTaskModel.Instance);
-            RegisterPushReceviers(Cmds.NOTIFY_ARENA_DETAIL, ArenaModel.Instance);
-            RegisterPushReceviers(Cmds.NOTIFY_PLAYER_RECH, PayModel.Instance, ActivityPayGoldRankingModel.Instance);
-            RegisterPushReceviers(Cmds.NOTIFT_CURRENCY, PayModel.Instance);
-            RegisterPushReceviers(Cmds.NOTIFY_APPLICANT_LIST, GuildModel.Instance);
-            RegisterPushReceviers(Cmds.NOTIFY_GUILD_MEMBER, GuildModel.Instance);
-            RegisterPushReceviers(Cmds.NOTIFY_GUILD_INFO, GuildModel.Instance);
-            RegisterPushReceviers(Cmds.RES_MAILS, MailModel.Instance);
+            RegisterPushReceviers(Cmds.ACTIVITY_CHANGED, ActivityModel.Instance, DailyTaskModel.Instance,GuildTaskModel.Instance);
+            RegisterPushReceviers(Cmds.ARENA_NOTICE, ArenaModel.Instance);
+            RegisterPushReceviers(Cmds.PAY_NOTICE, PayModel.Instance, ActivityPayGoldRankingModel.Instance);
+            RegisterPushReceviers(Cmds.GIFT_NOTICE, PayModel.Instance);
+            RegisterPushReceviers(Cmds.GUILD_NEW_APPLICATION, GuildModel.Instance);
+            RegisterPushReceviers(Cmds.GUILD_JOIN_NOTICE, GuildModel.Instance);
+            RegisterPushReceviers(Cmds.GUILD_QUIT_NOTICE, GuildModel.Instance);
+            RegisterPushReceviers(Cmds.MAIL_NOTICE, MailModel.Instance);
             //加入travmap
-            RegisterPushReceviers(Cmds.RES_TRAV_MAP, SingletonBase<TimeCenter>.Instance);
-            RegisterPushReceviers(Cmds.PUSH_TROOP, TroopModel.Instance);
-            RegisterPushReceviers(Cmds.NOTIFY_AAA, PlayerModel.Instance);
+            RegisterPushReceviers(Cmds.NEW_DAY_NOTICE, SingletonBase<TimeCenter>.Instance);
+            RegisterPushReceviers(Cmds.TROOP_CHANGED, TroopModel.Instance);
+            RegisterPushReceviers(Cmds.GM_REWARD_NOTICE, PlayerModel.Instance);
             //开服活动
-            RegisterPushReceviers(Cmds.NOTIFY_MY_ACTIVE, ActivityManagerModel.Instance);
-            RegisterPushReceviers(Cmds.RES_ROOM_LIST, StarCraftSceneModel.Instance);
+            RegisterPushReceviers(Cmds.NEW_ACTIVITY_DATA_NOTICE, ActivityManagerModel.Instance);
+            RegisterPushReceviers(Cmds.GARDEN_NOTICE, StarCraftSceneModel.Instance);
 
         }
 

@@ -1,6 +1,5 @@
 using DalneLio;
 using com.zenvovex.px.protocol.protobuf;
-using Tcg;
 using System;
 using com.zenvovex.chat.protocol.protobuf;
 using Google.ProtocolBuffers;
@@ -48,7 +47,7 @@ namespace DalneLio.Px.Net
             CoroutineUtil.StartMonoCoroutine(TalkNetManager.GetInstance().Send<TExceptExtension>(messageBuilder.Build(), exceptExtension, replyCallback));
         }
 
-        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, com.zenvovex.px.protocol.protobuf.Cmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension,
+        public void TKRequestData<TExtension, TExceptExtension>(TKCmds cmd, com.garratia.trash.TOCmds resCmd, GeneratedExtensionLite<TKMessage, TExtension> extension,
             TExtension value, GeneratedExtensionLite<TKMessage, TExceptExtension> exceptExtension, Action<TKMessage,Message> replyCallback)
         {
             TKMessage.Builder messageBuilder = TKMessage.CreateBuilder();
@@ -74,7 +73,7 @@ namespace DalneLio.Px.Net
             TalkNetManager.GetInstance().ReconnectServer(onNetStateChange);
         }
 
-        public virtual void RequestData<TExtension, TExceptExtension>(com.zenvovex.px.protocol.protobuf.Cmds cmd, GeneratedExtensionLite<Message, TExtension> extension,
+        public virtual void RequestData<TExtension, TExceptExtension>(com.garratia.trash.TOCmds cmd, GeneratedExtensionLite<Message, TExtension> extension,
             TExtension value, GeneratedExtensionLite<Message, TExceptExtension> exceptExtension, Action<Message> replyCallback)
         {
             //3个流程一个不能少
@@ -83,7 +82,7 @@ namespace DalneLio.Px.Net
                 replyCallback(null);
                 return;
             }
-			com.zenvovex.px.protocol.protobuf.Message.Builder messageBuilder = com.zenvovex.px.protocol.protobuf.Message.CreateBuilder();
+			com.garratia.trash.TOMessage.Builder messageBuilder = com.garratia.trash.TOMessage.CreateBuilder();
             messageBuilder.SetCmd(cmd);
             messageBuilder.SetExtension(extension, (TExtension)value);
 			if (NetManager.GetInstance().State.IsConnected)

@@ -40,7 +40,7 @@ namespace DalneLio.Px.Net
             PBDungeon.RegisterAllExtensions(registry);
             PBCharacter.RegisterAllExtensions(registry);
             PBGuild.RegisterAllExtensions(registry);
-            com.zenvovex.px.protocol.protobuf.PBMessage.RegisterAllExtensions(registry);
+            com.garratia.trash.PBMessage.RegisterAllExtensions(registry);
             PBArticle.RegisterAllExtensions(registry);
             PBNewActivity.RegisterAllExtensions(registry);
             PBBag.RegisterAllExtensions(registry);

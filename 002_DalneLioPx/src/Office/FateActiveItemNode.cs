@@ -1,5 +1,4 @@
 using UnityEngine;
-using GCSdk.TrackingSDK;
 using UnityEngine.UI;
 namespace DalneLio.Px.Office
 {

@@ -1,5 +1,4 @@
 using DalneLio.Px.Item;
-using GCSdk.TrackingSDK;
 using UnityEngine;
 using UnityEngine.UI;
 namespace DalneLio.Px.Office

@@ -319,9 +319,9 @@ namespace DalneLio.Px.PhoneBoothView
             drawTipsObj.SetActive(_againHandler != null);
 
             // The tips text depends on the global current draw type, not on this view's handler.
-            bool inhoneStore = Const._currentDrawType == DrawTypes.InhoneGold
-                || Const._currentDrawType == DrawTypes.InhoneDiamond
-                || Const._currentDrawType == DrawTypes.InhoneTicket;
+            bool inhoneStore = Const._currentDrawType == DrawTypes.GOLD_DRAW
+                || Const._currentDrawType == DrawTypes.DIAMOND_DRAW
+                || Const._currentDrawType == DrawTypes.PHONE_TICKET_DRAW;
             if (inhoneStore)
             {
                 this.tipsText.text = TxtConst.Instance.PhoneBoothResultInhoneTips;

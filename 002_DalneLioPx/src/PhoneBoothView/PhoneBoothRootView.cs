@@ -1,4 +1,3 @@
-using GCSdk.TrackingSDK;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -366,7 +365,7 @@ namespace DalneLio.Px.PhoneBoothView
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
             // The draw type is set before the lock check, so a click that is rejected still
             // overwrites Const._currentDrawType.
-            Const._currentDrawType = DrawTypes.USE_GOLD;
+            Const._currentDrawType = DrawTypes.GOLD_DRAW;
             // Only one draw request at a time; the lock is cleared here on failure, and after
             // success it stays set here.
             if (IsLock) return;
@@ -374,7 +373,7 @@ namespace DalneLio.Px.PhoneBoothView
             SetButtonState(false);
             if (GetGoldSingleDrawState() == GoldSingleDrawState.Free)
             {
-                DrawCardModel.Instance.FreeDraw(DrawTypes.USE_GOLD, (ri, results) =>
+                DrawCardModel.Instance.FreeDraw(DrawTypes.GOLD_DRAW, (ri, results) =>
                 {
                     listOfDrawResult = results; //添加记录
                     SingleOrFreeDraw(ri.IsSuccess, ri.Msg);
@@ -382,7 +381,7 @@ namespace DalneLio.Px.PhoneBoothView
             }
             else
             {
-                DrawCardModel.Instance.DrawSinglePaid(DrawTypes.USE_GOLD, (ri, results) =>
+                DrawCardModel.Instance.DrawSinglePaid(DrawTypes.GOLD_DRAW, (ri, results) =>
                 {
                     listOfDrawResult = results; //添加记录
                     SingleOrFreeDraw(ri.IsSuccess, ri.Msg);
@@ -393,8 +392,8 @@ namespace DalneLio.Px.PhoneBoothView
 
         private void OnGoldMutilButton_Click()
         {
-            Const._currentDrawType = DrawTypes.USE_GOLD;
-            MutilDrawButton_ClickHandle(DrawTypes.USE_GOLD);
+            Const._currentDrawType = DrawTypes.GOLD_DRAW;
+            MutilDrawButton_ClickHandle(DrawTypes.GOLD_DRAW);
         }
 
         /// <summary>
@@ -440,14 +439,14 @@ namespace DalneLio.Px.PhoneBoothView
         private void OnSingleButton_Click()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
-            Const._currentDrawType = DrawTypes.USE_DIAMOND;
+            Const._currentDrawType = DrawTypes.DIAMOND_DRAW;
             if (IsLock) return;
             IsLock = true;
             SetButtonState(false);
 
             if (DrawCardModel.Instance.CanDiamondFreeDraw)
             {
-                DrawCardModel.Instance.FreeDraw(DrawTypes.USE_DIAMOND, (ri, results) =>
+                DrawCardModel.Instance.FreeDraw(DrawTypes.DIAMOND_DRAW, (ri, results) =>
                 {
                     listOfDrawResult = results; //添加记录
                     SingleOrFreeDraw(ri.IsSuccess, ri.Msg);
@@ -462,11 +461,11 @@ namespace DalneLio.Px.PhoneBoothView
                 var needCost = SingletonBase<DrawCardModel>.Instance.PhoneSingleDrawTicketCost;
                 if (ticket.Amount >= needCost)
                 {
-                    drawType = DrawTypes.USE_DIAMOND_ONETICKETIF;
+                    drawType = DrawTypes.PHONE_TICKET_DRAW;
                 }
                 else
                 {
-                    drawType = DrawTypes.USE_DIAMOND;
+                    drawType = DrawTypes.DIAMOND_DRAW;
                 }
 
 
@@ -510,7 +509,7 @@ namespace DalneLio.Px.PhoneBoothView
 
         private void OnMutilButton_Click()
         {
-            Const._currentDrawType = DrawTypes.USE_DIAMOND;
+            Const._currentDrawType = DrawTypes.DIAMOND_DRAW;
             // Unlike the single diamond draw, this ticket check runs before the IsLock test in
             // MutilDrawButton_ClickHandle.
             DrawTypes drawType;
@@ -518,11 +517,11 @@ namespace DalneLio.Px.PhoneBoothView
             var needCost = SingletonBase<DrawCardModel>.Instance.PhoneMultiDrawTicketCost;
             if (ticket.Amount >= needCost)
             {
-                drawType = DrawTypes.USE_DIAMOND_ONETICKETIF;
+                drawType = DrawTypes.PHONE_TICKET_DRAW;
             }
             else
             {
-                drawType = DrawTypes.USE_DIAMOND;
+                drawType = DrawTypes.DIAMOND_DRAW;
             }
             MutilDrawButton_ClickHandle(drawType);
         }

@@ -1,9 +1,7 @@
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Pathfinding.Serialization.JsonFx;
 using System.Collections.Generic;
 using System;
-using DigitalRuby.Tween;
 using DG.Tweening;
 
 namespace UnityEngine.UI.Extensions

@@ -1,0 +1,11 @@
+namespace com.garratia.trash {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute]
+  public static class PBMission {
+    internal static readonly object Descriptor;
+    public static void RegisterAllExtensions(global::Google.ProtocolBuffers.ExtensionRegistry registry) {
+    }
+    static PBMission() {
+      Descriptor = null;
+    }
+  }
+}

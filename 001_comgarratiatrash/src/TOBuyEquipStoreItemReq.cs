@@ -1,0 +1,247 @@
+using pb = global::Google.ProtocolBuffers;
+
+namespace com.garratia.trash {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TOBuyEquipStoreItemReq : pb::GeneratedMessageLite<TOBuyEquipStoreItemReq, TOBuyEquipStoreItemReq.Builder> {
+    public const int MsgFieldNumber = 364;
+    public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOBuyEquipStoreItemReq> Msg;
+    public const int IdFieldNumber = 1;
+    private static readonly TOBuyEquipStoreItemReq defaultInstance = new TOBuyEquipStoreItemReq().MakeReadOnly();
+    private static readonly string[] _tOBuyEquipStoreItemReqFieldNames = new string[] { "id" };
+    private static readonly uint[] _tOBuyEquipStoreItemReqFieldTags = new uint[] { 8 };
+    private bool hasId;
+    private int id_;
+    private int memoizedSerializedSize = -1;
+    
+    private TOBuyEquipStoreItemReq() {
+    }
+    
+    public static TOBuyEquipStoreItemReq DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TOBuyEquipStoreItemReq DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TOBuyEquipStoreItemReq ThisMessage {
+      get { return this; }
+    }
+    
+    public bool HasId {
+      get { return hasId; }
+    }
+    public int Id {
+      get { return id_; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _tOBuyEquipStoreItemReqFieldNames;
+      if (hasId) {
+        output.WriteInt32(1, field_names[0], Id);
+      }
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasId) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Id);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasId) hash ^= id_.GetHashCode();
+      return hash;
+    }
+    
+    public override bool Equals(object obj) {
+      TOBuyEquipStoreItemReq other = obj as TOBuyEquipStoreItemReq;
+      if (other == null) return false;
+      if (hasId != other.hasId || (hasId && !id_.Equals(other.id_))) return false;
+      return true;
+    }
+    
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("id", hasId, id_, writer);
+    }
+    
+    private TOBuyEquipStoreItemReq MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TOBuyEquipStoreItemReq prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<TOBuyEquipStoreItemReq, Builder> {
+      private bool resultIsReadOnly;
+      private TOBuyEquipStoreItemReq result;
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      public Builder() {
+        result = TOBuyEquipStoreItemReq.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TOBuyEquipStoreItemReq cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TOBuyEquipStoreItemReq PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TOBuyEquipStoreItemReq original = result;
+          result = new TOBuyEquipStoreItemReq();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TOBuyEquipStoreItemReq MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TOBuyEquipStoreItemReq.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override TOBuyEquipStoreItemReq DefaultInstanceForType {
+        get { return global::com.garratia.trash.TOBuyEquipStoreItemReq.DefaultInstance; }
+      }
+      
+      public override TOBuyEquipStoreItemReq BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is TOBuyEquipStoreItemReq) {
+          return MergeFrom((TOBuyEquipStoreItemReq) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TOBuyEquipStoreItemReq other) {
+        if (other == global::com.garratia.trash.TOBuyEquipStoreItemReq.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasId) {
+          Id = other.Id;
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tOBuyEquipStoreItemReqFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tOBuyEquipStoreItemReqFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 8: {
+              result.hasId = input.ReadInt32(ref result.id_);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public bool HasId {
+        get { return result.hasId; }
+      }
+      public int Id {
+        get { return result.Id; }
+        set { SetId(value); }
+      }
+      public Builder SetId(int value) {
+        PrepareBuilder();
+        result.hasId = true;
+        result.id_ = value;
+        return this;
+      }
+      public Builder ClearId() {
+        PrepareBuilder();
+        result.hasId = false;
+        result.id_ = 0;
+        return this;
+      }
+      
+    }
+    static TOBuyEquipStoreItemReq() {
+      object.ReferenceEquals(global::com.garratia.trash.PBMessage.Descriptor, null);
+    }
+  }
+  
+}

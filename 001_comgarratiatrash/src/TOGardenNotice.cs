@@ -1,0 +1,282 @@
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
+
+namespace com.garratia.trash {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TOGardenNotice : pb::GeneratedMessageLite<TOGardenNotice, TOGardenNotice.Builder> {
+    public const int MsgFieldNumber = 923;
+    public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOGardenNotice> Msg;
+    public const int EventsFieldNumber = 1;
+    private static readonly TOGardenNotice defaultInstance = new TOGardenNotice().MakeReadOnly();
+    private static readonly string[] _tOGardenNoticeFieldNames = new string[] { "events" };
+    private static readonly uint[] _tOGardenNoticeFieldTags = new uint[] { 10 };
+    private pbc::PopsicleList<global::com.garratia.trash.TOGardenEvent> events_ = new pbc::PopsicleList<global::com.garratia.trash.TOGardenEvent>();
+    private int memoizedSerializedSize = -1;
+    
+    private TOGardenNotice() {
+    }
+    
+    public static TOGardenNotice DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TOGardenNotice DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TOGardenNotice ThisMessage {
+      get { return this; }
+    }
+    
+    public scg::IList<global::com.garratia.trash.TOGardenEvent> EventsList {
+      get { return events_; }
+    }
+    public int EventsCount {
+      get { return events_.Count; }
+    }
+    public global::com.garratia.trash.TOGardenEvent GetEvents(int index) {
+      return events_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        foreach (global::com.garratia.trash.TOGardenEvent element in EventsList) {
+          if (!element.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _tOGardenNoticeFieldNames;
+      if (events_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], events_);
+      }
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      foreach (global::com.garratia.trash.TOGardenEvent element in EventsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      foreach(global::com.garratia.trash.TOGardenEvent i in events_)
+        hash ^= i.GetHashCode();
+      return hash;
+    }
+    
+    public override bool Equals(object obj) {
+      TOGardenNotice other = obj as TOGardenNotice;
+      if (other == null) return false;
+      if(events_.Count != other.events_.Count) return false;
+      for (int ix=0; ix < events_.Count; ix++)
+        if(!events_[ix].Equals(other.events_[ix])) return false;
+      return true;
+    }
+    
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("events", events_, writer);
+    }
+    
+    private TOGardenNotice MakeReadOnly() {
+      events_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TOGardenNotice prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<TOGardenNotice, Builder> {
+      private bool resultIsReadOnly;
+      private TOGardenNotice result;
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      public Builder() {
+        result = TOGardenNotice.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TOGardenNotice cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TOGardenNotice PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TOGardenNotice original = result;
+          result = new TOGardenNotice();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TOGardenNotice MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TOGardenNotice.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override TOGardenNotice DefaultInstanceForType {
+        get { return global::com.garratia.trash.TOGardenNotice.DefaultInstance; }
+      }
+      
+      public override TOGardenNotice BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is TOGardenNotice) {
+          return MergeFrom((TOGardenNotice) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TOGardenNotice other) {
+        if (other == global::com.garratia.trash.TOGardenNotice.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.events_.Count != 0) {
+          result.events_.Add(other.events_);
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tOGardenNoticeFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tOGardenNoticeFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.events_, global::com.garratia.trash.TOGardenEvent.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public pbc::IPopsicleList<global::com.garratia.trash.TOGardenEvent> EventsList {
+        get { return PrepareBuilder().events_; }
+      }
+      public int EventsCount {
+        get { return result.EventsCount; }
+      }
+      public global::com.garratia.trash.TOGardenEvent GetEvents(int index) {
+        return result.GetEvents(index);
+      }
+      public Builder SetEvents(int index, global::com.garratia.trash.TOGardenEvent value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.events_[index] = value;
+        return this;
+      }
+      public Builder SetEvents(int index, global::com.garratia.trash.TOGardenEvent.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.events_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddEvents(global::com.garratia.trash.TOGardenEvent value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.events_.Add(value);
+        return this;
+      }
+      public Builder AddEvents(global::com.garratia.trash.TOGardenEvent.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.events_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeEvents(scg::IEnumerable<global::com.garratia.trash.TOGardenEvent> values) {
+        PrepareBuilder();
+        result.events_.Add(values);
+        return this;
+      }
+      public Builder ClearEvents() {
+        PrepareBuilder();
+        result.events_.Clear();
+        return this;
+      }
+      
+    }
+    static TOGardenNotice() {
+      object.ReferenceEquals(global::com.garratia.trash.PBMessage.Descriptor, null);
+    }
+  }
+  
+}

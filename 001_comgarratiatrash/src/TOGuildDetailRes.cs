@@ -1,0 +1,275 @@
+using pb = global::Google.ProtocolBuffers;
+
+namespace com.garratia.trash {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TOGuildDetailRes : pb::GeneratedMessageLite<TOGuildDetailRes, TOGuildDetailRes.Builder> {
+    public const int MsgFieldNumber = 553;
+    public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOGuildDetailRes> Msg;
+    public const int DetailFieldNumber = 1;
+    private static readonly TOGuildDetailRes defaultInstance = new TOGuildDetailRes().MakeReadOnly();
+    private static readonly string[] _tOGuildDetailResFieldNames = new string[] { "detail" };
+    private static readonly uint[] _tOGuildDetailResFieldTags = new uint[] { 10 };
+    private bool hasDetail;
+    private global::com.garratia.trash.TOGuildDetail detail_;
+    private int memoizedSerializedSize = -1;
+    
+    private TOGuildDetailRes() {
+    }
+    
+    public static TOGuildDetailRes DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TOGuildDetailRes DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TOGuildDetailRes ThisMessage {
+      get { return this; }
+    }
+    
+    public bool HasDetail {
+      get { return hasDetail; }
+    }
+    public global::com.garratia.trash.TOGuildDetail Detail {
+      get { return detail_ ?? global::com.garratia.trash.TOGuildDetail.DefaultInstance; }
+    }
+    
+    public override bool IsInitialized {
+      get {
+        if (HasDetail) {
+          if (!Detail.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _tOGuildDetailResFieldNames;
+      if (hasDetail) {
+        output.WriteMessage(1, field_names[0], Detail);
+      }
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      if (hasDetail) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, Detail);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      if (hasDetail) hash ^= detail_.GetHashCode();
+      return hash;
+    }
+    
+    public override bool Equals(object obj) {
+      TOGuildDetailRes other = obj as TOGuildDetailRes;
+      if (other == null) return false;
+      if (hasDetail != other.hasDetail || (hasDetail && !detail_.Equals(other.detail_))) return false;
+      return true;
+    }
+    
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("detail", hasDetail, detail_, writer);
+    }
+    
+    private TOGuildDetailRes MakeReadOnly() {
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TOGuildDetailRes prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<TOGuildDetailRes, Builder> {
+      private bool resultIsReadOnly;
+      private TOGuildDetailRes result;
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      public Builder() {
+        result = TOGuildDetailRes.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TOGuildDetailRes cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TOGuildDetailRes PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TOGuildDetailRes original = result;
+          result = new TOGuildDetailRes();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TOGuildDetailRes MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TOGuildDetailRes.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override TOGuildDetailRes DefaultInstanceForType {
+        get { return global::com.garratia.trash.TOGuildDetailRes.DefaultInstance; }
+      }
+      
+      public override TOGuildDetailRes BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is TOGuildDetailRes) {
+          return MergeFrom((TOGuildDetailRes) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TOGuildDetailRes other) {
+        if (other == global::com.garratia.trash.TOGuildDetailRes.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.HasDetail) {
+          MergeDetail(other.Detail);
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tOGuildDetailResFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tOGuildDetailResFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              global::com.garratia.trash.TOGuildDetail.Builder subBuilder = global::com.garratia.trash.TOGuildDetail.CreateBuilder();
+              if (result.hasDetail) {
+                subBuilder.MergeFrom(Detail);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Detail = subBuilder.BuildPartial();
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public bool HasDetail {
+        get { return result.hasDetail; }
+      }
+      public global::com.garratia.trash.TOGuildDetail Detail {
+        get { return result.Detail; }
+        set { SetDetail(value); }
+      }
+      public Builder SetDetail(global::com.garratia.trash.TOGuildDetail value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasDetail = true;
+        result.detail_ = value;
+        return this;
+      }
+      public Builder SetDetail(global::com.garratia.trash.TOGuildDetail.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasDetail = true;
+        result.detail_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeDetail(global::com.garratia.trash.TOGuildDetail value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasDetail &&
+            result.detail_ != global::com.garratia.trash.TOGuildDetail.DefaultInstance) {
+            result.detail_ = global::com.garratia.trash.TOGuildDetail.CreateBuilder(result.detail_).MergeFrom(value).BuildPartial();
+        } else {
+          result.detail_ = value;
+        }
+        result.hasDetail = true;
+        return this;
+      }
+      public Builder ClearDetail() {
+        PrepareBuilder();
+        result.hasDetail = false;
+        result.detail_ = null;
+        return this;
+      }
+      
+    }
+    static TOGuildDetailRes() {
+      object.ReferenceEquals(global::com.garratia.trash.PBMessage.Descriptor, null);
+    }
+  }
+  
+}

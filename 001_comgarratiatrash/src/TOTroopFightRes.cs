@@ -1,0 +1,282 @@
+using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
+
+namespace com.garratia.trash {
+  [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+  public sealed class TOTroopFightRes : pb::GeneratedMessageLite<TOTroopFightRes, TOTroopFightRes.Builder> {
+    public const int MsgFieldNumber = 617;
+    public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOTroopFightRes> Msg;
+    public const int EventsFieldNumber = 1;
+    private static readonly TOTroopFightRes defaultInstance = new TOTroopFightRes().MakeReadOnly();
+    private static readonly string[] _tOTroopFightResFieldNames = new string[] { "events" };
+    private static readonly uint[] _tOTroopFightResFieldTags = new uint[] { 10 };
+    private pbc::PopsicleList<global::com.garratia.trash.TOBattleEvent> events_ = new pbc::PopsicleList<global::com.garratia.trash.TOBattleEvent>();
+    private int memoizedSerializedSize = -1;
+    
+    private TOTroopFightRes() {
+    }
+    
+    public static TOTroopFightRes DefaultInstance {
+      get { return defaultInstance; }
+    }
+    
+    public override TOTroopFightRes DefaultInstanceForType {
+      get { return DefaultInstance; }
+    }
+    
+    protected override TOTroopFightRes ThisMessage {
+      get { return this; }
+    }
+    
+    public scg::IList<global::com.garratia.trash.TOBattleEvent> EventsList {
+      get { return events_; }
+    }
+    public int EventsCount {
+      get { return events_.Count; }
+    }
+    public global::com.garratia.trash.TOBattleEvent GetEvents(int index) {
+      return events_[index];
+    }
+    
+    public override bool IsInitialized {
+      get {
+        foreach (global::com.garratia.trash.TOBattleEvent element in EventsList) {
+          if (!element.IsInitialized) return false;
+        }
+        return true;
+      }
+    }
+    
+    public override void WriteTo(pb::ICodedOutputStream output) {
+      int size = SerializedSize;
+      string[] field_names = _tOTroopFightResFieldNames;
+      if (events_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], events_);
+      }
+    }
+    
+    public override int SerializedSize {
+      get {
+        int size = memoizedSerializedSize;
+        if (size != -1) return size;
+        
+        return CalcSerializedSize();
+      }
+    }
+    
+    private int CalcSerializedSize() {
+      int size = memoizedSerializedSize;
+      if (size != -1) return size;
+      
+      size = 0;
+      foreach (global::com.garratia.trash.TOBattleEvent element in EventsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
+      memoizedSerializedSize = size;
+      return size;
+    }
+    
+    public override int GetHashCode() {
+      int hash = GetType().GetHashCode();
+      foreach(global::com.garratia.trash.TOBattleEvent i in events_)
+        hash ^= i.GetHashCode();
+      return hash;
+    }
+    
+    public override bool Equals(object obj) {
+      TOTroopFightRes other = obj as TOTroopFightRes;
+      if (other == null) return false;
+      if(events_.Count != other.events_.Count) return false;
+      for (int ix=0; ix < events_.Count; ix++)
+        if(!events_[ix].Equals(other.events_[ix])) return false;
+      return true;
+    }
+    
+    public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("events", events_, writer);
+    }
+    
+    private TOTroopFightRes MakeReadOnly() {
+      events_.MakeReadOnly();
+      return this;
+    }
+    
+    public static Builder CreateBuilder() { return new Builder(); }
+    public override Builder ToBuilder() { return CreateBuilder(this); }
+    public override Builder CreateBuilderForType() { return new Builder(); }
+    public static Builder CreateBuilder(TOTroopFightRes prototype) {
+      return new Builder(prototype);
+    }
+    
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    public sealed class Builder : pb::GeneratedBuilderLite<TOTroopFightRes, Builder> {
+      private bool resultIsReadOnly;
+      private TOTroopFightRes result;
+      
+      protected override Builder ThisBuilder {
+        get { return this; }
+      }
+      
+      public Builder() {
+        result = TOTroopFightRes.DefaultInstance;
+        resultIsReadOnly = true;
+      }
+      internal Builder(TOTroopFightRes cloneFrom) {
+        result = cloneFrom;
+        resultIsReadOnly = true;
+      }
+      
+      private TOTroopFightRes PrepareBuilder() {
+        if (resultIsReadOnly) {
+          TOTroopFightRes original = result;
+          result = new TOTroopFightRes();
+          resultIsReadOnly = false;
+          MergeFrom(original);
+        }
+        return result;
+      }
+      
+      public override bool IsInitialized {
+        get { return result.IsInitialized; }
+      }
+      
+      protected override TOTroopFightRes MessageBeingBuilt {
+        get { return PrepareBuilder(); }
+      }
+      
+      public override Builder Clear() {
+        result = TOTroopFightRes.DefaultInstance;
+        resultIsReadOnly = true;
+        return this;
+      }
+      
+      public override Builder Clone() {
+        if (resultIsReadOnly) {
+          return new Builder(result);
+        } else {
+          return new Builder().MergeFrom(result);
+        }
+      }
+      
+      public override TOTroopFightRes DefaultInstanceForType {
+        get { return global::com.garratia.trash.TOTroopFightRes.DefaultInstance; }
+      }
+      
+      public override TOTroopFightRes BuildPartial() {
+        if (resultIsReadOnly) {
+          return result;
+        }
+        resultIsReadOnly = true;
+        return result.MakeReadOnly();
+      }
+      
+      public override Builder MergeFrom(pb::IMessageLite other) {
+        if (other is TOTroopFightRes) {
+          return MergeFrom((TOTroopFightRes) other);
+        } else {
+          base.MergeFrom(other);
+          return this;
+        }
+      }
+      
+      public override Builder MergeFrom(TOTroopFightRes other) {
+        if (other == global::com.garratia.trash.TOTroopFightRes.DefaultInstance) return this;
+        PrepareBuilder();
+        if (other.events_.Count != 0) {
+          result.events_.Add(other.events_);
+        }
+        return this;
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input) {
+        return MergeFrom(input, pb::ExtensionRegistry.Empty);
+      }
+      
+      public override Builder MergeFrom(pb::ICodedInputStream input, pb::ExtensionRegistry extensionRegistry) {
+        PrepareBuilder();
+        uint tag;
+        string field_name;
+        while (input.ReadTag(out tag, out field_name)) {
+          if(tag == 0 && field_name != null) {
+            int field_ordinal = global::System.Array.BinarySearch(_tOTroopFightResFieldNames, field_name, global::System.StringComparer.Ordinal);
+            if(field_ordinal >= 0)
+              tag = _tOTroopFightResFieldTags[field_ordinal];
+            else {
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              continue;
+            }
+          }
+          switch (tag) {
+            case 0: {
+              throw pb::InvalidProtocolBufferException.InvalidTag();
+            }
+            default: {
+              if (pb::WireFormat.IsEndGroupTag(tag)) {
+                return this;
+              }
+              ParseUnknownField(input, extensionRegistry, tag, field_name);
+              break;
+            }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.events_, global::com.garratia.trash.TOBattleEvent.DefaultInstance, extensionRegistry);
+              break;
+            }
+          }
+        }
+        
+        return this;
+      }
+      
+      
+      public pbc::IPopsicleList<global::com.garratia.trash.TOBattleEvent> EventsList {
+        get { return PrepareBuilder().events_; }
+      }
+      public int EventsCount {
+        get { return result.EventsCount; }
+      }
+      public global::com.garratia.trash.TOBattleEvent GetEvents(int index) {
+        return result.GetEvents(index);
+      }
+      public Builder SetEvents(int index, global::com.garratia.trash.TOBattleEvent value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.events_[index] = value;
+        return this;
+      }
+      public Builder SetEvents(int index, global::com.garratia.trash.TOBattleEvent.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.events_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddEvents(global::com.garratia.trash.TOBattleEvent value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.events_.Add(value);
+        return this;
+      }
+      public Builder AddEvents(global::com.garratia.trash.TOBattleEvent.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.events_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeEvents(scg::IEnumerable<global::com.garratia.trash.TOBattleEvent> values) {
+        PrepareBuilder();
+        result.events_.Add(values);
+        return this;
+      }
+      public Builder ClearEvents() {
+        PrepareBuilder();
+        result.events_.Clear();
+        return this;
+      }
+      
+    }
+    static TOTroopFightRes() {
+      object.ReferenceEquals(global::com.garratia.trash.PBMessage.Descriptor, null);
+    }
+  }
+  
+}

@@ -1,0 +1,238 @@
+// Stand-in for the Unity engine (UnityEngine): Resources and assets (data from files, blank placeholders, the prefab table) and field copying.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text.Json;
+
+namespace UnityEngine
+{
+    public static class Resources
+    {
+        internal static string root = "Resources";
+        internal static readonly Dictionary<string, Type[]> prefabs = new Dictionary<string, Type[]>();
+        static readonly Dictionary<(string, Type), Object> cache = new Dictionary<(string, Type), Object>();
+
+        public static Object Load(string path) => Load(path, typeof(Object));
+        public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
+        public static Object Load(string path, Type type)
+        {
+            if (path == null) return null;
+            if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+            {
+                if (!cache.TryGetValue((path, typeof(GameObject)), out var p) || !p)
+                    cache[(path, typeof(GameObject))] = p = Serializer.Build(Path.GetFileName(path), prefabs.TryGetValue(path, out var ts) ? ts : Type.EmptyTypes, true);
+                return type == typeof(Object) || type == typeof(GameObject) ? p : ((GameObject)p).GetComponent(type);
+            }
+            if (type.IsAbstract) return null;
+            if (cache.TryGetValue((path, type), out var o) && o) return o;
+            string file = Path.Combine(root, path);
+            if (type == typeof(TextAsset))
+            {
+                string f = File.Exists(file) ? file : Directory.Exists(Path.GetDirectoryName(file))
+                    ? Directory.GetFiles(Path.GetDirectoryName(file), Path.GetFileName(file) + ".*").FirstOrDefault() : null;
+                if (f == null) return null;
+                o = new TextAsset { bytes = File.ReadAllBytes(f) };
+            }
+            else
+            {
+                o = (Object)Serializer.NewInstance(type);
+                if (o is ScriptableObject && File.Exists(file + ".json")) Serializer.FromJson(o, File.ReadAllText(file + ".json"));
+            }
+            o._name = Path.GetFileName(path);
+            return cache[(path, type)] = o;
+        }
+
+        public static T[] LoadAll<T>(string path) where T : Object
+        {
+            string dir = Path.Combine(root, path);
+            if (!Directory.Exists(dir)) return new T[0];
+            return Directory.GetFiles(dir).Select(f => Load<T>(Path.Combine(path, Path.GetFileNameWithoutExtension(f)))).Where(x => x != null).ToArray();
+        }
+
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
+        public static ResourceRequest LoadAsync(string path, Type type) => new ResourceRequest { asset = Load(path, type), isDone = true };
+        public static AsyncOperation UnloadUnusedAssets() => new AsyncOperation { isDone = true };
+    }
+
+    public sealed class ResourceRequest : AsyncOperation
+    {
+        public Object asset { get; internal set; }
+    }
+
+    public class ScriptableObject : Object
+    {
+        public static ScriptableObject CreateInstance(Type type) => (ScriptableObject)Serializer.NewInstance(type);
+        public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
+    }
+
+    public class TextAsset : Object
+    {
+        public byte[] bytes { get; internal set; }
+        public string text => System.Text.Encoding.UTF8.GetString(bytes);
+    }
+
+    public class Texture : Object
+    {
+        internal int w, h;
+        public int width => w;
+        public int height => h;
+    }
+
+    public sealed class Texture2D : Texture
+    {
+        public Texture2D(int width, int height) { w = width; h = height; }
+        public bool LoadImage(byte[] data)
+        {
+            (w, h) = (8, 8);
+            if (data == null || data.Length < 24) return false;
+            if (data[0] == 0x89 && data[1] == 'P') { w = Big(data, 16); h = Big(data, 20); return true; }
+            for (int i = 2; data[0] == 0xFF && data[1] == 0xD8 && i + 9 < data.Length; i += 2 + (data[i + 2] << 8 | data[i + 3]))
+                if (data[i] == 0xFF && data[i + 1] >= 0xC0 && data[i + 1] <= 0xC3) { h = data[i + 5] << 8 | data[i + 6]; w = data[i + 7] << 8 | data[i + 8]; return true; }
+            return false;
+        }
+        static int Big(byte[] d, int i) => d[i] << 24 | d[i + 1] << 16 | d[i + 2] << 8 | d[i + 3];
+    }
+
+    public class Sprite : Object
+    {
+        Texture2D tex;
+        public Texture2D texture => tex ?? (tex = new Texture2D(0, 0));
+        public Rect rect { get; private set; }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { tex = texture, rect = rect };
+    }
+
+    public sealed class Shader : Object
+    {
+        public static Shader Find(string name) => new Shader { _name = name };
+    }
+
+    public class Material : Object
+    {
+        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        public Material(Shader shader) { this.shader = shader; }
+        internal Material() { }
+        public Shader shader { get; set; }
+        public Color color { get; set; } = Color.white;
+        public int renderQueue { get; set; } = -1;
+        public bool HasProperty(string name) => name == "_Color" || floats.ContainsKey(name);
+        public void SetFloat(string name, float value) => floats[name] = value;
+    }
+
+    public sealed class AudioClip : Object { }
+
+    internal static class Serializer
+    {
+        internal static object NewInstance(Type t)
+        {
+            var c = t.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+            return c != null ? c.Invoke(null) : RuntimeHelpers.GetUninitializedObject(t);
+        }
+
+        static bool Engine(Type t) => t.Assembly == typeof(Object).Assembly;
+
+        static bool Serializable(Type t, bool element = false)
+        {
+            if (t.IsValueType || t == typeof(string) || typeof(Object).IsAssignableFrom(t)) return true;
+            if (typeof(Delegate).IsAssignableFrom(t) || t.IsAbstract || t.IsInterface) return false;
+            if (t.IsArray) return !element && t.GetArrayRank() == 1 && Serializable(t.GetElementType(), true);
+            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return !element && Serializable(t.GetGenericArguments()[0], true);
+            return !t.IsGenericType && t.Assembly != typeof(object).Assembly && (Engine(t) || t.IsDefined(typeof(SerializableAttribute), false));
+        }
+
+        internal static IEnumerable<FieldInfo> Fields(Type type, bool userOnly)
+        {
+            for (var t = type; t != null && t != typeof(Component) && t != typeof(Object) && t != typeof(object); t = t.BaseType)
+                foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (!f.IsInitOnly && !f.IsDefined(typeof(NonSerializedAttribute), false) && ((Engine(t) && !userOnly) || f.IsPublic || f.IsDefined(typeof(SerializeField), false)) && Serializable(f.FieldType))
+                        yield return f;
+        }
+
+        internal static void CopyFields(object src, object dst, Dictionary<Object, Object> map, int depth = 0)
+        {
+            foreach (var f in Fields(src.GetType(), false)) f.SetValue(dst, Copy(f.GetValue(src), map, depth));
+        }
+
+        static object Copy(object v, Dictionary<Object, Object> map, int depth)
+        {
+            switch (v)
+            {
+                case null: return null;
+                case Object o: return map != null && map.TryGetValue(o, out var r) ? r : o;
+                case string _: return v;
+                case Array a:
+                    var na = Array.CreateInstance(a.GetType().GetElementType(), a.Length);
+                    for (int i = 0; i < a.Length; i++) na.SetValue(Copy(a.GetValue(i), map, depth), i);
+                    return na;
+                case IList l when v.GetType().IsGenericType:
+                    var nl = (IList)Activator.CreateInstance(v.GetType());
+                    foreach (var x in l) nl.Add(Copy(x, map, depth));
+                    return nl;
+            }
+            if (v.GetType().IsValueType) return v;
+            if (depth >= 7) return null;
+            var n = NewInstance(v.GetType());
+            CopyFields(v, n, map, depth + 1);
+            return n;
+        }
+
+        internal static void FromJson(object target, string json)
+        {
+            var opt = new JsonSerializerOptions { IncludeFields = true, PropertyNameCaseInsensitive = true };
+            using var doc = JsonDocument.Parse(json);
+            foreach (var f in Fields(target.GetType(), true))
+                if (doc.RootElement.TryGetProperty(f.Name, out var e)) f.SetValue(target, e.Deserialize(f.FieldType, opt));
+            Defaults(target, 0);
+        }
+
+        static void Defaults(object o, int depth)
+        {
+            foreach (var f in Fields(o.GetType(), true))
+            {
+                Type t = f.FieldType;
+                if (f.GetValue(o) != null || typeof(Object).IsAssignableFrom(t) || t.IsValueType) continue;
+                object v = t == typeof(string) ? "" : t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : depth < 7 ? NewInstance(t) : null;
+                if (v != null && !t.IsArray && !(v is string) && !(v is IList)) Defaults(v, depth + 1);
+                f.SetValue(o, v);
+            }
+        }
+
+        internal static GameObject Build(string name, Type[] components, bool asset)
+        {
+            if (asset) UnityLoop.assetDepth++; else UnityLoop.buildDepth++;
+            GameObject g;
+            try
+            {
+                g = new GameObject(name, components);
+                Fill(g, 0);
+            }
+            finally { if (asset) UnityLoop.assetDepth--; else UnityLoop.buildDepth--; }
+            if (!asset) { Unbuild(g); g.Refresh(); }
+            return g;
+        }
+
+        static void Unbuild(GameObject g) { g.building = false; foreach (var k in g.tr.kids) Unbuild(k.go); }
+
+        static void Fill(GameObject g, int depth)
+        {
+            if (depth >= 3) return;
+            foreach (var c in g.comps.ToArray())
+            {
+                if (c is Transform) continue;
+                Defaults(c, 0);
+                foreach (var f in Fields(c.GetType(), true))
+                {
+                    Type t = f.FieldType;
+                    if (!(t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) || f.GetValue(c) as Object) continue;
+                    var child = new GameObject(f.Name);
+                    child.tr.Attach(g.tr, -1);
+                    f.SetValue(c, t == typeof(GameObject) ? child : (object)child.AddComponent(t));
+                    Fill(child, depth + 1);
+                }
+            }
+        }
+    }
+}

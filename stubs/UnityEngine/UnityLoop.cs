@@ -1,0 +1,123 @@
+// Stand-in for the Unity engine (UnityEngine): the frame loop (not called by the client; for start/ and the tests) and Time.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public static class UnityLoop
+    {
+        public static float FrameTime = 1f / 30f;
+        internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal static readonly List<Timer> invokes = new List<Timer>();
+        internal static readonly List<(Object obj, float at)> destroyAt = new List<(Object, float)>();
+        internal static int assetDepth, buildDepth;
+        static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();
+
+        internal class Timer { public MonoBehaviour owner; public string method; public float at, rate; }
+
+        public static void RunFrame()
+        {
+            Net.Wait((int)(FrameTime * 1000));
+            Time.Advance(FrameTime);
+            behaviours.RemoveAll(b => b.destroyed);
+            var list = behaviours.ToArray();
+            foreach (var b in list)
+                if (b.onEnabled && !b.started && !b.destroyed) { b.started = true; Send(b, "Start"); }
+            foreach (var b in list) if (b.onEnabled && b.started && !b.destroyed) Send(b, "FixedUpdate");
+            foreach (var b in list) if (b.onEnabled && b.started && !b.destroyed) Send(b, "Update");
+            foreach (var t in invokes.ToArray())
+            {
+                if (t.owner.destroyed) { invokes.Remove(t); continue; }
+                if (t.at > Time.time || !t.owner.go.activeInHierarchy) continue;
+                if (t.rate > 0) t.at += t.rate; else invokes.Remove(t);
+                Send(t.owner, t.method, null, false);
+            }
+            StepCoroutines(false);
+            foreach (var b in list) if (b.onEnabled && b.started && !b.destroyed) Send(b, "LateUpdate");
+            StepCoroutines(true);
+            foreach (var d in destroyAt.ToArray())
+                if (d.at <= Time.time) { destroyAt.Remove(d); Object.Kill(d.obj); }
+        }
+
+        static void StepCoroutines(bool endOfFrame)
+        {
+            coroutines.RemoveAll(c => c.done);
+            foreach (var c in coroutines.ToArray()) c.Step(endOfFrame);
+        }
+
+        public static void RunFrames(int n) { for (int i = 0; i < n; i++) RunFrame(); }
+        public static void RunFor(float seconds) { float end = Time.unscaledTime + seconds; while (Time.unscaledTime < end) RunFrame(); }
+        public static bool RunUntil(Func<bool> cond, float maxSeconds)
+        {
+            float end = Time.unscaledTime + maxSeconds;
+            while (!cond()) { if (Time.unscaledTime >= end) return false; RunFrame(); }
+            return true;
+        }
+
+        public static void RegisterPrefab(string path, params Type[] components) => Resources.prefabs[path] = components;
+        public static void SetResourcesRoot(string dir)
+        {
+            Resources.root = dir;
+            Application.dataPath = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(dir).TrimEnd('/', '\\'));
+        }
+        public static void SetDeviceId(string id) => SystemInfo.deviceUniqueIdentifier = id;
+        public static void SetPersistentDataPath(string dir) => Application.persistentDataPath = dir;
+        public static GameObject Build(string name, params Type[] components) => Serializer.Build(name, components, false);
+
+        internal static void Register(MonoBehaviour b)
+        {
+            if (b.registered) return;
+            b.registered = true;
+            behaviours.Add(b);
+        }
+
+        internal static MethodInfo Find(Type type, string name, bool withArg)
+        {
+            if (methods.TryGetValue((type, name, withArg), out var m)) return m;
+            for (var t = type; m == null && t != null && t != typeof(Component); t = t.BaseType)
+                m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+                    .FirstOrDefault(x => x.Name == name && !x.IsGenericMethodDefinition && x.GetParameters().Length == (withArg ? 1 : 0));
+            return methods[(type, name, withArg)] = m;
+        }
+
+        internal static void Send(Component c, string name, object arg = null, bool withArg = false)
+        {
+            MethodInfo m = withArg ? Find(c.GetType(), name, true) : null;
+            object[] args = m != null ? new[] { arg } : null;
+            if (m == null) m = Find(c.GetType(), name, false);
+            if (m == null) return;
+            try
+            {
+                object r = m.Invoke(c, args);
+                if (r is IEnumerator e && c is MonoBehaviour mb) mb.StartCoroutine(e);
+            }
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
+        }
+    }
+
+    public static class Time
+    {
+        static double t, ut;
+        public static float time => (float)t;
+        public static float deltaTime { get; private set; }
+        public static float unscaledTime => (float)ut;
+        public static float unscaledDeltaTime { get; private set; }
+        public static float realtimeSinceStartup => unscaledTime;
+        public static float timeScale { get; set; } = 1f;
+        public static float fixedDeltaTime { get; set; } = 0.02f;
+        public static int frameCount { get; private set; }
+
+        internal static void Advance(float step)
+        {
+            frameCount++;
+            unscaledDeltaTime = step;
+            ut += step;
+            deltaTime = step * timeScale;
+            t += deltaTime;
+        }
+    }
+}
