@@ -68,7 +68,7 @@ namespace DalneLio
         /// Runs the change as a coroutine and returns at once; completion is signalled by the
         /// events and the callback.
         /// </summary>
-        public void ChangeScene(T targetScene, PoolController.Pools pool, Action sceneLoadedCallback = null, bool showTransation = true, bool isKeepPool = false)
+        public void ChangeScene(T targetScene, PoolController.Pools pool = PoolController.Pools.Empty, Action sceneLoadedCallback = null, bool showTransation = true, bool isKeepPool = false)
         {
             CoroutineUtil.StartMonoCoroutine(ToNextScene(targetScene, sceneLoadedCallback, showTransation, pool, isKeepPool));
         }

@@ -1,5 +1,4 @@
-// Replacement for JsonFx.Json, handing on to Newtonsoft.Json: parses with it and gives JsonFx 1.x's shapes (objects as Dictionary<string, object>,
-// arrays typed by their common item type else object[], whole numbers as int or long, others as double), coerced to the type asked for.
+// Replacement for JsonFx.Json, handing on to Newtonsoft.Json: parses with it and gives JsonFx 1.x's shapes (objects as Dictionary<string, object>, arrays typed by their common item type else object[], whole numbers as int or long, others as double), coerced to the type asked for.
 using System;
 using System.Collections;
 using System.Collections.Generic;

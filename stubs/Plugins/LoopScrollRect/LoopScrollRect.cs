@@ -1,5 +1,4 @@
-// Stand-in for the LoopScrollRect plug-in (UnityEngine.UI), base of the client's Loop*ScrollRect: with no viewport to fill, RefillCells makes all
-// totalCount cells under content and sends each ScrollCellIndex(index); a cell is the prefab named by prefabSource (a blank object if none).
+// Stand-in for the LoopScrollRect plug-in (UnityEngine.UI), base of the client's Loop*ScrollRect: with no viewport to fill, RefillCells makes all totalCount cells under content from the prefab named by prefabSource (a blank object if none) and sends each ScrollCellIndex(index).
 using System;
 using UnityEngine.EventSystems;
 

@@ -1,5 +1,4 @@
-// Stand-in for small Unity plug-ins the client names: Unity UI Extensions' HorizontalScrollSnap, Standard Assets' Blur and CreaseShading,
-// NGUITools.AddMissingComponent, uTools' uTweenScale and the AssetBundleManager sample's LoadedAssetBundle. Nothing is drawn here.
+// Stand-in for small Unity plug-ins the client names (UI Extensions' HorizontalScrollSnap, Standard Assets' Blur and CreaseShading, NGUITools, uTools' uTweenScale, AssetBundleManager's LoadedAssetBundle); nothing is drawn here.
 using UnityEngine;
 
 namespace UnityEngine.UI.Extensions
