@@ -5,9 +5,15 @@ namespace com.garratia.trash {
   public sealed class TOLegendChallengeReq : pb::GeneratedMessageLite<TOLegendChallengeReq, TOLegendChallengeReq.Builder> {
     public const int MsgFieldNumber = 840;
     public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOLegendChallengeReq> Msg;
+    public const int DungeonFieldNumber = 1;
+    public const int IndexFieldNumber = 2;
     private static readonly TOLegendChallengeReq defaultInstance = new TOLegendChallengeReq().MakeReadOnly();
-    private static readonly string[] _tOLegendChallengeReqFieldNames = new string[] {  };
-    private static readonly uint[] _tOLegendChallengeReqFieldTags = new uint[] {  };
+    private static readonly string[] _tOLegendChallengeReqFieldNames = new string[] { "dungeon", "index" };
+    private static readonly uint[] _tOLegendChallengeReqFieldTags = new uint[] { 8, 16 };
+    private bool hasDungeon;
+    private int dungeon_;
+    private bool hasIndex;
+    private int index_;
     private int memoizedSerializedSize = -1;
     
     private TOLegendChallengeReq() {
@@ -25,6 +31,20 @@ namespace com.garratia.trash {
       get { return this; }
     }
     
+    public bool HasDungeon {
+      get { return hasDungeon; }
+    }
+    public int Dungeon {
+      get { return dungeon_; }
+    }
+    
+    public bool HasIndex {
+      get { return hasIndex; }
+    }
+    public int Index {
+      get { return index_; }
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -34,6 +54,12 @@ namespace com.garratia.trash {
     public override void WriteTo(pb::ICodedOutputStream output) {
       int size = SerializedSize;
       string[] field_names = _tOLegendChallengeReqFieldNames;
+      if (hasDungeon) {
+        output.WriteInt32(1, field_names[0], Dungeon);
+      }
+      if (hasIndex) {
+        output.WriteInt32(2, field_names[1], Index);
+      }
     }
     
     public override int SerializedSize {
@@ -50,22 +76,34 @@ namespace com.garratia.trash {
       if (size != -1) return size;
       
       size = 0;
+      if (hasDungeon) {
+        size += pb::CodedOutputStream.ComputeInt32Size(1, Dungeon);
+      }
+      if (hasIndex) {
+        size += pb::CodedOutputStream.ComputeInt32Size(2, Index);
+      }
       memoizedSerializedSize = size;
       return size;
     }
     
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasDungeon) hash ^= dungeon_.GetHashCode();
+      if (hasIndex) hash ^= index_.GetHashCode();
       return hash;
     }
     
     public override bool Equals(object obj) {
       TOLegendChallengeReq other = obj as TOLegendChallengeReq;
       if (other == null) return false;
+      if (hasDungeon != other.hasDungeon || (hasDungeon && !dungeon_.Equals(other.dungeon_))) return false;
+      if (hasIndex != other.hasIndex || (hasIndex && !index_.Equals(other.index_))) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("dungeon", hasDungeon, dungeon_, writer);
+      PrintField("index", hasIndex, index_, writer);
     }
     
     private TOLegendChallengeReq MakeReadOnly() {
@@ -153,6 +191,12 @@ namespace com.garratia.trash {
       public override Builder MergeFrom(TOLegendChallengeReq other) {
         if (other == global::com.garratia.trash.TOLegendChallengeReq.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasDungeon) {
+          Dungeon = other.Dungeon;
+        }
+        if (other.HasIndex) {
+          Index = other.Index;
+        }
         return this;
       }
       
@@ -185,12 +229,60 @@ namespace com.garratia.trash {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 8: {
+              result.hasDungeon = input.ReadInt32(ref result.dungeon_);
+              break;
+            }
+            case 16: {
+              result.hasIndex = input.ReadInt32(ref result.index_);
+              break;
+            }
           }
         }
         
         return this;
       }
       
+      
+      public bool HasDungeon {
+        get { return result.hasDungeon; }
+      }
+      public int Dungeon {
+        get { return result.Dungeon; }
+        set { SetDungeon(value); }
+      }
+      public Builder SetDungeon(int value) {
+        PrepareBuilder();
+        result.hasDungeon = true;
+        result.dungeon_ = value;
+        return this;
+      }
+      public Builder ClearDungeon() {
+        PrepareBuilder();
+        result.hasDungeon = false;
+        result.dungeon_ = 0;
+        return this;
+      }
+      
+      public bool HasIndex {
+        get { return result.hasIndex; }
+      }
+      public int Index {
+        get { return result.Index; }
+        set { SetIndex(value); }
+      }
+      public Builder SetIndex(int value) {
+        PrepareBuilder();
+        result.hasIndex = true;
+        result.index_ = value;
+        return this;
+      }
+      public Builder ClearIndex() {
+        PrepareBuilder();
+        result.hasIndex = false;
+        result.index_ = 0;
+        return this;
+      }
       
     }
     static TOLegendChallengeReq() {

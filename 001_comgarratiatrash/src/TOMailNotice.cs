@@ -1,13 +1,17 @@
 using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
 
 namespace com.garratia.trash {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TOMailNotice : pb::GeneratedMessageLite<TOMailNotice, TOMailNotice.Builder> {
     public const int MsgFieldNumber = 380;
     public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOMailNotice> Msg;
+    public const int MailsFieldNumber = 1;
     private static readonly TOMailNotice defaultInstance = new TOMailNotice().MakeReadOnly();
-    private static readonly string[] _tOMailNoticeFieldNames = new string[] {  };
-    private static readonly uint[] _tOMailNoticeFieldTags = new uint[] {  };
+    private static readonly string[] _tOMailNoticeFieldNames = new string[] { "mails" };
+    private static readonly uint[] _tOMailNoticeFieldTags = new uint[] { 10 };
+    private pbc::PopsicleList<global::com.garratia.trash.TOMail> mails_ = new pbc::PopsicleList<global::com.garratia.trash.TOMail>();
     private int memoizedSerializedSize = -1;
     
     private TOMailNotice() {
@@ -25,8 +29,21 @@ namespace com.garratia.trash {
       get { return this; }
     }
     
+    public scg::IList<global::com.garratia.trash.TOMail> MailsList {
+      get { return mails_; }
+    }
+    public int MailsCount {
+      get { return mails_.Count; }
+    }
+    public global::com.garratia.trash.TOMail GetMails(int index) {
+      return mails_[index];
+    }
+    
     public override bool IsInitialized {
       get {
+        foreach (global::com.garratia.trash.TOMail element in MailsList) {
+          if (!element.IsInitialized) return false;
+        }
         return true;
       }
     }
@@ -34,6 +51,9 @@ namespace com.garratia.trash {
     public override void WriteTo(pb::ICodedOutputStream output) {
       int size = SerializedSize;
       string[] field_names = _tOMailNoticeFieldNames;
+      if (mails_.Count > 0) {
+        output.WriteMessageArray(1, field_names[0], mails_);
+      }
     }
     
     public override int SerializedSize {
@@ -50,25 +70,35 @@ namespace com.garratia.trash {
       if (size != -1) return size;
       
       size = 0;
+      foreach (global::com.garratia.trash.TOMail element in MailsList) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, element);
+      }
       memoizedSerializedSize = size;
       return size;
     }
     
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      foreach(global::com.garratia.trash.TOMail i in mails_)
+        hash ^= i.GetHashCode();
       return hash;
     }
     
     public override bool Equals(object obj) {
       TOMailNotice other = obj as TOMailNotice;
       if (other == null) return false;
+      if(mails_.Count != other.mails_.Count) return false;
+      for (int ix=0; ix < mails_.Count; ix++)
+        if(!mails_[ix].Equals(other.mails_[ix])) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("mails", mails_, writer);
     }
     
     private TOMailNotice MakeReadOnly() {
+      mails_.MakeReadOnly();
       return this;
     }
     
@@ -153,6 +183,9 @@ namespace com.garratia.trash {
       public override Builder MergeFrom(TOMailNotice other) {
         if (other == global::com.garratia.trash.TOMailNotice.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.mails_.Count != 0) {
+          result.mails_.Add(other.mails_);
+        }
         return this;
       }
       
@@ -185,12 +218,60 @@ namespace com.garratia.trash {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              input.ReadMessageArray(tag, field_name, result.mails_, global::com.garratia.trash.TOMail.DefaultInstance, extensionRegistry);
+              break;
+            }
           }
         }
         
         return this;
       }
       
+      
+      public pbc::IPopsicleList<global::com.garratia.trash.TOMail> MailsList {
+        get { return PrepareBuilder().mails_; }
+      }
+      public int MailsCount {
+        get { return result.MailsCount; }
+      }
+      public global::com.garratia.trash.TOMail GetMails(int index) {
+        return result.GetMails(index);
+      }
+      public Builder SetMails(int index, global::com.garratia.trash.TOMail value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.mails_[index] = value;
+        return this;
+      }
+      public Builder SetMails(int index, global::com.garratia.trash.TOMail.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.mails_[index] = builderForValue.Build();
+        return this;
+      }
+      public Builder AddMails(global::com.garratia.trash.TOMail value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.mails_.Add(value);
+        return this;
+      }
+      public Builder AddMails(global::com.garratia.trash.TOMail.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.mails_.Add(builderForValue.Build());
+        return this;
+      }
+      public Builder AddRangeMails(scg::IEnumerable<global::com.garratia.trash.TOMail> values) {
+        PrepareBuilder();
+        result.mails_.Add(values);
+        return this;
+      }
+      public Builder ClearMails() {
+        PrepareBuilder();
+        result.mails_.Clear();
+        return this;
+      }
       
     }
     static TOMailNotice() {

@@ -1,13 +1,17 @@
 using pb = global::Google.ProtocolBuffers;
+using pbc = global::Google.ProtocolBuffers.Collections;
+using scg = global::System.Collections.Generic;
 
 namespace com.garratia.trash {
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class TOReadMailReq : pb::GeneratedMessageLite<TOReadMailReq, TOReadMailReq.Builder> {
     public const int MsgFieldNumber = 381;
     public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOReadMailReq> Msg;
+    public const int IdsFieldNumber = 1;
     private static readonly TOReadMailReq defaultInstance = new TOReadMailReq().MakeReadOnly();
-    private static readonly string[] _tOReadMailReqFieldNames = new string[] {  };
-    private static readonly uint[] _tOReadMailReqFieldTags = new uint[] {  };
+    private static readonly string[] _tOReadMailReqFieldNames = new string[] { "ids" };
+    private static readonly uint[] _tOReadMailReqFieldTags = new uint[] { 8 };
+    private pbc::PopsicleList<int> ids_ = new pbc::PopsicleList<int>();
     private int memoizedSerializedSize = -1;
     
     private TOReadMailReq() {
@@ -25,6 +29,16 @@ namespace com.garratia.trash {
       get { return this; }
     }
     
+    public scg::IList<int> IdsList {
+      get { return pbc::Lists.AsReadOnly(ids_); }
+    }
+    public int IdsCount {
+      get { return ids_.Count; }
+    }
+    public int GetIds(int index) {
+      return ids_[index];
+    }
+    
     public override bool IsInitialized {
       get {
         return true;
@@ -34,6 +48,9 @@ namespace com.garratia.trash {
     public override void WriteTo(pb::ICodedOutputStream output) {
       int size = SerializedSize;
       string[] field_names = _tOReadMailReqFieldNames;
+      if (ids_.Count > 0) {
+        output.WriteInt32Array(1, field_names[0], ids_);
+      }
     }
     
     public override int SerializedSize {
@@ -50,25 +67,40 @@ namespace com.garratia.trash {
       if (size != -1) return size;
       
       size = 0;
+      {
+        int dataSize = 0;
+        foreach (int element in IdsList) {
+          dataSize += pb::CodedOutputStream.ComputeInt32SizeNoTag(element);
+        }
+        size += dataSize;
+        size += 1 * ids_.Count;
+      }
       memoizedSerializedSize = size;
       return size;
     }
     
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      foreach(int i in ids_)
+        hash ^= i.GetHashCode();
       return hash;
     }
     
     public override bool Equals(object obj) {
       TOReadMailReq other = obj as TOReadMailReq;
       if (other == null) return false;
+      if(ids_.Count != other.ids_.Count) return false;
+      for (int ix=0; ix < ids_.Count; ix++)
+        if(!ids_[ix].Equals(other.ids_[ix])) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("ids", ids_, writer);
     }
     
     private TOReadMailReq MakeReadOnly() {
+      ids_.MakeReadOnly();
       return this;
     }
     
@@ -153,6 +185,9 @@ namespace com.garratia.trash {
       public override Builder MergeFrom(TOReadMailReq other) {
         if (other == global::com.garratia.trash.TOReadMailReq.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.ids_.Count != 0) {
+          result.ids_.Add(other.ids_);
+        }
         return this;
       }
       
@@ -185,12 +220,47 @@ namespace com.garratia.trash {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10:
+            case 8: {
+              input.ReadInt32Array(tag, field_name, result.ids_);
+              break;
+            }
           }
         }
         
         return this;
       }
       
+      
+      public pbc::IPopsicleList<int> IdsList {
+        get { return PrepareBuilder().ids_; }
+      }
+      public int IdsCount {
+        get { return result.IdsCount; }
+      }
+      public int GetIds(int index) {
+        return result.GetIds(index);
+      }
+      public Builder SetIds(int index, int value) {
+        PrepareBuilder();
+        result.ids_[index] = value;
+        return this;
+      }
+      public Builder AddIds(int value) {
+        PrepareBuilder();
+        result.ids_.Add(value);
+        return this;
+      }
+      public Builder AddRangeIds(scg::IEnumerable<int> values) {
+        PrepareBuilder();
+        result.ids_.Add(values);
+        return this;
+      }
+      public Builder ClearIds() {
+        PrepareBuilder();
+        result.ids_.Clear();
+        return this;
+      }
       
     }
     static TOReadMailReq() {

@@ -7,8 +7,6 @@ using UnityEngine.UI;
 using System.Linq;
 using DalneLio.Px.Home;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Scene;
-using DalneLio.Px.Roster;
 using DalneLio.Px.Guild;
 
 

@@ -1,13 +1,9 @@
 using System.Collections.Generic;
-using DalneLio.Px.Common;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using DalneLio.Px.Item;
-using DalneLio.Px.Player;
-using DalneLio.Px.Quest;
-using DalneLio.Px.Stage;
 using System.Linq;
 using System;
 using DalneLio.Px.Home;

@@ -75,7 +75,7 @@ namespace DalneLio.Px
         private bool RedDotGet()
         {
             for (int i = 0; i < Datas.Count; i++)
-                if (Datas[i].GetStatus == GetStatus.CanGet)
+                if (Datas[i].GetStatus == GetStatus.GetAble)
                     return true;
             return false;
         }

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using Cyberevolution;
-using Cyberevolution.Image;
 using System.Linq;
 using DalneLio.Px.Item;
 
@@ -131,7 +129,7 @@ namespace DalneLio.Px
         {
             // The get button shows both while claimable and after claiming; in the claimed state
             // it stays visible but disabled, showing the claimed label.
-            if (_data.GetStatus == GetStatus.Getable || _data.GetStatus == GetStatus.Gotten)
+            if (_data.GetStatus == GetStatus.GetAble || _data.GetStatus == GetStatus.Gotten)
             {
                 _getButton.gameObject.SetActive(true);
             }

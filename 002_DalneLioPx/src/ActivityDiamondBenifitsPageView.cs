@@ -47,7 +47,7 @@ namespace DalneLio.Px
 
             // The button appears only on the current-level page while the model reports the gift
             // as claimable; otherwise a tip explains why not.
-            if (_isCurrentLevel && _model.GetAbleStatus == ActivityLevelGiftModel.AbleStatus.Able)
+            if (_isCurrentLevel && _model.GetAbleStatus == GetStatus.GetAble)
             {
                 _getButton.gameObject.SetActive(true);
                 tipsText.gameObject.SetActive(false);

@@ -6,7 +6,6 @@ using UnityEngine.UI;
 using System.Linq;
 using DalneLio.Px.Home;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Roster;
 using DalneLio.Px.Guild;
 
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using DalneLio.Px.Item;
 using DalneLio.Px.Net;
-using DalneLio.ProtoCmd;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ namespace DalneLio.Px
 {
     using DalneLio;
     using DalneLio.ConfigFileManager;
-    using SimpleFramework;
     using System;
     using System.Collections.Generic;
 

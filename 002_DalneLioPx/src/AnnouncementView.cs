@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Proto;
 using UnityEngine;
 using UnityEngine.UI;
 using DalneLio.Px.Net;

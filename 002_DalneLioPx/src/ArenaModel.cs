@@ -48,7 +48,7 @@ namespace DalneLio.Px {
             {
                 for (int i = 0; i < RankRewards.Length; i++)
                 {
-                    if (RankRewards[i].GetStatus == ArenaRewardStatus.CanGet)
+                    if (RankRewards[i].GetStatus == GetStatus.GetAble)
                         return true;
                 }
                 return false;
@@ -61,7 +61,7 @@ namespace DalneLio.Px {
             {
                 for (int i = 0; i < DailyRewards.Length; i++)
                 {
-                    if (DailyRewards[i].GetStatus == ArenaRewardStatus.CanGet)
+                    if (DailyRewards[i].GetStatus == GetStatus.GetAble)
                         return true;
                 }
                 return false;
@@ -707,7 +707,7 @@ namespace DalneLio.Px {
             List<int> ids = new List<int>();
             for (int i = 0; i < DailyRewards.Length; i++)
             {
-                if (DailyRewards[i].GetStatus == ArenaRewardStatus.CanGet)
+                if (DailyRewards[i].GetStatus == GetStatus.GetAble)
                 {
                     ids.Add(DailyRewards[i].Id);
                 }

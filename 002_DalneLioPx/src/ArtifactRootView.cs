@@ -4,7 +4,6 @@ using System.Linq;
 using DalneLio.Px;
 using UnityEngine.UI;
 using UnityEngine;
-using DalneLio.Tut;
 
 namespace DalneLio.Px
 {

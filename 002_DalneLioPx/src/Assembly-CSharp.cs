@@ -11,8 +11,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using DalneLio.Px;
-using Px;
-using PxLib;
 
 
 public abstract class CyclicScrollUtil : MonoBehaviour

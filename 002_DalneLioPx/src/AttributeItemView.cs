@@ -1,5 +1,4 @@
 using DalneLio;
-using DalneLio.Protocol.Px;
 using UnityEngine;
 using UnityEngine.UI;
 

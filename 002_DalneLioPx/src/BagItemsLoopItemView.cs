@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using UnityEngine.UI;
 using DalneLio.Px.Item;
-using DalneLio.Px.Data;
 using System.Collections.Generic;
 
 namespace DalneLio.Px

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using TaltanoCommon;
 using DalneLio;
 using DalneLio.Px;
 using UnityEngine;

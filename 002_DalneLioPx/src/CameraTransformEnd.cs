@@ -1,7 +1,6 @@
 using DalneLio.ViewEventSystem;
 using UnityEngine;
 using System.Collections.Generic;
-using BlackJack.ConfigFile;
 
 namespace DalneLio.Px
 {

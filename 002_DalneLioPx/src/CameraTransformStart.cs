@@ -1,6 +1,5 @@
 using DalneLio.ViewEventSystem;
 using UnityEngine;
-using BlackJack.ConfigFile;
 
 namespace DalneLio.Px
 {

@@ -1,4 +1,3 @@
-using ProtoTable;
 using System;
 using DalneLio.Px;
 using DalneLio.ConfigFileManager;

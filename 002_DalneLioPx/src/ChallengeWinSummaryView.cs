@@ -1,12 +1,6 @@
-using DalneLio.GameState;
-using DalneLio.Px.Challenge;
 using DalneLio.Px.Guild;
 using DalneLio.Px.Item;
-using DalneLio.Px.Lottery;
 using DalneLio.Px.Login;
-using DalneLio.Px.Reward;
-using DalneLio.Px.Task;
-using DalneLio.Px.MainUI;
 using DalneLio.Px;
 using DG.Tweening;
 using Spine;

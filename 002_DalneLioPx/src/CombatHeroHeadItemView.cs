@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DalneLio.Common;
 
 namespace DalneLio.Px
 {

@@ -3,7 +3,6 @@ using UnityEngine.UI;
 using System.Collections.Generic;
 using DG.Tweening;
 using DalneLio;
-using DalneLio.Common;
 using com.zenvovex.px.protocol.protobuf;
 using uTools;
 

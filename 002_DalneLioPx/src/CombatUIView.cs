@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
-using DataModels;
-using Systems;
 
 namespace DalneLio.Px
 {

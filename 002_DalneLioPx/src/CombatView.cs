@@ -5,12 +5,10 @@ using com.zenvovex.px.protocol.protobuf;
 using DalneLio;
 using DalneLio.ViewEventSystem;
 using DG.Tweening;
-using Protocol;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using UnityStandardAssets.ImageEffects;
-using HeroModel = DalneLio.HeroModel;
 using PoolController = DalneLio.PoolController;
 
 namespace DalneLio.Px 

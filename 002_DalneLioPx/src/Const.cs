@@ -819,5 +819,7 @@ namespace DalneLio.Px
         /// program.
         /// </summary>
         public static DrawTypes _currentDrawType;
+
+        public static class TxtConst { public static DalneLio.Px.TxtConst Instance { get { return DalneLio.Px.TxtConst.Instance; } } }
     }
 }

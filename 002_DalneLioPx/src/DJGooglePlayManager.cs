@@ -1,10 +1,6 @@
 using UnityEngine;
-using Stores;
 using DalneLio;
 using DalneLio.Px;
-using DalneLio.MsgType;
-using DalneLio.BaseGame;
-using DalneLio.ASGame;
 
 using UnityEngine.Events;
 

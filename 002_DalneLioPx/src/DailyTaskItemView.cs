@@ -2,7 +2,6 @@ namespace DalneLio.Px
 {
     using System.Collections;
     using DalneLio.Px;
-    using DalneLio.Px.ClientModel;
     using DalneLio.Px.Item;
     using System;
     using System.Collections.Generic;
@@ -388,7 +387,7 @@ namespace DalneLio.Px
             var state = GetItemStatus();
             
             //  只有 可领取 和 已领取 会显示 领取按钮.
-            _getButton.gameObject.SetActive(state == GetStatus.NotGet || state == GetStatus.Gotten);
+            _getButton.gameObject.SetActive(state == GetStatus.GetAble || state == GetStatus.Gotten);
 
             
             //  只有 未达成条件 显示 前往按钮.

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using DalneLio.Px;
 using DG.Tweening;
-using Stores;
 using UnityEngine;
 using UnityEngine.UI;
 

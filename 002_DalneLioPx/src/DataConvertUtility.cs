@@ -23,7 +23,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="netStarValue"></param>
         /// <returns></returns>
-        public static bool[] ConvertStars(int netStarValue)
+        public static bool[] ConvertStars(this int netStarValue)
         {
             //注意他们的星级转换最低只能三星（当然也不可能有其他的星。。）
             return IntConvertBoolArray(netStarValue, 3);
@@ -93,7 +93,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="quality"></param>
         /// <returns></returns>
-        public static string QualityToColor(QualityType quality)
+        public static string QualityToColor(this QualityType quality)
         {
             string color = string.Empty;
             switch (quality)
@@ -133,7 +133,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="num"></param>
         /// <returns></returns>
-        public static List<bool> IntToBool(long num)
+        public static List<bool> IntToBool(this long num)
         {
             ulong convert = (ulong)num;
             List<bool> rst = new List<bool>();
@@ -150,7 +150,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="nums"></param>
         /// <returns></returns>
-        public static List<bool> IntsToBool(IList<long> nums)
+        public static List<bool> IntsToBool(this IList<long> nums)
         {
             List<bool> rst = new List<bool>();
             for (int i = 0; i < nums.Count; i++)
@@ -232,7 +232,7 @@ namespace DalneLio.Px
         /// <param name="str"></param>
         /// <param name="color"></param>
         /// <returns></returns>
-        public static string SetStringColor(string str, string color)
+        public static string SetStringColor(this string str, string color)
         {
             return string.Format("<color={0}>{1}</color>", color, str);
         }
@@ -252,7 +252,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static string SetRedColor(string str)
+        public static string SetRedColor(this string str)
         {
             return SetStringColor(str, "#FF2000FF");
         }
@@ -272,7 +272,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static string SetGreenColor(string str)
+        public static string SetGreenColor(this string str)
         {
             return SetStringColor(str, "#20F40BFF");
         }
@@ -282,7 +282,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static string SetGrayColor(string str)
+        public static string SetGrayColor(this string str)
         {
             return SetStringColor(str, "#969A9DFF");
         }
@@ -292,7 +292,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static string SetWhiteColor(string str)
+        public static string SetWhiteColor(this string str)
         {
             return SetStringColor(str, "#F9FAFEFF");
         }
@@ -302,7 +302,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="str"></param>
         /// <returns></returns>
-        public static string SetOrangeColor(string str)
+        public static string SetOrangeColor(this string str)
         {
             return SetStringColor(str, "#FF9A01FF");
         }
@@ -452,7 +452,7 @@ namespace DalneLio.Px
         /// 将服务器数据转换为道具数据
         /// </summary>
         /// <param name="articles"></param>
-        public static List<ItemModel> ArticlesToItemModels(IList<Article> articles)
+        public static List<ItemModel> ArticlesToItemModels(this IList<Article> articles)
         {
             List<ItemModel> items = new List<ItemModel>();
             for (int i = 0; i < articles.Count; i++)
@@ -493,7 +493,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="param"></param>
         /// <returns></returns>
-        public static string DicParam2UrlParam(Dictionary<string, string> param)
+        public static string DicParam2UrlParam(this Dictionary<string, string> param)
         {
             if (param == null)
             {

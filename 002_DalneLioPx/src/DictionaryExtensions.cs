@@ -10,4 +10,9 @@ public static class DictionaryExtensions
         if (!dictionary.ContainsKey(key))
             dictionary.Add(key, value);
     }
+
+    public static void AddOrReplace<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue value)
+    {
+        dictionary[key] = value;
+    }
 }

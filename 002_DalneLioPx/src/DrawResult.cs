@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DalneLio.ProtocolBuffer;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Item;
 

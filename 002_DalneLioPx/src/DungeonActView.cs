@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DalneLio.Px.Item;
-using DalneLio.Protocol.Protobuf;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.Events;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DalneLio.Protocol.Protobuf;
 using UnityEngine.UI;
 using UnityEngine.Events;
 

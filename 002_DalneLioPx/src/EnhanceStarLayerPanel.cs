@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using I2.Loc;
-using TKGame;
 using DalneLio.Px.Office;
 using DalneLio.Px.Item;
 

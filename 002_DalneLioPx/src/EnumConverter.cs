@@ -1,6 +1,5 @@
 #region using
 
-using TemplateData;
 using UnityEngine;
 
 #endregion
@@ -8,13 +7,13 @@ using UnityEngine;
 namespace DalneLio.Px {
     using System;
 
-    public class EnumConverter {
+    public static class EnumConverter {
         /// <summary>
         /// Returns whether the property's value is shown as a percentage. Only the eleven listed
         /// types are handled; any other PropertyType, including one added to the protocol later,
         /// throws instead of defaulting.
         /// </summary>
-        public static bool IsPercentWithPropertyType( com.garratia.trash.TOPropertyType type ) {
+        public static bool IsPercentWithPropertyType( this com.garratia.trash.TOPropertyType type ) {
             switch ( type ) {
                 case com.garratia.trash.TOPropertyType.RATING:
                 case com.garratia.trash.TOPropertyType.SKILL_INTERNAL:
@@ -116,7 +115,7 @@ namespace DalneLio.Px {
             return OptionInfoType.Challenge;
         }
 
-        public static ReliqueBuffType Activity6Type2ReliqueBuffType( com.garratia.trash.NewActivity_6_Events buffType ) {
+        public static ReliqueBuffType Activity6Type2ReliqueBuffType( this com.garratia.trash.NewActivity_6_Events buffType ) {
             // Direct cast that relies on ReliqueBuffType and NewActivity_6_Events having the same
             // numeric values; reordering either enum changes the mapping without a compile error.
             return (ReliqueBuffType)buffType;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DalneLio.Px.Item;
-using TKGame;
 
 namespace DalneLio.Px
 {

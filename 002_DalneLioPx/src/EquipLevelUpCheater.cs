@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 using DalneLio.Px.Cheater;
-using DalneLio.Px.Equip;
 using DalneLio.Px.Item;
 using DalneLio.Px.Net;
 using JsonFx.Json;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PL.AvoEnum;
 using UnityEngine;
 
 namespace DalneLio.Px

@@ -1,4 +1,3 @@
-using Data.Explore;
 using DG.Tweening;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Data.Explore;
 using DG.Tweening;
 using System;
 using System.Collections;

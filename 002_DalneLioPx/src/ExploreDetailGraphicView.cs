@@ -1,5 +1,4 @@
 using System.Collections;
-using DalneLio.Event;
 using DG.Tweening;
 using Spine.Unity;
 using UnityEngine;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System;
 using DG.Tweening;
-using TKResourcesManager;
 
 namespace DalneLio.Px
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using TKResourcesManager;
 
 namespace DalneLio.Px
 {

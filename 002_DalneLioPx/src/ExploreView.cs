@@ -1,11 +1,8 @@
 using UnityEngine;
 using System;
-using DalneLio.UI;
 using DalneLio.ViewEventSystem;
 using DG.Tweening;
 using com.zenvovex.px.protocol.protobuf;
-using Summary;
-using Combat;
 
 namespace DalneLio.Px
 {

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using DalneLio.Px;
+using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -16,6 +18,8 @@ public static class ExtentionMethods
     public static void SafeInvoke<T0>(this Action<T0> action, T0 arg0) { if (action != null) action(arg0); }
     public static void SafeInvoke<T0, T1>(this Action<T0, T1> action, T0 arg0, T1 arg1) { if (action != null) action(arg0, arg1); }
     public static void SafeInvoke<T0, T1, T2>(this Action<T0, T1, T2> action, T0 arg0, T1 arg1, T2 arg2) { if (action != null) action(arg0, arg1, arg2); }
+    // For calls whose arguments only convert at run time (0 or null for an enum parameter): same as a direct call.
+    public static void SafeInvoke(this Delegate action, params object[] args) { if (action != null) action.DynamicInvoke(args); }
 
     /// <summary>
     /// Draws every UI graphic under go (go included) with the shared grey UI material.
@@ -23,7 +27,7 @@ public static class ExtentionMethods
     public static void SetChildUIToGrayColor(this GameObject go)
     {
         foreach (var graphic in go.GetComponentsInChildren<Graphic>(true))
-            graphic.material = DalneLio.Px.Const.GetUIGrayMaterial();
+            graphic.material = Const.GetUIGrayMaterial();
     }
 
     /// <summary>
@@ -69,5 +73,34 @@ public static class ExtentionMethods
     public static void SetPositionY(this RectTransform rectTransform, float y)
     {
         rectTransform.anchoredPosition = new Vector2(rectTransform.anchoredPosition.x, y);
+    }
+
+    public static int ToInt(this bool value)
+    {
+        return value ? 1 : 0;
+    }
+
+    public static List<bool> IntToBool(this int num)
+    {
+        return DataConvertUtility.IntToBool(num);
+    }
+
+    public static string ToSingleString<T>(this IEnumerable<T> items)
+    {
+        return string.Join(",", items);
+    }
+
+    /// <summary>
+    /// Adds item unless the list already holds it.
+    /// </summary>
+    public static void AddExclusively<T>(this List<T> list, T item)
+    {
+        if (!list.Contains(item))
+            list.Add(item);
+    }
+
+    public static List<ItemModel> MergeItemModels(this List<ItemModel> items)
+    {
+        return ItemModel.MergeItemModels(items);
     }
 }

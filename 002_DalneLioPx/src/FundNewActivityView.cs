@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using DalneLio.Px.Item;
 using System;
-using Px;
 
 namespace DalneLio.Px
 {

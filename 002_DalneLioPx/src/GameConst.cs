@@ -1,5 +1,4 @@
 using DalneLio.Px.Item;
-using DalneLio.Px.Util;
 using com.zenvovex.px.protocol.protobuf;
 using I2.Loc;
 

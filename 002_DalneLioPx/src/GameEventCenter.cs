@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using DalneLio;
-using DalneLio.HallEvent;
-using DalneLio.Hero;
 using DalneLio.ViewEventSystem;
-using ProtoDll;
 using UnityEngine;
 using UnityEngine.Events;
 using Random = UnityEngine.Random;

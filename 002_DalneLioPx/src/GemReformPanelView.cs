@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using com.zenvovex.px.protocol;
-using DalneLio.Px.PxProtoModel;
 using DalneLio.Px.Item;
 
 namespace DalneLio.Px

@@ -16,7 +16,7 @@ public class GemResultedViewBuyAgainHndler : PhoneBoothResultedViewAgainHndlerBa
     /// </summary>
     private com.garratia.trash.TODrawTypes _drawTypes;
 
-    public GemResultedViewBuyAgainHndler(List<DrawResult> oldlist, PhoneBoothView.PhoneBoothResultedView resultedView, com.garratia.trash.TODrawTypes drawTypes):base(oldlist,resultedView)
+    public GemResultedViewBuyAgainHndler(List<DrawResult> oldlist, DalneLio.Px.PhoneBoothView.PhoneBoothResultedView resultedView, com.garratia.trash.TODrawTypes drawTypes):base(oldlist,resultedView)
     {
         _drawTypes = drawTypes;
     }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using com.zenvovex.px.protocol;
-using DalneLio.Px.PxProtoModel;
 using DalneLio.Px.Item;
 
 namespace DalneLio.Px

@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DalneLio.Px;
-using DalneLio.Px.PxProtoModel;
-using com.galvono.modules.pz.vo;
 
 namespace DalneLio.Px
 {

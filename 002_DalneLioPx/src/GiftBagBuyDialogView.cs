@@ -1,5 +1,4 @@
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Iap;
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using com.zenvovex.px.protocol.protobuf;
 using DG.Tweening;
-using DalneLio.Px.Iap;
 using System;
 using System.Linq;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using DalneLio.ConfigFileManager;
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using DalneLio.ConfigFileManager;
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.ConfigFileManager;
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using DalneLio.Px.Guild;
-using DalneLio.Config;
 namespace DalneLio.Px
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.ConfigFileManager;
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

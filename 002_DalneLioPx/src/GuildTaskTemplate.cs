@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using DalneLio.ConfigFileManager;
 using DalneLio.Px.Item;
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

@@ -1,4 +1,3 @@
-using DalneLio.Protocol;
 using DalneLio.Px.Guild;
 using UnityEngine;
 using UnityEngine.Events;

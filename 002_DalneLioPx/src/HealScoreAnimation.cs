@@ -1,4 +1,3 @@
-using DalneLio.Json;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 
-using PlayerPropertySyncMessageType = com.tencent.protocol.tdr.PlayerPropertySyncMessageType;
 using DalneLio.ConfigFileManager;
 
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

@@ -1,7 +1,6 @@
 using DalneLio.ConfigFileManager;
 
 using System.Collections.Generic;
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

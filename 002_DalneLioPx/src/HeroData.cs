@@ -504,10 +504,10 @@ namespace DalneLio.Px
         {
             //计算科技
             HeroTemplate heroTemplate = SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(Id).HeroTemplate;
-            Dictionary<HeroAttributeType, float> percent = SingletonBase<HeroTechModel>.Instance.GetAdditionalsDic((CharacterTypes)heroTemplate.Type,
+            Dictionary<int, double> percent = SingletonBase<HeroTechModel>.Instance.GetAdditionalsDic((CharacterTypes)heroTemplate.Type,
                                           HeroTechAdditonalType.Percent);
-            Dictionary<HeroAttributeType, float> fixedValue = SingletonBase<HeroTechModel>.Instance.GetAdditionalsDic((CharacterTypes)heroTemplate.Type,
-                                          HeroTechAdditonalType.Fixed);
+            Dictionary<int, double> fixedValue = SingletonBase<HeroTechModel>.Instance.GetAdditionalsDic((CharacterTypes)heroTemplate.Type,
+                                          HeroTechAdditonalType.Plane);
             // Percent bonuses are passed true and fixed bonuses false. Both are applied to the
             // base attributes and summed.
             _techIncrementAttributeData = BaseAttributeData.HandlerIncrement(percent, true);

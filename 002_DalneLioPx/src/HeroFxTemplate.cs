@@ -1,6 +1,5 @@
 using DalneLio.ConfigFileManager;
 using System.Collections.Generic;
-using DalneLio.Lobby;
 
 namespace DalneLio.Px
 {

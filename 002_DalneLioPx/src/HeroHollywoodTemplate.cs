@@ -1,8 +1,5 @@
 using DalneLio.ConfigFileManager;
 using System.Collections.Generic;
-using DalneLio.Lobby;
-using DalneLio.Protocol;
-using DalneLio.Serialization;
 
 namespace DalneLio.Px
 {

@@ -1,4 +1,3 @@
-using Px;
 using UnityEngine;
 using UnityEngine.UI;
 

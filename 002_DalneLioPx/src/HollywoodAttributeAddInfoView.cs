@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using UnityEngine.UI;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Event;
 using DG.Tweening;
 
 namespace DalneLio.Px

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Event;
 using DalneLio.Px.Item;
 using DG.Tweening;
 

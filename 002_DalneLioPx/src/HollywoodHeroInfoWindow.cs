@@ -1,4 +1,3 @@
-using Assets.Scripts.Common.Managers;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Events;

@@ -1,5 +1,4 @@
 using System.Collections;
-using AppBuild;
 using DalneLio.Px.Net;
 using JsonFx.Json;
 using UnityEngine;

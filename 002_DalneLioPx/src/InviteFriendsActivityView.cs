@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Assets.Scripts.Utils.Device;
-using DalneLio.Px.Common;
 using DalneLio.Px.Net;
 using UnityEngine;
 using UnityEngine.Events;
@@ -67,7 +65,7 @@ namespace DalneLio.Px
             {
                 TipsUtility.WarningTips("这个奖励已经领取了");
             }
-            else if (_model.DailyInviteRewardGetStatus == GetStatus.NotGet)
+            else if (_model.DailyInviteRewardGetStatus == GetStatus.GetAble)
             {
                 _model.SocialGetShareReward((ResponseInfo resInfo, List<ItemModel> rewards) =>
                 {

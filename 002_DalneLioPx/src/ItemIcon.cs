@@ -1,6 +1,5 @@
 using System;
 using DalneLio.Px.Item;
-using DalneLio.Redtask;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,4 +1,3 @@
-using DalneLio.Protocol.Px;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

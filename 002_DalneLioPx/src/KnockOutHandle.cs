@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using DG.Tweening;
 using UnityStandardAssets.ImageEffects;
-using DalneLio.TKExtension;
 
 namespace DalneLio.Px
 {

@@ -1,8 +1,5 @@
 namespace DalneLio.Px
 {
-    using DalneLio.Common;
-    using DalneLio.Networkcommunication;
-    using DalneLio.Uimanagerment;
     using UnityEngine;
     using UnityEngine.Events;
     using UnityEngine.UI;

@@ -1,9 +1,5 @@
 using com.zenvovex.ppx.client;
-using DalneLio.Common;
-using DalneLio.Networkcommunication;
 using DalneLio.Px.Home;
-using DalneLio.Uimanagerment;
-using DalneLio.Uimanagerment.UIResources;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

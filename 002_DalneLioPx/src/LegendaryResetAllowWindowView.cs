@@ -1,5 +1,3 @@
-using DalneLio.Common;
-using DalneLio.Uimanagerment;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

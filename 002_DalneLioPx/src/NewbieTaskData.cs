@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DalneLio.Px.Item;
-using DalneLio.Px.Template;
 using UnityEngine;
 
 namespace DalneLio.Px

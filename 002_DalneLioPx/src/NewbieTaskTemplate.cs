@@ -1,6 +1,5 @@
 using DalneLio.Px.Item;
 using System.Collections.Generic;
-using DalneLio.Tranlation;
 using DalneLio.ConfigFileManager;
 
 namespace DalneLio.Px

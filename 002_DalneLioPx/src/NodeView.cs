@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.Events;
-using DalneLio.Px.View;
 
 namespace DalneLio.Px
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Events;
 using I2.Loc;
-using CameraUtil;
 using UnityEngine.UI;
 using DG.Tweening;
 

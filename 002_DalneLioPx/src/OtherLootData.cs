@@ -24,7 +24,7 @@ namespace DalneLio.Px
         /// Returns null, not an empty list, when no loot is configured for this type and id, so
         /// callers must check for null.
         /// </summary>
-        public static List<OtherLootData> FindLoot(Item.ItemType type, int id)
+        public static List<OtherLootData> FindLoot(ItemType type, int id)
         {
             if (SingletonBase<TemplateCenter>.Instance.LootTemplateDics.ContainsKey(type) && SingletonBase<TemplateCenter>.Instance.LootTemplateDics[type].ContainsKey(id))
             {

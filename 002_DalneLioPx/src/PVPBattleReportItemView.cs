@@ -5,13 +5,8 @@ using UnityEngine.Events;
 using com.zenvovex.px.client;
 using com.zenvovex.px.protocol.protobuf;
 using com.zenvovex.px.placeholders;
-using DalneLio.Kit.Hotfix;
-using DalneLio.Kit.Config;
 using Google.ProtocolBuffers.Collections;
-using PX.Px;
 using DalneLio.Px.Item;
-using DalneLio.NormalDots.System.Common;
-using Assets.Script.Tools;
 
 namespace DalneLio.Px
 {

@@ -5,9 +5,7 @@ using UnityEngine.Events;
 using com.zenvovex.px.protocol.protobuf;
 using com.zenvovex.px.client;
 using com.zenvovex.px.placeholders;
-using DalneLio.Kit.Hotfix;
 using Google.ProtocolBuffers;
-using PX.Px;
 
 namespace DalneLio.Px
 {

@@ -1,13 +1,8 @@
-using Assets.Script.Analytic;
-using DalneLio.Kit.Analytics;
-using DalneLio.Kit.Config;
-using DalneLio.Px.Constant;
 using DalneLio.Px.Guild;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using DalneLio.Px.Item;
-using DalneLio.NormalDots.System.Common;
 
 namespace DalneLio.Px
 {

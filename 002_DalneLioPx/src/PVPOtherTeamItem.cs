@@ -4,14 +4,7 @@ using I2.Loc;
 using com.zenvovex.px.protocol.protobuf;
 using com.zenvovex.px.client;
 using com.zenvovex.px.placeholders;
-using Common;
-using PageId;
-using DalneLio.Kit.Hotfix;
-using DalneLio.Kit.Config;
 using Google.ProtocolBuffers.Collections;
-using PX.Px;
-using DalneLio.Px.Hero;
-using DalneLio.NormalDots.System.Common;
 
 namespace DalneLio.Px
 {

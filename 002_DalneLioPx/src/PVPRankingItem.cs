@@ -4,12 +4,7 @@ using UnityEngine.UI;
 using com.zenvovex.px.protocol.protobuf;
 using com.zenvovex.px.client;
 using com.zenvovex.px.placeholders;
-using Common;
-using PageId;
-using DalneLio.Kit.Hotfix;
-using DalneLio.Kit.Config;
 using Google.ProtocolBuffers.Collections;
-using PX.Px;
 
 namespace DalneLio.Px
 {

@@ -5,11 +5,9 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
 using I2.Loc;
-using DalneLio.TableStructure;
 using com.zenvovex.px.protocol.protobuf;
 using System.Collections;
 using DalneLio;
-using DalneLio.Px.Combat;
 
 namespace DalneLio.Px
 {

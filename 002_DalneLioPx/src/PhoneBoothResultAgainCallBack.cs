@@ -150,7 +150,7 @@ public class PhoneBoothResultedViewPhoneAgainHndler : PhoneBoothResultedViewAgai
         {
             // A free gold single draw is used whenever the root view reports it available, even
             // though the button shows the gold price.
-            if (_drawTypes == DrawTypes.GOLD_DRAW && PhoneBoothRootView.Instance.GetGoldSingleDrawState() == FreeSingleGoldDrawState.Free)
+            if (_drawTypes == DrawTypes.GOLD_DRAW && PhoneBoothRootView.Instance.GetGoldSingleDrawState() == GoldSingleDrawState.Free)
             {
                 SingletonBase<DrawCardModel>.Instance.FreeDraw(DrawTypes.GOLD_DRAW, (ri, results) =>
                 {

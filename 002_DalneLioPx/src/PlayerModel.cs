@@ -8,6 +8,7 @@ using UnityEngine.Events;
 using DalneLio.Px.Item;
 using DalneLio.Px;
 using DalneLio.Px.Net;
+using DalneLio.Px.Configs;
 namespace DalneLio.Px
 {
     public class PlayerModel : SingletonModelBase<PlayerModel>, IPushRecevier

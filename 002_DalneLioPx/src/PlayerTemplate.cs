@@ -1,6 +1,5 @@
 using DalneLio.ConfigFileManager;
 
-using DalneLio.Tranlation;
 
 namespace DalneLio.Px
 {

@@ -4,11 +4,8 @@ using UnityEngine.Events;
 using DG.Tweening;
 using DalneLio;
 using I2.Loc;
-using DalneLio.Stores;
 using DalneLio.Px;
 using DalneLio.Px.Home;
-using DalneLio.TKProto;
-using DalneLio.Center;
 namespace DalneLio.Px
 {
     [AddComponentMenu("DalneLio/Px/ PurchaseCoinPopcornView ")]

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DalneLio;
 using DalneLio.Px;
-using DalneLio.Stores;
 namespace DalneLio.Px
 {
     [AddComponentMenu("DalneLio/Px/ QuickButton ")]

@@ -94,7 +94,7 @@ namespace DalneLio.Px
                         List<HeroModel> models = HeroManagerModel.Instance.GetAllHeroList();
                         for (int i = 0; i < models.Count; i++)
                         {
-                            if (models[i].UnlockStatus == GeneralUnlockStatus.CanBeUnlock)
+                            if (models[i].UnlockStatus == GeneralUnlockStatus.CanUnlock)
                             {
                                 return true;
                             }

@@ -1,7 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DalneLio.Common;
-using DalneLio.Configuration;
 
 namespace DalneLio.Px
 {

@@ -1,6 +1,4 @@
 using System;
-using DalneLio.Common;
-using DalneLio.DataModel;
 using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using DalneLio.Window;
 
 namespace DalneLio.Px
 {

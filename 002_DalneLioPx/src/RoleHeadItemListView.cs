@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using DataTable;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,13 +2,9 @@ using UnityEngine;
 using System.Collections.Generic;
 using DalneLio;
 using DalneLio.Px;
-using DalneLio.Px.Networks;
 using UnityEngine.UI;
 using DG.Tweening;
-using DalneLio.Code;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Utilities;
-using DalneLio.Px.Log;
 using UnityEngine.Events;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DalneLio.Framework;
 using DalneLio.Px.PhoneBoothView;
 using UnityEngine;
 using UnityEngine.Events;

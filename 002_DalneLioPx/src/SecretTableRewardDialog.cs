@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Collections.Generic;
-using DalneLio.Framework;
 using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.Events;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DalneLio.Framework;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -579,7 +579,7 @@ namespace DalneLio.Px
             }
             else
             {
-                if (tabId == (int)CharFuncEnum.LevelUp)
+                if (tabId == (int)CharFuncEnum.Upgrade)
                 {
 
                     if (!SingletonBase<UnlockManager>.Instance.IsUnlock(UnlockFuntionType.HeroLevelUpLable, out tips))
@@ -587,7 +587,7 @@ namespace DalneLio.Px
                         return false;
                     }
                 }
-                else if (tabId == (int)CharFuncEnum.BreakUp)
+                else if (tabId == (int)CharFuncEnum.UpStar)
                 {
                     if (!SingletonBase<UnlockManager>.Instance.IsUnlock(UnlockFuntionType.HeroStarUpLable, out tips))
                     {

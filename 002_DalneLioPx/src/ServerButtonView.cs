@@ -1,10 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using DalneLio.ConfigFileManager;
-using DalneLio.Redis;
-using DalneLio.Empire;
-using DalneLio.Util;
-using DalneLio.GameConfigNs;
 using UnityEngine.Events;
 
 namespace DalneLio.Px{

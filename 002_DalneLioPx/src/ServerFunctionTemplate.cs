@@ -1,7 +1,6 @@
 using DalneLio.ConfigFileManager;
 using System.Collections.Generic;
 
-using DalneLio.Tranlation;
 using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.Px

@@ -1,4 +1,3 @@
-using DalneLio.Stores;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,8 +2,6 @@ namespace DalneLio.Px
 {
     using System;
     using System.Collections.Generic;
-    using Styler.Pixel.Logic;
-    using CsvReader.Element.Game;
     using Google.ProtocolBuffers;
     using UnityEngine.Events;
     using com.zenvovex.px.protocol.protobuf;

@@ -1,4 +1,3 @@
-using DalneLio.Stores;
 using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using DalneLio.Px.Item;
-using DalneLio.Px.HUD.TravelBar;
 using UnityEngine.Events;
 using UnityEngine.UI;
 

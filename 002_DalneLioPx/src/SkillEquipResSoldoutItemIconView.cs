@@ -4,8 +4,6 @@ using UnityEngine.Events;
 using DalneLio.Px.Item;
 using UnityEngine.UI;
 using UnityEngine.Serialization;
-using DalneLio.Px.Operation;
-using DalneLio.Px.HUD.CharacterAttribute;
 
 namespace DalneLio.Px
 {

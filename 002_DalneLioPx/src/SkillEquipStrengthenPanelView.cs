@@ -1,8 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using Px;
-using Px.Item;
+using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using DalneLio.Px.Item;
+using DalneLio.Px.Configs;
 using com.zenvovex.px.protocol.protobuf;
 using Google.ProtocolBuffers;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using System.Collections;
-using SimpleModule;
 using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SimpleModule;
 using UnityEngine;
 using UnityEngine.UI;
 namespace DalneLio.Px

@@ -439,5 +439,20 @@ namespace DalneLio.Px
                 AllHerosPunch();
             });
         }
+
+		/// <summary>
+		/// Plays the report: the entry animation, then the players and heroes punch in. The close button (enabled at
+		/// the end of the hero chain) closes the report and then calls onClose.
+		/// </summary>
+		public void ShowBattleReport(Action onClose = null)
+		{
+			_onClickClose = () =>
+			{
+				OnClickCloseBtn();
+				onClose.SafeInvoke();
+			};
+			CloseBtn.onClick.AddListener(_onClickClose);
+			ShowEntryAni(clh);
+		}
 	}
 };

@@ -1,5 +1,4 @@
 using UnityEngine;
-using DalneLio.HeroPvp;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using System.Collections.Generic;

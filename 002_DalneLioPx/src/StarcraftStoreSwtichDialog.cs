@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DalneLio.Px.FX;
 using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.EventSystems;

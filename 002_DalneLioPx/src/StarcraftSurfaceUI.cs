@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using DalneLio.Px.FX;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections;
 using System.Security.Principal;
-using DalneLio.Proto;
 
 namespace DalneLio.Px
 {

@@ -178,7 +178,7 @@ namespace DalneLio.Px
         void HelpBtn_Click()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn, 0);
-            int helpId = HelpInfoId.EquipDraw;
+            HelpInfoId helpId = HelpInfoId.EquipDraw;
             CommonHelpDialog.Craete(_secondParent, SingletonBase<TemplateCenter>.Instance.GetHelpInfo(helpId));
         }
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;
 using DG.Tweening;
-using TKProtocol.Gameplay.Protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using STC = com.garratia.trash.TOStores;
 

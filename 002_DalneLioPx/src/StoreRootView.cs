@@ -4,7 +4,6 @@ using UnityEngine.UI;
 using UnityEngine.Events;
 using System.Collections.Generic;
 using DG.Tweening;
-using TKProtocol.Gameplay.Protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using STC = com.garratia.trash.TOStores;
 using DalneLio.Px.Item;

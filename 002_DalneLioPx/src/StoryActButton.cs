@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using System;
-using DalneLio.Message;
 using Spine.Unity;
 using DalneLio.Px.Item;
 using System.Collections.Generic;

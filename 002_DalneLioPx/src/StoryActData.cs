@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine.Events;
 using UnityEngine;
-using DalneLio.Network;
 using DalneLio.Px.Net;
 using Google.ProtocolBuffers;
 using com.zenvovex.px.protocol.protobuf;

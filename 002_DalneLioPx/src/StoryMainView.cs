@@ -1,5 +1,3 @@
-using DalneLio.Hero;
-using DalneLio.Px.Hero;
 using DalneLio.Px.Item;
 using DG.Tweening;
 using I2.Loc;
@@ -10,7 +8,6 @@ using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using TKProto;
 namespace DalneLio.Px
 {
     /// <summary>

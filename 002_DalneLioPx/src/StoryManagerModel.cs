@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using DalneLio.Px.Item;
-using DalneLio.Network;
 using UnityEngine.Events;
 using com.zenvovex.px.protocol.protobuf;
 

@@ -1,6 +1,5 @@
 using System;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Template;
 using UnityEngine;
 using UnityEngine.Events;
 

@@ -1,5 +1,4 @@
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.Hero;
 using UnityEngine;
 using UnityEngine.UI;
 

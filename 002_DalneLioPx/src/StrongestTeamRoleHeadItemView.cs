@@ -1,4 +1,3 @@
-using DalneLio.Px.Hero;
 using UnityEngine;
 using UnityEngine.UI;
 

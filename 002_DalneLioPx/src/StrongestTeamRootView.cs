@@ -1,17 +1,12 @@
 using System.Collections;
 using System.Collections.Generic;
-using DalneLio.GameState;
-using DalneLio.Network;
 using DalneLio.Px.Login;
-using DalneLio.Px.Data;
 using DalneLio.Px.Item;
-using DalneLio.Px.Hero;
 using DalneLio.Px.Office;
 using DalneLio.Px.Home;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using DalneLio.Effect;
 using DalneLio.Px;
 using DG.Tweening;
 

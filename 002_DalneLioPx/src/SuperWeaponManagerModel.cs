@@ -1,6 +1,4 @@
 using com.zenvovex.px.protocol.protobuf;
-using Obronia.DataBase;
-using Stores;
 using System.Collections.Generic;
 
 namespace DalneLio.Px
@@ -65,7 +63,7 @@ namespace DalneLio.Px
             {
                 SuperWeaponModel m = SuperWeapons[i];
                 // Returns on the first weapon that is unlockable, upgradable or gem-fittable.
-                if (m.NodeViewUnlockStatusType == UnlockStatusType.CanUnlock || m.CanUpgrade || m.CanSetGem)
+                if (m.NodeViewUnlockStatusType == GeneralUnlockStatus.CanUnlock || m.CanUpgrade || m.CanSetGem)
                     return true;
             }
             return false;

@@ -5,7 +5,6 @@ using DalneLio.Px.Item;
 using System;
 using System.Collections.Generic;
 using UnityEngine.Events;
-using TaltanoProtocol;
 using UnityEngine.UI;
 
 namespace DalneLio.Px
@@ -75,7 +74,7 @@ namespace DalneLio.Px
 				{
 					// Once unlocked, the weapon stays Unlocked whatever the shard count is; only a
 					// locked weapon compares shards against the unlock cost.
-					return ShardNum < UnlockNeedShardNum? GeneralUnlockStatus.Locked : GeneralUnlockStatus.Unlockable;
+					return ShardNum < UnlockNeedShardNum? GeneralUnlockStatus.Locked : GeneralUnlockStatus.CanUnlock;
 				}
 			}
 		}

@@ -45,5 +45,34 @@ namespace DalneLio.Px
 			}
 			_rightNode.localPosition = InPos;
 		}
+
+		/// <summary>
+		/// Fades the left side out and slides the right side to OutPos, then hides the node and calls onComplete.
+		/// </summary>
+		public void AnimationOut(System.Action onComplete)
+		{
+			foreach (var graphic in _leftNode.GetComponentsInChildren<Graphic>())
+				graphic.DOFade(0, _animationTime);
+			_rightNode.DOLocalMove(OutPos, _animationTime).OnComplete(() =>
+			{
+				gameObject.SetActive(false);
+				onComplete.SafeInvoke();
+			});
+		}
+
+		/// <summary>
+		/// Shows the node, fades the left side in and slides the right side from OutPos to InPos, then calls onComplete.
+		/// </summary>
+		public void AnimationIn(System.Action onComplete)
+		{
+			gameObject.SetActive(true);
+			foreach (var graphic in _leftNode.GetComponentsInChildren<Graphic>())
+			{
+				graphic.color = new Color(1, 1, 1, 0);
+				graphic.DOFade(1, _animationTime);
+			}
+			_rightNode.localPosition = OutPos;
+			_rightNode.DOLocalMove(InPos, _animationTime).OnComplete(() => onComplete.SafeInvoke());
+		}
 	}
 }

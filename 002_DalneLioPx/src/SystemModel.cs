@@ -4,7 +4,6 @@ using Google.ProtocolBuffers;
 using DalneLio.Px.Item;
 using UnityEngine.Events;
 using UnityEngine.UI;
-using TaltanoProtocol;
 
 
 namespace DalneLio.Px

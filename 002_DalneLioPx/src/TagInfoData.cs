@@ -38,5 +38,12 @@ namespace DalneLio.Px
         {
             return typeId == 8 && tagId == 0;
         }
+
+        /// <summary>
+        /// Daily-sale entries (tag 3, see IsDailySale) are purchases, so a claimable one is not counted as a 7-day task.
+        /// </summary>
+        public const int Tag7DayNotCount = 3;
+
+        public static class RedDotKeys { public const int DailySale = 3; }
     }
 }

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using DalneLio.ConfigFileManager;
-using DalneLio.Common;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Item;
-using DalneLio.Px.Service;
 
 namespace DalneLio.Px
 {

@@ -7,7 +7,6 @@ using DG.Tweening;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using TopHotfix.Message;
 using UnityEngine.Events;
 using Object = UnityEngine.Object;
 

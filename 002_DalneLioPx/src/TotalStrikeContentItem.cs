@@ -1,4 +1,3 @@
-using tk;
 using UnityEngine;
 using System.Collections.Generic;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ namespace DalneLio.Px
 {
     using DG.Tweening;
     using I2.Loc;
-    using RequestMsg;
     using System;
     using UnityEngine;
     using UnityEngine.Events;

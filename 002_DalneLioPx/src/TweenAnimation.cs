@@ -1,4 +1,3 @@
-using DalneLio.Px.Environment;
 using Spine.Unity;
 using Spine;
 using UnityEngine;

@@ -52,12 +52,4 @@ public static class UnityGoExtensions
         }
         return found;
     }
-
-    public static T AddMissingComponent<T>(this GameObject go) where T : Component
-    {
-        T component = go.GetComponent<T>();
-        if (component == null)
-            component = go.AddComponent<T>();
-        return component;
-    }
 }

@@ -1,5 +1,4 @@
 using DalneLio.Px.Item;
-using DalneLio.Px.Skill;
 using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.Px

@@ -1,12 +1,8 @@
-using Assets.Script.Analytic;
-using DalneLio.Px.GameEvent;
 using UnityEngine;
 using UnityEngine.UI;
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using com.zenvovex.px.client;
-using PX.Px;
-using Px;
 using I2.Loc;
 using System.Linq;
 using DG.Tweening;

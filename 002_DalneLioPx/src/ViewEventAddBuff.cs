@@ -1,7 +1,6 @@
 using DalneLio.ViewEventSystem;
 using UnityEngine;
 using com.zenvovex.px.protocol.protobuf;
-using BlackJack.ConfigFile;
 
 namespace DalneLio.Px{
     /// <summary>

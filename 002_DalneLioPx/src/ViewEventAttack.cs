@@ -2,7 +2,6 @@ using DalneLio.ViewEventSystem;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using BlackJack.ConfigFile;
 using System;
 using System.Linq;
 using Spine;

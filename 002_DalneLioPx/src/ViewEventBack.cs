@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
 using System;
-using BlackJack.ConfigFile;
 using Spine;
 using EventArgs = Spine.Event;
 

@@ -1,7 +1,6 @@
 using DalneLio.ViewEventSystem;
 using UnityEngine;
 using DG.Tweening;
-using BlackJack.ConfigFile;
 using Spine;
 using EventArgs = Spine.Event;
 

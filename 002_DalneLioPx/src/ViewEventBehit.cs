@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using BlackJack.ConfigFile;
 using Spine;
 using EventArgs = Spine.Event;
 

@@ -2,7 +2,6 @@ using DalneLio.ViewEventSystem;
 using UnityEngine;
 using System.Collections.Generic;
 using DG.Tweening;
-using BlackJack.ConfigFile;
 
 namespace DalneLio.Px
 {

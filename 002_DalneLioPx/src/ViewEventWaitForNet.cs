@@ -18,7 +18,7 @@ namespace DalneLio.Px
         private IEnumerator CoCheck()
         {
             // Checks every 0.2 seconds, with no timeout, until the connection reports Connected.
-            while (NetManager.GetInstance().State.ConnectedStatus != ConnectedStatus.Connected)
+            while (!NetManager.GetInstance().State.IsConnected)
             {
                 yield return new WaitForSeconds(0.2f);
             }

@@ -1,13 +1,11 @@
 namespace DalneLio.Px
 {
-    using RequestMsg;
     using System.Runtime.CompilerServices;
     using UnityEngine;
     using UnityEngine.Events;
     using UnityEngine.UI;
     using I2.Loc;
     using DalneLio;
-    using DalneLio.Protocol;
 
     /// <summary>
     /// Vip主界面

@@ -64,6 +64,7 @@ namespace DalneLio.Px
         private bool isCan;
         public enum BackToType
         {
+            None,
             Mission,
             Dungeon,
             Story,

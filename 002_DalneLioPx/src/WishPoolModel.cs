@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using com.zenvovex.px.protocol.protobuf;
 using DalneLio.Px.Item;
-using DalneLio.Px.Template;
 using UnityEngine;
 using UnityEngine.Events;
 

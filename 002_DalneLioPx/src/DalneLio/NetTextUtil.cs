@@ -1,7 +1,5 @@
 using UnityEngine;
 using JsonFx.Json;
-using DalneLio.MainUI;
-using DalneLio.ActivityUI;
 
 namespace DalneLio
 {

@@ -5,7 +5,6 @@ namespace DalneLio.Px.Guild
 	using System;
 
     using UnityEngine.Events;
-    using TopHotfix.Message;
 
     /// <summary>
     /// Dialog for founding a guild: chosen name and badge go to GuildModel, server status codes map

@@ -1,5 +1,3 @@
-using DalneLio.Parser;
-using DalneLio.Px.Hero;
 using DalneLio.Px.Item;
 using System.Collections.Generic;
 using UnityEngine;

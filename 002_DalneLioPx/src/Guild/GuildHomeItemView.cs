@@ -1,4 +1,3 @@
-using DalneLio.Protocol;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

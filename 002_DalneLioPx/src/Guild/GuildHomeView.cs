@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-using com.brasato.px.share;
 using System;
 using com.zenvovex.px.protocol.protobuf;
 

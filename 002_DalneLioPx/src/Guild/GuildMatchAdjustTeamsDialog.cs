@@ -2,7 +2,6 @@ using UnityEngine;
 using com.zenvovex.px.protocol.protobuf;
 using UnityEngine.UI;
 using System.Collections.Generic;
-using DalneLio.Template;
 
 namespace DalneLio.Px.Guild
 {

@@ -1,5 +1,4 @@
 using DalneLio.Px.Item;
-using DalneLio.Template;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using DalneLio.Config;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.Events;

@@ -30,7 +30,7 @@ namespace DalneLio.Px.Guild
 				// Sends the templates for this group to the dialog, which fills one item view per
 				// template.
 				List<RedPacketTemplate> lists =
-					SingletonBase<GuildRedPacketModel>.Instance.GetMemberRedPacketSendTemplate(_groupTyp);
+					SingletonBase<GuildRedPacketModel>.Instance.GetMemberRedPacketSendTemplate((Articles)_groupTyp);
 				GuildGiftSendGiftDialog.Craete(GuildGiftRootView.Instance.SecondaryParent, lists ,() =>
 				{
 				});

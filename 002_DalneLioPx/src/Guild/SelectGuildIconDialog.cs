@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using com.zenvovex.guild.protocol.protobuf;
 using com.zenvovex.px.protocol.protobuf;
 using com.zenvovex.px.protocol.protobuf.guild.v1;
-using DalneLio.Px.Event;
 using DG.Tweening;
 
 namespace DalneLio.Px.Guild

@@ -1,15 +1,10 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using DalneLio.Px.Utilities;
 using DG.Tweening;
-using DalneLio.Code;
-using DalneLio.Px.UI.Base;
 using com.zenvovex.px.protocol.protobuf;
-using DalneLio.Px.UI.Category;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using DalneLio.Core;
 
 namespace DalneLio.Px.Home
 {

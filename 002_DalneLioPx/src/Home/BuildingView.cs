@@ -1,8 +1,5 @@
 using UnityEngine;
 using DG.Tweening;
-using DalneLio.Core;
-using DalneLio.Px.UI.Base;
-using DalneLio.Px.UI.Category;
 using UnityEngine.UI;
 
 namespace DalneLio.Px.Home

@@ -2,11 +2,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
-using DalneLio.TKProto;
 using DG.Tweening;
-using DalneLio.Stores;
 using DalneLio;
-using DalneLio.Center;
 using System;
 namespace DalneLio.Px.Home
 {

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using I2.Loc;
-using DalneLio.Stores;
 using DalneLio.Px.Home;
 namespace DalneLio.Px.Home
 {

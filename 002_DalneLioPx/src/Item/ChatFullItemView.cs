@@ -6,7 +6,6 @@ namespace DalneLio.Px.Item
     using Home;
     using UnityEngine;
     using UnityEngine.UI;
-    using DalneLio.Px.Chat;
     using com.zenvovex.chat.protocol.protobuf;
 
     public class ChatFullItemView : MonoBehaviour, IInitializable<ChatDetailBaseData, TKChannel>

@@ -1,4 +1,3 @@
-using DalneLio.Px.Const;
 using UnityEngine;
 using UnityEngine.UI;
 

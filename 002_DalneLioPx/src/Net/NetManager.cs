@@ -6,7 +6,6 @@ using System.IO;
 using System.Collections;
 using System.Collections.Generic;
 using Google.ProtocolBuffers;
-using DalneLio.Px.Pkg;
 using com.zenvovex.px.protocol.protobuf;
 
 namespace DalneLio.Px.Net
@@ -100,7 +99,7 @@ namespace DalneLio.Px.Net
             serverHost = host;
             serverPort = port;
 
-            if (_state.ConnectionState == ConnectionStateData.NotConnectReasonEnum.ConnectFailed)
+            if (_state.ConnectionState == ConnectionStateData.ConnectionStateEnum.NotConnect)
                 StartCoroutine(DoConnect(callback));
             else
                 callback.SafeInvoke(ResponseInfo.ClientForbiddenCreate(ErrorConst.NetBuzy));

@@ -8,7 +8,6 @@ using JsonFx.Json;
 using System.Collections;
 using System.Diagnostics;
 using DalneLio.Px.Login;
-using Bhv;
 
 namespace DalneLio.Px.Net
 {
@@ -79,7 +78,7 @@ namespace DalneLio.Px.Net
                 {
                     Singleton<GlobalDialogPannel>.Instance.ShowRetry(ErrorConst.ServerGeneralError + '\n' + 1000, GetResUrl);
                 }
-            },dic, loadingView: true));
+            },dic, showHint: true));
         }
 
         private void CheckChannelConig()
@@ -118,7 +117,7 @@ namespace DalneLio.Px.Net
                 {
                     Singleton<GlobalDialogPannel>.Instance.ShowRetry(ErrorConst.ServerGeneralError + '\n' + 1001, GetResUrl);
                 }
-            }, loadingView: true));
+            }, showHint: true));
         }
 
         private string ReadChannelConfigWithChannel(Dictionary<string, string> dic, string channel)
@@ -339,7 +338,7 @@ namespace DalneLio.Px.Net
                       GameAnalytics.Instance().OnErrorHappen(AnalyticErrorEnum.ResResJsonNotFound, ri.Msg);
                       callback(ResponseInfo.ClientForbiddenCreate(ErrorConst.ServerGeneralError + '\n' + 1003), null);
                   }
-              }, loadingView: true));
+              }, showHint: true));
         }
 
         private List<InfoNetResFile> ReadLocalResourceJsonFile(string path)

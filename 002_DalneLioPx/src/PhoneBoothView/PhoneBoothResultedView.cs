@@ -4,7 +4,6 @@ namespace DalneLio.Px.PhoneBoothView
     using DalneLio.Px.Item;
     using com.zenvovex.px.protocol.protobuf;
     using DalneLio.Px;
-    using DalneLio.Tk.Px;
     using DG.Tweening;
     using System;
     using System.Collections;
@@ -383,7 +382,7 @@ namespace DalneLio.Px.PhoneBoothView
         /// </summary>
         private void EnterKarmaActiveShow(int activeHeroId, List<KarmaTemplate> KarmaTempList)
         {
-            SingletonBase<GlobalMessage>.Instance.FateActive(activeHeroId, KarmaTempList, () =>
+            SingletonBase<GlobalMessage>.Instance.FateActive.Invoke(activeHeroId, KarmaTempList, () =>
             {
                 AnimationContinue();
             });

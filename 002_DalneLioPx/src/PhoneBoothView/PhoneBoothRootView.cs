@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-using GCU3DPlayer;
 using DG.Tweening;
 using com.zenvovex.px.protocol.protobuf;
 
