@@ -1,0 +1,211 @@
+// Stand-in for the game's servers: the players' state (accounts and their roles) in memory, saved to a file when one is given, and the tables it reads.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using Google.ProtocolBuffers;
+using com.garratia.trash;
+
+namespace GameServer
+{
+    /// <summary>One account of the account server and its role on the game server.</summary>
+    public sealed class Account
+    {
+        public int RoleId;
+        public string Key, Token, ChatToken;
+        public TORole Role;
+        /// <summary>Lists the client reads that the role does not hold (arena history, ...), by field name.</summary>
+        public readonly Dictionary<string, List<IMessageLite>> Lists = new Dictionary<string, List<IMessageLite>>();
+        /// <summary>Battle events still to be played after the player's next battle operation.</summary>
+        internal List<TOBattleEvent> Pending = new List<TOBattleEvent>();
+        public string Name => Role.Name;
+        public string EncRoleId => RoleId.ToString();
+    }
+
+    /// <summary>One row of the announcements the login screen shows.</summary>
+    public sealed class Announcement
+    {
+        public int Id;
+        public string TypeName = "", Title = "", Text = "", Time = "", Image = "";
+    }
+
+    /// <summary>Shared by the three servers, which change it under Sync; a test that reads or changes it while they run locks Sync too.</summary>
+    public sealed class State
+    {
+        const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8;
+        public readonly object Sync = new object();
+        public readonly List<Account> Accounts = new List<Account>();
+        public readonly List<Announcement> Announcements = new List<Announcement>();
+        public readonly HashSet<string> SensitiveWords = new HashSet<string>();
+        /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
+        public readonly Dictionary<string, TOMessage> Results = new Dictionary<string, TOMessage>();
+        /// <summary>Billing: store receipts are refused (unpaid) unless a test sets this.</summary>
+        public bool PaymentsAccepted;
+        public readonly string ResFolder;
+        /// <summary>Raised for each push to a role: the game server sends it to the role's connections.</summary>
+        internal event Action<Account, TOCmds, IMessageLite> Pushed;
+        readonly string file;
+        int startDate;
+
+        public State(string resFolder, string stateFile)
+        {
+            ResFolder = resFolder;
+            file = stateFile;
+            startDate = Today;
+            if (file == null || !File.Exists(file)) return;
+            JsonElement root = JsonDocument.Parse(File.ReadAllText(file)).RootElement;
+            startDate = root.GetProperty("start").GetInt32();
+            foreach (JsonElement a in root.GetProperty("accounts").EnumerateArray())
+                Accounts.Add(new Account
+                {
+                    Key = a.GetProperty("key").GetString(), RoleId = a.GetProperty("id").GetInt32(),
+                    Role = TORole.CreateBuilder().MergeFrom(Convert.FromBase64String(a.GetProperty("role").GetString()), Proto.Registry).BuildPartial(),
+                });
+        }
+
+        static int Today => (int)(DateTime.UtcNow - DateTime.UnixEpoch).TotalDays;
+
+        public void Save()
+        {
+            if (file == null) return;
+            File.WriteAllText(file, JsonSerializer.Serialize(new
+            {
+                start = startDate,
+                accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)) }),
+            }));
+        }
+
+        static byte[] Bytes(TORole role)
+        {
+            var ms = new MemoryStream();
+            role.WriteTo(ms);
+            return ms.ToArray();
+        }
+
+        public Account ByKey(string key) => Accounts.FirstOrDefault(a => a.Key == key);
+        public Account ByToken(string token) => Accounts.FirstOrDefault(a => token != null && a.Token == token);
+        public Account ByChatToken(string token) => Accounts.FirstOrDefault(a => token != null && a.ChatToken == token);
+        public Account ById(int roleId) => Accounts.FirstOrDefault(a => a.RoleId == roleId);
+        public Account ByName(string name) => Accounts.FirstOrDefault(a => a.Name == name);
+
+        /// <summary>A new role at level 1 with the starting currencies, full popcorn and an empty client record.</summary>
+        public Account Create(string key, string name)
+        {
+            JsonElement level1 = Rows("player").FirstOrDefault(r => Int(r, "level") == 1);
+            var role = TORole.CreateBuilder().SetName(name).SetLevel(1).SetDiamond(StartDiamond)
+                .SetGold(TOGoldData.CreateBuilder().SetGold(StartGold).BuildPartial())
+                .SetPopcorn(TOPopcornData.CreateBuilder().SetPopcorn(level1.ValueKind == JsonValueKind.Object ? Int(level1, "popcorn") : 0).BuildPartial())
+                .AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
+            var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? 1 : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
+            Accounts.Add(acc);
+            Save();
+            return acc;
+        }
+
+        /// <summary>The server's clock as the client reads it: days since 1970, seconds into the day, the opening day.</summary>
+        public TOTimeData Time()
+        {
+            DateTime now = DateTime.UtcNow;
+            return TOTimeData.CreateBuilder().SetDate(Today).SetSeconds((int)now.TimeOfDay.TotalSeconds).SetStartDate(startDate).SetDateLine(0).Build();
+        }
+
+        /// <summary>text with each sensitive word starred out.</summary>
+        public string Mask(string text) => SensitiveWords.Aggregate(text, (t, w) => t.Replace(w, new string('*', w.Length), StringComparison.OrdinalIgnoreCase));
+
+        public void Push(Account acc, TOCmds cmd, IMessageLite payload) => Pushed?.Invoke(acc, cmd, payload);
+
+        /// <summary>Puts a mail in the role's mailbox and pushes it.</summary>
+        public TOMail AddMail(Account acc, string sender, string title, string body, IEnumerable<TOArticle> attachments)
+        {
+            var mails = acc.Role.Mails.MailsList;
+            var mail = (TOMail)Proto.Complete(TOMail.CreateBuilder().SetId(mails.Count == 0 ? 1 : mails.Max(m => m.Id) + 1).SetSender(sender).SetTitle(title).SetBody(body)
+                .AddRangeAttachment(attachments).SetTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()).SetReadMarked(false).BuildPartial());
+            acc.Role = acc.Role.ToBuilder().SetMails(acc.Role.Mails.ToBuilder().AddMails(mail)).Build();
+            Save();
+            Push(acc, TOCmds.MAIL_NOTICE, TOMailNotice.CreateBuilder().AddMails(mail).Build());
+            return mail;
+        }
+
+        /// <summary>Adds articles to the role: an amount to the role's same-named number (Diamond, Gold, Popcorn), an id/count
+        /// pair to the role's list named after it (Material -> MaterialsList), a hero to the heroes.</summary>
+        public void Give(Account acc, IEnumerable<TOArticle> articles)
+        {
+            IMessageLite role = acc.Role;
+            foreach (TOArticle article in articles)
+            {
+                Ext ext = Proto.Present(article);
+                if (ext == null) continue;
+                IMessageLite payload = Proto.Get(article, ext);
+                if (payload is TOHeroArticle hero)
+                {
+                    if (!acc.Role.Heros.HerosList.Any(h => h.Id == hero.Id))
+                        role = Proto.With((TORole)role, ("Heros", acc.Role.Heros.ToBuilder().AddHeros(NewHero(hero.Id, hero.Star)).Build()));
+                    acc.Role = (TORole)role;
+                    continue;
+                }
+                foreach (Field f in Proto.Fields(payload.GetType()))
+                {
+                    object v = Proto.Get(payload, f);
+                    role = f.IsMessage ? AddToList(role, f.Name + "s", (IMessageLite)v) : AddNumber(role, f.Name, Convert.ToInt64(v));
+                }
+                acc.Role = (TORole)role;
+            }
+        }
+
+        public static TOCharacter NewHero(int id, int star) =>
+            TOCharacter.CreateBuilder().SetId(id).SetExtension(TOHero.Character, (TOHero)Proto.Complete(TOHero.CreateBuilder().SetLevel(1).SetStar(star).BuildPartial())).Build();
+
+        /// <summary>m with amount added to its first field of that name (breadth-first), rebuilt up to m.</summary>
+        static IMessageLite AddNumber(IMessageLite m, string name, long amount)
+        {
+            foreach (Field f in Proto.Fields(m.GetType()))
+            {
+                if (f.List) continue;
+                if (f.Name == name && !f.IsMessage && f.Type != typeof(bool) && !f.Type.IsEnum && f.Type != typeof(string))
+                    return Proto.With(m, (name, Convert.ChangeType(Convert.ToInt64(Proto.Get(m, f)) + amount, f.Type)));
+            }
+            foreach (Field f in Proto.Fields(m.GetType()).Where(f => f.IsMessage && !f.List && Proto.IsSet(m, f)))
+            {
+                IMessageLite child = (IMessageLite)Proto.Get(m, f), changed = AddNumber(child, name, amount);
+                if (!ReferenceEquals(child, changed)) return Proto.With(m, (f.Name, changed));
+            }
+            return m;
+        }
+
+        /// <summary>m with item merged into its list of that name (same Id: Count added), searched like AddNumber.</summary>
+        static IMessageLite AddToList(IMessageLite m, string name, IMessageLite item)
+        {
+            Field list = Proto.FieldOf(m.GetType(), name);
+            if (list != null && list.List && list.Type == item.GetType())
+            {
+                var items = ((IEnumerable<IMessageLite>)Proto.Get(m, list)).ToList();
+                object id = Proto.Get(item, "Id");
+                int i = items.FindIndex(x => Equals(Proto.Get(x, "Id"), id));
+                if (i < 0) items.Add(item);
+                else items[i] = Proto.With(items[i], ("Count", (int)Proto.Get(items[i], "Count") + (int)Proto.Get(item, "Count")));
+                return Proto.With(m, (name, items));
+            }
+            foreach (Field f in Proto.Fields(m.GetType()).Where(f => f.IsMessage && !f.List && Proto.IsSet(m, f)))
+            {
+                IMessageLite child = (IMessageLite)Proto.Get(m, f), changed = AddToList(child, name, item);
+                if (!ReferenceEquals(child, changed)) return Proto.With(m, (f.Name, changed));
+            }
+            return m;
+        }
+
+        /// <summary>The rows of the table res/&lt;name&gt;.ini (a JSON array), none when it is missing.</summary>
+        public JsonElement[] Rows(string name)
+        {
+            string path = Path.Combine(ResFolder, name + ".ini");
+            return File.Exists(path) ? JsonDocument.Parse(File.ReadAllText(path)).RootElement.EnumerateArray().ToArray() : new JsonElement[0];
+        }
+
+        public static int Int(JsonElement row, string key) =>
+            row.TryGetProperty(key, out JsonElement v) && (v.ValueKind == JsonValueKind.Number ? v.TryGetInt32(out int n) : int.TryParse(v.GetString(), out n)) ? n : 0;
+
+        /// <summary>Whether the row's key holds value, written as its number or its name.</summary>
+        public static bool Is(JsonElement row, string key, Enum value) =>
+            row.TryGetProperty(key, out JsonElement v) && (v.ValueKind == JsonValueKind.Number ? v.GetInt32() == Convert.ToInt32(value) : v.GetString() == value.ToString());
+    }
+}
