@@ -172,7 +172,7 @@ namespace DalneLio.Px
             //点击音效
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
             // The enter event is sent even when the button is already selected.
-            SingletonBase<GlobalMessage>.Instance.EnterActivity(BtnType, _id);
+            SingletonBase<GlobalMessage>.Instance.EnterActivity.Invoke(BtnType, _id);
             //活动界面子视图更改
             if (_onClickAction != null && !_imageSelect.gameObject.activeSelf)
             {

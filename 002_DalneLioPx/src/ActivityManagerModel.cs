@@ -523,6 +523,22 @@ namespace DalneLio.Px
             ActivityDot.AddOrReplace(type, dot);
         }
 
+        //初始化拉到的每个新活动，并记录其红点
+        private void InitActivitys()
+        {
+            foreach (var pair in ConfigDic)
+            {
+                try
+                {
+                    AddDot(pair.Key, _allNewActivity[pair.Key].Init(pair.Key, DataDic[pair.Key], pair.Value));
+                }
+                catch (Exception e)
+                {
+                    throw new NewActivityInitException(pair.Key, e);
+                }
+            }
+        }
+
         #endregion
         #region 非协议方法
         /// <summary>

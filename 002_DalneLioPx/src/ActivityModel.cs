@@ -703,7 +703,7 @@ namespace DalneLio.Px
         /// <param name="categoryId"></param>
         /// <param name="mustOpen"></param>
         /// <returns></returns>
-        public List<ActivityTypeInfoTemplate> GetTypeInfoListByCategoryId(int categoryId, bool mustOpen)
+        public List<ActivityTypeInfoTemplate> GetTypeInfoListByCategoryId(int categoryId, bool mustOpen = false)
         {
             List<ActivityTypeInfoTemplate> typeInfoList = new List<ActivityTypeInfoTemplate>(TemplateCenter.Instance.ActivityTypeInfoTemplateDic[categoryId].Values);
             if (mustOpen)

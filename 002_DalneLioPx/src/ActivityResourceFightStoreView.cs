@@ -151,7 +151,7 @@ namespace DalneLio.Px
         /// <param name="parent">界面挂载节点</param>
         /// <param name="storeData">商店数据</param>
         /// <param name="notifyRefreshAction">需要刷新消息滚动条通知</param>
-        public static void Create(Transform parent, ResourceFightStoreData storeData, UnityEngine.Events.UnityAction notifyRefreshAction)
+        public static void Create(Transform parent, ResourceFightStoreData storeData, UnityEngine.Events.UnityAction notifyRefreshAction = null)
         {
             // The window prefab is loaded from Resources by a fixed path, so moving the prefab
             // breaks this call.

@@ -294,7 +294,7 @@ namespace DalneLio.Px
             tempAnima.state.Event += myEvent;
         }
 
-        public static void DoSkeletonRendererFade(this SkeletonRenderer target, float startValue, float endValue, float duration, UnityAction callBack)
+        public static void DoSkeletonRendererFade(this SkeletonRenderer target, float startValue, float endValue, float duration, UnityAction callBack = null)
         {
             // Tweens the whole skeleton alpha; startValue and endValue are alpha values, normally
             // between 0 and 1.

@@ -7,6 +7,7 @@ namespace DalneLio.Px {
     using UnityEngine.Events;
     using Google.ProtocolBuffers;
     using DalneLio.Px.Item;
+    using Debug = DalneLio.Debug;
 
     public class ArenaModel : SingletonModelBase<ArenaModel>, IPushRecevier
     {

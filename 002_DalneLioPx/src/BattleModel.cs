@@ -5,6 +5,7 @@ namespace DalneLio.Px
     using System.Collections.Generic;
     using UnityEngine;
     using UnityEngine.Events;
+    using Debug = DalneLio.Debug;
 
     public class BattleModel : SingletonModelBase<BattleModel>
     {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using DalneLio;
 using DalneLio.Px;
 using UnityEngine;
+using Debug = DalneLio.Debug;
 
 /// <summary>
 /// 绑定到一个 支付方式 和 国家

@@ -41,7 +41,7 @@ namespace DalneLio.Px
     /// Google Play billing is always the first normal channel; the others are added only when the
     /// server has enabled them. MyCard is never a cash-card channel.
     /// </summary>
-    public void Init(string productId, string SKU, UnityAction<DalneLio.Px.ResponseInfo> onPayRequestSuccess)
+    public void Init(string productId, string SKU, UnityAction<DalneLio.Px.ResponseInfo> onPayRequestSuccess = null)
     {
       _cashcardOpenChannel = new List<string>();
       _normalOpenChannel = new List<string>();

@@ -691,7 +691,7 @@ namespace DalneLio.Px
             var data = resultDataBase.ResultData as BattleResultChallenge;
             if (data.OffensiveWin)
             {
-                SingletonBase<GlobalMessage>.Instance.DataLogEvent(DataLogType.DailyChallengeFloorThrough, 1);
+                SingletonBase<GlobalMessage>.Instance.DataLogEvent.Invoke(DataLogType.DailyChallengeFloorThrough, 1);
                 Stars += data.StarCount;
                 TodayScore += data.Score;
                 IsBattleReturn = true;
@@ -873,7 +873,7 @@ namespace DalneLio.Px
                 // afterwards it would read zero.
                 int throughCount = ThroughFloor - CurrentFloor;
                 UpFloor(throughCount);
-                SingletonBase<GlobalMessage>.Instance.DataLogEvent(DataLogType.DailyChallengeFloorThrough,throughCount);
+                SingletonBase<GlobalMessage>.Instance.DataLogEvent.Invoke(DataLogType.DailyChallengeFloorThrough,throughCount);
                 callBack(true, (ThroughChallengeFloorRes.RewardsList), string.Empty);
             }
             else

@@ -840,7 +840,7 @@ namespace DalneLio.Px
             _btn.enabled = false;
             _btn.onClick.AddListener(() =>
             {
-                SingletonBase<GlobalMessage>.Instance.KnockOutTutEnd();
+                SingletonBase<GlobalMessage>.Instance.KnockOutTutEnd.Invoke();
             });
 
             // Track 0 loops animation2 while track 1 plays animation once over it.

@@ -113,7 +113,7 @@ namespace DalneLio.Px
 
 			// GlobalMessage is told the loading window closed before this object destroys itself,
 			// which also ends the coroutines it runs.
-			SingletonBase<GlobalMessage>.Instance.CommonLoadingWindowClosed();
+			SingletonBase<GlobalMessage>.Instance.CommonLoadingWindowClosed.Invoke();
 
 			//自毁。 变身！
 			GameObject.Destroy ( base.gameObject );

@@ -23,7 +23,7 @@ namespace DalneLio.Px
             GuildFieldWorkTimeLevel, GuildFunctionInfo, GuildGoldRpLevel, GuildLevel, GuildMatchBuffLevel,
             GuildMatchReward, GuildRedPacketConfig, GuildResearchConfig, GuildResearchInfo, GuildSlotsChangeLevel,
             GuildSlotsPlayLevel, GuildSlotsReward, GuildTask, GuildTrainConfig, GuildTrainExpLevel, HelpInfo, Hero,
-            HeroAttribute, HeroConfig, HeroFxConfig, HeroInitalConfig, HeroKarmaConfig, HeroKarmaUndeterminedConfig,
+            HeroAttribute, HeroAttributeType, HeroConfig, HeroFxConfig, HeroInitalConfig, HeroKarmaConfig, HeroKarmaUndeterminedConfig,
             HeroLevel, HeroRareConfig, HeroSkill2Config, HeroSkill3Config, HeroSkill4Config, HeroSkill5Config,
             HeroSoundConfig, HeroStarConfig, HeroTech, HeroTechLevel, HeroTechTree, HollywoodGroup, HollywoodHero,
             HollywoodItem, HollywoodLevel, HollywoodQuality, LegendChallengeBattle, LegendChallengeConfig,

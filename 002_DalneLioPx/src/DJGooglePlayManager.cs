@@ -3,6 +3,7 @@ using DalneLio;
 using DalneLio.Px;
 
 using UnityEngine.Events;
+using Debug = DalneLio.Debug;
 
 public class DJGooglePlayManager : SA_Singleton<DJGooglePlayManager>
 {

@@ -27,7 +27,7 @@ namespace DalneLio.Px
             }
             ButtonList.Init(ids, IntoActView);
 
-            BAnimation.Play(true, inComplete: callback);
+            BAnimation.Play(true, true, true, null, callback);
         }
 
         public override void OnClose(UnityAction callback)

@@ -25,7 +25,7 @@ namespace DalneLio.Px
             this.Eye.gameObject.SetActive(true);
             this.Eye.transform.DOScale(Vector3.one, 0.6f).SetEase(Ease.InOutBounce).OnComplete(()=> 
             {
-                SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal();
+                SingletonBase<GlobalMessage>.Instance.ExploreMarkAreal.Invoke();
                 if(onShowFinish != null)
                 {
                     onShowFinish();

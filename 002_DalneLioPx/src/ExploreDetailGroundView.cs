@@ -60,7 +60,7 @@ namespace DalneLio.Px
         /// Font scrolls toward negative x, Back toward positive x; dis is in local units and
         /// callback runs once the move completes.
         /// </summary>
-        public void Run(RunDirection dir, int dis, float duration, TweenCallback callback)
+        public void Run(RunDirection dir, int dis, float duration, TweenCallback callback = null)
         {
             if (dir == RunDirection.Font)
             {

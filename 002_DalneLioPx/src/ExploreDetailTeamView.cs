@@ -268,7 +268,7 @@ namespace DalneLio.Px
             }
         }
 
-        public void EnterTransport(float scaleTime, Action onEnterFinish)
+        public void EnterTransport(float scaleTime, Action onEnterFinish = null)
         {
             for (int i = 0; i < _heroVeiws.Length; i++)
             {

@@ -44,7 +44,7 @@ namespace DalneLio.Px
             DetailGraphic.Init(SingletonBase<CombatModel>.Instance.HeroModelsForView, SingletonBase<BattleModel>.Instance.BattleData.PreData.SceneStyle, ExploreUIView);
             ExploreUIView.InitAboutKey();
             ExploreUIView.InitBuffValue();
-            _settingView.Init();
+            _settingView.Init(true);
             Areal.HideCross();
             Cursor.Init(ChessBoard._listChesses[_currentCursorBrickIndex].transform.position);
             // Tile clicks stay off until the opening cutscene ends; the callback turns them on,

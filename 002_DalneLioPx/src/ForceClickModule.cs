@@ -47,7 +47,7 @@ namespace DalneLio.Px
             Init(levelStr, infoText, infoOffset, callback, true, true, 0);
         }
 
-        public ForceClickModule(string targetNames, string infoText, Vector3 infoOffset, Action callback, bool clickTarget, bool showCursor = true, float delayTime = 0)
+        public ForceClickModule(string targetNames, string infoText, Vector3 infoOffset, Action callback, bool clickTarget = true, bool showCursor = true, float delayTime = 0)
         {
             Init(targetNames, infoText, infoOffset, callback, clickTarget, showCursor, delayTime);
         }

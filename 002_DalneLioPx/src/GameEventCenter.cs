@@ -214,7 +214,7 @@ namespace DalneLio.Px
         /// The index counts positions in the whole queue, including the wait-for-net entries added
         /// by AddEvent. Unlike AddEvent, this has no null guard before Init.
         /// </summary>
-        public void InsertEvent(ViewEvent viewEvent,int index)
+        public void InsertEvent(ViewEvent viewEvent,int index = 0)
         {
             _viewEventManager.InsertEvent(viewEvent,index);
         }

@@ -427,7 +427,7 @@ namespace DalneLio.Px {
             return view;
         }
 
-        public static Transform OpenRewardWindowNoHero(string title, ItemModel[] items, HeroGrowthExpData[] heroDatas, PlayerGoldExpGrowthData palyerData, System.Action callBack = null) {
+        public static Transform OpenRewardWindowNoHero(string title, ItemModel[] items, HeroGrowthExpData[] heroDatas = null, PlayerGoldExpGrowthData palyerData = null, System.Action callBack = null) {
             var view = RewardWindowView.CreateViewNoHero(title, items, callBack, heroDatas, palyerData);
             view.SetParent(Instance.transform);
             return view;

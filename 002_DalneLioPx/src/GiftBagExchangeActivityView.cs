@@ -72,7 +72,7 @@ namespace DalneLio.Px
                 var canvas = go.GetComponent<Canvas>();
                 // Moves the warning onto the global error layer at order 100 so it draws above
                 // this view.
-                canvas.sortingLayerName = Px.SingletonBase<LayersSortingLayersManager>.Instance.GlobalErrorName;
+                canvas.sortingLayerName = SingletonBase<LayersSortingLayersManager>.Instance.GlobalErrorName;
                 canvas.sortingOrder = 100;
             }
         }

@@ -1663,7 +1663,7 @@ namespace DalneLio.Px
             QuitDate = SingletonBase<TimeCenter>.Instance.EpochDate;
             HasGuild = false;
             //接入分享帮派逻辑
-            SingletonBase<GlobalMessage>.Instance.GuildChange(false);
+            SingletonBase<GlobalMessage>.Instance.GuildChange.Invoke(false);
             SingletonModelBase<MailModel>.Instance.OnMailRecive(
                 new List<Mail>{msg.GetExtension(GuildQuitNotice.Msg).Mail});
         }
@@ -1677,7 +1677,7 @@ namespace DalneLio.Px
             GuildToken = notice.Token;
             HasGuild = true;
             //接入分享帮派逻辑
-            SingletonBase<GlobalMessage>.Instance.GuildChange(true);
+            SingletonBase<GlobalMessage>.Instance.GuildChange.Invoke(true);
             SingletonModelBase<MailModel>.Instance.OnMailRecive(new List<Mail>{notice.Mail});
         }
 
@@ -1685,7 +1685,7 @@ namespace DalneLio.Px
         {
             // A new application raises the flag. HaveApply still hides it from Normal members.
             SingletonModelBase<GuildModel>.Instance.HaveApply = true;
-            SingletonBase<GlobalMessage>.Instance.NewGuildApplication();
+            SingletonBase<GlobalMessage>.Instance.NewGuildApplication.Invoke();
         }
         #endregion
 
@@ -1735,12 +1735,12 @@ namespace DalneLio.Px
             {
                 GuildToken = token;
                 //接入分享帮派逻辑
-                SingletonBase<GlobalMessage>.Instance.GuildChange(true);
+                SingletonBase<GlobalMessage>.Instance.GuildChange.Invoke(true);
             }
             else
             {
                 //接入分享帮派逻辑
-                SingletonBase<GlobalMessage>.Instance.GuildChange(false);
+                SingletonBase<GlobalMessage>.Instance.GuildChange.Invoke(false);
             }
         }
 

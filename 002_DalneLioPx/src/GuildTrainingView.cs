@@ -217,7 +217,7 @@ namespace DalneLio.Px
             Debug.Log("OnSpawned");
             Init();
             Debug.Log("============== 进入组织 训练");
-            SingletonBase<GlobalMessage>.Instance.EnterGuildTraining();
+            SingletonBase<GlobalMessage>.Instance.EnterGuildTraining.Invoke();
 
             _scrollSnap.OnSpawned();
         }

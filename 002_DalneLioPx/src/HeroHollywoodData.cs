@@ -97,7 +97,7 @@ namespace DalneLio.Px {
 			SingletonBase<PlayerModel>.Instance.ArticleCost (Item.HollywoodItemModel.Create (itemId, 1),"暂不准确");
             isQualityUp = beforeQuality != Quality;
             combatRatingChanged = SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(HeroId).HeroData.CombatRating - beforeCombatRating;
-			SingletonBase<GlobalMessage>.Instance.DataLogEvent(DataLogType.DailyHollyWoodLevelUp, increment.LevelIncrement);
+			SingletonBase<GlobalMessage>.Instance.DataLogEvent.Invoke(DataLogType.DailyHollyWoodLevelUp, increment.LevelIncrement);
             return increment;
 		}
 

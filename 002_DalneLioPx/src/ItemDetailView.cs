@@ -31,7 +31,7 @@ namespace DalneLio.Px
 		    {
                 ItemCount.text = "x999+";
             }
-		    ItemIcon.Init(itemModel, isShowCount: true);
+		    ItemIcon.Init(itemModel, showAmount: true);
 		    ItemName.text = itemModel.Name;
 		    ItemInfo.text = itemModel.Info;
 		}

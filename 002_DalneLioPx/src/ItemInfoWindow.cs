@@ -39,7 +39,7 @@ namespace DalneLio.Px
         /// Loads the prefab from Resources at Const.RewardItemInfoWindow; the prefab must have an
         /// ItemInfoWindow component.
         /// </summary>
-        public static void Craete(ItemModel itemModel,Transform parent,UnityEngine.Events.UnityAction closeAction)
+        public static void Craete(ItemModel itemModel,Transform parent,UnityEngine.Events.UnityAction closeAction = null)
         {
             GameObject go = Resources.Load<GameObject>(Const.RewardItemInfoWindow);
             GameObject nodeView = UnityEngine.Object.Instantiate(go) as GameObject;

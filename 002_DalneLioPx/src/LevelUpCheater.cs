@@ -38,7 +38,7 @@ namespace DalneLio.Px
         public void AutoLevelUp(int level, UnityAction<ResponseInfo> callback)
         {
             var storyModel = SingletonBase<StoryManagerModel>.Instance.GetStoryModelByActId(0);
-            storyModel.SweepStory(0, 50, delegate (ResponseInfo ri, global::RewardCommonData rc, int gp)
+            storyModel.SweepStory(0, 50, delegate (ResponseInfo ri, RewardCommonData rc, int gp)
             {
                 if (ri.IsSuccess)
                 {

@@ -65,7 +65,7 @@ namespace DalneLio.Px
                 recentServerId.Add(RecentGameServerDatas[i].id);
             }
 
-            LocalDataUtil.Save<List<string>>("RecentLoginGameServerIds", recentServerId);
+            LocalDataUtil.Save("RecentLoginGameServerIds", recentServerId);
         }
         public void GetServerList(Action getServerListCompleteCallback)
         {
@@ -150,7 +150,7 @@ namespace DalneLio.Px
                     // The captured red dot is on only while capture attempts remain.
                     GuildRedPacketModel.Instance.RedDotCaputred = GuildRedPacketModel.Instance.LastCaptureTimes > 0;
 
-                    GlobalMessage.Instance.GuildRedPacket();
+                    GlobalMessage.Instance.GuildRedPacket.Invoke();
 
                     ChatModel.Instance.OnTalkServerPushMsg(msg);
                     break;
@@ -164,7 +164,7 @@ namespace DalneLio.Px
                     GuildMatchModel.Instance.IsInitMatchStatus = true;
                     GuildMatchModel.Instance.Status = GuildMatchStatuses.WAIT_STATUS;
 
-                    GlobalMessage.Instance.GuildMatchReady();
+                    GlobalMessage.Instance.GuildMatchReady.Invoke();
                     break;
                 case TKCmds.TK_PrivMsgPush:
                     var pushMessage = msg.GetExtension(TKPrivMsgPush.Msg);
@@ -180,7 +180,7 @@ namespace DalneLio.Px
                 case TKCmds.TK_MarqueePush:
                     var marqueePushMessage = msg.GetExtension(TKMarqueePush.Msg);
                     // The marquee entry is stamped with the local client time, not a server time.
-                    GlobalMessage.Instance.NewMarqueeDataArriveEvent(new MarqueeData(DateTime.Now, marqueePushMessage.Order, marqueePushMessage.Text));
+                    GlobalMessage.Instance.NewMarqueeDataArriveEvent.Invoke(new MarqueeData(DateTime.Now, marqueePushMessage.Order, marqueePushMessage.Text));
                     break;
             }
         }

@@ -5,6 +5,7 @@ using DalneLio.Px;
 using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.UI;
+using Debug = DalneLio.Debug;
 
 /// <summary>
 /// One row in the looping reward list. The window's scroll rect reuses these rows, so everything a

@@ -7,6 +7,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using DG.Tweening;
 using UnityEngine.Events;
+using Debug = DalneLio.Debug;
 
 /// <summary>
 /// Shows the daily or ranking reward list. The current tab and the reward array are static so that

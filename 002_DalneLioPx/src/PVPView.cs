@@ -573,7 +573,7 @@ namespace DalneLio.Px
 		{
 			// Raises the PVP-enter event before the server replies; on failure CombatCompleteEvent
 			// is raised to undo it.
-			Singleton<GlobalMessage>.Instance.CombatEnterPVPEvent.Invoke();
+			SingletonBase<GlobalMessage>.Instance.CombatEnterPVPEvent.Invoke();
 
 			ArenaModel.Instance.ArenaFight (index, delegate(bool isSuccess, BattleEvents BattleEvent, string tips) 
 				{
@@ -583,7 +583,7 @@ namespace DalneLio.Px
 					}
 					else
 					{
-						Singleton<GlobalMessage>.Instance.CombatCompleteEvent.Invoke();
+						SingletonBase<GlobalMessage>.Instance.CombatCompleteEvent.Invoke();
 						TipsUtility.WarningTips (tips);
 					}
 				});
@@ -604,7 +604,7 @@ namespace DalneLio.Px
 		     
 		public override void OnReconnected ()
 		{
-			Singleton<GlobalMessage>.Instance.CombatCompleteEvent.Invoke();
+			SingletonBase<GlobalMessage>.Instance.CombatCompleteEvent.Invoke();
 		}
 		public void OnClickStartButton(int index)
 		{

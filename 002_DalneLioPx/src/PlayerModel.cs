@@ -145,7 +145,7 @@ namespace DalneLio.Px
         /// <param name="index">下标</param>
         /// <param name="value">值</param>
         /// <param name="callBack">回调函数</param>
-        public void SetClientRecord(int index, int value, UnityAction<bool, string> callBack)
+        public void SetClientRecord(int index, int value, UnityAction<bool, string> callBack = null)
         {
             OnSetClientRecordRequest(index, value, callBack);
         }

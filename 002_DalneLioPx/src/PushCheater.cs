@@ -64,7 +64,7 @@ push hard 是推进困难主线";
         {
             // The trailing string argument is passed as given; its meaning is defined by
             // BattleDataGeneral.
-            BattleDataGeneral bd = new BattleDataGeneral(at.Id, at.SceneStyle, SingletonBase<PlayerModel>.Instance.PlayerCorps, BattleTypes.Story, "11");
+            BattleDataGeneral bd = new BattleDataGeneral(at.Id, at.SceneStyle, SingletonBase<PlayerModel>.Instance.PlayerCorps, BattleTypes.Story, "11", at.PortraitId);
             // The enter result flags are not checked; the chain always proceeds to the approval
             // calls.
             sm.EnterStory(bd, delegate(bool ri, BattleEvents bs, string s)

@@ -40,7 +40,7 @@ namespace DalneLio.Px
         }
 
         //创建英雄信息窗口
-        public static void Craete(Px.Item.ItemModel itemModel, Transform parent, UnityAction closeAction)
+        public static void Craete(Px.Item.ItemModel itemModel, Transform parent, UnityAction closeAction = null)
         {
             var resSelect = Resources.Load<GameObject>(Const.RewardShowHeroOrShardInfoWindowPath);
             var go = (GameObject)Instantiate(resSelect);

@@ -233,7 +233,7 @@ namespace DalneLio.Px
 			{
 				if (levelData.NewLevel > levelData.OldLevel)
 				{
-					SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward(levelData.OldLevel, levelData.NewLevel);
+					SingletonBase<GlobalMessage>.Instance.PlayerLevelUpAtReward.Invoke((int)levelData.OldLevel, (int)levelData.NewLevel);
 				}
 			}
 		}

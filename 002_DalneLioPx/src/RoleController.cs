@@ -137,7 +137,7 @@ namespace DalneLio.Px
         bool m_isCri = false;
         int m_isCriIndex = 0;
         //公共的伤害显示
-        public void DisplayToBlood(float damageValue, bool offensive, bool isKnockOut, bool isCri = false)
+        public void DisplayToBlood(float damageValue, bool offensive, bool isKnockOut = false, bool isCri = false)
         {
             coroutine = Display(damageValue, offensive, isKnockOut, isCri);
             StartCoroutine(coroutine);

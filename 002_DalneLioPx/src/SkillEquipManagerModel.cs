@@ -72,7 +72,7 @@ namespace DalneLio.Px
 			}
 		}
 
-		public List<SkillEquipModel> GetSkillEquipModels(bool needEquip, bool starDesc = true)
+		public List<SkillEquipModel> GetSkillEquipModels(bool needEquip = false, bool starDesc = true)
 		{
 			// needEquip selects all equips rather than only the bag contents. A copy is returned,
 			// so sorting it never reorders the stored lists.

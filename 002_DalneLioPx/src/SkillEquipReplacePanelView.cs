@@ -160,7 +160,7 @@ namespace DalneLio.Px
                 // slot.
                 DestroyInfoDialog();
                 Singleton<GeneralView>.Instance
-                            .OpenNodeView(NodeViewEnum.SkillEquipBag,new SkillEquipBagViewOpenParam(index,false,_heroModel.Id,null), null);
+                            .OpenNodeView(NodeViewEnum.SkillEquipBag,new SkillEquipBagViewOpenParam(index,false,_heroModel.Id,null));
 
             }
 
@@ -186,7 +186,7 @@ namespace DalneLio.Px
             DestroyInfoDialog();
             // SlotsIndex appears to be 0-based here, so adding 1 matches the 1-based slot numbers
             // used for the bag, e.g. SlotsIndex 0 opens slot 1.
-            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SkillEquipBag, new SkillEquipBagViewOpenParam(itemModel.SlotsIndex + 1, true, _heroModel.Id, itemModel), null);
+            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SkillEquipBag, new SkillEquipBagViewOpenParam(itemModel.SlotsIndex + 1, true, _heroModel.Id, itemModel));
         }
 
         void SkillEquipItemIcon_ClickBagRootHandler(int index, SkillEquipModel itemModel)
@@ -361,7 +361,7 @@ namespace DalneLio.Px
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
             DestroyInfoDialog();
             Singleton<GeneralView>.Instance
-                         .OpenNodeView(NodeViewEnum.SkillEquipBag, new SkillEquipBagViewOpenParam(0, false, _heroModel.Id, null), null);
+                         .OpenNodeView(NodeViewEnum.SkillEquipBag, new SkillEquipBagViewOpenParam(0, false, _heroModel.Id, null));
         }
     }
 }

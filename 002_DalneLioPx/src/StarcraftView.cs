@@ -321,7 +321,7 @@ namespace DalneLio.Px
             Debug.LogError("----OnClickChest-->" + clickChest.ChestData.Name + "--ChestIndex--->" + clickChest.ChestData.ChestIndex);
             // Only chests in the Events state with GetPickAble true can be collected. In any other
             // case the click falls through to moving the hero.
-            if (clickChest.ChestState == ChestState.Events)//多件套事件宝箱状态
+            if (clickChest.ChestState == StarcraftChestState.PickAble)//多件套事件宝箱状态
             {
                 if (clickChest.GetPickAble())
                 {

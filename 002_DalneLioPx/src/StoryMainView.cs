@@ -1226,7 +1226,7 @@ namespace DalneLio.Px
         /// </summary>
         /// <param name="id"></param>
         /// <param name="times"></param>
-        public void SweepAct(int id, int times, System.Action<bool> closeActViewAction)
+        public void SweepAct(int id, int times, System.Action<bool> closeActViewAction = null)
         {
             // The callback is kept so that EndSweepAct can close the act view only after a
             // successful sweep.

@@ -9,7 +9,7 @@ namespace DalneLio.Px
         /// <summary>
         /// Opens a specific story, with an optional act. IsHard stays null for this form.
         /// </summary>
-        public StoryViewOpenParam(int storyId, int? actId)
+        public StoryViewOpenParam(int storyId, int? actId = null)
         {
             this.StoryId = storyId;
             this.ActId = actId;

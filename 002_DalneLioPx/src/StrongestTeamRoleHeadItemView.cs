@@ -50,7 +50,7 @@ namespace DalneLio.Px
                 LockButton.gameObject.SetActive(false);
                 return;
             }
-            this.roleHeadItem.InitItem(heroModel, ClickEvent: ClickEvent);
+            this.roleHeadItem.InitItem(heroModel, clickEvent: ClickEvent);
             AddObj.gameObject.SetActive(false);
 
             LockButton.gameObject.SetActive(false);

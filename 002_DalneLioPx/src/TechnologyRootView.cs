@@ -125,7 +125,7 @@ namespace DalneLio.Px
         private void AddPointsNumBtn_Click()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
-            GettingMaterialResourceView.CreatePanel(null, Item.ItemModel.CreateItemModel(ItemType.Misc, 14), _SecondaryParent);
+            GettingMaterialResourceView.CreatePanel(null, Item.ItemModel.CreateItemModel(ItemType.Misc, 14), _SecondaryParent, -1);
         }
 
         public override void OnOpen(UnityEngine.Events.UnityAction callback, INodeViewParam param = null)

@@ -22,7 +22,7 @@ namespace DalneLio.Px
         /// rather than reworking already-filled text. A bad format or too few values logs the error
         /// and leaves the text unchanged.
         /// </summary>
-        public void ResetFormat(string[] rep)
+        public void ResetFormat(params string[] rep)
         {
             Replaces = rep;
             // string.Format takes an object array, and the conversion keeps each string as its own

@@ -34,7 +34,7 @@ namespace DalneLio.Px
         /// <param name="completeAction">结束的回掉</param>
         /// <param name="frameAction">每帧刷新的回掉  返回显示的string</param>
         /// <returns></returns>
-        public static IEnumerator Countdown(float remainTime, Text displayText, String label, UnityAction completeAction, UnityAction<string> frameAction)
+        public static IEnumerator Countdown(float remainTime, Text displayText, String label, UnityAction completeAction, UnityAction<string> frameAction = null)
         {
             // Fractions are truncated before splitting, e.g. 8531.7 gives 2 h, 22 min, 11 s, shown
             // as 02:22:11.

@@ -49,7 +49,7 @@ namespace DalneLio.Px
         {
             this.canvasGroup.DOFade(0f, this.HideTime);
             yield return new WaitForSeconds(this.HideTime);
-            SingletonBase<GlobalMessage>.Instance.TransitionHide();
+            SingletonBase<GlobalMessage>.Instance.TransitionHide.Invoke();
         }
 
         public System.Collections.IEnumerator CoShowTransition()

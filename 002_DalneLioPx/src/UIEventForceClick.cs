@@ -33,7 +33,7 @@ namespace DalneLio.Px {
         /// An empty or null text hides the hint panel; a zero infoOffset falls back to
         /// DefaultInfoOffset, so an exact (0,0) offset cannot be requested.
         /// </summary>
-        public void Init(GameObject targetGO, string text, Vector2 infoOffset, bool isForceClickTarget, bool isShowCursor = true) {
+        public void Init(GameObject targetGO, string text, Vector2 infoOffset, bool isForceClickTarget = true, bool isShowCursor = true) {
             _targetGO = targetGO;
             _isShowCursor = isShowCursor;
             _isHidedCursor = false;

@@ -83,8 +83,8 @@ namespace DalneLio.Px
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonOut);
             gameObject.SetActive(false);
             // The parent panels refresh only when the window closes, not after each exchange.
-            CharacterAttributeView.UpdateUiEvent.Invoke(_heroModel);
-            CharacterAttributeView.UpdateRedDotEvent.Invoke(_heroModel);
+            Office.CharacterAttributeView.UpdateUiEvent.Invoke(_heroModel);
+            Office.CharacterAttributeView.UpdateRedDotEvent.Invoke(_heroModel);
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace DalneLio.Px
             CharacterAttributeView attributeView;
             do
             {
-                attributeView = FindObjectOfType<CharacterAttributeView>();
+                attributeView = UnityEngine.Object.FindObjectOfType<CharacterAttributeView>();
                 yield return new WaitForSeconds(0.5f);
             } while (attributeView == null);
             var currentTab = attributeView.CurrentTablePanelIndex;

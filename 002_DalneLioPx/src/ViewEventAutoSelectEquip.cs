@@ -24,7 +24,7 @@ namespace DalneLio.Px
         public override void Run()
         {
             var charId = SelectTeamRootView.Instance.GetCharShowInAttributeViewTabPage();
-            var layerPanel = FindObjectOfType<EquipLayerPanel>();
+            var layerPanel = UnityEngine.Object.FindObjectOfType<EquipLayerPanel>();
             layerPanel.SetShowEquipItem(_id, _subTab);
             Done();
         }

@@ -44,7 +44,7 @@ namespace DalneLio.Px
         /// </summary>
         private void DisableScrolls()
         {
-            _scrollRects = FindObjectsOfType<ScrollRect>();
+            _scrollRects = UnityEngine.Object.FindObjectsOfType<ScrollRect>();
             if (_scrollRects != null)
             {
                 _horizontals = new bool[_scrollRects.Length];
@@ -57,7 +57,7 @@ namespace DalneLio.Px
                     _scrollRects[i].vertical = false;
                 }
             }
-            _loopScrollRects = FindObjectsOfType<LoopScrollRect>();
+            _loopScrollRects = UnityEngine.Object.FindObjectsOfType<LoopScrollRect>();
             if (_loopScrollRects != null)
             {
                 _loopHorizontals = new bool[_loopScrollRects.Length];

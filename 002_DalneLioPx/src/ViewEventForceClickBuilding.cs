@@ -34,7 +34,7 @@ namespace DalneLio.Px
             Singleton<UIEventCoverMask>.Instance.SetColliderMask(false);
             _goEvent = PoolController.Spawn("EventForceClickBuilding").gameObject;
             Singleton<GameEventCenter>.Instance.AddEventGameObject(_goEvent);
-            _buildings = FindObjectsOfType<BuildingView>();
+            _buildings = UnityEngine.Object.FindObjectsOfType<BuildingView>();
             _building = Array.Find(_buildings, view => view.BuildingType == _buildingType);
             _collider = _building.GetComponentInChildren<Collider>();
 

@@ -33,7 +33,7 @@ namespace DalneLio.Px
         /// The talk view.
         /// </summary>
         private BattleTalkView _talkView;
-        public ViewEventTalk(TalkEventParam talkParam, GameObject addRoot, Action onTalkStart, Action onTalkEnd)
+        public ViewEventTalk(TalkEventParam talkParam, GameObject addRoot, Action onTalkStart = null, Action onTalkEnd = null)
         {
             this._talkParam = talkParam;
             this._addRoot = addRoot;

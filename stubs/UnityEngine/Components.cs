@@ -89,6 +89,11 @@ namespace UnityEngine
         public void MoveRotation(Quaternion rot) => transform.rotation = rot;
     }
 
+    public class Joint : Component
+    {
+        public Vector3 connectedAnchor { get; set; }
+    }
+
     public struct RaycastHit
     {
         public Vector3 point { get; internal set; }

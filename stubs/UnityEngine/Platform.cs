@@ -119,3 +119,11 @@ namespace UnityEngine
         public AndroidJavaClass(string className) : base(className) { }
     }
 }
+
+namespace UnityEngine.CrashLog
+{
+    public static class CrashReporting
+    {
+        public static void Init(string id) { }
+    }
+}

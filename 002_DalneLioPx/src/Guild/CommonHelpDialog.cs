@@ -33,7 +33,7 @@ namespace DalneLio.Px.Guild
         /// Adds its own overriding Canvas so the dialog can sort above other UI at the given
         /// sortingOrder.
         /// </summary>
-        public static GameObject CreateHasCanvas(Transform parent, string content, int sortingOrder)
+        public static GameObject CreateHasCanvas(Transform parent, string content, int sortingOrder = 100)
         {
             var prefab = Resources.Load<GameObject>(
                 "Common/CommonHelpDialog");

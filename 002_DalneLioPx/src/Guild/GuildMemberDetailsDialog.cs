@@ -279,7 +279,7 @@ namespace DalneLio.Px.Guild
 
 	    private void DismissalButtonClick()
 	    {
-            ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildDismissalConfirmTip, okListener: DismissalNetRequest);
+            ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildDismissalConfirmTip, 0, DismissalNetRequest, () => { }, false, false);
 	    }
 
 	    /// <summary>
@@ -323,7 +323,7 @@ namespace DalneLio.Px.Guild
     
 	    void TransferButtonClick()
 	    {
-            ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildTransferConfirmTip, okListener: TransferNetRequest);
+            ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildTransferConfirmTip, 0, TransferNetRequest, () => { }, false, false);
 	    }
 
 	    void TransferNetRequest()
@@ -343,18 +343,18 @@ namespace DalneLio.Px.Guild
 
 	    void PromotionButtonClick()
 	    {
-	        ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildPromotionConfirmTip, okListener: () =>
+	        ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildPromotionConfirmTip, 0, () =>
 	        {
 	            _guildModel.GuildPromotion(guildMemberData.RoleId, NetCallBackHandle);
-	        });
+	        }, () => { }, false, false);
 	    }
 
 	    void DemotionButtonClick()
 	    {
-	        ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildDemotionConfirmTip, okListener: () =>
+	        ConfirmWindowView.CreateWindow(transform, TxtConst.Instance.GuildDemotionConfirmTip, 0, () =>
 	        {
 	            _guildModel.GuildDemotion(guildMemberData.RoleId, NetCallBackHandle);
-	        });
+	        }, () => { }, false, false);
 	    }
 
 	    private void NetCallBackHandle(ResponseInfo responseInfo)

@@ -251,7 +251,7 @@ namespace DalneLio.Px.Item
             var dataTroop = Data as ChatDetailTroopData;
             if (dataTroop == null)
             {
-                global::Debug.LogError("Cast Base To Troop Failed");
+                UnityEngine.Debug.LogError("Cast Base To Troop Failed");
                 return;
             }
 
@@ -272,7 +272,7 @@ namespace DalneLio.Px.Item
             var dataRedPacket = Data as ChatDetailRedPacketData;
             if (dataRedPacket == null)
             {
-                global::Debug.LogError("Convert data to ChatDetailRedPacketData FAILED!");
+                UnityEngine.Debug.LogError("Convert data to ChatDetailRedPacketData FAILED!");
                 return;
             }
 

@@ -587,7 +587,7 @@ namespace DalneLio.Px.Item
                     SingletonBase<PlayerModel>.Instance.GoldNum -= this.LevelUpGoldCost;
                     this.Level += 1;
                     AttributeData temp = this.AttributeData - attrib;
-                    temp.CombatRating = ValueCalculationUtility.GetCombatRating(temp, SingletonBase<TemplateCenter>.Instance.HeroTemplateDic[this._heroId].Type);
+                    temp.CombatRating = ValueCalculationUtility.GetCombatRating(temp, (CharacterTypes)SingletonBase<TemplateCenter>.Instance.HeroTemplateDic[this._heroId].Type);
                     listData.Add(temp);
                     attrib = this.AttributeData.Clone();
                 }
@@ -700,7 +700,7 @@ namespace DalneLio.Px.Item
                 this._quality++;
                 AttributeData temp = this.AttributeData - attrib;
 
-                temp.CombatRating = ValueCalculationUtility.GetCombatRating(temp, SingletonBase<TemplateCenter>.Instance.HeroTemplateDic[this._heroId].Type);
+                temp.CombatRating = ValueCalculationUtility.GetCombatRating(temp, (CharacterTypes)SingletonBase<TemplateCenter>.Instance.HeroTemplateDic[this._heroId].Type);
 
                 callBack(true, temp, string.Empty);
 
@@ -781,7 +781,7 @@ namespace DalneLio.Px.Item
                 AttributeData attrib = this.AttributeData.Clone();
                 this.Star++;
                 AttributeData temp = this.AttributeData - attrib;
-                temp.CombatRating = ValueCalculationUtility.GetCombatRating(temp, SingletonBase<TemplateCenter>.Instance.HeroTemplateDic[this._heroId].Type);
+                temp.CombatRating = ValueCalculationUtility.GetCombatRating(temp, (CharacterTypes)SingletonBase<TemplateCenter>.Instance.HeroTemplateDic[this._heroId].Type);
                 callBack(info, temp);
             }
             else

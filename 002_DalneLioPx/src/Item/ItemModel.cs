@@ -65,7 +65,7 @@ namespace DalneLio.Px.Item
         /// <param name="id"></param>
         /// <param name="count"></param>
         /// <returns></returns>
-        public static ItemModel CreateItemModel(ItemType type, int id, int count)
+        public static ItemModel CreateItemModel(ItemType type, int id, int count = 0)
         {
             // Template lookups inside each Create can throw on an unknown id; that is caught below
             // and turned into a null result.

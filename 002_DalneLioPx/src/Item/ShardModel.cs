@@ -57,7 +57,7 @@ namespace DalneLio.Px.Item
             get { return _heroTemplate.Name + TxtConst.Instance.ShardNameInfo; }
         }
 
-        public static ShardModel Create(int id, int count)
+        public static ShardModel Create(int id, int count = 0)
         {
             return new ShardModel(id, count);
         }

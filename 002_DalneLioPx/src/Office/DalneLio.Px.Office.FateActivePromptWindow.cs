@@ -51,7 +51,7 @@ namespace DalneLio.Px.Office
         /// </summary>
         private void OnEnable()
         {
-            SingletonBase<GlobalMessage>.Instance.FateWindowOpen();
+            SingletonBase<GlobalMessage>.Instance.FateWindowOpen.Invoke();
             // Close stays hidden until the blue node's slide-in completes, so the prompt cannot be
             // dismissed mid-animation.
             closeButton.gameObject.SetActive(false);

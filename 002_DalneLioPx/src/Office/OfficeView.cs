@@ -58,7 +58,7 @@ namespace DalneLio.Px.Office
 			_bg.alpha = 0;
 			_bg.DOFade (1, 0.5f).OnComplete(()=>
                 {
-                    GlobalMessage.Instance.EnterOffice();
+                    GlobalMessage.Instance.EnterOffice.Invoke();
                     callback();
 
                     if (officeParam != null && officeParam.UIEnum == EnterAttrributeUI.Attribute)

@@ -96,7 +96,7 @@ namespace Assets.Scripts.Guild.GuildSlots
         /// </summary>
         /// <param name="result"></param>
         /// <param name="callBack"></param>
-        public void StartSlots(int result, UnityEngine.Events.UnityAction callBack)
+        public void StartSlots(int result, UnityEngine.Events.UnityAction callBack = null)
         {
             _isStart = true;
             // Stops after a fixed SlotsTime, whatever the current speed is.
