@@ -226,10 +226,13 @@ namespace UnityEngine
                 foreach (var f in Fields(c.GetType(), true))
                 {
                     Type t = f.FieldType;
-                    if (!(t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract) || f.GetValue(c) as Object) continue;
+                    if (f.GetValue(c) as Object) continue;
+                    if (typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) && !t.IsAbstract && t != typeof(Object)) { var a = (Object)NewInstance(t); a._name = f.Name; f.SetValue(c, a); continue; }
+                    if (!(t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract)) continue;
                     var child = new GameObject(f.Name);
                     child.tr.Attach(g.tr, -1);
                     f.SetValue(c, t == typeof(GameObject) ? child : (object)child.AddComponent(t));
+                    if (UnityLoop.parts.TryGetValue((f.DeclaringType, f.Name), out var more)) foreach (var m in more) if (child.GetComponent(m) == null) child.AddComponent(m);
                     Fill(child, depth + 1);
                 }
             }

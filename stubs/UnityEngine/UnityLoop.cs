@@ -59,6 +59,8 @@ namespace UnityEngine
         }
 
         public static void RegisterPrefab(string path, params Type[] components) => Resources.prefabs[path] = components;
+        internal static readonly Dictionary<(Type, string), Type[]> parts = new Dictionary<(Type, string), Type[]>();
+        public static void RegisterPart(Type owner, string field, params Type[] components) => parts[(owner, field)] = components;
         public static void SetResourcesRoot(string dir)
         {
             Resources.root = dir;

@@ -65,5 +65,16 @@ namespace Px.Tests {
         Assert.Throws<InvalidProtocolBufferException>(() => TOMessage.CreateBuilder().MergeFrom(cut, AllExtensions()));
       }
     }
+
+    [Fact]
+    public void RepeatedIntsAreReadPackedOrUnpacked() {
+      NewActivity_1_Data sent = NewActivity_1_Data.CreateBuilder().AddInfos(1).AddInfos(300).AddInfos(-2).BuildPartial();
+      MemoryStream unpacked = new MemoryStream();
+      sent.WriteTo(unpacked);
+      // field 1 packed: tag 10, length 13, then the varints 1, 300 (0xAC 0x02) and -2 (ten bytes)
+      byte[] packed = { 10, 13, 1, 0xAC, 0x02, 0xFE, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x01 };
+      Assert.Equal(sent, NewActivity_1_Data.CreateBuilder().MergeFrom(unpacked.ToArray()).BuildPartial());
+      Assert.Equal(sent, NewActivity_1_Data.CreateBuilder().MergeFrom(packed).BuildPartial());
+    }
   }
 }

@@ -122,8 +122,7 @@ namespace DalneLio.Px.Net
             _socket.SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, true);
 
             // Do not linger after Socket.Close is called.
-            _socket.SetSocketOption(SocketOptionLevel.Socket,
-                SocketOptionName.DontLinger, true);
+            _socket.LingerState = new LingerOption(false, 0);
 
             // Begin an asynchronous connection.
             try

@@ -442,7 +442,7 @@ namespace DalneLio.Px.Net
                 yield return 0;
             }
             _socket.SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, true);
-            _socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontLinger, true);
+            _socket.LingerState = new LingerOption(false, 0);
             try
             {
                 _socket.BeginConnect(address, port, OnEndConnect, null);
