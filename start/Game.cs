@@ -49,6 +49,8 @@ namespace Px.Start
             UnityLoop.SetResourcesRoot(Path.Combine(RepoRoot, "002_DalneLioPx", "Resources"));
             UnityLoop.SetDeviceId(deviceId);
             RegisterPrefabs();
+            // A hero's figure: Home sets the level panel above its collider.
+            foreach (var hero in Server.State.Rows("hero")) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider));
             RegisterParts();
 
             UnityLoop.Build("MainCamera", typeof(Camera), typeof(AudioListener), typeof(CameraEffect), typeof(CreaseShading), typeof(Blur)).tag = "MainCamera";
@@ -108,7 +110,33 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(HomeView), "UIRoot", typeof(Canvas));
             UnityLoop.RegisterPart(typeof(HomeView), "ChestBagObj", typeof(Button));
             UnityLoop.RegisterPart(typeof(TopUIView), "_chaInfoAndSettingWindow", typeof(Image), typeof(Button));
-            UnityLoop.RegisterPart(typeof(CharacterInfoView), "window", typeof(Image), typeof(Button));
+            UnityLoop.RegisterRef(typeof(TopUIView), "titles", "title0");
+            // Tabs 0 character info, 1 settings, 2 gift bag (dropped at Awake while its activity is closed).
+            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "NormalTabs", "NormalTab0", "NormalTab1", "NormalTab2");
+            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "SelectTabs", "SelectTab0", "SelectTab1", "SelectTab2");
+            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "Containers", "characterInfo", "setting");
+            UnityLoop.RegisterPart(typeof(CharacterInfoView), "_choosePortraitView");
+            // Set when a building is clicked; the planet's buildings are its BuildingView children.
+            UnityLoop.RegisterRef(typeof(PlanetView), "currentBuildingView");
+            UnityLoop.RegisterPart(typeof(ChatView), "WorldMiniWindowPanel/enterChatBtn");
+            UnityLoop.RegisterPart(typeof(ScrollViewRefresher), "containerRT", typeof(VerticalLayoutGroup));
+            UnityLoop.RegisterPart(typeof(ChatFullView), "disabledInputGO", typeof(InputField));
+            foreach (var b in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton" })
+                UnityLoop.RegisterPart(typeof(ChatFullView), b + "/Text", typeof(Text));
+            // Home finds these by path: the talk button and six team slots.
+            UnityLoop.RegisterPart(typeof(HomeView), "UIRoot_new/LeftBottomLine1/FuncItem54");
+            UnityLoop.RegisterRef(typeof(HomeView), "m_TeamMemberRoot", "UIRoot_new/TeamMemberRoot");
+            for (int i = 1; i <= 6; i++)
+            {
+                string m = "UIRoot_new/TeamMemberRoot/Member" + i + "/";
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Model");
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Text_Name", typeof(Text));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_nameBg", typeof(Image));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg", typeof(Image));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/Text_Lv", typeof(Text));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/Image_Type", typeof(Image));
+                for (int j = 1; j <= 6; j++) UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/star/star" + j);
+            }
         }
 
         void Print(string line)

@@ -33,18 +33,7 @@ namespace GameServer
 
         public void Start()
         {
-            listener.Start();
-            Task.Run(async () =>
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = await listener.AcceptTcpClientAsync(); }
-                    catch (Exception) { return; }
-                    client.NoDelay = true;
-                    _ = Task.Run(() => Serve(new ChatSession(client)));
-                }
-            });
+            Frame.Accept(listener, c => Serve(new ChatSession(c)), true);
         }
 
         public void Stop()

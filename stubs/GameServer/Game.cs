@@ -48,6 +48,23 @@ namespace GameServer
     /// <summary>The 4-byte big-endian length framing both servers use.</summary>
     static class Frame
     {
+        // Accepts connections on the listener until it stops, serving each on its own task.
+        public static void Accept(TcpListener listener, Action<TcpClient> serve, bool noDelay)
+        {
+            listener.Start();
+            Task.Run(async () =>
+            {
+                while (true)
+                {
+                    TcpClient client;
+                    try { client = await listener.AcceptTcpClientAsync(); }
+                    catch (Exception) { return; }
+                    client.NoDelay = noDelay;
+                    _ = Task.Run(() => serve(client));
+                }
+            });
+        }
+
         public static byte[] Read(Stream s)
         {
             byte[] head = Exactly(s, 4);
@@ -117,18 +134,7 @@ namespace GameServer
 
         public void Start()
         {
-            listener.Start();
-            Task.Run(async () =>
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = await listener.AcceptTcpClientAsync(); }
-                    catch (Exception) { return; }
-                    client.NoDelay = true;
-                    _ = Task.Run(() => Serve(new Session(client)));
-                }
-            });
+            Frame.Accept(listener, c => Serve(new Session(c)), true);
         }
 
         public void Stop()

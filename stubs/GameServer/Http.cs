@@ -42,17 +42,7 @@ namespace GameServer
 
         public void Start()
         {
-            listener.Start();
-            Task.Run(async () =>
-            {
-                while (true)
-                {
-                    TcpClient client;
-                    try { client = await listener.AcceptTcpClientAsync(); }
-                    catch (Exception) { return; }
-                    _ = Task.Run(() => Serve(client));
-                }
-            });
+            Frame.Accept(listener, Serve, false);
         }
 
         public void Stop() => listener.Stop();

@@ -33,7 +33,7 @@ namespace GameServer
     /// <summary>Shared by the three servers, which change it under Sync; a test that reads or changes it while they run locks Sync too.</summary>
     public sealed class State
     {
-        const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8;
+        const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8, TeamSize = 6;
         public readonly object Sync = new object();
         public readonly List<Account> Accounts = new List<Account>();
         public readonly List<Announcement> Announcements = new List<Announcement>();
@@ -89,14 +89,23 @@ namespace GameServer
         public Account ById(int roleId) => Accounts.FirstOrDefault(a => a.RoleId == roleId);
         public Account ByName(string name) => Accounts.FirstOrDefault(a => a.Name == name);
 
-        /// <summary>A new role at level 1 with the starting currencies, full popcorn and an empty client record.</summary>
+        /// <summary>A new role at level 1 with the starting currencies, full popcorn, an empty client record and the hero table's
+        /// first hero, alone in the team (the first story battle fights with the team as it is).</summary>
         public Account Create(string key, string name)
         {
             JsonElement level1 = Rows("player").FirstOrDefault(r => Int(r, "level") == 1);
+            var heroes = TOHeroData.CreateBuilder();
+            JsonElement first = Rows("hero").OrderBy(r => Int(r, "id")).FirstOrDefault();
+            if (first.ValueKind == JsonValueKind.Object)
+            {
+                int id = Int(first, "id");
+                int[] team = Enumerable.Range(0, TeamSize).Select(i => i == 0 ? id : -1).ToArray();
+                heroes.AddHeros(NewHero(id, Int(Rows("hero_rare").FirstOrDefault(r => Int(r, "id") == Int(first, "rare")), "star"))).AddRangeTeam(team).AddRangeTeamPos(team);
+            }
             var role = TORole.CreateBuilder().SetName(name).SetLevel(1).SetDiamond(StartDiamond)
                 .SetGold(TOGoldData.CreateBuilder().SetGold(StartGold).BuildPartial())
                 .SetPopcorn(TOPopcornData.CreateBuilder().SetPopcorn(level1.ValueKind == JsonValueKind.Object ? Int(level1, "popcorn") : 0).BuildPartial())
-                .AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
+                .SetHeros(heroes.BuildPartial()).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
             var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? 1 : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
             Accounts.Add(acc);
             Save();
@@ -153,8 +162,16 @@ namespace GameServer
             }
         }
 
-        public static TOCharacter NewHero(int id, int star) =>
-            TOCharacter.CreateBuilder().SetId(id).SetExtension(TOHero.Character, (TOHero)Proto.Complete(TOHero.CreateBuilder().SetLevel(1).SetStar(star).BuildPartial())).Build();
+        /// <summary>A hero as the client makes a fresh one: level 1, quality 1, its first `star` of five skills at level 1,
+        /// its four equips (equip table, by hero and slot) new at level 1, quality 1.</summary>
+        public TOCharacter NewHero(int id, int star)
+        {
+            TOEquip Equip(TOEquips slot) => TOEquip.CreateBuilder().SetLevel(1).SetQuality(1).SetStar(0)
+                .SetId(Int(Rows("equip").FirstOrDefault(r => Int(r, "hero") == id && Is(r, "type", slot)), "id")).Build();
+            var hero = TOHero.CreateBuilder().SetLevel(1).SetStar(star).SetQuality(1).AddRangeSkillLevel(Enumerable.Range(0, 5).Select(i => i < star ? 1 : 0))
+                .SetWeapon(Equip(TOEquips.WEAPON)).SetTop(Equip(TOEquips.CLOTHES)).SetBottom(Equip(TOEquips.TROUSERS)).SetJewelry(Equip(TOEquips.SHOES)).SetHwLevel(1);
+            return TOCharacter.CreateBuilder().SetId(id).SetExtension(TOHero.Character, (TOHero)Proto.Complete(hero.BuildPartial())).Build();
+        }
 
         /// <summary>m with amount added to its first field of that name (breadth-first), rebuilt up to m.</summary>
         static IMessageLite AddNumber(IMessageLite m, string name, long amount)

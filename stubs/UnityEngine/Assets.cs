@@ -216,26 +216,51 @@ namespace UnityEngine
 
         static void Unbuild(GameObject g) { g.building = false; foreach (var k in g.tr.kids) Unbuild(k.go); }
 
+        // Blank placeholders to a small depth; the parts and references the prefab table declares (start/) always, and a field of
+        // one of the owner's own script types that a parent carries refers to that parent, as a back-reference in a prefab does.
         static void Fill(GameObject g, int depth)
         {
-            if (depth >= 3) return;
+            var made = new Dictionary<GameObject, bool>();
             foreach (var c in g.comps.ToArray())
             {
                 if (c is Transform) continue;
                 Defaults(c, 0);
                 foreach (var f in Fields(c.GetType(), true))
                 {
-                    Type t = f.FieldType;
-                    if (f.GetValue(c) as Object) continue;
-                    if (typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) && !t.IsAbstract && t != typeof(Object)) { var a = (Object)NewInstance(t); a._name = f.Name; f.SetValue(c, a); continue; }
-                    if (!(t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t) && !t.IsAbstract)) continue;
-                    var child = new GameObject(f.Name);
-                    child.tr.Attach(g.tr, -1);
-                    f.SetValue(c, t == typeof(GameObject) ? child : (object)child.AddComponent(t));
-                    if (UnityLoop.parts.TryGetValue((f.DeclaringType, f.Name), out var more)) foreach (var m in more) if (child.GetComponent(m) == null) child.AddComponent(m);
-                    Fill(child, depth + 1);
+                    Type t = f.FieldType, e = t.IsArray ? t.GetElementType() : t.IsGenericType ? t.GetGenericArguments()[0] : null, k = e ?? t;
+                    UnityLoop.refs.TryGetValue((f.DeclaringType, f.Name), out var paths);
+                    if (e != null ? paths == null || ((ICollection)f.GetValue(c)).Count > 0 : f.GetValue(c) as Object) continue;
+                    if (e == null && typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) && !t.IsAbstract && t != typeof(Object)) { var a = (Object)NewInstance(t); a._name = f.Name; f.SetValue(c, a); continue; }
+                    if (!(k == typeof(GameObject) || typeof(Component).IsAssignableFrom(k) && !k.IsAbstract)) continue;
+                    bool declared = paths != null || UnityLoop.parts.ContainsKey((f.DeclaringType, f.Name));
+                    Component up = null;
+                    for (Transform p = g.tr; !declared && up == null && p != null && k.Assembly == c.GetType().Assembly; p = p.pt) up = p.go.GetComponents(k).FirstOrDefault(x => x != c);
+                    if (up != null) { f.SetValue(c, up); continue; }
+                    var objs = (paths ?? new[] { f.Name }).Select(p => Child(g, p, made, declared)).Select(x => k == typeof(GameObject) ? x : (object)(x.GetComponent(k) ?? x.AddComponent(k))).ToArray();
+                    var arr = Array.CreateInstance(k, objs.Length);
+                    objs.CopyTo(arr, 0);
+                    f.SetValue(c, e == null ? objs.FirstOrDefault() : t.IsArray ? arr : Activator.CreateInstance(t, arr));
+                }
+                foreach (var part in UnityLoop.parts.Where(p => p.Key.Item1.IsInstanceOfType(c)))
+                {
+                    var child = Child(g, part.Key.Item2, made, true);
+                    foreach (var m in part.Value) if (child.GetComponent(m) == null) child.AddComponent(m);
                 }
             }
+            foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
+        }
+
+        // The child at path below g, made blank where missing.
+        static GameObject Child(GameObject g, string path, Dictionary<GameObject, bool> made, bool declared)
+        {
+            foreach (var name in path.Split('/'))
+            {
+                var next = g.tr.Find(name)?.go;
+                if (next == null) { next = new GameObject(name); next.tr.Attach(g.tr, -1); made[next] = false; }
+                if (made.ContainsKey(next)) made[next] |= declared;
+                g = next;
+            }
+            return g;
         }
     }
 }

@@ -60,7 +60,11 @@ namespace UnityEngine
 
         public static void RegisterPrefab(string path, params Type[] components) => Resources.prefabs[path] = components;
         internal static readonly Dictionary<(Type, string), Type[]> parts = new Dictionary<(Type, string), Type[]>();
-        public static void RegisterPart(Type owner, string field, params Type[] components) => parts[(owner, field)] = components;
+        internal static readonly Dictionary<(Type, string), string[]> refs = new Dictionary<(Type, string), string[]>();
+        // A prefab holding the owner has the child at path (below the owner's object; a field's placeholder is the child named after it) with these components.
+        public static void RegisterPart(Type owner, string path, params Type[] components) => parts[(owner, path)] = components;
+        // The owner's field, or the elements of its list or array field, refers to the children at these paths (none: left empty).
+        public static void RegisterRef(Type owner, string field, params string[] paths) => refs[(owner, field)] = paths;
         public static void SetResourcesRoot(string dir)
         {
             Resources.root = dir;
