@@ -77,7 +77,7 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("Transition/Transition", typeof(TransitionView), typeof(Canvas));
             UnityLoop.RegisterPrefab("Combat/CombatRoot", typeof(CombatView));
             UnityLoop.RegisterPrefab("Common/ExploreRoot", typeof(ExploreView));
-            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView));
+            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image));
             UnityLoop.RegisterPrefab("ChatCanvas", typeof(ChatView), typeof(Canvas));
             UnityLoop.RegisterPrefab("Home/BuildOption", typeof(BuildingOptionView));
             foreach (var (name, view) in new (string, Type)[] {
