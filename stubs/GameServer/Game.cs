@@ -23,6 +23,7 @@ namespace GameServer
     {
         public Account Account;
         public State State;
+        public TOCmds Cmd;
         public IMessageLite Request;
         public Ext Response;
         public TORole Role { get => Account.Role; set => Account.Role = value; }
@@ -130,6 +131,8 @@ namespace GameServer
             Unlock.Register(rules);
             Arena.Register(rules);
             Draw.Register(rules);
+            Guilds.Register(rules);
+            Tasks.Register(rules);
         }
 
         public void Start()
@@ -174,11 +177,12 @@ namespace GameServer
             if (req is TOLoginReq login) return Login(s, msg.Cmd, login);
             if (s.Account == null) return Error(TOResults.FORBIDDEN);
             s.Account.Role = s.Account.Role.ToBuilder().SetTime(state.Time()).Build();
-            var call = new Call { Account = s.Account, State = state, Request = req, Response = Proto.ResponseOf(ext) };
+            var call = new Call { Account = s.Account, State = state, Cmd = msg.Cmd, Request = req, Response = Proto.ResponseOf(ext) };
             TORole before = s.Account.Role;
             try
             {
                 IMessageLite res = rules.TryGetValue(req.GetType(), out var rule) ? rule(call) : call.Reply();
+                Tasks.Count(call);
                 state.Save();
                 return Message(msg.Cmd, call.Response, res);
             }

@@ -75,6 +75,20 @@ namespace GameServer
             if (c.Role.Diamond < diamonds) throw new Refusal(TOResults.FORBIDDEN);
             c.Role = c.Role.ToBuilder().SetDiamond(c.Role.Diamond - diamonds).Build();
         }
+
+        /// <summary>Experience as the client adds it: the player row of the next level holds the step to it ("exp"), each level
+        /// reached gives its row's popcorn, and past the last level the experience is 0.</summary>
+        public static void AddExp(Call c, int exp)
+        {
+            JsonElement[] rows = c.State.Rows("player");
+            int level = c.Role.Level, now = c.Role.Exp + exp, popcorn = c.Role.Popcorn.Popcorn;
+            for (; level < rows.Length && now >= State.Int(rows[level], "exp"); level++)
+            {
+                now -= State.Int(rows[level], "exp");
+                popcorn += State.Int(rows[level], "popcorn");
+            }
+            c.Role = c.Role.ToBuilder().SetLevel(level).SetExp(level >= rows.Length ? 0 : now).SetPopcorn(c.Role.Popcorn.ToBuilder().SetPopcorn(popcorn)).Build();
+        }
     }
 
     /// <summary>Goods bought with diamonds (goods table: costDiamond, level, goods_type, goods_Id).</summary>

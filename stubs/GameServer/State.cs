@@ -19,6 +19,9 @@ namespace GameServer
         public readonly Dictionary<string, List<IMessageLite>> Lists = new Dictionary<string, List<IMessageLite>>();
         /// <summary>Battle events still to be played after the player's next battle operation.</summary>
         internal List<TOBattleEvent> Pending = new List<TOBattleEvent>();
+        /// <summary>The daily tasks' progress by id, on the day TaskDate.</summary>
+        public readonly Dictionary<int, TOActivityItem> Tasks = new Dictionary<int, TOActivityItem>();
+        public int TaskDate;
         public string Name => Role.Name;
         public string EncRoleId => RoleId.ToString();
     }
@@ -38,6 +41,9 @@ namespace GameServer
         public readonly List<Account> Accounts = new List<Account>();
         public readonly List<Announcement> Announcements = new List<Announcement>();
         public readonly HashSet<string> SensitiveWords = new HashSet<string>();
+        public readonly List<Guild> Guilds = new List<Guild>();
+        /// <summary>Changes whenever a guild is created or removed (the guild list's stamp).</summary>
+        public int GuildStamp;
         /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
         public readonly Dictionary<string, TOMessage> Results = new Dictionary<string, TOMessage>();
         /// <summary>Billing: store receipts are refused (unpaid) unless a test sets this.</summary>
@@ -46,6 +52,7 @@ namespace GameServer
         /// <summary>Raised for each push to a role: the game server sends it to the role's connections.</summary>
         internal event Action<Account, TOCmds, IMessageLite> Pushed;
         readonly string file;
+        static readonly JsonSerializerOptions Fields = new JsonSerializerOptions { IncludeFields = true };
         int startDate;
 
         public State(string resFolder, string stateFile)
@@ -57,11 +64,21 @@ namespace GameServer
             JsonElement root = JsonDocument.Parse(File.ReadAllText(file)).RootElement;
             startDate = root.GetProperty("start").GetInt32();
             foreach (JsonElement a in root.GetProperty("accounts").EnumerateArray())
-                Accounts.Add(new Account
+            {
+                var acc = new Account
                 {
                     Key = a.GetProperty("key").GetString(), RoleId = a.GetProperty("id").GetInt32(),
                     Role = TORole.CreateBuilder().MergeFrom(Convert.FromBase64String(a.GetProperty("role").GetString()), Proto.Registry).BuildPartial(),
-                });
+                };
+                if (a.TryGetProperty("tasks", out JsonElement tasks))
+                {
+                    acc.TaskDate = a.GetProperty("taskDate").GetInt32();
+                    foreach (int[] t in tasks.Deserialize<int[][]>())
+                        acc.Tasks[t[0]] = TOActivityItem.CreateBuilder().SetId(t[0]).SetProgress(t[1]).SetGot(t[2] != 0).Build();
+                }
+                Accounts.Add(acc);
+            }
+            if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
         }
 
         static int Today => (int)(DateTime.UtcNow - DateTime.UnixEpoch).TotalDays;
@@ -72,8 +89,10 @@ namespace GameServer
             File.WriteAllText(file, JsonSerializer.Serialize(new
             {
                 start = startDate,
-                accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)) }),
-            }));
+                accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)),
+                    taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }) }),
+                guilds = Guilds,
+            }, Fields));
         }
 
         static byte[] Bytes(TORole role)
@@ -124,15 +143,15 @@ namespace GameServer
 
         public void Push(Account acc, TOCmds cmd, IMessageLite payload) => Pushed?.Invoke(acc, cmd, payload);
 
-        /// <summary>Puts a mail in the role's mailbox and pushes it.</summary>
-        public TOMail AddMail(Account acc, string sender, string title, string body, IEnumerable<TOArticle> attachments)
+        /// <summary>Puts a mail in the role's mailbox and pushes it (unless another push carries it).</summary>
+        public TOMail AddMail(Account acc, string sender, string title, string body, IEnumerable<TOArticle> attachments, bool push = true)
         {
             var mails = acc.Role.Mails.MailsList;
             var mail = (TOMail)Proto.Complete(TOMail.CreateBuilder().SetId(mails.Count == 0 ? 1 : mails.Max(m => m.Id) + 1).SetSender(sender).SetTitle(title).SetBody(body)
                 .AddRangeAttachment(attachments).SetTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()).SetReadMarked(false).BuildPartial());
             acc.Role = acc.Role.ToBuilder().SetMails(acc.Role.Mails.ToBuilder().AddMails(mail)).Build();
             Save();
-            Push(acc, TOCmds.MAIL_NOTICE, TOMailNotice.CreateBuilder().AddMails(mail).Build());
+            if (push) Push(acc, TOCmds.MAIL_NOTICE, TOMailNotice.CreateBuilder().AddMails(mail).Build());
             return mail;
         }
 

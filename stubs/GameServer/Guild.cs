@@ -1,0 +1,226 @@
+// Stand-in for the game's servers: guilds (create, list, apply, approve, quit, kick, jobs) and the pushes that tell their members.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
+using Google.ProtocolBuffers;
+using com.garratia.trash;
+
+namespace GameServer
+{
+    /// <summary>A guild: its members by role id (the leader among them), its vice-leaders and its open applications.</summary>
+    public sealed class Guild
+    {
+        public int Id, Badge, Leader, JoinLevel;
+        public string Name, Token, Announcement = "";
+        public bool NeedApprove;
+        public List<int> Members = new List<int>(), Vices = new List<int>();
+        public List<GuildApplication> Applications = new List<GuildApplication>();
+    }
+
+    public sealed class GuildApplication
+    {
+        public int Id, RoleId, Time;
+    }
+
+    /// <summary>Guild requests over State.Guilds. The role's GuildData.GuildName tells the client it is in one; the guild token
+    /// joins the chat server's guild channel. Joining by approval and being kicked are told by GUILD_JOIN_NOTICE /
+    /// GUILD_QUIT_NOTICE with a mail, a new application to the leader and vice-leaders by GUILD_NEW_APPLICATION.</summary>
+    static class Guilds
+    {
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TOGuildCreateReq)] = c =>
+            {
+                var req = c.Req<TOGuildCreateReq>();
+                string name = req.Name.Trim();
+                if (Of(c.State, c.Account) != null) throw new Refusal(TOResults.IN_GUILD);
+                if (name.Length == 0 || c.State.Mask(name) != name) throw new Refusal(TOResults.SENSITIVE_WORDS);
+                if (c.State.Guilds.Any(g => g.Name == name)) throw new Refusal(TOResults.NAME_USED);
+                Player.Spend(c, Config(c, "createGuildDiamonds"));
+                var guild = new Guild { Id = c.State.Guilds.Count == 0 ? 1 : c.State.Guilds.Max(g => g.Id) + 1, Name = name, Badge = req.Badge,
+                    Leader = c.Account.RoleId, Token = Guid.NewGuid().ToString("N") };
+                c.State.Guilds.Add(guild);
+                c.State.GuildStamp++;
+                Join(c.State, c.Account, guild);
+                return c.Reply(("Token", guild.Token));
+            };
+            rules[typeof(TOGuildListReq)] = c =>
+            {
+                var req = c.Req<TOGuildListReq>();
+                return c.Reply(("Stamp", c.State.GuildStamp), ("End", req.Begin + req.Length >= c.State.Guilds.Count),
+                    ("Guilds", c.State.Guilds.Skip(req.Begin).Take(req.Length).Select(g => Summary(c, g))));
+            };
+            rules[typeof(TOGuildSearchReq)] = c =>
+            {
+                string text = c.Req<TOGuildSearchReq>().Text.Trim();
+                return c.Reply(("Summary", c.State.Guilds.Where(g => g.Name.Contains(text) || g.Id.ToString() == text).Select(g => Summary(c, g))));
+            };
+            rules[typeof(TOGuildDetailReq)] = c =>
+            {
+                Guild g = ById(c, c.Req<TOGuildDetailReq>().GuildId);
+                return c.Reply(("Detail", TOGuildDetail.CreateBuilder().SetAnnouncement(g.Announcement).SetMembers(g.Members.Count).BuildPartial()));
+            };
+            rules[typeof(TOGuildApplyReq)] = c =>
+            {
+                Guild g = ById(c, c.Req<TOGuildApplyReq>().GuildId);
+                if (Of(c.State, c.Account) != null) throw new Refusal(TOResults.IN_GUILD);
+                if (c.Role.Level < g.JoinLevel) throw new Refusal(TOResults.NEED_LEVEL);
+                if (!g.NeedApprove)
+                {
+                    Join(c.State, c.Account, g);
+                    return c.Reply(("Pass", true), ("Token", g.Token));
+                }
+                if (!g.Applications.Any(a => a.RoleId == c.Account.RoleId))
+                    g.Applications.Add(new GuildApplication { Id = g.Applications.Count == 0 ? 1 : g.Applications.Max(a => a.Id) + 1, RoleId = c.Account.RoleId,
+                        Time = (int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() });
+                foreach (int id in g.Vices.Prepend(g.Leader))
+                    c.State.Push(c.State.ById(id), TOCmds.GUILD_NEW_APPLICATION, TOGuildNewApplicationNotice.DefaultInstance);
+                return c.Reply(("Pass", false));
+            };
+            rules[typeof(TOGuildFastJoinReq)] = c =>
+            {
+                if (Of(c.State, c.Account) != null) throw new Refusal(TOResults.IN_GUILD);
+                Guild g = c.State.Guilds.FirstOrDefault(x => !x.NeedApprove && c.Role.Level >= x.JoinLevel) ?? throw new Refusal(TOResults.GUILD_FAST_JOIN_FAILED);
+                Join(c.State, c.Account, g);
+                return c.Reply(("GuildName", g.Name), ("Token", g.Token));
+            };
+            rules[typeof(TOGuildApplicationListReq)] = c =>
+            {
+                Guild g = Managed(c);
+                return c.Reply(("NeedApprove", g.NeedApprove), ("LevelRequired", g.JoinLevel), ("List", g.Applications.Select(a =>
+                {
+                    TORole r = c.State.ById(a.RoleId).Role;
+                    return Proto.Complete(TOJoinGuildApplication.CreateBuilder().SetApplyId(a.Id).SetRoleId(a.RoleId).SetName(r.Name).SetHead(r.Head)
+                        .SetLevel(r.Level).SetRating(0).SetTime(a.Time).SetVip(r.Vip.Level).BuildPartial());
+                })));
+            };
+            rules[typeof(TOGuildApproveReq)] = c =>
+            {
+                var req = c.Req<TOGuildApproveReq>();
+                Guild g = Managed(c);
+                foreach (GuildApplication a in g.Applications.Where(a => req.ApplyIdsList.Contains(a.Id)).ToList())
+                {
+                    g.Applications.Remove(a);
+                    Account applicant = c.State.ById(a.RoleId);
+                    if (!req.Approval || Of(c.State, applicant) != null) continue;
+                    Join(c.State, applicant, g);
+                    c.State.Push(applicant, TOCmds.GUILD_JOIN_NOTICE, TOGuildJoinNotice.CreateBuilder().SetGuildName(g.Name).SetToken(g.Token)
+                        .SetMail(c.State.AddMail(applicant, g.Name, g.Name, "You joined " + g.Name + ".", new TOArticle[0], false)).BuildPartial());
+                }
+                return c.Reply();
+            };
+            rules[typeof(TOGuildSetReq)] = c =>
+            {
+                var req = c.Req<TOGuildSetReq>();
+                Guild g = Managed(c);
+                g.JoinLevel = req.Level;
+                g.NeedApprove = req.NeedApprove;
+                return c.Reply();
+            };
+            rules[typeof(TOGuildAnnounceReq)] = c =>
+            {
+                Managed(c).Announcement = c.State.Mask(c.Req<TOGuildAnnounceReq>().Text);
+                return c.Reply();
+            };
+            rules[typeof(TOGuildAnnouncementReq)] = c => c.Reply(("Text", Mine(c).Announcement));
+            rules[typeof(TOGuildInfoReq)] = c =>
+            {
+                Mine(c);
+                return c.Reply();
+            };
+            // Quitting (and dissolving, the leader alone) leaves the guild; the last one out removes it.
+            foreach (Type t in new[] { typeof(TOGuildQuitReq), typeof(TOGuildDissolveReq) })
+                rules[t] = c =>
+                {
+                    Guild g = Mine(c);
+                    bool leader = g.Leader == c.Account.RoleId;
+                    if (c.Request is TOGuildDissolveReq && !leader) throw new Refusal(TOResults.PERMISSION_DENIED);
+                    if (leader && g.Members.Count > 1) throw new Refusal(TOResults.LEADER_QUIT_FORBIDDEN);
+                    Leave(c.State, c.Account, g);
+                    return c.Reply();
+                };
+            rules[typeof(TOGuildKickReq)] = c =>
+            {
+                int id = c.Req<TOGuildKickReq>().RoleId;
+                Guild g = Managed(c);
+                if (!g.Members.Contains(id)) throw new Refusal(TOResults.GUILD_MEMBER_OUT);
+                if (Rank(g, id) >= Rank(g, c.Account.RoleId)) throw new Refusal(TOResults.PERMISSION_DENIED);
+                Account kicked = c.State.ById(id);
+                Leave(c.State, kicked, g);
+                c.State.Push(kicked, TOCmds.GUILD_QUIT_NOTICE, TOGuildQuitNotice.CreateBuilder()
+                    .SetMail(c.State.AddMail(kicked, g.Name, g.Name, "You were removed from " + g.Name + ".", new TOArticle[0], false)).BuildPartial());
+                return c.Reply();
+            };
+            rules[typeof(TOGuildPromotionReq)] = c => Job(c, c.Req<TOGuildPromotionReq>().RoleId, (g, id) =>
+            {
+                if (g.Vices.Count >= Config(c, "viceLeaders")) throw new Refusal(TOResults.FORBIDDEN);
+                if (!g.Vices.Contains(id)) g.Vices.Add(id);
+            });
+            rules[typeof(TOGuildDemotionReq)] = c => Job(c, c.Req<TOGuildDemotionReq>().RoleId, (g, id) => g.Vices.Remove(id));
+            rules[typeof(TOGuildDemiseReq)] = c => Job(c, c.Req<TOGuildDemiseReq>().RoleId, (g, id) =>
+            {
+                g.Vices.Remove(id);
+                g.Leader = id;
+            });
+        }
+
+        static Guild Of(State s, Account a) => s.Guilds.FirstOrDefault(g => g.Members.Contains(a.RoleId));
+
+        static Guild ById(Call c, int id) => c.State.Guilds.FirstOrDefault(g => g.Id == id) ?? throw new Refusal(TOResults.GUILD_NOT_EXISTS);
+
+        static Guild Mine(Call c) => Of(c.State, c.Account) ?? throw new Refusal(TOResults.OUT_GUILD);
+
+        /// <summary>The caller's guild, which the caller leads or vice-leads.</summary>
+        static Guild Managed(Call c)
+        {
+            Guild g = Mine(c);
+            return Rank(g, c.Account.RoleId) > 0 ? g : throw new Refusal(TOResults.PERMISSION_DENIED);
+        }
+
+        static int Rank(Guild g, int roleId) => g.Leader == roleId ? 2 : g.Vices.Contains(roleId) ? 1 : 0;
+
+        /// <summary>A job change the leader makes to another member.</summary>
+        static IMessageLite Job(Call c, int roleId, Action<Guild, int> change)
+        {
+            Guild g = Mine(c);
+            if (g.Leader != c.Account.RoleId) throw new Refusal(TOResults.PERMISSION_DENIED);
+            if (!g.Members.Contains(roleId) || roleId == g.Leader) throw new Refusal(TOResults.GUILD_MEMBER_OUT);
+            change(g, roleId);
+            return c.Reply();
+        }
+
+        /// <summary>A value of the guild config table (guild: one row).</summary>
+        static int Config(Call c, string key)
+        {
+            JsonElement row = c.State.Rows("guild").FirstOrDefault();
+            return row.ValueKind == JsonValueKind.Object ? State.Int(row, key) : 0;
+        }
+
+        static TOGuildSummary Summary(Call c, Guild g) => (TOGuildSummary)Proto.Complete(TOGuildSummary.CreateBuilder().SetGuildId(g.Id).SetBadge(g.Badge)
+            .SetName(g.Name).SetLevel(1).SetLeader(c.State.ById(g.Leader).Name).SetJoinLevel(g.JoinLevel).SetNeedApprove(g.NeedApprove)
+            .SetApplied(g.Applications.Any(a => a.RoleId == c.Account.RoleId)).SetRating(0).BuildPartial());
+
+        static void Join(State s, Account a, Guild g)
+        {
+            g.Members.Add(a.RoleId);
+            s.Guilds.ForEach(x => x.Applications.RemoveAll(p => p.RoleId == a.RoleId));
+            SetGuild(a, a.Role.GuildData.ToBuilder().SetGuildName(g.Name));
+        }
+
+        static void Leave(State s, Account a, Guild g)
+        {
+            g.Members.Remove(a.RoleId);
+            g.Vices.Remove(a.RoleId);
+            if (g.Members.Count == 0)
+            {
+                s.Guilds.Remove(g);
+                s.GuildStamp++;
+            }
+            SetGuild(a, a.Role.GuildData.ToBuilder().ClearGuildName().SetQuitDate(s.Time().Date));
+        }
+
+        static void SetGuild(Account a, TOGuildData.Builder data) =>
+            a.Role = a.Role.ToBuilder().SetGuildData((TOGuildData)Proto.Complete(data.BuildPartial())).Build();
+    }
+}
