@@ -228,7 +228,7 @@ namespace DalneLio.Px
             // without a request.
             if (!DiamondItemModel.Create(DirectBattlePrice).CheckIsPlayerHaveThisItem())
             {
-                callBack.SafeInvoke(ResponseInfo.ClientForbiddenCreate(ErrorConst.DiamondNotEnough), 0);
+                callBack.SafeInvoke(ResponseInfo.ClientForbiddenCreate(ErrorConst.DiamondNotEnough), (BattleEvents)0);
                 return;
             }
             SendBattle(true, shopIndex, callBack);
@@ -265,7 +265,7 @@ namespace DalneLio.Px
                 }
                 else
                 {
-                    callBack.SafeInvoke(ri, 0);
+                    callBack.SafeInvoke(ri, (BattleEvents)0);
                 }
             });
         }

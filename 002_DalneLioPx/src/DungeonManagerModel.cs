@@ -533,15 +533,15 @@ namespace DalneLio.Px
             DungeonActData currentAct = battleData != null ? ActDic[battleData.Id] : null;
             if(battleData == null || battleData.Team == null)
             {
-                callBack.SafeInvoke(false, 0, ErrorConst.HeroListEmpty);
+                callBack.SafeInvoke(false, (BattleEvents)0, ErrorConst.HeroListEmpty);
             }
             else if (currentAct.Times >= currentAct.Template.Times)
             {
-                callBack.SafeInvoke(false, 0, ErrorConst.DungeonActTimesNotEnough);
+                callBack.SafeInvoke(false, (BattleEvents)0, ErrorConst.DungeonActTimesNotEnough);
             }
             else if (SingletonBase<BagModel>.Instance.GetItem(3, ItemType.Misc).Amount < currentAct.Template.ReqTicket)
             {
-                callBack.SafeInvoke(false, 0, ErrorConst.TicketNotEnough);
+                callBack.SafeInvoke(false, (BattleEvents)0, ErrorConst.TicketNotEnough);
             }
             else
             {
@@ -578,7 +578,7 @@ namespace DalneLio.Px
             else
             {
                 Debug.ModelLog("Error AcceptDungeon " + AcceptDungeonMessage.Cmd);
-                callBack.SafeInvoke(false, 0, ErrorConst.ServerGeneralError);
+                callBack.SafeInvoke(false, (BattleEvents)0, ErrorConst.ServerGeneralError);
             }
         }
 

@@ -18,8 +18,6 @@ public static class ExtentionMethods
     public static void SafeInvoke<T0>(this Action<T0> action, T0 arg0) { if (action != null) action(arg0); }
     public static void SafeInvoke<T0, T1>(this Action<T0, T1> action, T0 arg0, T1 arg1) { if (action != null) action(arg0, arg1); }
     public static void SafeInvoke<T0, T1, T2>(this Action<T0, T1, T2> action, T0 arg0, T1 arg1, T2 arg2) { if (action != null) action(arg0, arg1, arg2); }
-    // For calls whose arguments only convert at run time (0 or null for an enum parameter): same as a direct call.
-    public static void SafeInvoke(this Delegate action, params object[] args) { if (action != null) action.DynamicInvoke(args); }
 
     /// <summary>
     /// Draws every UI graphic under go (go included) with the shared grey UI material.

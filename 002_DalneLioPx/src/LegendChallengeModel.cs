@@ -139,7 +139,7 @@ namespace DalneLio.Px
                 ResponseInfo ri = new ResponseInfo(message);
                 if (!ri.IsSuccess)
                 {
-                    callBack.SafeInvoke(ri, 0);
+                    callBack.SafeInvoke(ri, (BattleEvents)0);
                     return;
                 }
                 TOLegendChallengeRes res = message.GetExtension(TOLegendChallengeRes.Msg);
