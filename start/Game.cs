@@ -96,7 +96,7 @@ namespace Px.Start
                 ("GiftBagRoot", typeof(GiftBagRootView)), ("GuildTaskView", typeof(GuildTaskView)), ("SkillEquipRoot", typeof(SkillEquipRootView)),
                 ("SkillEquipBagRoot", typeof(SkillEquipBagView)), ("BattleArrayRoot", typeof(BattleArrayRootView)),
                 ("LegendaryChallengeRoot", typeof(LegendaryChallengeRootView)), ("LegendaryChallengeLevels", typeof(LegendaryChallengeLevelsView)),
-                ("ArtifactRoot", typeof(ArtifactRootView)), ("StarCraftSelectSenceRoot", typeof(StarcraftSelectSenceView)),
+                (Const.ChallengeRootName, typeof(ChallengeView)), ("ArtifactRoot", typeof(ArtifactRootView)), ("StarCraftSelectSenceRoot", typeof(StarcraftSelectSenceView)),
                 ("StarCraftSelectHeroRoot", typeof(StarcraftSelectHeroView)), ("GemSynthesisRoot", typeof(GemSynthesisRootView)),
                 ("SuperWeaponSelectRoot", typeof(SuperWeaponSelectView)), ("SuperWeaponRoot", typeof(SuperWeaponView)) })
                 UnityLoop.RegisterPrefab(name, view);
