@@ -9,11 +9,6 @@ using System.Text.RegularExpressions;
 using System.Threading;
 using DalneLio;
 using DalneLio.Px;
-using DalneLio.Px.Guild;
-using DalneLio.Px.Home;
-using DalneLio.Px.Login;
-using DalneLio.Px.Office;
-using DalneLio.Px.PhoneBoothView;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -22,7 +17,7 @@ using Object = UnityEngine.Object;
 
 namespace Px.Start
 {
-    public class Game
+    public partial class Game
     {
         public static readonly string RepoRoot = typeof(Game).Assembly.GetCustomAttributes<AssemblyMetadataAttribute>().First(a => a.Key == "RepoRoot").Value;
         static readonly Regex ViewName = new Regex("(View|Dialog|Window|Panel|Pannel|Root)$"), TipName = new Regex("^Global|Notice|Tip|Dialog");
@@ -42,7 +37,8 @@ namespace Px.Start
         {
             Server = new GameServer.GameServers(Path.Combine(RepoRoot, "002_DalneLioPx", "res"), serverState);
             Server.Start();
-            Environment.SetEnvironmentVariable("PX_HOSTS", "serverlist.example=127.0.0.1:" + Server.HttpPort);
+            // The client's fixed addresses (server list, the cheats' GM host, the default sensitive-words host) are this machine's stand-in.
+            Environment.SetEnvironmentVariable("PX_HOSTS", string.Join(",", new[] { "serverlist.example", "192.168.1.71", "203.0.113.10" }.Select(h => h + "=127.0.0.1:" + Server.HttpPort)));
             dataDir ??= Path.Combine(Path.GetTempPath(), "px-start", deviceId);
             Directory.CreateDirectory(dataDir);
             UnityLoop.SetPersistentDataPath(dataDir);
@@ -61,82 +57,10 @@ namespace Px.Start
                 typeof(MusicManager), typeof(MusicMnager), typeof(CameraManager), typeof(SpinesLayerManager), typeof(AndroidManager), typeof(GameAnalytics) })
                 UnityLoop.Build(t.Name, t == typeof(GameEventCenter) ? new[] { t, typeof(Canvas) } : new[] { t });
             UnityLoop.Build(nameof(MainView), typeof(MainView));
+            UnityLoop.Build(nameof(DebugView), typeof(DebugView));
             views = Views().ToHashSet();
             clock.Start();
             Scan();
-        }
-
-        // The scene roots, the NodeView roots GeneralView opens by prefab name, and the other prefabs the job loads, with the
-        // component types on their root (what the code that loads them, and their own Awake, take from it).
-        static void RegisterPrefabs()
-        {
-            UnityLoop.RegisterPrefab("Logo/LogoRoot2", typeof(LogoView2));
-            UnityLoop.RegisterPrefab("Login/LoginRoot", typeof(LoginView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("Login/CreatePlayerRoot", typeof(CreatePlayerView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("Common/GeneralRoot", typeof(GeneralView));
-            UnityLoop.RegisterPrefab("Transition/Transition", typeof(TransitionView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("Combat/CombatRoot", typeof(CombatView));
-            UnityLoop.RegisterPrefab("Common/ExploreRoot", typeof(ExploreView));
-            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image));
-            UnityLoop.RegisterPrefab("ChatCanvas", typeof(ChatView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("Home/BuildOption", typeof(BuildingOptionView));
-            foreach (var (name, view) in new (string, Type)[] {
-                (Const.HomeRootName, typeof(HomeView)), (Const.BagRootName, typeof(BagRootView)), (Const.PhoneBoothRootName, typeof(PhoneBoothRootView)),
-                (Const.OfficeRootName, typeof(OfficeView)), ("StoryMainCanvas", typeof(StoryMainView)), (Const.MissionRootName, typeof(MissionView)),
-                ("DungeonRoot", typeof(DungeonView)), (Const.TrainingRoomRootName, typeof(GuildTrainingView)), (Const.TheaterRootName, typeof(TheaterView)),
-                ("PVPRoot", typeof(PVPView)), ("SelectTeamRoot", typeof(SelectTeamRootView)), ("StoreRoot", typeof(StoreRootView)),
-                ("ChargeRoot", typeof(ChargeView)), ("ActivityRoot", typeof(ActivityView)), ("CarnivalRoot", typeof(CarnivalView)),
-                ("DungeonActCanvas", typeof(DungeonActView)), ("DailyTaskRoot", typeof(DailyTaskView)), ("GuildRoot", typeof(GuildNodeView)),
-                ("MailRoot", typeof(MailView)), ("ChallengeBattleJoinRoot", typeof(ChallengeBattleJoinView)), ("CloneBattleJoinRoot", typeof(CloneBattleJoinView)),
-                ("CloneBattleRoomRoot", typeof(CloneBattleRoomView)), ("GuildSlotsRoot", typeof(GuildSlotsRootView)),
-                ("GuildFieldWorkTeam", typeof(GuildFieldWorkTeamRootView)), ("GuildResearch", typeof(GuildResearchRootView)), ("GuildGift", typeof(GuildGiftRootView)),
-                ("GuildHall", typeof(GuildHallRootView)), ("GuildMatch", typeof(GuildMatchRootView)), ("StrongestTeamRoot", typeof(StrongestTeamRootView)),
-                ("CharacterDetailsWindow", typeof(CharacterDetailsWindow)), ("RankingRoot", typeof(RankingRootView)), ("TechnologyRoot", typeof(TechnologyRootView)),
-                ("TeamStrRoot", typeof(TeamStrRootView)), ("HollywoodRoot", typeof(HollywoodRootView)), ("PrivateChatRoot", typeof(PrivateChatRootView)),
-                ("GiftBagRoot", typeof(GiftBagRootView)), ("GuildTaskView", typeof(GuildTaskView)), ("SkillEquipRoot", typeof(SkillEquipRootView)),
-                ("SkillEquipBagRoot", typeof(SkillEquipBagView)), ("BattleArrayRoot", typeof(BattleArrayRootView)),
-                ("LegendaryChallengeRoot", typeof(LegendaryChallengeRootView)), ("LegendaryChallengeLevels", typeof(LegendaryChallengeLevelsView)),
-                (Const.ChallengeRootName, typeof(ChallengeView)), ("ArtifactRoot", typeof(ArtifactRootView)), ("StarCraftSelectSenceRoot", typeof(StarcraftSelectSenceView)),
-                ("StarCraftSelectHeroRoot", typeof(StarcraftSelectHeroView)), ("GemSynthesisRoot", typeof(GemSynthesisRootView)),
-                ("SuperWeaponSelectRoot", typeof(SuperWeaponSelectView)), ("SuperWeaponRoot", typeof(SuperWeaponView)) })
-                UnityLoop.RegisterPrefab(name, view);
-        }
-
-        static void RegisterParts()
-        {
-            UnityLoop.RegisterPart(typeof(LoginView), "_currentChooseServer", typeof(ServerButtonView));
-            UnityLoop.RegisterPart(typeof(LoginView), "_loginMethondButtonGO", typeof(LoginMethondButton), typeof(Button));
-            UnityLoop.RegisterPart(typeof(GeneralView), "topUiView", typeof(Canvas));
-            UnityLoop.RegisterPart(typeof(HomeView), "UIRoot", typeof(Canvas));
-            UnityLoop.RegisterPart(typeof(HomeView), "ChestBagObj", typeof(Button));
-            UnityLoop.RegisterPart(typeof(TopUIView), "_chaInfoAndSettingWindow", typeof(Image), typeof(Button));
-            UnityLoop.RegisterRef(typeof(TopUIView), "titles", "title0");
-            // Tabs 0 character info, 1 settings, 2 gift bag (dropped at Awake while its activity is closed).
-            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "NormalTabs", "NormalTab0", "NormalTab1", "NormalTab2");
-            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "SelectTabs", "SelectTab0", "SelectTab1", "SelectTab2");
-            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "Containers", "characterInfo", "setting");
-            UnityLoop.RegisterPart(typeof(CharacterInfoView), "_choosePortraitView");
-            // Set when a building is clicked; the planet's buildings are its BuildingView children.
-            UnityLoop.RegisterRef(typeof(PlanetView), "currentBuildingView");
-            UnityLoop.RegisterPart(typeof(ChatView), "WorldMiniWindowPanel/enterChatBtn");
-            UnityLoop.RegisterPart(typeof(ScrollViewRefresher), "containerRT", typeof(VerticalLayoutGroup));
-            UnityLoop.RegisterPart(typeof(ChatFullView), "disabledInputGO", typeof(InputField));
-            foreach (var b in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton" })
-                UnityLoop.RegisterPart(typeof(ChatFullView), b + "/Text", typeof(Text));
-            // Home finds these by path: the talk button and six team slots.
-            UnityLoop.RegisterPart(typeof(HomeView), "UIRoot_new/LeftBottomLine1/FuncItem54");
-            UnityLoop.RegisterRef(typeof(HomeView), "m_TeamMemberRoot", "UIRoot_new/TeamMemberRoot");
-            for (int i = 1; i <= 6; i++)
-            {
-                string m = "UIRoot_new/TeamMemberRoot/Member" + i + "/";
-                UnityLoop.RegisterPart(typeof(HomeView), m + "Model");
-                UnityLoop.RegisterPart(typeof(HomeView), m + "Text_Name", typeof(Text));
-                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_nameBg", typeof(Image));
-                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg", typeof(Image));
-                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/Text_Lv", typeof(Text));
-                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/Image_Type", typeof(Image));
-                for (int j = 1; j <= 6; j++) UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/star/star" + j);
-            }
         }
 
         void Print(string line)
@@ -233,6 +157,19 @@ namespace Px.Start
             return handlers.Length > 0;
         }
 
+        // A finger's tap on the object at path, as the touch plug-in reports it.
+        public bool Tap(string path)
+        {
+            var picked = Find(path);
+            if (picked == null) return false;
+            Catch(() => HedgehogTeam.EasyTouch.EasyTouch.SimpleTap(picked));
+            return true;
+        }
+
+        // The active texts under path (itself included), each with its path.
+        public List<(string path, string text)> Texts(string path) => Find(path)?.GetComponentsInChildren<Text>()
+            .Where(t => t.text != "").Select(t => (PathOf(t.transform), t.text)).ToList() ?? new List<(string, string)>();
+
         public bool Type(string path, string text)
         {
             var field = Find(path)?.GetComponent<InputField>();
@@ -268,6 +205,12 @@ namespace Px.Start
                 case "click":
                     if (!Click(arg)) Print("no button at " + arg);
                     break;
+                case "tap":
+                    if (!Tap(arg)) Print("nothing at " + arg);
+                    break;
+                case "texts":
+                    foreach (var (at, text) in Texts(arg)) Print("texts: " + at + " \"" + text.Replace("\n", "\\n") + "\"");
+                    break;
                 case "type":
                     string[] a = arg.Split(' ', 2);
                     if (!Type(a[0], a.Length > 1 ? a[1] : "")) Print("no input field at " + a[0]);
@@ -277,7 +220,7 @@ namespace Px.Start
                     else Print("wait SECONDS");
                     break;
                 default:
-                    Print("commands: buttons | click PATH | type PATH TEXT | wait SECONDS | quit");
+                    Print("commands: buttons | click PATH | tap PATH | type PATH TEXT | texts PATH | wait SECONDS | quit");
                     break;
             }
             return true;

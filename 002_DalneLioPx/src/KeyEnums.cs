@@ -1,20 +1,21 @@
 namespace DalneLio.Px
 {
-    // Building ids, as the planet table's "id" column gives them.
+    // Building ids, as the planet table's "id" column gives them; PlanetView indexes its rotation angles by the value and sorts
+    // its building views by it, in this order.
     public enum Buildings
     {
-        OFFICE = 1,
-        PHONE_BOOTH = 2,
-        STORE = 3,
-        ARENA = 4,
-        CHALLENGE_TOWER = 5,
-        MISSION_BOARD = 6,
-        POPCORN_FACTORY = 7,
-        POPCORN_STORAGE = 8,
-        DOCKYARD = 9,
-        VIP = 10,
-        ACTIVITY_CENTER = 11,
-        GUILD = 12,
+        POPCORN_FACTORY = 0,
+        POPCORN_STORAGE = 1,
+        MISSION_BOARD = 2,
+        ARENA = 3,
+        OFFICE = 4,
+        PHONE_BOOTH = 5,
+        STORE = 6,
+        CHALLENGE_TOWER = 7,
+        VIP = 8,
+        ACTIVITY_CENTER = 9,
+        GUILD = 10,
+        DOCKYARD = 11,
     }
 
     // Hero rarity, as the hero_rare table's "id" column gives it; the value indexes lists, so it starts at 0.

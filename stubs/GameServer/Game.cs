@@ -125,14 +125,9 @@ namespace GameServer
         {
             this.state = state;
             state.Pushed += Push;
-            Player.Register(rules);
-            Store.Register(rules);
-            Mail.Register(rules);
-            Unlock.Register(rules);
-            Arena.Register(rules);
-            Draw.Register(rules);
-            Guilds.Register(rules);
-            Tasks.Register(rules);
+            // Each area's rules: every class here with a static Register(rules).
+            foreach (Type area in typeof(Game).Assembly.GetTypes())
+                area.GetMethod("Register", new[] { rules.GetType() })?.Invoke(null, new object[] { rules });
         }
 
         public void Start()

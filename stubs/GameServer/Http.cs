@@ -145,6 +145,9 @@ namespace GameServer
                     string text = req["text"];
                     return text.Trim().Length == 0 ? new { status = 1, ticket = "" } : new { status = 0, ticket = State.Mask(text) };
                 case "stat": return "";
+                case "global_mail" when parts.Length == 2 && parts[1].Trim('/') == "send_mail": return GmMail(req);
+                // The GM tool's internal top-up is a payment too: refused, as the store's are.
+                case "global_mail" when parts.Length == 2 && parts[1].Trim('/') == "inside_pay": throw new HttpRefusal(402, "unpaid");
                 case "getrole": return account.GetRole(req);
                 case "createrole": return account.CreateRole(req);
                 case "namerandom": return account.RandomName();
@@ -218,6 +221,20 @@ namespace GameServer
                 foreach (string channel in byChannel.Keys.Append("default").Distinct().ToList()) byChannel[channel] = req.Url(url);
             }
             return config;
+        }
+
+        /// <summary>The GM tool's mail: data {roleId: [ids], mailTitle, mailContent, rewards: [{type_id (0 gold, 1 diamond, 2 popcorn), item_count}]}
+        /// goes to each role with its rewards attached, and is pushed.</summary>
+        object GmMail(Request req)
+        {
+            JsonElement data = JsonDocument.Parse(req["data"]).RootElement;
+            TOArticles[] types = { TOArticles.GOLD, TOArticles.DIAMOND, TOArticles.POPCORN };
+            var rewards = data.GetProperty("rewards").EnumerateArray().Select(r => Store.Article(types[int.Parse(r.GetProperty("type_id").GetString())],
+                int.Parse(r.GetProperty("item_id").GetString()), int.Parse(r.GetProperty("item_count").GetString()))).ToList();
+            foreach (JsonElement id in data.GetProperty("roleId").EnumerateArray())
+                State.AddMail(State.ById(int.Parse(id.GetString())) ?? throw new HttpRefusal(404, "no such role"), "GM", data.GetProperty("mailTitle").GetString(),
+                    data.GetProperty("mailContent").GetString(), rewards);
+            return "";
         }
 
         /// <summary>A store receipt: refused (unpaid) unless payments are accepted; then the product's diamonds go to the token's role and are pushed.</summary>

@@ -140,7 +140,7 @@ namespace UnityEngine
             if (typeof(Delegate).IsAssignableFrom(t) || t.IsAbstract || t.IsInterface) return false;
             if (t.IsArray) return !element && t.GetArrayRank() == 1 && Serializable(t.GetElementType(), true);
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return !element && Serializable(t.GetGenericArguments()[0], true);
-            return !t.IsGenericType && t.Assembly != typeof(object).Assembly && (Engine(t) || t.IsDefined(typeof(SerializableAttribute), false));
+            return (!t.IsGenericType || typeof(Events.UnityEventBase).IsAssignableFrom(t)) && t.Assembly != typeof(object).Assembly && (Engine(t) || t.IsDefined(typeof(SerializableAttribute), false));
         }
 
         internal static IEnumerable<FieldInfo> Fields(Type type, bool userOnly)
@@ -246,6 +246,26 @@ namespace UnityEngine
                     var child = Child(g, part.Key.Item2, made, true);
                     foreach (var m in part.Value) if (child.GetComponent(m) == null) child.AddComponent(m);
                 }
+                foreach (var v in UnityLoop.values.Where(p => p.owner.IsInstanceOfType(c)))
+                {
+                    var child = Child(g, v.path, made, true);
+                    var comp = child.GetComponent(v.component) ?? child.AddComponent(v.component);
+                    FieldInfo f = Fields(v.component, false).First(x => x.Name == v.field);
+                    object value = v.value;
+                    if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))
+                    {
+                        var o = at == "." ? child : Child(child, at, made, true);
+                        value = f.FieldType == typeof(GameObject) ? o : (object)(o.GetComponent(f.FieldType) ?? o.AddComponent(f.FieldType));
+                    }
+                    f.SetValue(comp, value);
+                }
+                foreach (var l in UnityLoop.listeners.Where(p => p.owner.IsInstanceOfType(c)))
+                {
+                    var child = Child(g, l.path, made, true);
+                    var control = child.GetComponent<UI.Selectable>() ?? child.AddComponent<UI.Button>();
+                    (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method);
+                }
+                foreach (var off in UnityLoop.inactive.Where(p => p.owner.IsInstanceOfType(c))) Child(g, off.path, made, true).self = false;
             }
             foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
         }

@@ -1,4 +1,4 @@
-// Stand-in for EasyTouch (HedgehogTeam.EasyTouch): no touches arrive here, so its gesture events never fire.
+// Stand-in for EasyTouch (HedgehogTeam.EasyTouch): no touches arrive by themselves; start/ raises a simple tap on a picked object (SimpleTap).
 using UnityEngine;
 
 namespace HedgehogTeam.EasyTouch
@@ -33,6 +33,10 @@ namespace HedgehogTeam.EasyTouch
         public static event PinchInHandler On_PinchIn;
         public static event PinchOutHandler On_PinchOut;
 
-        public static void SetEnabled(bool enable) { }
+        static bool enabled = true;
+        public static void SetEnabled(bool enable) { enabled = enable; }
+
+        // For start/: a finger's tap whose ray picked this object (nothing while EasyTouch is disabled).
+        public static void SimpleTap(GameObject picked) { if (enabled) On_SimpleTap?.Invoke(new Gesture { pickedObject = picked }); }
     }
 }

@@ -42,7 +42,8 @@ namespace UnityEngine.UI
 
     public class Button : Selectable, IPointerClickHandler
     {
-        public UnityEvent onClick { get; } = new UnityEvent();
+        [SerializeField] UnityEvent m_OnClick = new UnityEvent();
+        public UnityEvent onClick { get => m_OnClick; set => m_OnClick = value; }
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {

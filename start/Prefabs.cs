@@ -1,0 +1,136 @@
+// The start's prefab table: for each prefab the client loads, the components on its root and the parts, values and listeners
+// saved in it (Unity's part; the client's own code finds and wires the rest).
+using System;
+using System.Linq;
+using DalneLio;
+using DalneLio.Px;
+using DalneLio.Px.Guild;
+using DalneLio.Px.Home;
+using DalneLio.Px.Item;
+using DalneLio.Px.Login;
+using DalneLio.Px.Office;
+using DalneLio.Px.PhoneBoothView;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Px.Start
+{
+    public partial class Game
+    {
+        // The scene roots, the NodeView roots GeneralView opens by prefab name, and the other prefabs the job loads, with the
+        // component types on their root (what the code that loads them, and their own Awake, take from it).
+        static void RegisterPrefabs()
+        {
+            UnityLoop.RegisterPrefab("Logo/LogoRoot2", typeof(LogoView2));
+            UnityLoop.RegisterPrefab("Login/LoginRoot", typeof(LoginView), typeof(Canvas));
+            UnityLoop.RegisterPrefab("Login/CreatePlayerRoot", typeof(CreatePlayerView), typeof(Canvas));
+            UnityLoop.RegisterPrefab("Common/GeneralRoot", typeof(GeneralView));
+            UnityLoop.RegisterPrefab("Transition/Transition", typeof(TransitionView), typeof(Canvas));
+            UnityLoop.RegisterPrefab("Combat/CombatRoot", typeof(CombatView));
+            UnityLoop.RegisterPrefab("Common/ExploreRoot", typeof(ExploreView));
+            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image));
+            UnityLoop.RegisterPrefab("ChatCanvas", typeof(ChatView), typeof(Canvas));
+            UnityLoop.RegisterPrefab("Home/BuildOption", typeof(BuildingOptionView));
+            foreach (var (name, view) in new (string, Type)[] {
+                (Const.HomeRootName, typeof(HomeView)), (Const.BagRootName, typeof(BagRootView)), (Const.PhoneBoothRootName, typeof(PhoneBoothRootView)),
+                (Const.OfficeRootName, typeof(OfficeView)), ("StoryMainCanvas", typeof(StoryMainView)), (Const.MissionRootName, typeof(MissionView)),
+                ("DungeonRoot", typeof(DungeonView)), (Const.TrainingRoomRootName, typeof(GuildTrainingView)), (Const.TheaterRootName, typeof(TheaterView)),
+                ("PVPRoot", typeof(PVPView)), ("SelectTeamRoot", typeof(SelectTeamRootView)), ("StoreRoot", typeof(StoreRootView)),
+                ("ChargeRoot", typeof(ChargeView)), ("ActivityRoot", typeof(ActivityView)), ("CarnivalRoot", typeof(CarnivalView)),
+                ("DungeonActCanvas", typeof(DungeonActView)), ("DailyTaskRoot", typeof(DailyTaskView)), ("GuildRoot", typeof(GuildNodeView)),
+                ("MailRoot", typeof(MailView)), ("ChallengeBattleJoinRoot", typeof(ChallengeBattleJoinView)), ("CloneBattleJoinRoot", typeof(CloneBattleJoinView)),
+                ("CloneBattleRoomRoot", typeof(CloneBattleRoomView)), ("GuildSlotsRoot", typeof(GuildSlotsRootView)),
+                ("GuildFieldWorkTeam", typeof(GuildFieldWorkTeamRootView)), ("GuildResearch", typeof(GuildResearchRootView)), ("GuildGift", typeof(GuildGiftRootView)),
+                ("GuildHall", typeof(GuildHallRootView)), ("GuildMatch", typeof(GuildMatchRootView)), ("StrongestTeamRoot", typeof(StrongestTeamRootView)),
+                ("CharacterDetailsWindow", typeof(CharacterDetailsWindow)), ("RankingRoot", typeof(RankingRootView)), ("TechnologyRoot", typeof(TechnologyRootView)),
+                ("TeamStrRoot", typeof(TeamStrRootView)), ("HollywoodRoot", typeof(HollywoodRootView)), ("PrivateChatRoot", typeof(PrivateChatRootView)),
+                ("GiftBagRoot", typeof(GiftBagRootView)), ("GuildTaskView", typeof(GuildTaskView)), ("SkillEquipRoot", typeof(SkillEquipRootView)),
+                ("SkillEquipBagRoot", typeof(SkillEquipBagView)), ("BattleArrayRoot", typeof(BattleArrayRootView)),
+                ("LegendaryChallengeRoot", typeof(LegendaryChallengeRootView)), ("LegendaryChallengeLevels", typeof(LegendaryChallengeLevelsView)),
+                (Const.ChallengeRootName, typeof(ChallengeView)), ("ArtifactRoot", typeof(ArtifactRootView)), ("StarCraftSelectSenceRoot", typeof(StarcraftSelectSenceView)),
+                ("StarCraftSelectHeroRoot", typeof(StarcraftSelectHeroView)), ("GemSynthesisRoot", typeof(GemSynthesisRootView)),
+                ("SuperWeaponSelectRoot", typeof(SuperWeaponSelectView)), ("SuperWeaponRoot", typeof(SuperWeaponView)) })
+                UnityLoop.RegisterPrefab(name, view);
+        }
+
+        static void RegisterParts()
+        {
+            UnityLoop.RegisterPart(typeof(LoginView), "_currentChooseServer", typeof(ServerButtonView));
+            UnityLoop.RegisterPart(typeof(LoginView), "_loginMethondButtonGO", typeof(LoginMethondButton), typeof(Button));
+            UnityLoop.RegisterPart(typeof(GeneralView), "topUiView", typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(HomeView), "UIRoot", typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(HomeView), "ChestBagObj", typeof(Button));
+            UnityLoop.RegisterPart(typeof(TopUIView), "_chaInfoAndSettingWindow", typeof(Image), typeof(Button));
+            UnityLoop.RegisterRef(typeof(TopUIView), "titles", "title0");
+            // Tabs 0 character info, 1 settings, 2 gift bag (dropped at Awake while its activity is closed).
+            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "NormalTabs", "NormalTab0", "NormalTab1", "NormalTab2");
+            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "SelectTabs", "SelectTab0", "SelectTab1", "SelectTab2");
+            UnityLoop.RegisterRef(typeof(ChaInfoAndSettingWindowView), "Containers", "characterInfo", "setting");
+            UnityLoop.RegisterPart(typeof(CharacterInfoView), "_choosePortraitView");
+            // Set when a building is clicked; the planet's buildings are its BuildingView children.
+            UnityLoop.RegisterRef(typeof(PlanetView), "currentBuildingView");
+            UnityLoop.RegisterPart(typeof(ChatView), "WorldMiniWindowPanel/enterChatBtn");
+            UnityLoop.RegisterPart(typeof(ScrollViewRefresher), "containerRT", typeof(VerticalLayoutGroup));
+            UnityLoop.RegisterPart(typeof(ChatFullView), "disabledInputGO", typeof(InputField));
+            foreach (var b in new[] { "systemChannelButton", "worldChannelButton", "organizationChannelButton", "teamChannelButton", "sendMessageButton" })
+                UnityLoop.RegisterPart(typeof(ChatFullView), b + "/Text", typeof(Text));
+            // Home finds these by path: the talk button and six team slots.
+            UnityLoop.RegisterPart(typeof(HomeView), "UIRoot_new/LeftBottomLine1/FuncItem54");
+            UnityLoop.RegisterRef(typeof(HomeView), "m_TeamMemberRoot", "UIRoot_new/TeamMemberRoot");
+            for (int i = 1; i <= 6; i++)
+            {
+                string m = "UIRoot_new/TeamMemberRoot/Member" + i + "/";
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Model");
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Text_Name", typeof(Text));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_nameBg", typeof(Image));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg", typeof(Image));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/Text_Lv", typeof(Text));
+                UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/Image_Type", typeof(Image));
+                for (int j = 1; j <= 6; j++) UnityLoop.RegisterPart(typeof(HomeView), m + "Image_levelBg/star/star" + j);
+            }
+            RegisterHome();
+            RegisterHeroes();
+            RegisterShops();
+            RegisterFights();
+            RegisterPvp();
+            RegisterGuilds();
+            RegisterActivities();
+            RegisterSocial();
+        }
+
+        // Each area's prefab data, in a file of its own (Prefabs.<Area>.cs).
+        static partial void RegisterHeroes();
+        static partial void RegisterShops();
+        static partial void RegisterFights();
+        static partial void RegisterPvp();
+        static partial void RegisterGuilds();
+        static partial void RegisterActivities();
+        static partial void RegisterSocial();
+
+        // Home: a tile (HomeNewItemView) for each view Home offers, the planet's buildings and their option panel, the debug console.
+        static readonly NodeViewEnum[] HomeTiles = Enum.GetValues<NodeViewEnum>().Where(v => v != NodeViewEnum.None && v != NodeViewEnum.Home).ToArray();
+        static readonly Buildings[] PlanetBuildings = Enum.GetValues<Buildings>().Where(b => b != Buildings.DOCKYARD).ToArray();
+
+        static void RegisterHome()
+        {
+            UnityLoop.RegisterRef(typeof(HomeView), "_newItems", HomeTiles.Select(v => "UIRoot_new/" + v).ToArray());
+            foreach (var v in HomeTiles)
+            {
+                UnityLoop.RegisterPart(typeof(HomeView), "UIRoot_new/" + v, typeof(HomeNewItemView), typeof(Image), typeof(Button));
+                UnityLoop.RegisterPart(typeof(HomeView), "UIRoot_new/" + v + "/red_dot");
+                UnityLoop.RegisterValue(typeof(HomeView), "UIRoot_new/" + v, typeof(HomeNewItemView), "_nodeView", v);
+            }
+            UnityLoop.RegisterRef(typeof(HomeView), "_newTips", "UIRoot_new/NewTip");
+            // The buildings: named after their type, the tapped object is the building itself.
+            foreach (var b in PlanetBuildings)
+            {
+                UnityLoop.RegisterValue(typeof(PlanetView), b.ToString(), typeof(BuildingView), "buildingType", b);
+                UnityLoop.RegisterValue(typeof(PlanetView), b.ToString(), typeof(BuildingView), "currentBuildingObj", ".");
+            }
+            // The option panel's icon holder keeps the icon it replaces; its enter button is wired to OnClickEnter.
+            UnityLoop.RegisterPart(typeof(BuildingOptionView), "IconParent/Icon");
+            UnityLoop.RegisterPart(typeof(BuildingOptionView), "enterButton/Text", typeof(Text));
+            UnityLoop.RegisterListener(typeof(BuildingOptionView), "enterButton", nameof(BuildingOptionView.OnClickEnter));
+        }
+    }
+}
