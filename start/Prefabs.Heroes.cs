@@ -1,0 +1,108 @@
+// The heroes area's prefab data (Unity's part): the office's hero list and a hero's attribute window with its panels,
+// the hero reset, equipment, tech tree, skill equipment, gems, super weapon, artifact and hollywood views.
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using DalneLio;
+using DalneLio.Px;
+using DalneLio.Px.Office;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Px.Start
+{
+    public partial class Game
+    {
+        static partial void RegisterHeroes()
+        {
+            // A hero's figure is a Spine skeleton loaded from the character bundle: its renderer, and the collider Home sets the level panel above.
+            foreach (JsonElement hero in JsonDocument.Parse(File.ReadAllText(Path.Combine(RepoRoot, "002_DalneLioPx", "res", "hero.ini"))).RootElement.EnumerateArray())
+                UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(),
+                    typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
+
+            // The office's hero list: the grid of hero cards, each card's shard bar; the type filter's button prefab (an asset, out of sight).
+            // Set when a hero is opened (null in the prefab).
+            UnityLoop.RegisterRef(typeof(SelectTeamRootView), "characterAttributeView");
+            UnityLoop.RegisterPart(typeof(SelectTeamRootView), "charactersView", typeof(CharactersView), typeof(GridLayoutGroup));
+            UnityLoop.RegisterPrefab(Const.CharacterElementPrefabName, typeof(CharacterItemView));
+            UnityLoop.RegisterPart(typeof(CharacterItemView), "progress/bar", typeof(Image));
+            UnityLoop.RegisterPart(typeof(CharacterTypeView), "typeItemButtonPrefab", typeof(TypeItemButton), typeof(Button), typeof(LayoutElement));
+            UnityLoop.RegisterInactive(typeof(CharacterTypeView), "typeItemButtonPrefab");
+
+            // A hero's attribute window: the four shown attributes, the six tabs (CharFuncEnum order), each a toggle, and the six panels
+            // they show (prefabs the window instantiates), the list of the other heroes on the left.
+            UnityLoop.RegisterPrefab(Const.CharacterAttributePrefab, typeof(CharacterAttributeView));
+            string[] attributes = { "rating", "atk", "hp", "def" };
+            UnityLoop.RegisterRef(typeof(CharacterAttributeView), "propertyItems", attributes.Select(a => "propertyParent/" + a).ToArray());
+            foreach (string a in attributes)
+                foreach (string t in new[] { "titleText", "numImage" }) UnityLoop.RegisterPart(typeof(CharacterAttributeView), "propertyParent/" + a + "/" + t, typeof(Text));
+            var panels = new (CharFuncEnum tab, Type panel)[] { (CharFuncEnum.Details, typeof(DetailsInfoLayerPanel)), (CharFuncEnum.Upgrade, typeof(UpgradeLayerPanel)),
+                (CharFuncEnum.UpQuality, typeof(EnhanceQualityLayerPanel)), (CharFuncEnum.UpStar, typeof(EnhanceStarLayerPanel)), (CharFuncEnum.Skill, typeof(SkillLayerPanel)),
+                (CharFuncEnum.Equip, typeof(EquipLayerPanel)) };
+            UnityLoop.RegisterRef(typeof(CharacterAttributeView), "TabToggles", panels.Select(p => "tabs/" + p.tab).ToArray());
+            UnityLoop.RegisterRef(typeof(CharacterAttributeView), "rightLayerPanelPrefabs", panels.Select(p => "panelPrefabs/" + p.tab).ToArray());
+            foreach (var (tab, panel) in panels)
+            {
+                UnityLoop.RegisterPart(typeof(CharacterAttributeView), "tabs/" + tab, typeof(RoleAttributeToggleButton), typeof(Toggle));
+                UnityLoop.RegisterValue(typeof(CharacterAttributeView), "tabs/" + tab, typeof(RoleAttributeToggleButton), "toggleComponent", ".");
+                UnityLoop.RegisterPart(typeof(CharacterAttributeView), "panelPrefabs/" + tab, panel, typeof(CanvasGroup));
+            }
+            UnityLoop.RegisterInactive(typeof(CharacterAttributeView), "panelPrefabs");
+            UnityLoop.RegisterPart(typeof(CharacterAttributeView), "roleHeadItemListView", typeof(RoleHeadItemListView), typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
+            UnityLoop.RegisterPrefab("roleHeadItem", typeof(RoleHeadItemView), typeof(Image), typeof(Button));
+            UnityLoop.RegisterPrefab("CombatRatingPromotionCanvas", typeof(CombatRatingPromotionView));
+
+            // The panels. A cost button is its own Button (CommonCostButton.CostButton), with its price and red dot.
+            foreach (var (owner, button) in new[] { (typeof(EnhanceQualityLayerPanel), "costButton"), (typeof(EnhanceStarLayerPanel), "costButton"),
+                (typeof(EquipLayerPanel), "upgradeButton"), (typeof(EquipLayerPanel), "enhanceRankButton") })
+            {
+                UnityLoop.RegisterPart(owner, button, typeof(CommonCostButton), typeof(Button));
+                UnityLoop.RegisterValue(owner, button, typeof(CommonCostButton), "CostButton", ".");
+            }
+            // Level up: one slot per exp potion (EXP_I, EXP_II, ...), a touch uses one, the add button buys more.
+            string[] potions = Enumerable.Range(0, 4).Select(i => "potions/potion" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(UpgradeLayerPanel), "upgradeExpPotionItems", potions);
+            foreach (string p in potions)
+            {
+                UnityLoop.RegisterPart(typeof(UpgradeLayerPanel), p, typeof(UpgradeExpPotionItem), typeof(LongPress));
+                UnityLoop.RegisterPart(typeof(UpgradeLayerPanel), p + "/addImage", typeof(Image), typeof(Button));
+            }
+            UnityLoop.RegisterPrefab("Office/PurchaseMiscDialog", typeof(StorePurchaseMiscWindow));
+            // Quality up: the four materials it needs, the quality medals.
+            string[] materials = Enumerable.Range(0, 4).Select(i => "materailItemsObj/material" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(EnhanceQualityLayerPanel), "_attributeNeedsMaterailButtons", materials);
+            UnityLoop.RegisterRef(typeof(EnhanceQualityLayerPanel), "medalImages", Enumerable.Range(0, 6).Select(i => "medals/medal" + i).ToArray());
+            UnityLoop.RegisterPrefab("Office/CommonResultWindow", typeof(CommonResultWindow));
+            UnityLoop.RegisterRef(typeof(CommonResultWindow), "commonResultItems", "before", "after");
+            // Star up: a star per star level.
+            UnityLoop.RegisterRef(typeof(EnhanceStarLayerPanel), "starItem", Enumerable.Range(0, 5).Select(i => "stars/star" + i).ToArray());
+            // The universal shard exchange, a popup of the star panel.
+            UnityLoop.RegisterPart(typeof(EnhanceStarLayerPanel), "universalShardWindow", typeof(UniversalShardWindow));
+            UnityLoop.RegisterInactive(typeof(EnhanceStarLayerPanel), "universalShardWindow");
+            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(LongPress));
+            // Equipment: the hero's four equips (TOEquips order), each its own button; the materials of a quality up; the level-up and
+            // wake-up tabs (their labels), the wake-up view.
+            string[] equips = Enumerable.Range(0, 4).Select(i => "equips/equip" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(EquipLayerPanel), "quipItems", equips);
+            foreach (string e in equips)
+            {
+                UnityLoop.RegisterPart(typeof(EquipLayerPanel), e, typeof(RoleAttributeEquipItemButton), typeof(Button));
+                UnityLoop.RegisterValue(typeof(EquipLayerPanel), e, typeof(RoleAttributeEquipItemButton), "itemButton", ".");
+            }
+            UnityLoop.RegisterRef(typeof(EquipLayerPanel), "_attributeNeedsMaterailButtons", materials);
+            UnityLoop.RegisterRef(typeof(EquipLayerPanel), "_openLabels", "labels/upgradeOpen", "labels/wakeupOpen");
+            UnityLoop.RegisterRef(typeof(EquipLayerPanel), "_closeLabels", "labels/upgradeClosed", "labels/wakeupClosed");
+            UnityLoop.RegisterRef(typeof(EquipLayerPanel), "_redImageObj", "labels/upgradeRedDot", "labels/wakeupRedDot");
+            UnityLoop.RegisterPart(typeof(EquipLayerPanel), "_equipWakeupView", typeof(EquipWakeupView));
+            UnityLoop.RegisterRef(typeof(EquipWakeupView), "_needMiscItemViews", materials);
+            // Skills: one item per skill (SkillIndexEuum order), its cost under a price holder.
+            string[] skills = Enum.GetNames<SkillIndexEuum>().Select(s => "skills/" + s).ToArray();
+            UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);
+            UnityLoop.RegisterRef(typeof(RoleAttributeSkilItem), "costNumText", "cost/costNumText");
+            UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "lockTips", typeof(Text));
+            UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "circle/lock");
+            UnityLoop.RegisterInactive(typeof(SkillLayerPanel), "skilTipsWindow");
+        }
+    }
+}
