@@ -1,0 +1,66 @@
+// The heroes area's jobs (7-15), played from Home in the shared boot: the office, a hero's panels, and what the server keeps.
+using System.Linq;
+using com.garratia.trash;
+using DalneLio.Px;
+using Xunit;
+
+namespace Px.Tests
+{
+    [Collection("Game")]
+    public class HeroJobTests
+    {
+        const string Team = "GeneralRoot(Clone)/SelectTeamRoot(Clone)/", Window = Team + "CharacterAttributeWindow(Clone)/", Panels = Window + "rightLayerPanelParent/";
+        readonly GameFixture f;
+        public HeroJobTests(GameFixture fixture) { f = fixture; }
+
+        TOHero Hero(int id) => f.Account.Role.Heros.HerosList.First(h => h.Id == id).GetExtension(TOHero.Character);
+        int Items(TOItems id) => f.Account.Role.Bag.ItemsList.Where(i => i.Id == id).Sum(i => i.Count);
+        bool Shown(string line) => f.Game.Output.Contains(line);
+
+        /// <summary>Home's office tile, then a hero's card: its attribute window.</summary>
+        void OpenHero(int id)
+        {
+            f.Shown(() => f.Click(GameFixture.Tiles + "Office"), o => o.Contains("view: " + Team.TrimEnd('/') + " (SelectTeamRootView)"));
+            f.Shown(() => f.Click(Team + "charactersView/Character" + id + "/itemButton"), o => o.Contains("view: " + Window.TrimEnd('/') + " (CharacterAttributeView)"));
+        }
+
+        // Job 7: the office lists the heroes; a hero's level-up panel buys an exp potion with diamonds (too many are refused with the
+        // tip), uses it, and the server keeps the hero's new exp and level as the panel shows them when the window closes.
+        [Fact]
+        public void OfficeHeroLevelsUpWithABoughtPotionAndTooManyPotionsAreRefused()
+        {
+            try
+            {
+                f.Cheat("item diamond 300");
+                OpenHero(1);
+                Assert.Contains(f.Game.Buttons(), b => b.StartsWith(Team + "charactersView/Character2/"));
+                Assert.Contains("Rookie", f.Texts(Window + "name"));
+                f.Click(Window + "tabs/Upgrade");
+                string potion = Panels + "Upgrade(Clone)/potions/potion3", dialog = Window + "PurchaseMiscDialog(Clone)/";
+                TOHero before = Hero(1);
+                int diamonds = f.Account.Role.Diamond, price = 140;
+                f.Shown(() => f.Click(potion + "/addImage"), o => o.Contains("view: " + dialog.TrimEnd('/') + " (StorePurchaseMiscWindow)"));
+                int more = diamonds / price;
+                for (int i = 0; i < more; i++) f.Click(dialog + "addButton", 0);
+                f.Shown(() => f.Click(dialog + "ConfirmButton"), o => o.Any(l => l.StartsWith("text: ") && l.EndsWith(ErrorConst.DiamondNotEnough)));
+                Assert.Equal(diamonds, f.Account.Role.Diamond);
+                for (int i = 0; i < more; i++) f.Click(dialog + "subtractButton", 0);
+                f.Click(dialog + "ConfirmButton", 2);
+                Assert.Equal((diamonds - price, 1), (f.Account.Role.Diamond, Items(TOItems.EXP_IV)));
+                Assert.Equal("1", f.Texts(potion + "/numText"));
+
+                Assert.True(f.Game.Click(potion));
+                f.Game.Wait(2);
+                HeroData shown = HeroManagerModel.Instance.GetHeroModelById(1).HeroData;
+                // The bar shows exp/max, or the level-max text once the exp is full at the player's level.
+                Assert.Equal(shown.CurrentExp >= shown.MaxExp - 1 ? "" : shown.CurrentExp + "/" + shown.MaxExp, f.Texts(Panels + "Upgrade(Clone)/expText"));
+                f.Click(Window + "closeButton", 2);
+                TOHero after = Hero(1);
+                Assert.Equal((shown.Level, shown.CurrentExp, 0), (after.Level, after.Exp, Items(TOItems.EXP_IV)));
+                Assert.True(after.Level * 100000 + after.Exp > before.Level * 100000 + before.Exp);
+                f.Click(Team + "returnButton", 2);
+            }
+            finally { f.BackHome(); }
+        }
+    }
+}
