@@ -131,6 +131,13 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(BuildingOptionView), "IconParent/Icon");
             UnityLoop.RegisterPart(typeof(BuildingOptionView), "enterButton/Text", typeof(Text));
             UnityLoop.RegisterListener(typeof(BuildingOptionView), "enterButton", nameof(BuildingOptionView.OnClickEnter));
+            // The top bar's windows open on its buttons; the gold/popcorn purchase shows its success tip.
+            UnityLoop.RegisterInactive(typeof(TopUIView), "_chaInfoAndSettingWindow", "purchaseCoinPopcornView");
+            UnityLoop.RegisterPart(typeof(PurchaseCoinPopcornView), "SuccessTipsView", typeof(PurchaseCoinPopcornSuccessTips));
+            // The portrait picker: one item (a button with the portrait) a hero, from its item prefab.
+            UnityLoop.RegisterInactive(typeof(CharacterInfoView), "_choosePortraitView");
+            UnityLoop.RegisterPrefab("Home/ChoosePortraitItem", typeof(ChoosePortraitItemView), typeof(Button));
+            UnityLoop.RegisterValue(typeof(ChoosePortraitView), ".", typeof(ChoosePortraitView), "_chooseItemPref", UnityLoop.Asset("Home/ChoosePortraitItem"));
         }
     }
 }

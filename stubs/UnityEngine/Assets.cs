@@ -252,7 +252,8 @@ namespace UnityEngine
                     var comp = child.GetComponent(v.component) ?? child.AddComponent(v.component);
                     FieldInfo f = Fields(v.component, false).First(x => x.Name == v.field);
                     object value = v.value;
-                    if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))
+                    if (value is UnityLoop.AssetPath asset) value = Resources.Load(asset.path, f.FieldType);
+                    else if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))
                     {
                         var o = at == "." ? child : Child(child, at, made, true);
                         value = f.FieldType == typeof(GameObject) ? o : (object)(o.GetComponent(f.FieldType) ?? o.AddComponent(f.FieldType));
@@ -270,11 +271,12 @@ namespace UnityEngine
             foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
         }
 
-        // The child at path below g, made blank where missing.
+        // The child at path below g, made blank where missing ("." is g itself).
         static GameObject Child(GameObject g, string path, Dictionary<GameObject, bool> made, bool declared)
         {
             foreach (var name in path.Split('/'))
             {
+                if (name == ".") continue;
                 var next = g.tr.Find(name)?.go;
                 if (next == null) { next = new GameObject(name); next.tr.Attach(g.tr, -1); made[next] = false; }
                 if (made.ContainsKey(next)) made[next] |= declared;

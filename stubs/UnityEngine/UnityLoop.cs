@@ -71,6 +71,9 @@ namespace UnityEngine
         // A value saved in the prefab: the component on the child at path gets the field set. For a field of an Object type, the
         // value is a path below that child ("." is the child itself) and the field refers to the object there.
         public static void RegisterValue(Type owner, string path, Type component, string field, object value) => values.Add((owner, path, component, field, value));
+        // A value for RegisterValue: a reference to the asset at this Resources path (a prefab from the prefab table), not in the scene.
+        public static object Asset(string path) => new AssetPath { path = path };
+        internal sealed class AssetPath { internal string path; }
         // A listener wired in the inspector: the click of the button at path (a toggle's value change) calls the owner's method.
         public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method));
         // The children at these paths are saved inactive in the prefab.
