@@ -29,7 +29,11 @@ namespace UnityEngine
         public static void LogError(object message) => Write("Error: ", message);
         public static void LogError(object message, Object context) => Write("Error: ", message);
         public static void LogErrorFormat(string format, params object[] args) => Write("Error: ", string.Format(format, args));
-        public static void LogException(Exception exception) => Write("Exception: ", exception);
+        public static void LogException(Exception exception)
+        {
+            UnityLoop.Exceptions.Add(exception);
+            Write("Exception: ", exception);
+        }
         public static void Break() { }
     }
 

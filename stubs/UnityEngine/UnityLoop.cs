@@ -10,6 +10,8 @@ namespace UnityEngine
     public static class UnityLoop
     {
         public static float FrameTime = 1f / 30f;
+        // The exceptions the client's code threw into the engine or a plug-in (logged, the frame goes on), for start/ and the tests.
+        public static readonly List<Exception> Exceptions = new List<Exception>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal static readonly List<Timer> invokes = new List<Timer>();

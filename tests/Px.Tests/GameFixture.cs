@@ -24,7 +24,8 @@ namespace Px.Tests
     {
         const string Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Confirm = "GlobalDialogPannel/_confirmBtn";
         const string Login = "LoginRoot(Clone)/_startGameButton", NameField = "CreatePlayerRoot(Clone)/playerNameInputField", Create = "CreatePlayerRoot(Clone)/createPlayerButton";
-        public const string Home = "GeneralRoot(Clone)/HomeRoot(Clone)", Tiles = Home + "/UIRoot_new/", Console = "DebugView/";
+        public const string Home = "GeneralRoot(Clone)/HomeRoot(Clone)", Tiles = Home + "/UIRoot_new/", Planet = Home + "/planetView/",
+            Option = Home + "/UIRoot/BuildOption(Clone)/", Console = "DebugView/";
 
         public readonly Game Game = new Game();
         public readonly string Id = Guid.NewGuid().ToString("N").Substring(0, 6), Taken, Name;
@@ -32,6 +33,11 @@ namespace Px.Tests
         /// <summary>What the first job showed: the scene after the taken name, and the output up to Home.</summary>
         public readonly GameScene SceneAfterTakenName;
         public readonly List<string> FirstJobOutput;
+        /// <summary>The new role's first Home, before any job raises its level: the arena building's option panel (its texts, and
+        /// whether it offers the way in), the buttons Home offered.</summary>
+        public readonly List<(string path, string text)> FirstArenaOption;
+        public readonly bool FirstArenaEnter;
+        public readonly List<string> FirstHomeButtons;
 
         public GameFixture()
         {
@@ -58,6 +64,11 @@ namespace Px.Tests
             Must(() => Game.Scene == GameScene.Main && Game.Output.Any(l => l.StartsWith("view: ") && l.EndsWith("(HomeView)")), 30);
             Game.Wait(2);
             FirstJobOutput = Game.Output.ToList();
+            FirstHomeButtons = Game.Buttons();
+            Must(() => Game.Tap(Planet + "ARENA"), 5);
+            Game.Wait(1);
+            FirstArenaOption = Game.Texts(Option.TrimEnd('/'));
+            FirstArenaEnter = Game.Buttons().Contains(Option + "enterButton");
         }
 
         public GameServer.State State => Game.Server.State;

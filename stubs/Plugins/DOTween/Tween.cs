@@ -72,7 +72,7 @@ namespace DG.Tweening
         {
             if (cb == null) return;
             try { cb(); }
-            catch (Exception e) { Debug.LogWarning("An error inside a tween callback was taken care of: " + e); }
+            catch (Exception e) { UnityLoop.Exceptions.Add(e); Debug.LogWarning("An error inside a tween callback was taken care of: " + e); }
         }
 
         internal void Kill()
