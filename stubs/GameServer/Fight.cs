@@ -7,7 +7,7 @@ using com.garratia.trash;
 
 namespace GameServer
 {
-    static class Fight
+    public static class Fight
     {
         const int FullHp = 100, AllStars = 7;
 
@@ -63,6 +63,39 @@ namespace GameServer
             if (i >= 0) storys[i] = dungeon; else storys.Add(dungeon);
             c.Role = c.Role.ToBuilder().SetStorys(c.Role.Storys.ToBuilder().ClearStory().AddRangeStory(storys))
                 .SetPopcorn(c.Role.Popcorn.ToBuilder().SetPopcorn(Math.Max(0, c.Role.Popcorn.Popcorn - cost))).Build();
+        }
+
+        /// <summary>Experience from a fight or a sweep: the role's (Player.AddExp), then each hero's of the team as the client adds it:
+        /// the hero_level row of the next level holds the step to it, times the hero's rare factor (hero_rare) rounded up, and a hero
+        /// goes no higher than the role's level (there it keeps a full bar).</summary>
+        public static void GiveExp(Call c, int exp, int heroExp, IEnumerable<int> heroIds)
+        {
+            Player.AddExp(c, exp);
+            JsonElement[] levels = c.State.Rows("hero_level").OrderBy(r => State.Int(r, "level")).ToArray();
+            var heroes = c.Role.Heros.HerosList.ToList();
+            foreach (int id in heroIds.Distinct())
+            {
+                int i = heroes.FindIndex(h => h.Id == id);
+                if (i < 0 || heroExp <= 0 || levels.Length == 0) continue;
+                JsonElement row = c.State.Rows("hero").FirstOrDefault(r => State.Int(r, "id") == id);
+                JsonElement rare = c.State.Rows("hero_rare").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "rare"));
+                double factor = rare.ValueKind == JsonValueKind.Object ? rare.GetProperty("factor").GetDouble() : 1;
+                int[] steps = levels.Select(r => (int)Math.Ceiling((float)(State.Int(r, "exp") * factor))).ToArray();
+                TOHero hero = heroes[i].GetExtension(TOHero.Character);
+                int level = hero.Level, now = hero.Exp + heroExp;
+                while (level < steps.Length && now >= steps[level])
+                {
+                    now -= steps[level++];
+                    if (level > c.Role.Level)
+                    {
+                        now = steps[--level];
+                        break;
+                    }
+                }
+                hero = hero.ToBuilder().SetLevel(level).SetExp(level >= steps.Length ? 0 : now).Build();
+                heroes[i] = heroes[i].ToBuilder().SetExtension(TOHero.Character, hero).Build();
+            }
+            c.Role = c.Role.ToBuilder().SetHeros(c.Role.Heros.ToBuilder().ClearHeros().AddRangeHeros(heroes)).Build();
         }
 
         static TOBattleEvent Event<T>(TOBattleEvents type, Google.ProtocolBuffers.GeneratedExtensionLite<TOBattleEvent, T> ext, T payload)

@@ -109,7 +109,7 @@ namespace GameServer
         public Account ByName(string name) => Accounts.FirstOrDefault(a => a.Name == name);
 
         /// <summary>A new role at level 1 with the starting currencies, full popcorn, an empty client record and the hero table's
-        /// first hero, alone in the team (the first story battle fights with the team as it is).</summary>
+        /// first hero, alone in the team (the first story battle fights with the team as it is), and the intro's story acts cleared.</summary>
         public Account Create(string key, string name)
         {
             JsonElement level1 = Rows("player").FirstOrDefault(r => Int(r, "level") == 1);
@@ -124,7 +124,7 @@ namespace GameServer
             var role = TORole.CreateBuilder().SetName(name).SetLevel(1).SetDiamond(StartDiamond)
                 .SetGold(TOGoldData.CreateBuilder().SetGold(StartGold).BuildPartial())
                 .SetPopcorn(TOPopcornData.CreateBuilder().SetPopcorn(level1.ValueKind == JsonValueKind.Object ? Int(level1, "popcorn") : 0).BuildPartial())
-                .SetHeros(heroes.BuildPartial()).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
+                .SetHeros(heroes.BuildPartial()).SetStorys(Story.Start(this)).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
             var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? 1 : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
             Accounts.Add(acc);
             Save();

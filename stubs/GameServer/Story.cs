@@ -1,0 +1,116 @@
+// Stand-in for the game's servers: the story (chapters in story.ini, acts in story_battle.ini): fights, sweeps, first and star
+// rewards, elite resets, story tasks; and the limits (limit, limit_level, limit_vip) as the client reads them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.Json;
+using Google.ProtocolBuffers;
+using com.garratia.trash;
+
+namespace GameServer
+{
+    /// <summary>An act is passed once the role's story data holds it (stars as a bit mask, times played, elite resets); acts open
+    /// in table order: the chapter's level, the act before it, the previous chapter's last act of the same difficulty, and for
+    /// an elite chapter the last act of the normal chapter at its place.</summary>
+    public static class Story
+    {
+        public const int AllStars = 7;
+
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TOSweepStoryReq)] = Sweep;
+        }
+
+        /// <summary>Sweeping an act cleared with all stars: its times within the sweep limit, the popcorn and (elite) the day's
+        /// plays; each time gives the act's exp, hero exp and gold.</summary>
+        static IMessageLite Sweep(Call c)
+        {
+            var req = c.Req<TOSweepStoryReq>();
+            var (chapter, row) = Find(c.State, req.DungeonId, req.Act);
+            bool hard = IsHard(chapter);
+            TOAct act = Act(c.Role, req.DungeonId, req.Act);
+            if (req.Times <= 0) throw new Refusal(TOResults.BAD_PARAM);
+            if (act == null || act.Star != AllStars) throw new Refusal(TOResults.FORBIDDEN);
+            if (req.Times > Limit(c, TOLimits.SWEEP_STORY_TIMES_LMT, hard ? 1 : 0)) throw new Refusal(TOResults.NEED_LEVEL);
+            Play(c, req.DungeonId, row, act, req.Times, hard);
+            int exp = State.Int(row, "exp") * req.Times, heroExp = State.Int(row, "heroExp") * req.Times, gold = State.Int(row, "rewardGold") * req.Times;
+            Fight.GiveExp(c, exp, heroExp, c.Role.Heros.TeamList);
+            c.Role = c.Role.ToBuilder().SetGold(c.Role.Gold.ToBuilder().SetGold(c.Role.Gold.Gold + gold)).Build();
+            return c.Reply(("Exp", exp), ("HeroExp", heroExp), ("Gold", gold), ("Articles", new List<TOArticle>()), ("Date", c.State.Time().Date));
+        }
+
+        /// <summary>Plays of an act: the popcorn they cost taken, and the times counted (an elite act's times are the day's plays).</summary>
+        static void Play(Call c, int dungeonId, JsonElement row, TOAct act, int times, bool hard)
+        {
+            int cost = State.Int(row, "costPopcorn") * times;
+            if (hard && act.Times + times > State.Int(row, "times")) throw new Refusal(TOResults.FORBIDDEN);
+            if (c.Role.Popcorn.Popcorn < cost) throw new Refusal(TOResults.FORBIDDEN);
+            c.Role = c.Role.ToBuilder().SetPopcorn(c.Role.Popcorn.ToBuilder().SetPopcorn(c.Role.Popcorn.Popcorn - cost)).Build();
+            SetAct(c, dungeonId, act.ToBuilder().SetTimes(act.Times + times).Build());
+        }
+
+        /// <summary>The chapter and act rows of an act that belongs to that chapter; refused otherwise.</summary>
+        public static (JsonElement chapter, JsonElement act) Find(State s, int dungeonId, int actId)
+        {
+            JsonElement chapter = s.Rows("story").FirstOrDefault(r => State.Int(r, "id") == dungeonId);
+            if (chapter.ValueKind != JsonValueKind.Object || !Ids(chapter, "subsidiaryIds").Contains(actId)) throw new Refusal(TOResults.DATA_ERROR);
+            return (chapter, s.Rows("story_battle").First(r => State.Int(r, "id") == actId));
+        }
+
+        static bool IsHard(JsonElement chapter) => State.Int(chapter, "hardId") < 0;
+
+        public static int[] Ids(JsonElement row, string key) =>
+            row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Array ? v.EnumerateArray().Select(x => x.GetInt32()).ToArray() : new int[0];
+
+        /// <summary>The role's record of an act, null while it is not passed.</summary>
+        public static TOAct Act(TORole role, int dungeonId, int actId) =>
+            role.Storys.StoryList.FirstOrDefault(d => d.Id == dungeonId)?.ActsList.FirstOrDefault(a => a.Id == actId);
+
+        static void SetAct(Call c, int dungeonId, TOAct act)
+        {
+            var storys = c.Role.Storys.StoryList.ToList();
+            int i = storys.FindIndex(d => d.Id == dungeonId);
+            TOStoryDungeon dungeon = i >= 0 ? storys[i] : (TOStoryDungeon)Proto.Complete(TOStoryDungeon.CreateBuilder().SetId(dungeonId).BuildPartial());
+            var acts = dungeon.ActsList.ToList();
+            int j = acts.FindIndex(a => a.Id == act.Id);
+            if (j >= 0) acts[j] = act; else acts.Add(act);
+            dungeon = dungeon.ToBuilder().ClearActs().AddRangeActs(acts).Build();
+            if (i >= 0) storys[i] = dungeon; else storys.Add(dungeon);
+            c.Role = c.Role.ToBuilder().SetStorys(c.Role.Storys.ToBuilder().ClearStory().AddRangeStory(storys)).Build();
+        }
+
+        /// <summary>The story a new role starts with: the acts the intro plays (story_battle "intro") cleared with all stars.</summary>
+        public static TOStoryData Start(State s)
+        {
+            var data = TOStoryData.CreateBuilder();
+            foreach (JsonElement chapter in s.Rows("story"))
+            {
+                var acts = Ids(chapter, "subsidiaryIds").Where(a => s.Rows("story_battle").Any(r => State.Int(r, "id") == a && State.Int(r, "intro") == 1))
+                    .Select(a => TOAct.CreateBuilder().SetId(a).SetTimes(0).SetResetTimes(0).SetStar(AllStars).SetGotReward(false).Build()).ToList();
+                if (acts.Count > 0) data.AddStory(TOStoryDungeon.CreateBuilder().SetId(State.Int(chapter, "id")).AddRangeActs(acts).SetRewardMask(0).Build());
+            }
+            return data.Build();
+        }
+
+        /// <summary>A limit as the client reads it: the limit_vip and limit_level rows of (type, id) give [key, value, ...] pairs,
+        /// highest key first; the first key the role's VIP (level) reaches gives the value; the larger of the two counts (the
+        /// smaller where the limit row is "desc"); without either row the limit row's default.</summary>
+        public static int Limit(Call c, TOLimits type, int id = 0)
+        {
+            JsonElement config = c.State.Rows("limit").FirstOrDefault(r => State.Int(r, "id") == (int)type);
+            bool desc = config.ValueKind == JsonValueKind.Object && config.TryGetProperty("desc", out JsonElement d) && d.ValueKind == JsonValueKind.True;
+            JsonElement Row(string table) => c.State.Rows(table).FirstOrDefault(r => State.Int(r, "type") == (int)type && State.Int(r, "id") == id);
+            JsonElement vip = Row("limit_vip"), level = Row("limit_level");
+            if (vip.ValueKind != JsonValueKind.Object && level.ValueKind != JsonValueKind.Object) return State.Int(config, "defaultValue");
+            int Count(JsonElement row, int key)
+            {
+                int[] pairs = row.ValueKind != JsonValueKind.Object ? new int[0] : row.TryGetProperty("limits", out _) ? Ids(row, "limits") : new[] { 0, 0 };
+                for (int i = 0; i + 1 < pairs.Length; i += 2)
+                    if (key >= pairs[i]) return pairs[i + 1];
+                return desc ? int.MaxValue : 0;
+            }
+            int byVip = Count(vip, c.Role.Vip.Level), byLevel = Count(level, c.Role.Level);
+            return desc ? Math.Min(byVip, byLevel) : Math.Max(byVip, byLevel);
+        }
+    }
+}
