@@ -178,6 +178,7 @@ namespace GameServer
             {
                 IMessageLite res = rules.TryGetValue(req.GetType(), out var rule) ? rule(call) : call.Reply();
                 Tasks.Count(call);
+                Activities.Count(call);
                 state.Save();
                 return Message(msg.Cmd, call.Response, res);
             }

@@ -76,6 +76,10 @@ namespace GameServer
                     foreach (int[] t in tasks.Deserialize<int[][]>())
                         acc.Tasks[t[0]] = TOActivityItem.CreateBuilder().SetId(t[0]).SetProgress(t[1]).SetGot(t[2] != 0).Build();
                 }
+                // The lists: by name, each item as its message type and bytes.
+                if (a.TryGetProperty("lists", out JsonElement lists))
+                    foreach (JsonProperty l in lists.EnumerateObject())
+                        acc.Lists[l.Name] = l.Value.Deserialize<string[][]>().Select(m => Parse(typeof(TORole).Assembly.GetType(m[0]), Convert.FromBase64String(m[1]))).ToList();
                 Accounts.Add(acc);
             }
             if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
@@ -90,9 +94,17 @@ namespace GameServer
             {
                 start = startDate,
                 accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)),
-                    taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }) }),
+                    taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }),
+                    lists = a.Lists.ToDictionary(l => l.Key, l => l.Value.Select(m => new[] { m.GetType().FullName, Convert.ToBase64String(Frame.Bytes(m)) })) }),
                 guilds = Guilds,
             }, Fields));
+        }
+
+        static IMessageLite Parse(Type type, byte[] bytes)
+        {
+            object b = Proto.Builder(type);
+            b.GetType().GetMethod("MergeFrom", new[] { typeof(byte[]), typeof(ExtensionRegistry) }).Invoke(b, new object[] { bytes, Proto.Registry });
+            return Proto.Build(b);
         }
 
         static byte[] Bytes(TORole role)

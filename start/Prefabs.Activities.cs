@@ -1,0 +1,68 @@
+// The prefab table of the activities: the activity window with its tabs and one detail panel per table kind (prefab id),
+// the lucky draw, and the shared reward window and icons they open.
+using System;
+using DalneLio.Px;
+using DalneLio.Px.Item;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.UI.Extensions;
+
+namespace Px.Start
+{
+    public partial class Game
+    {
+        /// <summary>The detail panels ActivityView finds by name (Activity_Group_&lt;prefab id of activity_type_info&gt;).</summary>
+        static readonly (int prefab, Type view)[] ActivityDetails =
+        {
+            (1, typeof(ActivityCommonNormalView)), (2, typeof(FundActivityView)), (3, typeof(GiftBagExchangeActivityView)),
+            (101, typeof(WishPoolActivityView)), (102, typeof(ActivityDiamondBenifitsView)), (103, typeof(PopCornActivityView)),
+            (105, typeof(ActivityCommonExchangeView)), (106, typeof(LuckyDrawActivityView)), (114, typeof(ActivityRechargeFiveDaysView)),
+        };
+
+        static partial void RegisterActivities()
+        {
+            UnityLoop.RegisterPrefab("ActivityRoot", typeof(ActivityView), typeof(Canvas));
+            UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
+            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon));
+            // The top bar's clock sits in a holder of its own (the top bar hides the holder outside Home; tips shown in the
+            // activity views hang under the top bar).
+            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
+            UnityLoop.RegisterListener(typeof(ActivityView), "BtClose", nameof(ActivityView.OnBtClose));
+            // A tab: its button is the tab itself.
+            Template(typeof(ActivityView), "_activityGroupPrefab", typeof(ActivityGroupBt), typeof(Button), typeof(Image));
+            UnityLoop.RegisterValue(typeof(ActivityView), "Templates/_activityGroupPrefab", typeof(ActivityGroupBt), "_button", ".");
+            // Beside the selected mark, the background it replaces.
+            UnityLoop.RegisterPart(typeof(ActivityGroupBt), "Bg", typeof(Image));
+            // The detail panels, kept under an inactive holder (prefab assets the view instantiates).
+            UnityLoop.RegisterRef(typeof(ActivityView), "_activityGroupDetailsPrefab", Array.ConvertAll(ActivityDetails, d => "Details/Activity_Group_" + d.prefab));
+            UnityLoop.RegisterInactive(typeof(ActivityView), "Details");
+            foreach (var (prefab, view) in ActivityDetails)
+                UnityLoop.RegisterPart(typeof(ActivityView), "Details/Activity_Group_" + prefab, view, typeof(Canvas));
+
+            // The list rows each panel instantiates, and their reward slots.
+            Template(typeof(ActivityCommonNormalView), "_commonNormalItemPrefab", typeof(ActivityCommonItemView));
+            Template(typeof(FundActivityView), "_fundItemPrefab", typeof(ActivityDetailItemView));
+            Template(typeof(ActivityCommonExchangeView), "_commonExchangeItemPrefab", typeof(ActivityCommonExchangeItemView));
+            UnityLoop.RegisterRef(typeof(ActivityDetailItemView), "_rewardsRoot", "rewards/0", "rewards/1", "rewards/2");
+            Template(typeof(ActivityDetailItemView), "_rewardItemPrefab", typeof(RewardIcon));
+            // An item icon's five gem marks and six stars.
+            UnityLoop.RegisterRef(typeof(ItemIcon), "_goGems", Array.ConvertAll(new[] { 0, 1, 2, 3, 4 }, i => "gems/" + i));
+            for (int i = 0; i < 5; i++) UnityLoop.RegisterPart(typeof(ItemIcon), "gems/" + i, typeof(Image));
+            UnityLoop.RegisterRef(typeof(ItemIcon), "_stars", Array.ConvertAll(new[] { 0, 1, 2, 3, 4, 5 }, i => "stars/" + i));
+            UnityLoop.RegisterPart(typeof(PopCornActivityView), "_luxuryGetButton", typeof(Button), typeof(Image));
+            // The diamond benefits' pager: the current level's page and the next one's.
+            UnityLoop.RegisterPart(typeof(ActivityDiamondBenifitsView), "_horizontalScrollSnap/current", typeof(ActivityDiamondBenifitsPageView));
+            UnityLoop.RegisterPart(typeof(ActivityDiamondBenifitsView), "_horizontalScrollSnap/next", typeof(ActivityDiamondBenifitsPageView));
+            // Five-day recharge: a marker per day.
+            UnityLoop.RegisterRef(typeof(ActivityRechargeFiveDaysView), "RewardStates", "days/1", "days/2", "days/3", "days/4", "days/5");
+        }
+
+        /// <summary>A prefab a view instantiates from its field: kept under the view's inactive "Templates" holder.</summary>
+        static void Template(Type owner, string field, params Type[] components)
+        {
+            UnityLoop.RegisterRef(owner, field, "Templates/" + field);
+            UnityLoop.RegisterPart(owner, "Templates/" + field, components);
+            UnityLoop.RegisterInactive(owner, "Templates");
+        }
+    }
+}
