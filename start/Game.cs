@@ -45,8 +45,8 @@ namespace Px.Start
             UnityLoop.SetResourcesRoot(Path.Combine(RepoRoot, "002_DalneLioPx", "Resources"));
             UnityLoop.SetDeviceId(deviceId);
             RegisterPrefabs();
-            // A hero's figure: Home sets the level panel above its collider.
-            foreach (var hero in Server.State.Rows("hero")) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider));
+            // A hero's figure (a Spine skeleton loading its data from the character bundle): Home sets the level panel above its collider.
+            foreach (var hero in Server.State.Rows("hero")) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
             RegisterParts();
 
             UnityLoop.Build("MainCamera", typeof(Camera), typeof(AudioListener), typeof(CameraEffect), typeof(CreaseShading), typeof(Blur)).tag = "MainCamera";

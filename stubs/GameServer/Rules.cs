@@ -52,7 +52,7 @@ namespace GameServer
                     return TOHeroSummary.CreateBuilder().SetId(h.Id).SetLevel(hero.Level).SetQuality(hero.Quality).SetStar(hero.Star).Build();
                 });
                 return c.Reply(("RoleId", a.RoleId), ("Summary", Proto.Complete(TORoleSummary.CreateBuilder().SetName(r.Name).SetLevel(r.Level).SetVip(r.Vip.Level)
-                    .SetRating(0).SetGuild(r.GuildData.GuildName).AddRangeTeam(team).SetHead(r.Head).BuildPartial())));
+                    .SetRating(Ratings.Team(c.State, r)).SetGuild(r.GuildData.GuildName).AddRangeTeam(team).SetHead(r.Head).BuildPartial())));
             };
             // Diamonds by the buy-gold price steps (diamond_cost), gold by the level's amount (player).
             rules[typeof(TOBuyGoldReq)] = c =>

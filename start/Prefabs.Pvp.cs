@@ -1,0 +1,57 @@
+// The start's prefab table, pvp's part: arena, troops (clone battle), starcraft, rankings and the strongest team.
+using System;
+using System.Linq;
+using DalneLio.Px;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Px.Start
+{
+    public partial class Game
+    {
+        static void Tabs(Type owner, string toggles, string normals, string under, int count)
+        {
+            string[] tabs = Enumerable.Range(0, count).Select(i => under + "Tab" + i).ToArray();
+            UnityLoop.RegisterRef(owner, toggles, tabs);
+            if (normals != null) UnityLoop.RegisterRef(owner, normals, tabs.Select(t => t + "/Normal").ToArray());
+            foreach (string t in tabs)
+            {
+                UnityLoop.RegisterPart(owner, t + "/Checkmark", typeof(Image));
+                UnityLoop.RegisterValue(owner, t, typeof(Toggle), "graphic", "Checkmark");
+            }
+        }
+
+        static string[] Paths(string prefix, int count) => Enumerable.Range(0, count).Select(i => prefix + i).ToArray();
+
+        static partial void RegisterPvp()
+        {
+            // The strongest team: six team slots, the shown hero's six stars (Spine fires), its four equips with their red dots and
+            // awakening effects, and the right panel's four attributes (rating, attack, hp, defence) and three karma names.
+            UnityLoop.RegisterPrefab("StrongestTeamRoot", typeof(StrongestTeamRootView), typeof(Canvas));
+            UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "RoleHeadItemViews", Paths("team/Slot", 6));
+            UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "Stars", Paths("stars/Star", 6));
+            foreach (string star in Paths("stars/Star", 6)) UnityLoop.RegisterPart(typeof(StrongestTeamRootView), star, typeof(Spine.Unity.SkeletonAnimation));
+            UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "EquipItems", Paths("equips/Equip", 4));
+            UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "EquipRedPoints", Paths("equips/Equip", 4).Select(e => e + "/red_dot").ToArray());
+            UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "activityFxObj", Paths("equips/Equip", 4).Select(e => e + "/fx").ToArray());
+            // An item icon (shared): five quality gems and five awakening stars.
+            UnityLoop.RegisterRef(typeof(ItemIcon), "_goGems", Paths("gems/Gem", 5));
+            foreach (string gem in Paths("gems/Gem", 5)) UnityLoop.RegisterPart(typeof(ItemIcon), gem, typeof(Image));
+            UnityLoop.RegisterRef(typeof(ItemIcon), "_stars", Paths("stars/Star", 5));
+            UnityLoop.RegisterRef(typeof(StrongestTeamRightPanel), "propertyItem", Paths("properties/Property", 4));
+            UnityLoop.RegisterRef(typeof(StrongestTeamRightPanel), "karmaNamesText", Paths("karmas/Karma", 3));
+
+            // Rankings: five tabs in the order of TORankingLists (team level, team rating, hero rating, heroes, diamonds charged);
+            // the list's cells and the own row are ranking items (a button opening the role's details).
+            Tabs(typeof(RankingRootView), "rankingToggles", "rankingToggleNormals", "rankingToggleGroup/", 5);
+            UnityLoop.RegisterPart(typeof(RankingRootView), "myRankingItem", typeof(RankingCommonItemView), typeof(Button));
+            UnityLoop.RegisterValue(typeof(RankingRootView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource",
+                new LoopScrollPrefabSource { prefabName = "Ranking/RankingItem" });
+            UnityLoop.RegisterPrefab("Ranking/RankingItem", typeof(RankingCommonItemView), typeof(Button));
+            UnityLoop.RegisterInactive(typeof(RankingRootView), "_NetWaitObj", "_nullObj");
+            // A role's details (from a ranking row): its strongest team's six heads.
+            UnityLoop.RegisterPrefab(Const.PlayerDetailsDialogPath, typeof(PlayerDetailsDialog));
+            UnityLoop.RegisterRef(typeof(PlayerDetailsDialog), "strongestTeamIcons", Enumerable.Range(0, 6).Select(i => "team/Hero" + i).ToArray());
+        }
+    }
+}

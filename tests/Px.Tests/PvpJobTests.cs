@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Concurrent;
+using System.Linq;
+using System.Net.Sockets;
+using System.Threading;
+using com.garratia.trash;
+using DalneLio.Px;
+using GameServer;
+using Google.ProtocolBuffers;
+using Xunit;
+
+namespace Px.Tests
+{
+    /// <summary>Another role's own game connection (4-byte big-endian length + TOMessage), logged in with its account's token:
+    /// its requests are answered in turn, its pushes kept.</summary>
+    sealed class RoleConnection : IDisposable
+    {
+        readonly TcpClient tcp = new TcpClient();
+        readonly BlockingCollection<TOMessage> replies = new BlockingCollection<TOMessage>();
+        public readonly ConcurrentQueue<TOMessage> Pushes = new ConcurrentQueue<TOMessage>();
+        TOCmds asked;
+
+        public RoleConnection(GameFixture f, Account acc)
+        {
+            tcp.Connect("127.0.0.1", f.Game.Server.GamePort);
+            new Thread(Read) { IsBackground = true }.Start();
+            Assert.Equal(TOCmds.LOGIN, Ask(TOCmds.LOGIN, TOLoginReq.CreateBuilder().SetToken(acc.Token).SetVersion(0).Build()).Cmd);
+        }
+
+        /// <summary>The request on its command; the answer (Cmd ERROR for a refusal).</summary>
+        public TOMessage Ask(TOCmds cmd, IMessageLite req)
+        {
+            asked = cmd;
+            var body = new System.IO.MemoryStream();
+            GameServer.Game.Message(cmd, Proto.ExtOf(req.GetType(), typeof(TOMessage)), req).WriteTo(body);
+            int n = (int)body.Length;
+            tcp.GetStream().Write(new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(body.ToArray()).ToArray());
+            Assert.True(replies.TryTake(out TOMessage reply, 10000), "no answer to " + cmd);
+            return reply;
+        }
+
+        public T Answer<T>(TOCmds cmd, IMessageLite req) where T : IMessageLite =>
+            (T)Proto.Get(Ask(cmd, req), Proto.ExtOf(typeof(T), typeof(TOMessage)));
+
+        void Read()
+        {
+            try
+            {
+                var reader = new System.IO.BinaryReader(tcp.GetStream());
+                while (true)
+                {
+                    byte[] head = reader.ReadBytes(4);
+                    if (head.Length < 4) return;
+                    byte[] data = reader.ReadBytes((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]);
+                    TOMessage m = TOMessage.CreateBuilder().MergeFrom(data, Proto.Registry).BuildPartial();
+                    if (m.Cmd == asked || m.Cmd == TOCmds.ERROR) replies.Add(m); else Pushes.Enqueue(m);
+                }
+            }
+            catch (Exception) { }
+        }
+
+        public void Dispose() => tcp.Close();
+    }
+
+    // Arena, troops, starcraft, rankings and the strongest team: the other player is a second role made over the account HTTP,
+    // acting through its own game connection.
+    [Collection("Game")]
+    public class PvpJobTests
+    {
+        const string Ranking = "GeneralRoot(Clone)/RankingRoot(Clone)/";
+        readonly GameFixture f;
+        public PvpJobTests(GameFixture fixture) { f = fixture; }
+
+        string[] RankedNames() => f.Game.Texts(Ranking + "_LoppScrollRect/content").Where(t => t.path.EndsWith("/_nameText"))
+            .Select(t => System.Text.RegularExpressions.Regex.Replace(t.text, "<[^>]*>", "")).ToArray();
+
+        [Fact]
+        public void RankingsListTheRolesInTheOrderOfTheirValues()
+        {
+            Account other = f.NewRole("rank-" + f.Id, "Rk" + f.Id);
+            using var conn = new RoleConnection(f, other);
+            // The other role takes its hero out of its team: its team rating falls to 0; a hero it doesn't own is refused.
+            Assert.Equal(TOCmds.TEAM_SELECT, conn.Ask(TOCmds.TEAM_SELECT, TOTeamSelectReq.CreateBuilder().SetPosition(0).SetHeroId(-1).Build()).Cmd);
+            Assert.Equal(TOResults.DATA_ERROR, conn.Answer<TOErrorRes>(TOCmds.TEAM_SELECT, TOTeamSelectReq.CreateBuilder().SetPosition(0).SetHeroId(9999).Build()).Error);
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "Ranking"), o => o.Any(l => l.EndsWith("(RankingRootView)")));
+                f.Must(() => RankedNames().Contains(other.Name), 5);
+                f.Click(Ranking + "rankingToggleGroup/Tab1");
+                f.Must(() => f.Texts(Ranking + "colum4Text") == "Rating", 5);
+                string[] names = RankedNames();
+                Assert.True(Array.IndexOf(names, f.Name) < Array.IndexOf(names, other.Name));
+                Assert.Contains("0", f.Texts(Ranking + "_LoppScrollRect/content/Item_" + Array.IndexOf(names, other.Name) + "/colum4Text"));
+                lock (f.State.Sync)
+                {
+                    Assert.Equal(0, Rankings.Value(f.State, TORankingLists.TEAM_RATING_RANKING, other.Role));
+                    Assert.True(Rankings.Value(f.State, TORankingLists.TEAM_RATING_RANKING, f.Account.Role) > 0);
+                }
+                f.Click(Ranking + "CloseButton");
+                f.Must(() => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home, 5);
+            }
+            finally { f.BackHome(); }
+        }
+    }
+}
