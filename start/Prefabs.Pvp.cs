@@ -29,6 +29,9 @@ namespace Px.Start
             // awakening effects, and the right panel's four attributes (rating, attack, hp, defence) and three karma names.
             UnityLoop.RegisterPrefab("StrongestTeamRoot", typeof(StrongestTeamRootView), typeof(Canvas));
             UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "RoleHeadItemViews", Paths("team/Slot", 6));
+            // A slot: its add button on the add mark, its lock tip on the lock button.
+            UnityLoop.RegisterRef(typeof(StrongestTeamRoleHeadItemView), "AddButton", "AddObj/AddButton");
+            UnityLoop.RegisterRef(typeof(StrongestTeamRoleHeadItemView), "LockText", "LockButton/LockText");
             UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "Stars", Paths("stars/Star", 6));
             foreach (string star in Paths("stars/Star", 6)) UnityLoop.RegisterPart(typeof(StrongestTeamRootView), star, typeof(Spine.Unity.SkeletonAnimation));
             UnityLoop.RegisterRef(typeof(StrongestTeamRootView), "EquipItems", Paths("equips/Equip", 4));

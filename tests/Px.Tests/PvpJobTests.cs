@@ -101,5 +101,40 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+    
+        [Fact]
+        public void StrongestTeamShowsTheTeamRatingAndAnotherRolesSummary()
+        {
+            const string Team = "GeneralRoot(Clone)/StrongestTeamRoot(Clone)/";
+            Account other = f.NewRole("team-" + f.Id, "Tm" + f.Id);
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "StrongestTeam"), o => o.Any(l => l.EndsWith("(StrongestTeamRootView)")));
+                int rating = PlayerModel.Instance.PlayerCorps.Rating;
+                Assert.True(rating > 0);
+                Assert.Equal(rating.ToString(), f.Texts(Team + "TotalCombatRatingText"));
+                Assert.Equal(f.Account.Role.Heros.GetTeam(0), PlayerModel.Instance.PlayerCorps.HeroPortraits[0].Id);
+                // A slot above the role's level shows its unlock level, and no add button.
+                if (UnlockManager.Instance.GetTeamSlotsUnlockLevel(5) > f.Account.Role.Level)
+                {
+                    Assert.Equal("Const/TeamSlotsUnlockLevelLimit", f.Texts(Team + "team/Slot5/LockButton/LockText"));
+                    Assert.DoesNotContain(Team + "team/Slot5/AddObj/AddButton", f.Game.Buttons());
+                }
+                f.Click(Team + "CloseButton");
+                f.Must(() => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home, 5);
+
+                // Another role's summary, from its row in the rankings: its name, level and team rating from the server.
+                f.Shown(() => f.Click(GameFixture.Tiles + "Ranking"), o => o.Any(l => l.EndsWith("(RankingRootView)")));
+                f.Must(() => RankedNames().Contains(other.Name), 5);
+                var shown = f.Shown(() => f.Click(Ranking + "_LoppScrollRect/content/Item_" + Array.IndexOf(RankedNames(), other.Name)),
+                    o => o.Contains("text: PlayerDetailsDialog: " + other.Name));
+                int otherRating;
+                lock (f.State.Sync) otherRating = Ratings.Team(f.State, other.Role);
+                Assert.Contains("text: PlayerDetailsDialog: " + otherRating, shown);
+                f.Click(Ranking + "PlayerDetailsDialog(Clone)/closeButton");
+                f.Click(Ranking + "CloseButton");
+            }
+            finally { f.BackHome(); }
+        }
     }
 }
