@@ -5,9 +5,12 @@ namespace com.garratia.trash {
   public sealed class TOGuildInfoRes : pb::GeneratedMessageLite<TOGuildInfoRes, TOGuildInfoRes.Builder> {
     public const int MsgFieldNumber = 531;
     public static pb::GeneratedExtensionLite<global::com.garratia.trash.TOMessage, global::com.garratia.trash.TOGuildInfoRes> Msg;
+    public const int InfoFieldNumber = 1;
     private static readonly TOGuildInfoRes defaultInstance = new TOGuildInfoRes().MakeReadOnly();
-    private static readonly string[] _tOGuildInfoResFieldNames = new string[] {  };
-    private static readonly uint[] _tOGuildInfoResFieldTags = new uint[] {  };
+    private static readonly string[] _tOGuildInfoResFieldNames = new string[] { "info" };
+    private static readonly uint[] _tOGuildInfoResFieldTags = new uint[] { 10 };
+    private bool hasInfo;
+    private global::com.garratia.trash.TOGuildInfo info_;
     private int memoizedSerializedSize = -1;
     
     private TOGuildInfoRes() {
@@ -25,8 +28,18 @@ namespace com.garratia.trash {
       get { return this; }
     }
     
+    public bool HasInfo {
+      get { return hasInfo; }
+    }
+    public global::com.garratia.trash.TOGuildInfo Info {
+      get { return info_ ?? global::com.garratia.trash.TOGuildInfo.DefaultInstance; }
+    }
+    
     public override bool IsInitialized {
       get {
+        if (HasInfo) {
+          if (!Info.IsInitialized) return false;
+        }
         return true;
       }
     }
@@ -34,6 +47,9 @@ namespace com.garratia.trash {
     public override void WriteTo(pb::ICodedOutputStream output) {
       int size = SerializedSize;
       string[] field_names = _tOGuildInfoResFieldNames;
+      if (hasInfo) {
+        output.WriteMessage(1, field_names[0], Info);
+      }
     }
     
     public override int SerializedSize {
@@ -50,22 +66,28 @@ namespace com.garratia.trash {
       if (size != -1) return size;
       
       size = 0;
+      if (hasInfo) {
+        size += pb::CodedOutputStream.ComputeMessageSize(1, Info);
+      }
       memoizedSerializedSize = size;
       return size;
     }
     
     public override int GetHashCode() {
       int hash = GetType().GetHashCode();
+      if (hasInfo) hash ^= info_.GetHashCode();
       return hash;
     }
     
     public override bool Equals(object obj) {
       TOGuildInfoRes other = obj as TOGuildInfoRes;
       if (other == null) return false;
+      if (hasInfo != other.hasInfo || (hasInfo && !info_.Equals(other.info_))) return false;
       return true;
     }
     
     public override void PrintTo(global::System.IO.TextWriter writer) {
+      PrintField("info", hasInfo, info_, writer);
     }
     
     private TOGuildInfoRes MakeReadOnly() {
@@ -153,6 +175,9 @@ namespace com.garratia.trash {
       public override Builder MergeFrom(TOGuildInfoRes other) {
         if (other == global::com.garratia.trash.TOGuildInfoRes.DefaultInstance) return this;
         PrepareBuilder();
+        if (other.HasInfo) {
+          MergeInfo(other.Info);
+        }
         return this;
       }
       
@@ -185,12 +210,61 @@ namespace com.garratia.trash {
               ParseUnknownField(input, extensionRegistry, tag, field_name);
               break;
             }
+            case 10: {
+              global::com.garratia.trash.TOGuildInfo.Builder subBuilder = global::com.garratia.trash.TOGuildInfo.CreateBuilder();
+              if (result.hasInfo) {
+                subBuilder.MergeFrom(Info);
+              }
+              input.ReadMessage(subBuilder, extensionRegistry);
+              Info = subBuilder.BuildPartial();
+              break;
+            }
           }
         }
         
         return this;
       }
       
+      
+      public bool HasInfo {
+        get { return result.hasInfo; }
+      }
+      public global::com.garratia.trash.TOGuildInfo Info {
+        get { return result.Info; }
+        set { SetInfo(value); }
+      }
+      public Builder SetInfo(global::com.garratia.trash.TOGuildInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        result.hasInfo = true;
+        result.info_ = value;
+        return this;
+      }
+      public Builder SetInfo(global::com.garratia.trash.TOGuildInfo.Builder builderForValue) {
+        pb::ThrowHelper.ThrowIfNull(builderForValue, "builderForValue");
+        PrepareBuilder();
+        result.hasInfo = true;
+        result.info_ = builderForValue.Build();
+        return this;
+      }
+      public Builder MergeInfo(global::com.garratia.trash.TOGuildInfo value) {
+        pb::ThrowHelper.ThrowIfNull(value, "value");
+        PrepareBuilder();
+        if (result.hasInfo &&
+            result.info_ != global::com.garratia.trash.TOGuildInfo.DefaultInstance) {
+            result.info_ = global::com.garratia.trash.TOGuildInfo.CreateBuilder(result.info_).MergeFrom(value).BuildPartial();
+        } else {
+          result.info_ = value;
+        }
+        result.hasInfo = true;
+        return this;
+      }
+      public Builder ClearInfo() {
+        PrepareBuilder();
+        result.hasInfo = false;
+        result.info_ = null;
+        return this;
+      }
       
     }
     static TOGuildInfoRes() {

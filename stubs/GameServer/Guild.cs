@@ -16,6 +16,10 @@ namespace GameServer
         public bool NeedApprove;
         public List<int> Members = new List<int>(), Vices = new List<int>();
         public List<GuildApplication> Applications = new List<GuildApplication>();
+        /// <summary>Each research's level and exp by TOGuildResearchTypes; a member's contribution and today's guild exp by role id; the day they count.</summary>
+        public Dictionary<int, int> Levels = new Dictionary<int, int>(), Exps = new Dictionary<int, int>(), Contribute = new Dictionary<int, int>(), TodayExp = new Dictionary<int, int>();
+        public int Day;
+        public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 
     public sealed class GuildApplication
@@ -66,6 +70,7 @@ namespace GameServer
                 Guild g = ById(c, c.Req<TOGuildApplyReq>().GuildId);
                 if (Of(c.State, c.Account) != null) throw new Refusal(TOResults.IN_GUILD);
                 if (c.Role.Level < g.JoinLevel) throw new Refusal(TOResults.NEED_LEVEL);
+                if (g.Members.Count >= MaxMembers(c, g)) throw new Refusal(TOResults.GUILD_FULL);
                 if (!g.NeedApprove)
                 {
                     Join(c.State, c.Account, g);
@@ -81,7 +86,7 @@ namespace GameServer
             rules[typeof(TOGuildFastJoinReq)] = c =>
             {
                 if (Of(c.State, c.Account) != null) throw new Refusal(TOResults.IN_GUILD);
-                Guild g = c.State.Guilds.FirstOrDefault(x => !x.NeedApprove && c.Role.Level >= x.JoinLevel) ?? throw new Refusal(TOResults.GUILD_FAST_JOIN_FAILED);
+                Guild g = c.State.Guilds.FirstOrDefault(x => !x.NeedApprove && c.Role.Level >= x.JoinLevel && x.Members.Count < MaxMembers(c, x)) ?? throw new Refusal(TOResults.GUILD_FAST_JOIN_FAILED);
                 Join(c.State, c.Account, g);
                 return c.Reply(("GuildName", g.Name), ("Token", g.Token));
             };
@@ -104,6 +109,7 @@ namespace GameServer
                     g.Applications.Remove(a);
                     Account applicant = c.State.ById(a.RoleId);
                     if (!req.Approval || Of(c.State, applicant) != null) continue;
+                    if (g.Members.Count >= MaxMembers(c, g)) throw new Refusal(TOResults.GUILD_FULL);
                     Join(c.State, applicant, g);
                     c.State.Push(applicant, TOCmds.GUILD_JOIN_NOTICE, TOGuildJoinNotice.CreateBuilder().SetGuildName(g.Name).SetToken(g.Token)
                         .SetMail(c.State.AddMail(applicant, g.Name, g.Name, "You joined " + g.Name + ".", new TOArticle[0], false)).BuildPartial());
@@ -126,7 +132,49 @@ namespace GameServer
             rules[typeof(TOGuildAnnouncementReq)] = c => c.Reply(("Text", Mine(c).Announcement));
             rules[typeof(TOGuildInfoReq)] = c =>
             {
-                Mine(c);
+                Guild g = Today(c, Mine(c));
+                return c.Reply(("Info", Proto.Complete(TOGuildInfo.CreateBuilder().SetGuildId(g.Id).SetBadge(g.Badge).SetName(g.Name).SetLeader(g.Leader)
+                    .AddRangeViceLeader(g.Vices).SetRanking(c.State.Guilds.IndexOf(g) + 1).SetTodayExp(Get(g.TodayExp, c.Account.RoleId))
+                    .AddRangeMembers(g.Members.Select(id => Member(c, g, id)))
+                    .AddRangeResearches(Enum.GetValues<TOGuildResearchTypes>().Select(t => TOGuildResearch.CreateBuilder().SetType(t).SetLevel(g.Level(t))
+                        .SetExp(Get(g.Exps, (int)t)).Build())).BuildPartial())));
+            };
+            // Research: the daily times (guild: maxResearchTimes), the guild level the research needs (guild_research: guildLevel), the
+            // guild level's daily exp (dayResearchExp), the cost in diamonds or gold; the exp raises the research by its level table
+            // (nextLevelExp), the member gets contribution and guild coins.
+            rules[typeof(TOGuildResearchReq)] = c =>
+            {
+                var req = c.Req<TOGuildResearchReq>();
+                Guild g = Today(c, Mine(c));
+                JsonElement row = c.State.Rows("guild_research").FirstOrDefault(r => State.Is(r, "type", req.Type));
+                if (row.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
+                if (g.Level(TOGuildResearchTypes.GUILD_LEVEL) < State.Int(row, "guildLevel")) throw new Refusal(TOResults.FORBIDDEN);
+                if (c.Role.GuildData.ResearchTimes >= Config(c, "maxResearchTimes")) throw new Refusal(TOResults.GUILD_RESEARCH_DAY_LIMIT);
+                if (req.Type == TOGuildResearchTypes.GUILD_LEVEL && Get(g.TodayExp, c.Account.RoleId) >= Config(c, "dayResearchExp")) throw new Refusal(TOResults.GUILD_RESEARCH_DAY_LIMIT);
+                JsonElement[] levels = c.State.Rows(LevelTable(req.Type));
+                int level = g.Level(req.Type);
+                if (level >= levels.Length) throw new Refusal(TOResults.GUILD_RESEARCH_FULL);
+                string by = req.UseDiamond ? "diamond" : "gold";
+                if (req.UseDiamond) Player.Spend(c, Config(c, "researchDiamondCost"));
+                else Gold(c, Config(c, "researchGoldCost"));
+                int exp = Config(c, by + "ResearchExp") + Get(g.Exps, (int)req.Type);
+                for (; level < levels.Length && exp >= State.Int(levels[level - 1], "nextLevelExp"); level++) exp -= State.Int(levels[level - 1], "nextLevelExp");
+                g.Levels[(int)req.Type] = level;
+                g.Exps[(int)req.Type] = level >= levels.Length ? 0 : exp;
+                g.Contribute[c.Account.RoleId] = Get(g.Contribute, c.Account.RoleId) + Config(c, by + "ResearchContribution");
+                if (req.Type == TOGuildResearchTypes.GUILD_LEVEL) g.TodayExp[c.Account.RoleId] = Get(g.TodayExp, c.Account.RoleId) + Config(c, by + "ResearchExp");
+                SetGuild(c.Account, c.Role.GuildData.ToBuilder().SetResearchTimes(c.Role.GuildData.ResearchTimes + 1));
+                c.State.Give(c.Account, new[] { Store.Article(TOArticles.ITEM, (int)TOItems.GUILD_COIN, Config(c, by + "ResearchCoin")) });
+                return c.Reply();
+            };
+            // A mail to every member from the leader (guild: leaderMails a day) or a vice-leader (viceLeaderMails).
+            rules[typeof(TOGuildMailReq)] = c =>
+            {
+                var req = c.Req<TOGuildMailReq>();
+                Guild g = Today(c, Managed(c));
+                if (c.Role.GuildData.SentMails >= Config(c, Rank(g, c.Account.RoleId) == 2 ? "leaderMails" : "viceLeaderMails")) throw new Refusal(TOResults.FORBIDDEN);
+                foreach (int id in g.Members) c.State.AddMail(c.State.ById(id), c.Account.Name, c.State.Mask(req.Title), c.State.Mask(req.Body), new TOArticle[0]);
+                SetGuild(c.Account, c.Role.GuildData.ToBuilder().SetSentMails(c.Role.GuildData.SentMails + 1));
                 return c.Reply();
             };
             // Quitting (and dissolving, the leader alone) leaves the guild; the last one out removes it.
@@ -165,20 +213,66 @@ namespace GameServer
             });
         }
 
-        static Guild Of(State s, Account a) => s.Guilds.FirstOrDefault(g => g.Members.Contains(a.RoleId));
+        static int Get(Dictionary<int, int> d, int key) => d.TryGetValue(key, out int v) ? v : 0;
+
+        /// <summary>The level table of a research type (the client's TemplateCenter reads the same ones).</summary>
+        static string LevelTable(TOGuildResearchTypes t) => t switch
+        {
+            TOGuildResearchTypes.GUILD_LEVEL => "guild_level", TOGuildResearchTypes.SLOTS_PLAY_TIMES => "guild_slots_play_level",
+            TOGuildResearchTypes.SLOTS_CHANGE_TIMES => "guild_slots_change_level", TOGuildResearchTypes.RED_PACKET_GOLD => "guild_gold_rp_level",
+            TOGuildResearchTypes.RED_PACKET_DIAMOND => "guild_diamond_rp_level", TOGuildResearchTypes.TRAIN_EXP => "guild_train_exp_level",
+            TOGuildResearchTypes.FIELD_WORK_TIME => "guild_field_work_time_level", TOGuildResearchTypes.GUILD_MATCH_BUFF => "guild_match_buff_level",
+            _ => "guild_buff_level",
+        };
+
+        /// <summary>The row of the research's level table for the guild's level of it.</summary>
+        public static JsonElement LevelRow(Call c, Guild g, TOGuildResearchTypes t) => c.State.Rows(LevelTable(t)).FirstOrDefault(r => State.Int(r, "level") == g.Level(t));
+
+        static int MaxMembers(Call c, Guild g) => State.Int(LevelRow(c, g, TOGuildResearchTypes.GUILD_LEVEL), "members");
+
+        /// <summary>The guild with its members' daily counts started afresh on a new day.</summary>
+        public static Guild Today(Call c, Guild g)
+        {
+            int today = c.State.Time().Date;
+            if (g.Day == today) return g;
+            g.Day = today;
+            g.TodayExp.Clear();
+            foreach (int id in g.Members)
+            {
+                Account a = c.State.ById(id);
+                SetGuild(a, a.Role.GuildData.ToBuilder().SetResearchTimes(0).SetSentMails(0).SetSlotsTimes(0).SetSlotsFreeChangeTimes(0).SetSlotsPayChangeTimes(0)
+                    .SetFieldWorkTimes(0).SetCaptureRedPackets(0).SetSendRedPackets(0));
+            }
+            return g;
+        }
+
+        static void Gold(Call c, int gold)
+        {
+            if (c.Role.Gold.Gold < gold) throw new Refusal(TOResults.FORBIDDEN);
+            c.Role = c.Role.ToBuilder().SetGold(c.Role.Gold.ToBuilder().SetGold(c.Role.Gold.Gold - gold)).Build();
+        }
+
+        static TOGuildMember Member(Call c, Guild g, int id)
+        {
+            Account a = c.State.ById(id);
+            return (TOGuildMember)Proto.Complete(TOGuildMember.CreateBuilder().SetRoleId(id).SetEncRoleId(a.EncRoleId).SetName(a.Name).SetHead(a.Role.Head)
+                .SetLevel(a.Role.Level).SetVip(a.Role.Vip.Level).SetContribute(Get(g.Contribute, id)).SetLogoutTime(-1).BuildPartial());
+        }
+
+        public static Guild Of(State s, Account a) => s.Guilds.FirstOrDefault(g => g.Members.Contains(a.RoleId));
 
         static Guild ById(Call c, int id) => c.State.Guilds.FirstOrDefault(g => g.Id == id) ?? throw new Refusal(TOResults.GUILD_NOT_EXISTS);
 
-        static Guild Mine(Call c) => Of(c.State, c.Account) ?? throw new Refusal(TOResults.OUT_GUILD);
+        public static Guild Mine(Call c) => Of(c.State, c.Account) ?? throw new Refusal(TOResults.OUT_GUILD);
 
         /// <summary>The caller's guild, which the caller leads or vice-leads.</summary>
-        static Guild Managed(Call c)
+        public static Guild Managed(Call c)
         {
             Guild g = Mine(c);
             return Rank(g, c.Account.RoleId) > 0 ? g : throw new Refusal(TOResults.PERMISSION_DENIED);
         }
 
-        static int Rank(Guild g, int roleId) => g.Leader == roleId ? 2 : g.Vices.Contains(roleId) ? 1 : 0;
+        public static int Rank(Guild g, int roleId) => g.Leader == roleId ? 2 : g.Vices.Contains(roleId) ? 1 : 0;
 
         /// <summary>A job change the leader makes to another member.</summary>
         static IMessageLite Job(Call c, int roleId, Action<Guild, int> change)
@@ -191,14 +285,14 @@ namespace GameServer
         }
 
         /// <summary>A value of the guild config table (guild: one row).</summary>
-        static int Config(Call c, string key)
+        public static int Config(Call c, string key)
         {
             JsonElement row = c.State.Rows("guild").FirstOrDefault();
             return row.ValueKind == JsonValueKind.Object ? State.Int(row, key) : 0;
         }
 
         static TOGuildSummary Summary(Call c, Guild g) => (TOGuildSummary)Proto.Complete(TOGuildSummary.CreateBuilder().SetGuildId(g.Id).SetBadge(g.Badge)
-            .SetName(g.Name).SetLevel(1).SetLeader(c.State.ById(g.Leader).Name).SetJoinLevel(g.JoinLevel).SetNeedApprove(g.NeedApprove)
+            .SetName(g.Name).SetLevel(g.Level(TOGuildResearchTypes.GUILD_LEVEL)).SetLeader(c.State.ById(g.Leader).Name).SetJoinLevel(g.JoinLevel).SetNeedApprove(g.NeedApprove)
             .SetApplied(g.Applications.Any(a => a.RoleId == c.Account.RoleId)).SetRating(0).BuildPartial());
 
         static void Join(State s, Account a, Guild g)
@@ -220,7 +314,7 @@ namespace GameServer
             SetGuild(a, a.Role.GuildData.ToBuilder().ClearGuildName().SetQuitDate(s.Time().Date));
         }
 
-        static void SetGuild(Account a, TOGuildData.Builder data) =>
+        public static void SetGuild(Account a, TOGuildData.Builder data) =>
             a.Role = a.Role.ToBuilder().SetGuildData((TOGuildData)Proto.Complete(data.BuildPartial())).Build();
     }
 }
