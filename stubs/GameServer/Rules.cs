@@ -125,7 +125,8 @@ namespace GameServer
             f.Name == "Id" ? (f.Type.IsEnum ? Enum.ToObject(f.Type, id) : id) : f.Name == "Star" ? (object)1 : f.Type == typeof(int) ? count : null;
     }
 
-    /// <summary>Reading mail marks it read and gives its attachments.</summary>
+    /// <summary>Reading mail marks it read and gives its attachments; a mail already read gives nothing again, and an id
+    /// not in the mailbox is refused.</summary>
     static class Mail
     {
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
@@ -134,6 +135,7 @@ namespace GameServer
             {
                 var ids = c.Req<TOReadMailReq>().IdsList;
                 var mails = c.Role.Mails.MailsList.ToList();
+                if (ids.Any(id => !mails.Any(m => m.Id == id))) throw new Refusal(TOResults.DATA_ERROR);
                 for (int i = 0; i < mails.Count; i++)
                 {
                     if (mails[i].ReadMarked || !ids.Contains(mails[i].Id)) continue;
