@@ -1,9 +1,7 @@
 // The heroes area's prefab data (Unity's part): the office's hero list and a hero's attribute window with its panels,
 // the hero reset, equipment, tech tree, skill equipment, gems, super weapon, artifact and hollywood views.
 using System;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Office;
@@ -16,11 +14,6 @@ namespace Px.Start
     {
         static partial void RegisterHeroes()
         {
-            // A hero's figure is a Spine skeleton loaded from the character bundle: its renderer, and the collider Home sets the level panel above.
-            foreach (JsonElement hero in JsonDocument.Parse(File.ReadAllText(Path.Combine(RepoRoot, "002_DalneLioPx", "res", "hero.ini"))).RootElement.EnumerateArray())
-                UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(),
-                    typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
-
             // The top bar's clock sits in its own holder (TopUIView hides the holder away from Home; the bar itself holds the tips).
             UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
 
