@@ -77,6 +77,8 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(EnhanceStarLayerPanel), "universalShardWindow", typeof(UniversalShardWindow));
             UnityLoop.RegisterInactive(typeof(EnhanceStarLayerPanel), "universalShardWindow");
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(LongPress));
+            foreach (Type owner in new[] { typeof(RoleAttributeEquipItemButton), typeof(RoleAttributeNeedsMaterailButton) })
+                UnityLoop.RegisterPart(owner, "itemIconComponent", typeof(ItemIcon));
             // Equipment: the hero's four equips (TOEquips order), each its own button; the materials of a quality up; the level-up and
             // wake-up tabs (their labels), the wake-up view.
             string[] equips = Enumerable.Range(0, 4).Select(i => "equips/equip" + i).ToArray();
@@ -92,6 +94,11 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(EquipLayerPanel), "_redImageObj", "labels/upgradeRedDot", "labels/wakeupRedDot");
             UnityLoop.RegisterPart(typeof(EquipLayerPanel), "_equipWakeupView", typeof(EquipWakeupView));
             UnityLoop.RegisterRef(typeof(EquipWakeupView), "_needMiscItemViews", materials);
+            // An equip's quality-up result: before and after, each with its raised attribute.
+            UnityLoop.RegisterPrefab(Const.RoleItemUpgradeResultWindow, typeof(RoleEquipQualityResultWindow));
+            UnityLoop.RegisterRef(typeof(RoleEquipQualityResultWindow), "resultItems", "before", "after");
+            UnityLoop.RegisterRef(typeof(RoleEquipQualityResultItemWindow), "propertyItem", "property");
+            UnityLoop.RegisterPart(typeof(RoleEquipQualityResultItemWindow), "EquipItemIcon", typeof(ItemIcon));
             // Skills: one item per skill (SkillIndexEuum order), its cost under a price holder.
             string[] skills = Enum.GetNames<SkillIndexEuum>().Select(s => "skills/" + s).ToArray();
             UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);

@@ -62,5 +62,47 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+    
+
+        // Job 9: a hero's equipment panel levels the jacket to its cap and raises its quality (the result window), levels the
+        // trousers; the next quality's materials are missing and refused with the tip. The server keeps levels, quality and gold.
+        [Fact]
+        public void EquipmentLevelsAndQualityUpAndMissingMaterialsAreRefused()
+        {
+            try
+            {
+                if (f.Account.Role.Level < 5) f.Cheat("levelup 5");
+                f.Cheat("item gold 20000");
+                OpenHero(1);
+                f.Click(Window + "tabs/Equip");
+                string panel = Panels + "Equip(Clone)/";
+                f.Click(panel + "equips/equip1");
+                TOEquip jacket = Hero(1).Top;
+                long gold = f.Account.Role.Gold.Gold;
+                if (jacket.Level < jacket.Quality * 5) f.Click(panel + "onceUpgradeButton", 2);
+                Assert.Equal(jacket.Quality * 5, Hero(1).Top.Level);
+                Assert.Contains(jacket.Quality * 5 + "/" + jacket.Quality * 5, f.Texts(panel + "equipLevelText"));
+                long levels = Enumerable.Range(jacket.Level + 1, jacket.Quality * 5 - jacket.Level).Sum(l => 100L * l);
+                Assert.Equal(gold - levels, f.Account.Role.Gold.Gold);
+                if (jacket.Quality < 2)
+                {
+                    f.Shown(() => f.Click(panel + "enhanceRankButton"), o => o.Any(l => l.EndsWith("(RoleEquipQualityResultWindow)")));
+                    Assert.Equal((2, gold - levels - 1000), (Hero(1).Top.Quality, f.Account.Role.Gold.Gold));
+                    f.Game.Wait(1.5f);
+                    f.Click(Window + "RoleEquipQualityResultWindow(Clone)/closeButton");
+                    f.Click(panel + "onceUpgradeButton", 2);
+                    Assert.Equal(10, Hero(1).Top.Level);
+                }
+                f.Shown(() => f.Click(panel + "enhanceRankButton"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.Contains("Material")));
+                Assert.Equal(2, Hero(1).Top.Quality);
+                int trousers = Hero(1).Bottom.Level;
+                f.Click(panel + "equips/equip2");
+                f.Click(panel + "upgradeButton", 2);
+                Assert.Equal(trousers + 1, Hero(1).Bottom.Level);
+                f.Click(Window + "closeButton", 2);
+                f.Click(Team + "returnButton", 2);
+            }
+            finally { f.BackHome(); }
+        }
     }
 }
