@@ -96,6 +96,7 @@ namespace GameServer
                 c.Role = c.Role.ToBuilder().SetHeros(c.Role.Heros.ToBuilder().AddHeros(c.State.NewHero(id, star))).Build();
                 return c.Reply();
             };
+            RegisterResets(rules);
             // Universal shards, one for one, into a hero's shards.
             rules[typeof(TOExchangeShardReq)] = c =>
             {
@@ -106,6 +107,85 @@ namespace GameServer
                 c.State.Give(c.Account, new[] { Store.Article(TOArticles.HERO_SHARD, req.Id, req.Count) });
                 return c.Reply();
             };
+        }
+
+        /// <summary>The resets (no client view sends them yet): each pays the normal price (hero_config), the advanced one its extra
+        /// diamonds, gives back the rate's share (normal or advanced) of what the tables say was spent, and lowers the hero.</summary>
+        static void RegisterResets(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TOHeroLevelResetReq)] = c =>
+            {
+                var req = c.Req<TOHeroLevelResetReq>();
+                TOHero h = Hero(c, req.Id);
+                double rate = ResetPrice(c, req.Adv);
+                int exp = h.Exp + c.State.Rows("hero_level").Where(r => State.Int(r, "level") >= 2 && State.Int(r, "level") <= h.Level)
+                    .Sum(r => (int)Math.Ceiling(State.Int(r, "exp") * RareFactor(c, req.Id)));
+                exp = (int)(exp * rate);
+                var back = new List<TOArticle>();
+                foreach (JsonElement item in c.State.Rows("exp_item").OrderByDescending(r => State.Int(r, "exp")))
+                {
+                    int n = exp / State.Int(item, "exp");
+                    exp -= n * State.Int(item, "exp");
+                    if (n > 0) back.Add(Store.Article(TOArticles.ITEM, State.Int(item, "itemId"), n));
+                }
+                c.State.Give(c.Account, back.Count > 0 ? back : new List<TOArticle> { Store.Article(TOArticles.ITEM, (int)TOItems.EXP_I, 1) });
+                SetHero(c, req.Id, h.ToBuilder().SetLevel(1).SetExp(0).Build());
+                return c.Reply();
+            };
+            rules[typeof(TOHeroQualityResetReq)] = c =>
+            {
+                var req = c.Req<TOHeroQualityResetReq>();
+                TOHero h = Hero(c, req.Id);
+                double rate = ResetPrice(c, req.Adv);
+                var spent = new Dictionary<(TOArticles, int), int>();
+                int tripled = new Dictionary<int, int> { [1] = 1, [2] = 3, [3] = 2 }.GetValueOrDefault(State.Int(HeroRow(c, req.Id), "type"), -1);
+                for (int q = h.Quality; q > 1; q--)
+                {
+                    JsonElement row = Row(c, "hero_attribute", "quality", q);
+                    Add(spent, TOArticles.GOLD, 0, State.Int(row, "cost"));
+                    for (int m = 0; m < 4; m++)
+                        Add(spent, TOArticles.MATERIAL, State.Int(row, "material" + m), (int)Math.Ceiling(State.Int(row, "amount" + m) * RareFactor(c, req.Id) * (m == tripled ? 3 : 1)));
+                }
+                GiveBack(c, spent, rate);
+                SetHero(c, req.Id, h.ToBuilder().SetQuality(1).Build());
+                return c.Reply();
+            };
+            rules[typeof(TOEquipResetReq)] = c =>
+            {
+                var req = c.Req<TOEquipResetReq>();
+                double rate = ResetPrice(c, req.Adv);
+                var spent = new Dictionary<(TOArticles, int), int>();
+                string[] costs = { "weaponCost", "clothesCost", "trousersCost", "shoesCost" };
+                for (int i = 0; i < 4; i++)
+                {
+                    TOEquip e = HeroEquips.Equip(c, req.Id, i);
+                    for (int q = 2; q <= e.Quality; q++)
+                    {
+                        JsonElement row = Row(c, "equip_quality", "quality", q);
+                        Add(spent, TOArticles.GOLD, 0, State.Int(row, "cost"));
+                        for (int m = 0; m < 4; m++) Add(spent, TOArticles.MATERIAL, State.Int(row, "material" + m), State.Int(row, "amount" + m) * (i == 0 && m > 0 ? 2 : 1));
+                    }
+                    for (int l = 2; l <= e.Level; l++) Add(spent, TOArticles.GOLD, 0, (int)(State.Int(Row(c, "equip_level", "level", l), costs[i]) * RareFactor(c, req.Id)));
+                    HeroEquips.SetEquip(c, req.Id, i, e.ToBuilder().SetLevel(1).SetQuality(1).Build());
+                }
+                GiveBack(c, spent, rate);
+                return c.Reply();
+            };
+        }
+
+        static void Add(Dictionary<(TOArticles, int), int> spent, TOArticles type, int id, int count) => spent[(type, id)] = spent.GetValueOrDefault((type, id)) + count;
+
+        /// <summary>The rate's share of each, at least one (as the client reckons it).</summary>
+        static void GiveBack(Call c, Dictionary<(TOArticles, int), int> spent, double rate) =>
+            c.State.Give(c.Account, spent.Select(kv => Store.Article(kv.Key.Item1, kv.Key.Item2, kv.Value * rate < 1 ? 1 : (int)(kv.Value * rate))).ToList());
+
+        /// <summary>Pays a reset's price; its rate of return.</summary>
+        static double ResetPrice(Call c, bool advanced)
+        {
+            JsonElement config = c.State.Rows("hero_config").FirstOrDefault();
+            foreach (JsonElement a in config.GetProperty("normalRestorePrice").EnumerateArray().Concat(advanced ? config.GetProperty("advancedRestoreAddtionalPrice").EnumerateArray() : Enumerable.Empty<JsonElement>()))
+                HeroEquips.Pay(c, (TOArticles)State.Int(a, "type"), State.Int(a, "id"), State.Int(a, "count"));
+            return State.Int(config, advanced ? "advancedRestoreRate" : "normalRestoreRate") / 100f;
         }
 
         /// <summary>Exp added as the client adds it: toNext[l] is the step from level l, the level stops at max (the player's level)
