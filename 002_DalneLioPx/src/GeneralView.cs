@@ -123,9 +123,10 @@ namespace DalneLio.Px {
 
             var tips = string.Empty;
             var unlockStatus = SingletonBase<UnlockManager>.Instance.GetUnlockStatusWithErrorTips(nvViewInfo.ViewEnum, out tips, nodeViewInfo.Param);
-            // An Unlocked status here is answered by a server unlock request; Hidden or
-            // LockedWithTips fail with the tips, and any other status passes.
-            if (unlockStatus == NodeViewUnlockStatus.Unlocked) {     // 未解锁但是可以解锁功能
+            // A LockedDisappear status (arena, tower or store not yet unlocked) is answered by a
+            // server unlock request; Hidden or LockedWithTips fail with the tips, and any other
+            // status passes.
+            if (unlockStatus == NodeViewUnlockStatus.LockedDisappear) {     // 未解锁但是可以解锁功能
                 SingletonBase<UnlockManager>.Instance.UnlockByNodeViewEnum(nvViewInfo.ViewEnum, response => {
                     callBack.SafeInvoke(response);
                 });
