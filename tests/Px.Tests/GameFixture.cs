@@ -120,10 +120,17 @@ namespace Px.Tests
             return info.text;
         }
 
+        /// <summary>How many exceptions the client has logged so far (a mark for NoExceptionSince).</summary>
+        public int Mark => UnityLoop.Exceptions.Count;
+
+        /// <summary>The client logged no exception since the mark (JOBS.md: none along a job's way).</summary>
+        public void NoExceptionSince(int mark) => Assert.True(UnityLoop.Exceptions.Count == mark, string.Join("\n\n", UnityLoop.Exceptions.Skip(mark)));
+
         /// <summary>Back to Home through GeneralView's stack, as each view's close does it, and the stray windows gone.</summary>
         public void BackHome()
         {
-            Must(() => GeneralView.Instance.GetCurrentNodeView().CurrentState == NodeView.State.Running, 10);
+            // A view whose opening failed never runs; it is closed all the same.
+            Game.WaitFor(() => GeneralView.Instance.GetCurrentNodeView().CurrentState == NodeView.State.Running, 5);
             GeneralView.Instance.CloseViewsToHome(null);
             Must(() => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home && GeneralView.Instance.GetCurrentNodeView().CurrentState == NodeView.State.Running, 10);
             Game.Wait(1);

@@ -1,5 +1,6 @@
 // Home and the ways out of it (jobs 5, 6, 52, 53), played from Home in the shared boot.
 using System.Linq;
+using DalneLio;
 using DalneLio.Px;
 using Xunit;
 
@@ -18,6 +19,7 @@ namespace Px.Tests
             Assert.Contains(("Arena", true), f.FirstArenaOption.Select(t => (t.text, t.path.EndsWith("/nameText"))));
             Assert.Contains(f.FirstArenaOption, t => t.path.EndsWith("/unlockLevelLimitText") && t.text == TxtConst.Instance.BuildOptionLevelLock);
             Assert.False(f.FirstArenaEnter);
+            int mark = f.Mark;
             try
             {
                 foreach (var (building, name, view) in new[] { ("OFFICE", "Office", "(OfficeView)"), ("PHONE_BOOTH", "Phone Booth", "(PhoneBoothRootView)") })
@@ -27,8 +29,66 @@ namespace Px.Tests
                     f.Shown(() => f.Click(GameFixture.Option + "enterButton", 0), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith(view)));
                     f.BackHome();
                 }
+                f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
         }
-    }
+    
+        // Job 52: a view above the level is hidden on Home and Home tells the next unlock; once the level is reached the tile
+        // shows, and the store, not yet unlocked, is unlocked on the server when it first opens.
+        [Fact]
+        public void Job52_TilesFollowTheLevelAndTheStoreIsUnlockedWhenFirstOpened()
+        {
+            Assert.DoesNotContain(GameFixture.Tiles + "Arena", f.FirstHomeButtons);
+            Assert.Contains(GameFixture.Tiles + "Office", f.FirstHomeButtons);
+            Assert.Contains("text: HomeNewTipView: Arena", f.FirstJobOutput);
+            int mark = f.Mark;
+            try
+            {
+                if (PlayerModel.Instance.Level < 12) Assert.Equal("完成啦", f.Cheat("levelup 12"));
+                // Home sets its tiles up again when it comes back on top.
+                f.Shown(() => f.Click(GameFixture.Tiles + "Office", 0), o => o.Any(l => l.EndsWith("(OfficeView)")));
+                f.BackHome();
+                Assert.Contains(GameFixture.Tiles + "Arena", f.Game.Buttons());
+                int level = PlayerModel.Instance.Level;
+                var next = f.State.Rows("player").FirstOrDefault(r => GameServer.State.Int(r, "level") > level && GameServer.State.Int(r, "unlock") > 0);
+                if (next.ValueKind == System.Text.Json.JsonValueKind.Object)
+                    Assert.Equal(GameServer.State.Int(next, "unlock").ToLocalizedString(), f.Texts(GameFixture.Home + "/UIRoot_new/NewTip/_titleTex"));
+                f.Shown(() => f.Click(GameFixture.Tiles + "Store", 0), o => o.Any(l => l.EndsWith("(StoreRootView)")));
+                lock (f.State.Sync) Assert.True(f.Account.Role.HasStore);
+                Assert.True(StoreModel.Instance.IsUnlock);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // The unlock rule's branches: below the open level hidden with the tip; a function's own lock with its tip; the arena
+        // not yet unlocked, to be unlocked; a view past its level open.
+        [Fact]
+        public void UnlockStatusFollowsLevelFunctionLockAndServerUnlock()
+        {
+            var unlock = SingletonBase<UnlockManager>.Instance;
+            int level = PlayerModel.Instance.Level;
+            bool arena = ArenaModel.Instance.IsUnlock;
+            try
+            {
+                PlayerModel.Instance.Level = 1;
+                Assert.Equal(NodeViewUnlockStatus.Hidden, unlock.GetUnlockStatusWithErrorTips(NodeViewEnum.Guild, out string tips));
+                Assert.Equal(ErrorConst.FunctionNotUnlock, tips);
+                Assert.Equal(NodeViewUnlockStatus.LockedWithTips, unlock.GetUnlockStatusWithErrorTips(NodeViewEnum.Story, out tips, new StoryViewOpenParam(0) { IsHard = true }));
+                Assert.Equal(string.Format(ErrorConst.PlayerLevelNeedHint, 5), tips);
+                Assert.Equal(NodeViewUnlockStatus.Unlocked, unlock.GetUnlockStatus(NodeViewEnum.Story, new StoryViewOpenParam(0)));
+                PlayerModel.Instance.Level = 10;
+                ArenaModel.Instance.IsUnlock = false;
+                Assert.Equal(NodeViewUnlockStatus.LockedDisappear, unlock.GetUnlockStatus(NodeViewEnum.Arena));
+                ArenaModel.Instance.IsUnlock = true;
+                Assert.Equal(NodeViewUnlockStatus.Unlocked, unlock.GetUnlockStatus(NodeViewEnum.Arena));
+            }
+            finally
+            {
+                PlayerModel.Instance.Level = level;
+                ArenaModel.Instance.IsUnlock = arena;
+            }
+        }
+}
 }
