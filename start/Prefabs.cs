@@ -92,6 +92,7 @@ namespace Px.Start
             RegisterHeroes();
             RegisterShops();
             RegisterFights();
+            RegisterDungeons();
             RegisterPvp();
             RegisterGuilds();
             RegisterActivities();
@@ -102,6 +103,7 @@ namespace Px.Start
         static partial void RegisterHeroes();
         static partial void RegisterShops();
         static partial void RegisterFights();
+        static partial void RegisterDungeons();
         static partial void RegisterPvp();
         static partial void RegisterGuilds();
         static partial void RegisterActivities();

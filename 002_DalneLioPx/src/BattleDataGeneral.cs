@@ -28,6 +28,7 @@ namespace DalneLio.Px
             : base(0, PlayerModel.Instance.NickName, TemplateCenter.Instance.CharacterTemplateDic[mission.Boss.Id].Name, PlayerModel.Instance.Head, mission.Boss.Id, true)
         {
             this.Id = -1;
+            this.BattleType = BattleTypes.Mission;
             this.MissionType = mission.MissionType;
             this.Diffculty = diffculty;
             this.Team = mission.TeamModel;

@@ -155,7 +155,7 @@ namespace DalneLio.Px
         }
         #endregion
 
-        private void OnCloseButtonClick()
+        public void OnCloseButtonClick()
         {
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonOut, 0f);
             Singleton<GeneralView>.Instance.CloseCurrentNodeView();

@@ -1,0 +1,33 @@
+// The prefab data of the dungeons, the mission board, the challenge towers, the legendary challenge, the explore map and the training room.
+using System.Linq;
+using DalneLio.Px;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Px.Start
+{
+    public partial class Game
+    {
+        static partial void RegisterDungeons()
+        {
+            // The mission board: a board a mission (the loops leave the last one as saved) and the difficulty dialog, shown on a
+            // board's click, with a row a difficulty (its own button, "Button" the sweep, "DifficultyLevel", "LockNode").
+            string[] boards = Enumerable.Range(0, 4).Select(i => "ForceGround/Quest" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(MissionView), nameof(MissionView.QusetDetailViews), boards);
+            for (int i = 0; i < 3; i++)
+                UnityLoop.RegisterValue(typeof(MissionView), boards[i], typeof(MissionDetailView), nameof(MissionDetailView.missionType), (MissionDetailView.QuestMissionType)i);
+            UnityLoop.RegisterInactive(typeof(MissionView), boards[3], "_detailsDialog");
+            UnityLoop.RegisterListener(typeof(MissionView), "ForceGround/closeButton", nameof(MissionView.OnCloseButtonClick));
+            string[] rows = Enumerable.Range(0, MissionModel.MaxMissionActCount).Select(i => "item" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(MissionDetailsDialog), nameof(MissionDetailsDialog.items), rows);
+            foreach (string row in rows)
+            {
+                UnityLoop.RegisterPart(typeof(MissionDetailsDialog), row, typeof(MissionDetailsDialogItemView), typeof(Image), typeof(Button));
+                UnityLoop.RegisterValue(typeof(MissionDetailsDialog), row, typeof(MissionDetailsDialogItemView), "myItemButton", ".");
+                UnityLoop.RegisterValue(typeof(MissionDetailsDialog), row, typeof(MissionDetailsDialogItemView), "sweepButton", "Button");
+                UnityLoop.RegisterValue(typeof(MissionDetailsDialog), row, typeof(MissionDetailsDialogItemView), "difficultLevelText", "DifficultyLevel");
+                UnityLoop.RegisterValue(typeof(MissionDetailsDialog), row, typeof(MissionDetailsDialogItemView), "lockNode", "LockNode");
+            }
+        }
+    }
+}
