@@ -47,27 +47,6 @@ namespace GameServer
 
         /// <summary>Now, in seconds since 1970.</summary>
         public static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-
-        /// <summary>A limit's value for the role as the client reads it: the limit_vip and limit_level rows {type, id, limits [key, value, ...]
-        /// from the highest key}: the first value whose key the VIP level (the level) reaches; the lower of the two for a "desc" limit,
-        /// else the higher; without rows the limit table's default.</summary>
-        public static int Limit(Call c, TOLimits type, int id = 0)
-        {
-            JsonElement config = c.State.Rows("limit").FirstOrDefault(r => State.Is(r, "id", type));
-            bool desc = config.ValueKind == JsonValueKind.Object && config.TryGetProperty("desc", out JsonElement d) && d.ValueKind == JsonValueKind.True;
-            JsonElement Row(string table) => c.State.Rows(table).FirstOrDefault(r => State.Is(r, "type", type) && State.Int(r, "id") == id);
-            int By(JsonElement row, int key)
-            {
-                int[] l = row.ValueKind == JsonValueKind.Object ? row.GetProperty("limits").EnumerateArray().Select(v => v.GetInt32()).ToArray() : new int[0];
-                for (int i = 0; i + 1 < l.Length; i += 2) if (key >= l[i]) return l[i + 1];
-                return desc ? int.MaxValue : 0;
-            }
-            JsonElement vip = Row("limit_vip"), level = Row("limit_level");
-            if (vip.ValueKind != JsonValueKind.Object && level.ValueKind != JsonValueKind.Object)
-                return config.ValueKind == JsonValueKind.Object ? State.Int(config, "defaultValue") : 0;
-            int v = By(vip, c.Role.Vip.Level), lv = By(level, c.Role.Level);
-            return desc ? Math.Min(lv, v) : Math.Max(lv, v);
-        }
     }
 
     /// <summary>The mission board: one mission a mission_type row {id, times} with its difficulties, the mission rows {type, bossId,
@@ -145,7 +124,7 @@ namespace GameServer
             c.Role = c.Role.ToBuilder().SetMissions(c.Role.Missions.ToBuilder().ClearMissions().AddRangeMissions(list)).Build();
         }
 
-        static int Need(Call c, TOMissionTypes type) => Fought.Limit(c, TOLimits.MISSION_COOLDOWN_SECONDS_LMT, (int)type);
+        static int Need(Call c, TOMissionTypes type) => Story.Limit(c, TOLimits.MISSION_COOLDOWN_SECONDS_LMT, (int)type);
 
         static int Cooldown(Call c, TOMissionTypes type) =>
             CoolStart.TryGetValue((c.Account, type), out long start) && start > 0 ? (int)Math.Min(Fought.Now - start, Need(c, type)) : Need(c, type);
