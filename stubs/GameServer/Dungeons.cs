@@ -130,3 +130,52 @@ namespace GameServer
             CoolStart.TryGetValue((c.Account, type), out long start) && start > 0 ? (int)Math.Min(Fought.Now - start, Need(c, type)) : Need(c, type);
     }
 }
+
+namespace GameServer
+{
+    /// <summary>The dungeons (dungeon rows {id, reqGold, subsidiaryIds}; their acts dungeon_battle {id, dungeonId, times, reqPlayerLevel,
+    /// reqTicket, reward}): a free dungeon (reqGold 0) is open to every role. An act is fought when the role has its level, its
+    /// tickets (item TICKET) and a time left that day; a won fight counts a time, keeps its stars, spends the tickets and gives the
+    /// act's reward row (dungeon_reward {id, shardId, shardAmount}: hero shards).</summary>
+    static class Dungeons
+    {
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                bool newDay = c.Role.Time.Date != c.State.Time().Date;
+                var list = c.Role.Dungeons.DungeonsList.Select(d => newDay ? d.ToBuilder().ClearActs().AddRangeActs(d.ActsList.Select(a => a.ToBuilder().SetTimes(0).Build())).Build() : d).ToList();
+                foreach (JsonElement row in c.State.Rows("dungeon").Where(r => State.Int(r, "reqGold") == 0 && !list.Any(d => d.Id == State.Int(r, "id"))))
+                    list.Add(TODungeon.CreateBuilder().SetId(State.Int(row, "id")).Build());
+                c.Role = c.Role.ToBuilder().SetDungeons(c.Role.Dungeons.ToBuilder().ClearDungeons().AddRangeDungeons(list)).Build();
+                return null;
+            };
+            rules[typeof(TOAcceptDungeonReq)] = c =>
+            {
+                var req = c.Req<TOAcceptDungeonReq>();
+                TODungeon dungeon = c.Role.Dungeons.DungeonsList.FirstOrDefault(d => d.Id == req.DungeonId);
+                JsonElement row = c.State.Rows("dungeon_battle").FirstOrDefault(r => State.Int(r, "id") == req.Act && State.Int(r, "dungeonId") == req.DungeonId);
+                if (dungeon == null || row.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
+                TOAct act = dungeon.ActsList.FirstOrDefault(a => a.Id == req.Act) ?? TOAct.CreateBuilder().SetId(req.Act).SetTimes(0).SetStar(0).SetGotReward(false).BuildPartial();
+                int tickets = State.Int(row, "reqTicket");
+                if (c.Role.Level < State.Int(row, "reqPlayerLevel")) throw new Refusal(TOResults.NEED_LEVEL);
+                if (act.Times >= State.Int(row, "times") || Tickets(c) < tickets) throw new Refusal(TOResults.FORBIDDEN);
+                IMessageLite res = Fought.Run(c, out bool win);
+                if (!win) return res;
+                act = act.ToBuilder().SetTimes(act.Times + 1).SetStar(act.Star | Fought.Checkout(c, res).Star).Build();
+                var acts = dungeon.ActsList.Where(a => a.Id != act.Id).Append(act).OrderBy(a => a.Id);
+                c.Role = c.Role.ToBuilder().SetDungeons(c.Role.Dungeons.ToBuilder().ClearDungeons().AddRangeDungeons(c.Role.Dungeons.DungeonsList
+                    .Select(d => d.Id == dungeon.Id ? dungeon.ToBuilder().ClearActs().AddRangeActs(acts).Build() : d))).Build();
+                if (tickets > 0) c.State.Give(c.Account, new[] { Store.Article(TOArticles.ITEM, (int)TOItems.TICKET, -tickets) });
+                JsonElement reward = c.State.Rows("dungeon_reward").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "reward"));
+                if (reward.ValueKind == JsonValueKind.Object)
+                    Fought.Reward(c, res, new List<TOArticle> { Store.Article(TOArticles.HERO_SHARD, State.Int(reward, "shardId"), State.Int(reward, "shardAmount")) });
+                return res;
+            };
+        }
+
+        static int Tickets(Call c) => c.Role.Bag.ItemsList.Where(i => i.Id == TOItems.TICKET).Sum(i => i.Count);
+    }
+}

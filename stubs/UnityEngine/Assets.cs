@@ -230,6 +230,8 @@ namespace UnityEngine
                     Type t = f.FieldType, e = t.IsArray ? t.GetElementType() : t.IsGenericType ? t.GetGenericArguments()[0] : null, k = e ?? t;
                     UnityLoop.refs.TryGetValue((f.DeclaringType, f.Name), out var paths);
                     if (e != null ? paths == null || ((ICollection)f.GetValue(c)).Count > 0 : f.GetValue(c) as Object) continue;
+                    // A field the prefab table gives an asset (a prefab reference) gets no placeholder child.
+                    if (UnityLoop.values.Any(v => v.path == "." && v.field == f.Name && v.value is UnityLoop.AssetPath && v.owner.IsInstanceOfType(c) && v.component.IsInstanceOfType(c))) continue;
                     if (e == null && typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) && !t.IsAbstract && t != typeof(Object)) { var a = (Object)NewInstance(t); a._name = f.Name; f.SetValue(c, a); continue; }
                     if (!(k == typeof(GameObject) || typeof(Component).IsAssignableFrom(k) && !k.IsAbstract)) continue;
                     bool declared = paths != null || UnityLoop.parts.ContainsKey((f.DeclaringType, f.Name));
