@@ -25,6 +25,29 @@ namespace Px.Start
 
         static partial void RegisterPvp()
         {
+            // The arena: the opponents' cards in a horizontal list, the sub-windows (top ranking, rewards, battle report) as prefabs
+            // it instantiates, each with its own list of rows.
+            UnityLoop.RegisterPrefab("PVPRoot", typeof(PVPView), typeof(Canvas));
+            UnityLoop.RegisterValue(typeof(PVPView), "_loopScrollRect", typeof(LoopHorizontalScrollRect), "prefabSource",
+                new LoopScrollPrefabSource { prefabName = "Arena/PVPOtherTeamItem" });
+            UnityLoop.RegisterPrefab("Arena/PVPOtherTeamItem", typeof(PVPOtherTeamItem));
+            foreach (var (field, path, view) in new[] { ("TopRankingWinPrefab", "Arena/PVPTopRankingWindow", typeof(PVPTopRankingWindow)),
+                ("RewardWinPrefab", "Arena/PVPRewardWindow", typeof(PVPRewardWindow)), ("BattleReportPrefab", "Arena/PVPBattleReport", typeof(PVPBattleReportView)) })
+            {
+                UnityLoop.RegisterPrefab(path, view);
+                UnityLoop.RegisterValue(typeof(PVPView), ".", typeof(PVPView), field, UnityLoop.Asset(path));
+            }
+            foreach (var (owner, item) in new[] { (typeof(PVPTopRankingWindow), typeof(PVPRankingItem)), (typeof(PVPRewardWindow), typeof(PVPRewardItem)),
+                (typeof(PVPBattleReportView), typeof(PVPBattleReportItemView)) })
+            {
+                UnityLoop.RegisterPrefab("Arena/" + item.Name, item);
+                UnityLoop.RegisterValue(owner, "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Arena/" + item.Name });
+            }
+            UnityLoop.RegisterPart(typeof(PVPBattleReportItemView), "_isUpRankingObj", typeof(Image));
+            UnityLoop.RegisterInactive(typeof(PVPBattleReportView), "_NetWaitObj", "_nullObj");
+            // A reward's icon (shared), as the pool spawns it.
+            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
+
             // The strongest team: six team slots, the shown hero's six stars (Spine fires), its four equips with their red dots and
             // awakening effects, and the right panel's four attributes (rating, attack, hp, defence) and three karma names.
             UnityLoop.RegisterPrefab("StrongestTeamRoot", typeof(StrongestTeamRootView), typeof(Canvas));

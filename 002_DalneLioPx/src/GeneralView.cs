@@ -123,9 +123,9 @@ namespace DalneLio.Px {
 
             var tips = string.Empty;
             var unlockStatus = SingletonBase<UnlockManager>.Instance.GetUnlockStatusWithErrorTips(nvViewInfo.ViewEnum, out tips, nodeViewInfo.Param);
-            // An Unlocked status here is answered by a server unlock request; Hidden or
+            // A LockedDisappear status (locked, but the player may unlock it) is answered by a server unlock request; Hidden or
             // LockedWithTips fail with the tips, and any other status passes.
-            if (unlockStatus == NodeViewUnlockStatus.Unlocked) {     // 未解锁但是可以解锁功能
+            if (unlockStatus == NodeViewUnlockStatus.LockedDisappear) {     // 未解锁但是可以解锁功能
                 SingletonBase<UnlockManager>.Instance.UnlockByNodeViewEnum(nvViewInfo.ViewEnum, response => {
                     callBack.SafeInvoke(response);
                 });

@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the requests whose answer changes the player's state (player, store, mail, unlocks, arena, draws).
+// Stand-in for the game's servers: the requests whose answer changes the player's state (player, store, mail, unlocks, draws).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -146,60 +146,18 @@ namespace GameServer
         }
     }
 
-    /// <summary>Unlocking a function (TOUnlockArenaReq: Arena) gives the role that function's data.</summary>
+    /// <summary>Unlocking a function (TOUnlockStoreReq: Store) gives the role that function's data (the arena's: Arena).</summary>
     static class Unlock
     {
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
-            foreach (string part in new[] { "Arena", "Store", "Challenge" })
-                rules[typeof(TOUnlockArenaReq).Assembly.GetType("com.garratia.trash.TOUnlock" + part + "Req")] = c =>
+            foreach (string part in new[] { "Store", "Challenge" })
+                rules[typeof(TOUnlockStoreReq).Assembly.GetType("com.garratia.trash.TOUnlock" + part + "Req")] = c =>
                 {
                     Field f = Proto.FieldOf(typeof(TORole), part);
                     if (!Proto.IsSet(c.Role, f)) c.Role = Proto.With(c.Role, (part, Proto.Complete((IMessageLite)f.Type.GetProperty("DefaultInstance").GetValue(null))));
                     return c.Reply();
                 };
-        }
-    }
-
-    /// <summary>Arena: the other roles are the opponents, ranked in the order they were created; a fight goes into both roles'
-    /// histories with its video (kept for the chat server's TK_GetResult), and the defender is told by ARENA_NOTICE.</summary>
-    static class Arena
-    {
-        const int Shown = 5;
-
-        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
-        {
-            rules[typeof(TOArenaOpponentListReq)] = c => c.Reply(("MyRanking", Ranking(c, c.Account)), ("Opponents", Opponents(c).Select(a =>
-                TOArenaOpponent.CreateBuilder().SetRanking(Ranking(c, a)).SetRank(TOArenaRank.CreateBuilder().SetName(a.Name).SetHead(a.Role.Head)
-                    .SetRating(0).SetGuildName(a.Role.GuildData.GuildName).SetRoleId(a.EncRoleId)).Build())));
-            rules[typeof(TOArenaFightReq)] = c =>
-            {
-                List<Account> others = Opponents(c);
-                int i = c.Req<TOArenaFightReq>().OpponentIndex;
-                if (i < 0 || i >= others.Count) throw new Refusal(TOResults.DATA_ERROR);
-                Account opponent = others[i];
-                IMessageLite res = c.Reply(("Ranking", Ranking(c, c.Account)), ("OpponentRanking", Ranking(c, opponent)));
-                bool win = (bool)Proto.Get(res, "Win");
-                string key = Guid.NewGuid().ToString("N");
-                c.State.Results[key] = Game.Message(TOCmds.BATTLE_VIDEO, Proto.ExtOf(typeof(TOBattleVideoRes), typeof(TOMessage)),
-                    TOBattleVideoRes.CreateBuilder().AddRangeEvents((IEnumerable<TOBattleEvent>)Proto.Get(res, "Events")).Build());
-                History(c, c.Account, opponent, true, win, key);
-                History(c, opponent, c.Account, false, !win, key);
-                c.State.Push(opponent, TOCmds.ARENA_NOTICE, TOArenaNotice.DefaultInstance);
-                return res;
-            };
-        }
-
-        static List<Account> Opponents(Call c) => c.State.Accounts.Where(a => a != c.Account).Take(Shown).ToList();
-
-        static int Ranking(Call c, Account a) => c.State.Accounts.IndexOf(a) + 1;
-
-        static void History(Call c, Account a, Account other, bool offensive, bool win, string key)
-        {
-            if (!a.Lists.TryGetValue("History", out var list)) a.Lists["History"] = list = new List<IMessageLite>();
-            list.Insert(0, Proto.Complete(TOArenaHistory.CreateBuilder().SetTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()).SetOpponentName(other.Name)
-                .SetHead(other.Role.Head).SetLevel(other.Role.Level).SetOffensive(offensive).SetWin(win).SetRanking(Ranking(c, a)).SetRankingDelta(0)
-                .SetVideoKey(key).SetOpponentId(other.EncRoleId).BuildPartial()));
         }
     }
 

@@ -42,6 +42,8 @@ namespace GameServer
         public readonly List<Announcement> Announcements = new List<Announcement>();
         public readonly HashSet<string> SensitiveWords = new HashSet<string>();
         public readonly List<Guild> Guilds = new List<Guild>();
+        /// <summary>The arena's places: role ids from the first place down (Arena.Places adds the roles not in it yet).</summary>
+        public readonly List<int> ArenaOrder = new List<int>();
         /// <summary>Changes whenever a guild is created or removed (the guild list's stamp).</summary>
         public int GuildStamp;
         /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
@@ -78,6 +80,7 @@ namespace GameServer
                 }
                 Accounts.Add(acc);
             }
+            if (root.TryGetProperty("arena", out JsonElement arena)) ArenaOrder.AddRange(arena.Deserialize<List<int>>());
             if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
         }
 
@@ -92,6 +95,7 @@ namespace GameServer
                 accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)),
                     taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }) }),
                 guilds = Guilds,
+                arena = ArenaOrder,
             }, Fields));
         }
 
