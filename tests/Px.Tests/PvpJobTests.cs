@@ -42,6 +42,14 @@ namespace Px.Tests
         public T Answer<T>(TOCmds cmd, IMessageLite req) where T : IMessageLite =>
             (T)Proto.Get(Ask(cmd, req), Proto.ExtOf(typeof(T), typeof(TOMessage)));
 
+        /// <summary>As the debug console's levelup does it: sweeps of the first act until the role has the level.</summary>
+        public void LevelUp(GameFixture f, Account acc, int level)
+        {
+            for (int i = 0; i < 50 && acc.Role.Level < level; i++)
+                Assert.Equal(TOCmds.SWEEP_STORY, Ask(TOCmds.SWEEP_STORY, TOSweepStoryReq.CreateBuilder().SetDungeonId(0).SetAct(0).SetTimes(50).Build()).Cmd);
+            Assert.True(acc.Role.Level >= level);
+        }
+
         void Read()
         {
             try
@@ -135,6 +143,48 @@ namespace Px.Tests
                 f.Click(Ranking + "CloseButton");
             }
             finally { f.BackHome(); }
+        }
+    
+        [Fact]
+        public void ArenaFightSwapsPlacesUpwardOnlyAndWaitsForTheCooldown()
+        {
+            Account a = f.NewRole("ar-a-" + f.Id, "Aa" + f.Id), b = f.NewRole("ar-b-" + f.Id, "Ab" + f.Id);
+            using var ca = new RoleConnection(f, a);
+            using var cb = new RoleConnection(f, b);
+            // The arena opens at its level only.
+            Assert.Equal(TOResults.NEED_LEVEL, cb.Answer<TOErrorRes>(TOCmds.UNLOCK_ARENA, TOUnlockArenaReq.DefaultInstance).Error);
+            ca.LevelUp(f, a, 10);
+            cb.LevelUp(f, b, 10);
+            ca.Ask(TOCmds.UNLOCK_ARENA, TOUnlockArenaReq.DefaultInstance);
+            cb.Ask(TOCmds.UNLOCK_ARENA, TOUnlockArenaReq.DefaultInstance);
+            int placeA, placeB;
+            lock (f.State.Sync) { placeA = Arena.Place(f.State, a); placeB = Arena.Place(f.State, b); }
+            Assert.True(placeA < placeB);
+            var list = cb.Answer<TOArenaOpponentListRes>(TOCmds.ARENA_OPPONENT_LIST, TOArenaOpponentListReq.DefaultInstance);
+            Assert.Equal(placeB, list.MyRanking);
+            int ia = list.OpponentsList.ToList().FindIndex(o => o.Rank.RoleId == a.EncRoleId);
+            Assert.Equal(placeA, list.OpponentsList[ia].Ranking);
+
+            // b beats a, who is above: their places swap, a is told and both keep the fight.
+            var won = cb.Answer<TOArenaFightRes>(TOCmds.ARENA_FIGHT, TOArenaFightReq.CreateBuilder().SetOpponentIndex(ia).Build());
+            Assert.True(won.Win);
+            Assert.Equal((placeA, placeB), (won.Ranking, won.OpponentRanking));
+            lock (f.State.Sync)
+            {
+                Assert.Equal((placeA, placeB), (Arena.Place(f.State, b), Arena.Place(f.State, a)));
+                Assert.Equal((1, 2, placeA), (b.Role.Arena.FightTimes, b.Role.Arena.Score, b.Role.Arena.BestRanking));
+                Assert.False(((TOArenaHistory)a.Lists["History"][0]).Win);
+            }
+            f.Must(() => ca.Pushes.Any(m => m.Cmd == TOCmds.ARENA_NOTICE), 5);
+
+            // Again at once: the cool-down refuses it; sped up (its diamonds taken), b beats a again, now below: no swap.
+            var again = TOArenaFightReq.CreateBuilder().SetOpponentIndex(ia).Build();
+            Assert.Equal(TOResults.FORBIDDEN, cb.Answer<TOErrorRes>(TOCmds.ARENA_FIGHT, again).Error);
+            int diamonds = b.Role.Diamond;
+            Assert.Equal(10, cb.Answer<TOArenaSpeedUpCooldownRes>(TOCmds.ARENA_SPEED_UP_COOLDOWN, TOArenaSpeedUpCooldownReq.DefaultInstance).Dimaond);
+            Assert.Equal(diamonds - 10, b.Role.Diamond);
+            var second = cb.Answer<TOArenaFightRes>(TOCmds.ARENA_FIGHT, again);
+            Assert.Equal((placeA, placeB), (second.Ranking, second.OpponentRanking));
         }
     }
 }
