@@ -30,7 +30,7 @@ namespace GameServer
     /// <summary>Guild requests over State.Guilds. The role's GuildData.GuildName tells the client it is in one; the guild token
     /// joins the chat server's guild channel. Joining by approval and being kicked are told by GUILD_JOIN_NOTICE /
     /// GUILD_QUIT_NOTICE with a mail, a new application to the leader and vice-leaders by GUILD_NEW_APPLICATION.</summary>
-    static class Guilds
+    public static class Guilds
     {
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {

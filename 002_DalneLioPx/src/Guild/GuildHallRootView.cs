@@ -214,7 +214,7 @@ namespace DalneLio.Px.Guild
 
         public void UpdatePlayerGuildHallPermission()
         {
-            if (SingletonBase<GuildModel>.Instance.PlayerJob != GuildMemberJob.Leader)
+            if (SingletonBase<GuildModel>.Instance.PlayerJob != GuildMemberJob.Normal)
             {
                 Toggles[Toggles.Length - 1].gameObject.SetActive(true);
             }
