@@ -36,6 +36,7 @@ namespace Px.Start
         static partial void RegisterGuilds()
         {
             UnityLoop.RegisterPrefab("Common/CommonWindowPrefab", typeof(ConfirmWindowView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(ConfirmWindowView), "IconImageNode", typeof(Image));
             // The top bar's clock sits in a node of its own (TopUIView hides the clock's parent away from Home; as a blank direct
             // child it hid the whole bar, and with it the tips the guild views show on it).
             UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");

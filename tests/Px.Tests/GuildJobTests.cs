@@ -142,6 +142,19 @@ namespace Px.Tests
             f.BackHome();
         }
 
+        void Confirm(string dialog) => f.Click(dialog + "CommonWindowPrefab(Clone)/confirmButton", 2);
+
+        /// <summary>The member's details from the hall's member list: its dialog, the button clicked and confirmed.</summary>
+        void OnMember(Member m, string button)
+        {
+            string dialog = Hall + "SecondaryParent/GuildMemberDetailsDialog(Clone)/";
+            var item = f.Game.Texts(Hall + "panels/details/scrollRect/content").First(t => t.text == m.Account.Name).path;
+            f.Click(item.Substring(0, item.LastIndexOf('/')) + "/myButton", 2);
+            f.Click(dialog + button + "Node/" + button);
+            Confirm(dialog);
+            if (f.Game.Buttons().Contains(dialog + "closeButton")) f.Click(dialog + "closeButton");
+        }
+
         [Fact]
         public void Job40GuildCore()
         {
@@ -150,8 +163,67 @@ namespace Px.Tests
                 Ensure();
                 Assert.Contains("text: NoticeTextView: " + TxtConst.Instance.GuildNameNullTips, founding);
                 Assert.Contains("text: NoticeTextView: " + TxtConst.Instance.GuildNameUsed, founding);
+                Assert.Contains("text: NoticeTextView: " + TxtConst.Instance.GguildFastJoinTips, founding);
                 Assert.Contains(founding, l => l.EndsWith("(GuildHomeView)"));
                 Assert.Equal(f.Account.RoleId, Mine.Leader);
+                using var c = new Member(f, "Cm" + Id);
+                using var d = new Member(f, "Dm" + Id);
+                Assert.True(((TOGuildApplyRes)c.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build())).Pass);
+
+                // The hall: the members; applications only by approval from now on; an application approved.
+                f.Click(GameFixture.Tiles + "Guild");
+                f.Click(Home + "functions/Hall/_myButton", 2);
+                f.Must(() => f.Texts(Hall + "panels/details/scrollRect").Contains(c.Account.Name), 5);
+                f.Click(Hall + "tabs/applyList");
+                f.Click(Hall + "panels/applyList/setLimitButton");
+                f.Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/addMinButton");
+                f.Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/okButton");
+                Assert.True(Mine.NeedApprove);
+                Assert.False(((TOGuildApplyRes)d.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build())).Pass);
+                f.Must(() => GuildModel.Instance.HaveApply, 5);
+                f.Click(Hall + "tabs/applyList");
+                f.Click(Hall + "tabs/applyList", 2);
+                f.Must(() => f.Texts(Hall + "panels/applyList").Contains(d.Account.Name), 5);
+                f.Click(Hall + "panels/applyList/scrollRect/content/Item_0/agreementButton", 2);
+                Assert.Contains(d.Account.RoleId, Mine.Members);
+                Assert.Contains(d.Poll(), p => p.Cmd == TOCmds.GUILD_JOIN_NOTICE);
+
+                // A member without the right is refused; promote, demote, hand over (and back), kick (told by its push).
+                Assert.Equal(TOResults.PERMISSION_DENIED, d.Refused(TOCmds.GUILD_KICK, TOGuildKickReq.CreateBuilder().SetRoleId(c.Account.RoleId).Build()));
+                OnMember(c, "PromotionButton");
+                Assert.Contains(c.Account.RoleId, Mine.Vices);
+                OnMember(c, "DemotionButton");
+                Assert.DoesNotContain(c.Account.RoleId, Mine.Vices);
+                OnMember(c, "transferButton");
+                Assert.Equal(c.Account.RoleId, Mine.Leader);
+                c.Ok(TOCmds.GUILD_DEMISE, TOGuildDemiseReq.CreateBuilder().SetRoleId(f.Account.RoleId).Build());
+                f.Click(Hall + "closeButton", 2);
+                f.Click(Home + "functions/Hall/_myButton", 2);
+                OnMember(d, "DismissalButton");
+                Assert.DoesNotContain(d.Account.RoleId, Mine.Members);
+                Assert.Contains(d.Poll(), p => p.Cmd == TOCmds.GUILD_QUIT_NOTICE);
+                Tip(() => { f.Click(Hall + "panels/details/dissolveGuildButton"); Confirm(Hall + "panels/details/"); }, ErrorConst.DissolveFailedByNotOnly);
+                f.Click(Hall + "closeButton", 2);
+
+                // The announcement, a mail to all, a research.
+                f.Click(Home + "_editorAnnounceButton");
+                f.Game.Type("GeneralRoot(Clone)/GuildAnnouncement(Clone)/inputField", "Train at dawn");
+                f.Click("GeneralRoot(Clone)/GuildAnnouncement(Clone)/_saveButton", 2);
+                Assert.Equal("Train at dawn", f.Texts(Home + "_announceText"));
+                f.Click(Home + "_sendAllEmailBtn");
+                f.Game.Type("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_titleInputField", "Muster");
+                f.Game.Type("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_contentInputField", "At the hall");
+                Tip(() => f.Click("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_sendButton", 0), "Const/GuildEmailSendSuccessTips");
+                Assert.Contains(c.Account.Role.Mails.MailsList, m => m.Title == "Muster");
+                int diamonds = f.Account.Role.Diamond;
+                f.Click(Home + "functions/Research/_myButton", 2);
+                f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/slots/slot0/_Button");
+                Tip(() => f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/diamondButton", 0), TxtConst.Instance.AddResearchSuccessTips);
+                Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
+                Assert.Equal(20, Mine.Exps[0]);
+                f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/closeButton");
+                f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/closeButton", 2);
+                f.Click(Node + "closeButton", 2);
             }
             finally { f.BackHome(); }
         }
