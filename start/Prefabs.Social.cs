@@ -4,6 +4,7 @@ using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Home;
 using DalneLio.Px.Item;
+using com.zenvovex.chat.protocol.protobuf;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -14,6 +15,32 @@ namespace Px.Start
         static partial void RegisterSocial()
         {
             RegisterMail();
+            RegisterChat();
+        }
+
+        // ChatCanvas: the world and system mini windows (a tap on either opens the full window) and the full window with its
+        // channel tabs, input and list; the message rows are the pool's MsgItem prefabs.
+        static void RegisterChat()
+        {
+            UnityLoop.RegisterRef(typeof(ChatView), "chatMiniWindows", "WorldMiniWindowPanel", "SystemMiniWindowPanel");
+            UnityLoop.RegisterValue(typeof(ChatView), "WorldMiniWindowPanel", typeof(ChatMiniView), "_showChannel", TKChannel.TK_CHN_WOLRD);
+            UnityLoop.RegisterValue(typeof(ChatView), "SystemMiniWindowPanel", typeof(ChatMiniView), "_showChannel", TKChannel.TK_CHN_SYSTEM);
+            UnityLoop.RegisterRef(typeof(ChatMiniView), "iconBtn", "enterChatBtn");
+            // A mini window keeps the latest message only (its list's saved limit).
+            foreach (var mini in new[] { "WorldMiniWindowPanel", "SystemMiniWindowPanel" }) UnityLoop.RegisterValue(typeof(ChatView), mini, typeof(ScrollViewRefresher), "MaxItemCount", 1);
+            UnityLoop.RegisterPart(typeof(ChatView), "chatFullWindow", typeof(ChatFullView), typeof(ScrollViewRefresher));
+            UnityLoop.RegisterPart(typeof(ChatFullView), "channelFocusedIcon/Text", typeof(Text));
+            UnityLoop.RegisterPart(typeof(ScrollViewRefresher), "scrollbar", typeof(Scrollbar), typeof(ChatScrollController));
+            UnityLoop.RegisterPrefab("MsgItemMini", typeof(ChatMiniItemView), typeof(LayoutElement));
+            foreach (var row in new[] { "MsgItemFullMe", "MsgItemFullOther" }) UnityLoop.RegisterPrefab(row, typeof(ChatFullItemView), typeof(LayoutElement));
+            // A full row: the text sits in a fitted, padded box; the head is a button; the action button has its label.
+            UnityLoop.RegisterPart(typeof(ChatFullItemView), "msgContent", typeof(ContentSizeFitter), typeof(VerticalLayoutGroup));
+            UnityLoop.RegisterRef(typeof(ChatFullItemView), "contentText", "msgContent/contentText");
+            UnityLoop.RegisterValue(typeof(ChatFullItemView), ".", typeof(ChatFullItemView), "layoutGroup", "msgContent");
+            UnityLoop.RegisterPart(typeof(ChatFullItemView), "profileImage", typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(ChatFullItemView), "actButton/Text", typeof(Text));
+            // The marquee bar (scrolling notices from the chat server) over the main UI.
+            UnityLoop.RegisterPart(typeof(GeneralView), "Scroller", typeof(ScrollerManager));
         }
 
         // MailRoot: the list (a scroll rect holding the recycled rows), the detail popup with four reward slots, the close button.

@@ -29,7 +29,23 @@ namespace GameServer
         readonly List<ChatSession> sessions = new List<ChatSession>();
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
-        public Chat(State state) { this.state = state; }
+        /// <summary>The chat server's sensitive words (also the account server's and the senswords check's): starred out of what is sent.</summary>
+        static readonly string[] SensitiveWords = { "fuck", "shit", "bitch", "cunt", "asshole" };
+
+        public Chat(State state)
+        {
+            this.state = state;
+            state.SensitiveWords.UnionWith(SensitiveWords);
+        }
+
+        /// <summary>A scrolling notice (the GM tool's): pushed to every role on the chat server, lower order first.</summary>
+        public void Marquee(string text, int order)
+        {
+            byte[] push = Talk(TKCmds.TK_MarqueePush, TKMarqueePush.CreateBuilder().SetOrder(order).SetText(text).Build());
+            List<ChatSession> to;
+            lock (sessions) to = sessions.Where(o => o.Account != null).ToList();
+            to.ForEach(o => o.Send(push));
+        }
 
         public void Start()
         {

@@ -23,6 +23,7 @@ namespace GameServer
         public int HttpPort => http.Port;
         public int GamePort => game.Port;
         public int ChatPort => chat.Port;
+        public Chat Chat => chat;
 
         public void Start()
         {

@@ -146,6 +146,7 @@ namespace GameServer
                     return text.Trim().Length == 0 ? new { status = 1, ticket = "" } : new { status = 0, ticket = State.Mask(text) };
                 case "stat": return "";
                 case "global_mail" when parts.Length == 2 && parts[1].Trim('/') == "send_mail": return GmMail(req);
+                case "global_mail" when parts.Length == 2 && parts[1].Trim('/') == "marquee": servers.Chat.Marquee(req["text"], int.TryParse(req["order"], out int order) ? order : 0); return "";
                 // The GM tool's internal top-up is a payment too: refused, as the store's are.
                 case "global_mail" when parts.Length == 2 && parts[1].Trim('/') == "inside_pay": throw new HttpRefusal(402, "unpaid");
                 case "getrole": return account.GetRole(req);

@@ -37,6 +37,8 @@ namespace GameServer
     public sealed class State
     {
         const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8, TeamSize = 6;
+        // Role ids up to 10 are the client's own (1 is the system's name in chat, and only ids above 10 open a role's details).
+        const int FirstRoleId = 1001;
         public readonly object Sync = new object();
         public readonly List<Account> Accounts = new List<Account>();
         public readonly List<Announcement> Announcements = new List<Announcement>();
@@ -125,7 +127,7 @@ namespace GameServer
                 .SetGold(TOGoldData.CreateBuilder().SetGold(StartGold).BuildPartial())
                 .SetPopcorn(TOPopcornData.CreateBuilder().SetPopcorn(level1.ValueKind == JsonValueKind.Object ? Int(level1, "popcorn") : 0).BuildPartial())
                 .SetHeros(heroes.BuildPartial()).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
-            var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? 1 : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
+            var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? FirstRoleId : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
             Accounts.Add(acc);
             Save();
             return acc;

@@ -270,11 +270,12 @@ namespace UnityEngine
             foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
         }
 
-        // The child at path below g, made blank where missing.
+        // The child at path below g, made blank where missing ("." is g itself).
         static GameObject Child(GameObject g, string path, Dictionary<GameObject, bool> made, bool declared)
         {
             foreach (var name in path.Split('/'))
             {
+                if (name == ".") continue;
                 var next = g.tr.Find(name)?.go;
                 if (next == null) { next = new GameObject(name); next.tr.Attach(g.tr, -1); made[next] = false; }
                 if (made.ContainsKey(next)) made[next] |= declared;

@@ -2,13 +2,78 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Collections.Concurrent;
+using System.IO;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
+using com.garratia.trash;
+using com.zenvovex.chat.protocol.protobuf;
 using DalneLio.Px;
+using DalneLio.Px.Home;
 using DalneLio.Px.Item;
+using GameServer;
+using Google.ProtocolBuffers;
 using Xunit;
+using Account = GameServer.Account;
 
 namespace Px.Tests
 {
+    /// <summary>Another player: a role made over the account HTTP, logged in on its own game connection (for its chat token) and
+    /// on its own chat connection; what the chat server pushes to it is collected.</summary>
+    sealed class Talker : IDisposable
+    {
+        public readonly Account Account;
+        public readonly ConcurrentQueue<TKMessage> Pushes = new ConcurrentQueue<TKMessage>();
+        readonly TcpClient game = new TcpClient(), chat = new TcpClient();
+
+        public Talker(GameFixture f, string name)
+        {
+            Account = f.NewRole("dev-" + name, name);
+            game.Connect("127.0.0.1", f.Game.Server.GamePort);
+            var login = TOMessage.CreateBuilder().SetCmd(TOCmds.LOGIN).SetExtension(TOLoginReq.Msg, TOLoginReq.CreateBuilder().SetToken(Account.Token).BuildPartial()).BuildPartial();
+            Write(game, Frame(login.WriteTo));
+            string token = TOMessage.CreateBuilder().MergeFrom(Read(game), Proto.Registry).BuildPartial().GetExtension(TOLoginRes.Msg).Token;
+            chat.Connect("127.0.0.1", f.Game.Server.ChatPort);
+            Send(TKCmds.LoginReq, TKLoginReq.Msg, TKLoginReq.CreateBuilder().SetToken(token).SetPortrait(0).SetVip(0).BuildPartial());
+            new Thread(() =>
+            {
+                try { for (byte[] m; (m = Read(chat)) != null;) if (m[0] == 1) Pushes.Enqueue(TKMessage.CreateBuilder().MergeFrom(m.Skip(1).ToArray(), Proto.Registry).BuildPartial()); }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Send<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite =>
+            Write(chat, Frame(TKMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
+
+        /// <summary>The texts of the channel messages pushed to this role so far.</summary>
+        public List<string> Heard() => Pushes.Where(p => p.Cmd == TKCmds.TK_Msg_Push && p.GetExtension(TKMsgPush.Msg).HasTkTalk).Select(p => p.GetExtension(TKMsgPush.Msg).TkTalk.Msg).ToList();
+
+        static byte[] Frame(Action<Stream> writeTo)
+        {
+            var ms = new MemoryStream();
+            writeTo(ms);
+            int n = (int)ms.Length;
+            return new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(ms.ToArray()).ToArray();
+        }
+
+        static void Write(TcpClient c, byte[] data) { lock (c) c.GetStream().Write(data); }
+
+        static byte[] Read(TcpClient c)
+        {
+            byte[] Exactly(int n)
+            {
+                var d = new byte[n];
+                for (int r = 0, got; r < n; r += got) if ((got = c.GetStream().Read(d, r, n - r)) <= 0) return null;
+                return d;
+            }
+            byte[] head = Exactly(4);
+            return head == null ? null : Exactly(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]);
+        }
+
+        public void Dispose() { chat.Close(); game.Close(); }
+    }
+
     [Collection("Game")]
     public class SocialJobTests
     {
@@ -39,10 +104,50 @@ namespace Px.Tests
 
         List<string> ShownView(string click, string view) => f.Shown(() => f.Click(click), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(" + view + ")")));
 
+        const string Chat = GameFixture.Home + "/ChatCanvas(Clone)/", Full = Chat + "chatFullWindow/";
+
+        string Tag => Guid.NewGuid().ToString("N").Substring(0, 4);
+
+        [Fact]
+        public void ChatWorldMessagesAreSentAndReceivedMaskedAndAMarqueeShows()
+        {
+            using var other = new Talker(f, "Ot" + f.Id);
+            string tag = Tag;
+            try
+            {
+                // The mini window's tap opens the full window on the world channel.
+                f.Shown(() => f.Game.Tap(Chat + "WorldMiniWindowPanel/openFullChatButton"), o => o.Contains("view: " + Full.TrimEnd('/') + " (ChatFullView)"));
+                f.Game.Wait(1);
+                // An empty message is not sent.
+                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.TipContentEmpty));
+                f.Game.Type(Full + "messageInput", "Hello " + tag + ", what a shit day");
+                f.Click(Full + "sendMessageButton");
+                string masked = "Hello " + tag + ", what a **** day";
+                f.Must(() => f.Texts(Full + "containerRT").Contains(masked), 10);
+                Assert.Contains(f.Game.Texts(Full + "containerRT"), t => t.path.Contains("MsgItemFullMe(Clone)") && t.text == masked);
+                f.Must(() => other.Heard().Contains(masked), 10);
+                // Another role's message arrives by push; a second one of the player's own at once is refused as too fast.
+                other.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_WOLRD).SetText("Hi " + tag).SetPortrait(0).SetVip(0).BuildPartial());
+                f.Must(() => f.Game.Texts(Full + "containerRT").Any(t => t.path.Contains("MsgItemFullOther(Clone)") && t.text == "Hi " + tag), 10);
+                f.Game.Type(Full + "messageInput", "Again " + tag);
+                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.SendTooFast));
+                Assert.DoesNotContain("Again " + tag, other.Heard());
+                f.Click(Full + "closeButton", 2);
+                Assert.Contains("Hi " + tag, f.Texts(Chat + "WorldMiniWindowPanel"));
+                // The GM tool's scrolling notice reaches every role on the chat server and runs in the marquee bar.
+                using (var http = new HttpClient())
+                    Assert.True(http.PostAsync("http://127.0.0.1:" + f.Game.Server.HttpPort + "/global_mail/marquee/",
+                        new FormUrlEncodedContent(new Dictionary<string, string> { ["text"] = "Notice " + tag, ["order"] = "1" })).Result.IsSuccessStatusCode);
+                f.Must(() => f.Texts(Root + "Scroller") == "Notice " + tag, 10);
+                f.Must(() => other.Pushes.Any(p => p.Cmd == TKCmds.TK_MarqueePush), 5);
+            }
+            finally { f.BackHome(); }
+        }
+
         [Fact]
         public void MailsArriveByPushAreOpenedAndTheirAttachmentsTakenOnce()
         {
-            string tag = Guid.NewGuid().ToString("N").Substring(0, 4), notice = "Notice" + tag, pack = "Pack" + tag, corn = "Corn" + tag;
+            string tag = Tag, notice = "Notice" + tag, pack = "Pack" + tag, corn = "Corn" + tag;
             GmMail(notice);
             GmMail(pack, (0, 500), (1, 20));
             GmMail(corn, (2, 5));
@@ -85,7 +190,7 @@ namespace Px.Tests
         [Fact]
         public void MailTakenTwiceGivesOnceAndAnUnknownMailIsRefused()
         {
-            string title = "Twice" + Guid.NewGuid().ToString("N").Substring(0, 4);
+            string title = "Twice" + Tag;
             GmMail(title, (0, 300));
             f.Must(() => MailModel.Instance.Mails.Any(m => m.Title == title), 10);
             int id = MailModel.Instance.Mails.First(m => m.Title == title).Id;
