@@ -16,6 +16,24 @@ namespace Px.Start
         {
             RegisterMail();
             RegisterChat();
+            RegisterPrivateChat();
+        }
+
+        // PrivateChatRoot: the contacts' heads on the left, the search panel (a name and its button) or the chat panel (the messages,
+        // the input, send and remove) on the right. The head row's prefab is kept under an inactive holder.
+        static void RegisterPrivateChat()
+        {
+            UnityLoop.RegisterRef(typeof(PrivateChatRootView), "_headItemPrefab", "prefabs/headItem");
+            UnityLoop.RegisterPart(typeof(PrivateChatRootView), "prefabs/headItem", typeof(PrivateChatObjectHeadItemView));
+            UnityLoop.RegisterInactive(typeof(PrivateChatRootView), "prefabs");
+            UnityLoop.RegisterRef(typeof(PrivateChatRootView), "_headItemParent", "_headScrollRect/content");
+            UnityLoop.RegisterPart(typeof(PrivateChatRootView), "_headScrollRect/content", typeof(GridLayoutGroup));
+            foreach (var (panel, field) in new[] { ("_searchPannel", "_playerNameInputField"), ("_searchPannel", "_searchPlayerBtn"),
+                ("_chatPannel", "_chatInputField"), ("_chatPannel", "_sendBtn"), ("_chatPannel", "_removeChatBtn"), ("_chatPannel", "_loopScrollRect") })
+                UnityLoop.RegisterRef(typeof(PrivateChatRootView), field, panel + "/" + field);
+            UnityLoop.RegisterValue(typeof(PrivateChatRootView), "_chatPannel/_loopScrollRect", typeof(LoopVerticalScrollRect), "prefabSource",
+                new LoopScrollPrefabSource { prefabName = "PrivateChatItem" });
+            UnityLoop.RegisterPrefab("PrivateChatItem", typeof(PrivateChatItemView), typeof(LayoutElement));
         }
 
         // ChatCanvas: the world and system mini windows (a tap on either opens the full window) and the full window with its

@@ -145,6 +145,47 @@ namespace Px.Tests
         }
 
         [Fact]
+        public void PrivateChatFindsARoleSendsToItAndItsAnswerLightsHome()
+        {
+            const string Priv = Root + "PrivateChatRoot(Clone)/", Rows = Priv + "_chatPannel/_loopScrollRect/content";
+            using var other = new Talker(f, "Pc" + f.Id);
+            string tag = Tag;
+            var tile = UnityEngine.Object.FindObjectsOfType<HomeNewItemView>().Single(t => t.NodeView == NodeViewEnum.PrivateChat);
+            try
+            {
+                ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
+                // An unknown name shows its tip; the other role's name opens a chat with it.
+                f.Game.Type(Priv + "_searchPannel/_playerNameInputField", "No" + tag);
+                f.Shown(() => f.Click(Priv + "_searchPannel/_searchPlayerBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatSearchNoExistTip));
+                f.Game.Type(Priv + "_searchPannel/_playerNameInputField", other.Account.Name);
+                f.Click(Priv + "_searchPannel/_searchPlayerBtn");
+                Assert.Equal(other.Account.Name, f.Texts(Priv + "_headScrollRect/content/itemView_0/_nameText"));
+                f.Game.Type(Priv + "_chatPannel/_chatInputField", "Hello " + tag);
+                f.Click(Priv + "_chatPannel/_sendBtn");
+                Assert.Equal("Hello " + tag, f.Texts(Rows + "/Item_0/_meChatMsgItem/contentText"));
+                f.Must(() => other.Pushes.Any(p => p.Cmd == TKCmds.TK_PrivMsgPush && p.GetExtension(TKPrivMsgPush.Msg).Text == "Hello " + tag), 10);
+                f.Click(Priv + "_closeBtn");
+                // The answer arrives by push and lights Home's tile; opening the chat shows both and reads them.
+                other.Send(TKCmds.PrivMsgSend, TKPrivMsgSend.Msg, TKPrivMsgSend.CreateBuilder().SetTargetRoleId(f.Account.RoleId).SetText("Reply " + tag).SetPortrait(0).SetVip(0).BuildPartial());
+                f.Must(() => tile.transform.Find("red_dot").gameObject.activeSelf, 10);
+                ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
+                Assert.Equal("Reply " + tag, f.Texts(Rows + "/Item_1/_otherChatMsgItem/contentText"));
+                var kept = PrivateChatModel.Instance.Channels.Single(c => c.RoleId == other.Account.RoleId);
+                Assert.Equal(new[] { "Hello " + tag, "Reply " + tag }, kept.MsgList.Select(m => m.Text));
+                Assert.Equal(0, kept.UnReadMsgCount);
+                f.Shown(() => f.Click(Priv + "_chatPannel/_removeChatBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatRemoveSuccessTip));
+                Assert.DoesNotContain(PrivateChatModel.Instance.Channels, c => c.RoleId == other.Account.RoleId);
+                f.Click(Priv + "_closeBtn");
+                Assert.False(tile.transform.Find("red_dot").gameObject.activeSelf);
+            }
+            finally
+            {
+                if (UnityEngine.Object.FindObjectOfType<PrivateChatRootView>() != null) f.Game.Click(Priv + "_closeBtn");
+                f.BackHome();
+            }
+        }
+
+        [Fact]
         public void MailsArriveByPushAreOpenedAndTheirAttachmentsTakenOnce()
         {
             string tag = Tag, notice = "Notice" + tag, pack = "Pack" + tag, corn = "Corn" + tag;

@@ -39,8 +39,9 @@ namespace UnityEngine.Events
 
         private protected void Add(Delegate call) { m_Calls.Add(call); }
         private protected void Remove(Delegate call) { m_Calls.RemoveAll(c => c.Equals(call)); }
-        // Listeners added or removed while invoking take effect from the next Invoke.
-        private protected Delegate[] Calls() { return m_Calls.ToArray(); }
+        // Listeners added or removed while invoking take effect from the next Invoke; as in Unity, a listener whose target is a
+        // destroyed object is not called.
+        private protected Delegate[] Calls() { return m_Calls.FindAll(c => !(c.Target is Object o) || o).ToArray(); }
         public void RemoveAllListeners() { m_Calls.Clear(); }
     }
 
