@@ -78,6 +78,10 @@ namespace GameServer
                     foreach (int[] t in tasks.Deserialize<int[][]>())
                         acc.Tasks[t[0]] = TOActivityItem.CreateBuilder().SetId(t[0]).SetProgress(t[1]).SetGot(t[2] != 0).Build();
                 }
+                // The lists: by name, each item as its message type and bytes.
+                if (a.TryGetProperty("lists", out JsonElement lists))
+                    foreach (JsonProperty l in lists.EnumerateObject())
+                        acc.Lists[l.Name] = l.Value.Deserialize<string[][]>().Select(m => Parse(typeof(TORole).Assembly.GetType(m[0]), Convert.FromBase64String(m[1]))).ToList();
                 Accounts.Add(acc);
             }
             if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
@@ -92,9 +96,17 @@ namespace GameServer
             {
                 start = startDate,
                 accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)),
-                    taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }) }),
+                    taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }),
+                    lists = a.Lists.ToDictionary(l => l.Key, l => l.Value.Select(m => new[] { m.GetType().FullName, Convert.ToBase64String(Frame.Bytes(m)) })) }),
                 guilds = Guilds,
             }, Fields));
+        }
+
+        static IMessageLite Parse(Type type, byte[] bytes)
+        {
+            object b = Proto.Builder(type);
+            b.GetType().GetMethod("MergeFrom", new[] { typeof(byte[]), typeof(ExtensionRegistry) }).Invoke(b, new object[] { bytes, Proto.Registry });
+            return Proto.Build(b);
         }
 
         static byte[] Bytes(TORole role)
@@ -111,7 +123,7 @@ namespace GameServer
         public Account ByName(string name) => Accounts.FirstOrDefault(a => a.Name == name);
 
         /// <summary>A new role at level 1 with the starting currencies, full popcorn, an empty client record and the hero table's
-        /// first hero, alone in the team (the first story battle fights with the team as it is).</summary>
+        /// first hero, alone in the team (the first story battle fights with the team as it is), and the intro's story acts cleared.</summary>
         public Account Create(string key, string name)
         {
             JsonElement level1 = Rows("player").FirstOrDefault(r => Int(r, "level") == 1);
@@ -126,7 +138,7 @@ namespace GameServer
             var role = TORole.CreateBuilder().SetName(name).SetLevel(1).SetDiamond(StartDiamond)
                 .SetGold(TOGoldData.CreateBuilder().SetGold(StartGold).BuildPartial())
                 .SetPopcorn(TOPopcornData.CreateBuilder().SetPopcorn(level1.ValueKind == JsonValueKind.Object ? Int(level1, "popcorn") : 0).BuildPartial())
-                .SetHeros(heroes.BuildPartial()).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
+                .SetHeros(heroes.BuildPartial()).SetStorys(Story.Start(this)).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
             var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? FirstRoleId : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
             Accounts.Add(acc);
             Save();

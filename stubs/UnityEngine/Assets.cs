@@ -252,7 +252,8 @@ namespace UnityEngine
                     var comp = child.GetComponent(v.component) ?? child.AddComponent(v.component);
                     FieldInfo f = Fields(v.component, false).First(x => x.Name == v.field);
                     object value = v.value;
-                    if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))
+                    if (value is UnityLoop.AssetPath asset) value = Resources.Load(asset.path, f.FieldType);
+                    else if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))
                     {
                         var o = at == "." ? child : Child(child, at, made, true);
                         value = f.FieldType == typeof(GameObject) ? o : (object)(o.GetComponent(f.FieldType) ?? o.AddComponent(f.FieldType));
