@@ -104,5 +104,20 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+    
+
+        // The client's cost rules the hero jobs rest on, on the tables: a quality up's materials are scaled by the rarity factor
+        // (B: 1.5) and rounded up, the material of the hero's type (a defender's third) tripled; a star up takes the shards of
+        // the hero's rarity; a skill level costs its level's gold times the factor.
+        [Fact]
+        public void QualityStarAndSkillCostsFollowRarityAndType()
+        {
+            var guard = new HeroModel(3, 1, 3, 5);
+            Assert.Equal(new[] { 2, 3, 14, 6 }, guard.QulityUpReqMaterial.Select(m => m.Amount));
+            Assert.Equal((40, 2000), (guard.StarUpReqShard, guard.StarUpCost));
+            Assert.Equal((int)(200 * 1.5) + (int)(300 * 1.5), guard.HeroData.SkillList[0].LevelUpCost(3));
+            var rookie = new HeroModel(1, 1, 1, 1);
+            Assert.Equal((20, 1000), (rookie.StarUpReqShard, rookie.QualityUpCost));
+        }
     }
 }
