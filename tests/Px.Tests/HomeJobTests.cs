@@ -90,5 +90,32 @@ namespace Px.Tests
                 ArenaModel.Instance.IsUnlock = arena;
             }
         }
+
+        // Job 53: the debug console's commands run through their own code: levelup sweeps the story up to the level, item sends
+        // a GM mail whose gold arrives by push and is taken, list and rating answer from the client and the rankings, pay is
+        // refused as every unpaid purchase; an unknown command and -h answer as the console says.
+        [Fact]
+        public void Job53_TheDebugConsoleRunsItsCommands()
+        {
+            int mark = f.Mark, level = PlayerModel.Instance.Level + 2, mails;
+            long gold;
+            Assert.Equal("完成啦", f.Cheat("levelup " + level));
+            lock (f.State.Sync) Assert.True(f.Account.Role.Level >= level);
+            f.Must(() => f.Texts("GeneralRoot(Clone)/topUiView/level") == PlayerModel.Instance.Level.ToString(), 5);
+            lock (f.State.Sync) (gold, mails) = (f.Account.Role.Gold.Gold, f.Account.Role.Mails.MailsCount);
+            Assert.Equal("完成啦", f.Cheat("item gold 300"));
+            lock (f.State.Sync)
+            {
+                Assert.Equal(gold + 300, f.Account.Role.Gold.Gold);
+                Assert.True(f.Account.Role.Mails.MailsList.Skip(mails).Single().ReadMarked);
+            }
+            Assert.Contains(MailModel.Instance.Mails, m => m.Title == "客户端Cheater发送物品" && m.ReadMarked);
+            Assert.Equal("不存在该命令", f.Cheat("nosuch 1"));
+            Assert.Equal(new LevelUpCheater().GetHelpInfo(), f.Cheat("levelup -h"));
+            Assert.StartsWith("push-", f.Cheat("list"));
+            Assert.StartsWith("战队战力:", f.Cheat("rating"));
+            Assert.StartsWith("402", f.Cheat("pay"));
+            f.NoExceptionSince(mark);
+        }
 }
 }
