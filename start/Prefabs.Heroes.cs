@@ -71,6 +71,7 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(EnhanceQualityLayerPanel), "medalImages", Enumerable.Range(0, 6).Select(i => "medals/medal" + i).ToArray());
             UnityLoop.RegisterPrefab("Office/CommonResultWindow", typeof(CommonResultWindow));
             UnityLoop.RegisterRef(typeof(CommonResultWindow), "commonResultItems", "before", "after");
+            UnityLoop.RegisterRef(typeof(CommonResultItemWindow), "propertyItem", attributes.Select(a => "properties/" + a).ToArray());
             // Star up: a star per star level.
             UnityLoop.RegisterRef(typeof(EnhanceStarLayerPanel), "starItem", Enumerable.Range(0, 5).Select(i => "stars/star" + i).ToArray());
             // The universal shard exchange, a popup of the star panel.
@@ -104,8 +105,13 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);
             UnityLoop.RegisterRef(typeof(RoleAttributeSkilItem), "costNumText", "cost/costNumText");
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "lockTips", typeof(Text));
+            foreach (string b in new[] { "upgradeButton", "oneKeyUpgradeButton" }) UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), b, typeof(Button), typeof(Image));
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "circle/lock");
             UnityLoop.RegisterInactive(typeof(SkillLayerPanel), "skilTipsWindow");
+
+            // The hero reset (the client's missing reset view): a hero's name and the button that picks another, the advanced
+            // option, the price, the three resets, close.
+            UnityLoop.RegisterPrefab("ResetHeroRoot", typeof(ResetHeroRootView));
         }
     }
 }
