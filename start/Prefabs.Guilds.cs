@@ -7,6 +7,8 @@ using DalneLio.Px;
 using DalneLio.Px.Guild;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.UI.Extensions;
+using Spine.Unity;
 
 namespace Px.Start
 {
@@ -37,6 +39,8 @@ namespace Px.Start
         {
             UnityLoop.RegisterPrefab("Common/CommonWindowPrefab", typeof(ConfirmWindowView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(ConfirmWindowView), "IconImageNode", typeof(Image));
+            UnityLoop.RegisterPart(typeof(ConfirmWindowView), "blackbg", typeof(SpriteRenderer));
+            UnityLoop.RegisterPart(typeof(ConfirmWindowView), "UGUIMask", typeof(Canvas));
             // The top bar's clock sits in a node of its own (TopUIView hides the clock's parent away from Home; as a blank direct
             // child it hid the whole bar, and with it the tips the guild views show on it).
             UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
@@ -85,6 +89,19 @@ namespace Px.Start
                 UnityLoop.RegisterRef(typeof(GuildMemberDetailsDialog), b, b + "Node/" + b);
             UnityLoop.RegisterPrefab("Guild/GuildPlayerDetailsDialog", typeof(GuildPlayerDetailsDialog));
             UnityLoop.RegisterPrefab("Guild/GuildLimitSetDialog", typeof(GuildLimitSetDialog));
+
+            // The training room: rooms of four positions made from the room prefab into the pages of its horizontal scroll; a
+            // position shows its opening/adding part (tapped) or its training hero.
+            UnityLoop.RegisterPrefab(Const.TrainingRoomRootName, typeof(GuildTrainingView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(GuildTrainingView), "_front", typeof(RectTransform), typeof(CanvasGroup));
+            UnityLoop.RegisterPart(typeof(GuildTrainingView), "_scrollSnap", typeof(GuildTrainingHorizontalScroll), typeof(ScrollRect));
+            UnityLoop.RegisterRef(typeof(GuildTrainingView), "_roomAddRoot", "_scrollSnap/content");
+            UnityLoop.RegisterPart(typeof(GuildTrainingView), "_roomPrefab", typeof(TrainingRoomView));
+            foreach (var b in new[] { "NextButton", "PrevButton" }) UnityLoop.RegisterPart(typeof(GuildTrainingHorizontalScroll), b, typeof(Button));
+            UnityLoop.RegisterRef(typeof(TrainingRoomView), "RoomSlots", "slot0", "slot1", "slot2", "slot3");
+            UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_training", typeof(TrainingRoomSlotTrainingView));
+            UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_add", typeof(TrainingRoomSlotAddView), typeof(BoxCollider));
+            UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "aniScarecrow", typeof(SkeletonAnimation), typeof(MeshRenderer));
 
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());

@@ -19,6 +19,8 @@ namespace GameServer
         /// <summary>Each research's level and exp by TOGuildResearchTypes; a member's contribution and today's guild exp by role id; the day they count.</summary>
         public Dictionary<int, int> Levels = new Dictionary<int, int>(), Exps = new Dictionary<int, int>(), Contribute = new Dictionary<int, int>(), TodayExp = new Dictionary<int, int>();
         public int Day;
+        /// <summary>When each member's training position ("roleId:position") started counting its hero's exp (Unix seconds).</summary>
+        public Dictionary<string, long> TrainSince = new Dictionary<string, long>();
         public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 
