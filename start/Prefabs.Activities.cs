@@ -24,9 +24,6 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("ActivityRoot", typeof(ActivityView), typeof(Canvas));
             UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon));
-            // The top bar's clock sits in a holder of its own (the top bar hides the holder outside Home; tips shown in the
-            // activity views hang under the top bar).
-            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
             UnityLoop.RegisterListener(typeof(ActivityView), "BtClose", nameof(ActivityView.OnBtClose));
             // A tab: its button is the tab itself.
             Template(typeof(ActivityView), "_activityGroupPrefab", typeof(ActivityGroupBt), typeof(Button), typeof(Image));

@@ -41,9 +41,6 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ConfirmWindowView), "IconImageNode", typeof(Image));
             UnityLoop.RegisterPart(typeof(ConfirmWindowView), "blackbg", typeof(SpriteRenderer));
             UnityLoop.RegisterPart(typeof(ConfirmWindowView), "UGUIMask", typeof(Canvas));
-            // The top bar's clock sits in a node of its own (TopUIView hides the clock's parent away from Home; as a blank direct
-            // child it hid the whole bar, and with it the tips the guild views show on it).
-            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
 
             // The guild node: the guild list (no guild yet) and the guild's home, one shown at a time.
             UnityLoop.RegisterPart(typeof(GuildNodeView), "_GuildRoot", typeof(GuildRootView));

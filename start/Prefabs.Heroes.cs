@@ -14,8 +14,6 @@ namespace Px.Start
     {
         static partial void RegisterHeroes()
         {
-            // The top bar's clock sits in its own holder (TopUIView hides the holder away from Home; the bar itself holds the tips).
-            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
 
             // The office's hero list: the grid of hero cards, each card's shard bar; the type filter's button prefab (an asset, out of sight).
             // Set when a hero is opened (null in the prefab).
