@@ -110,7 +110,9 @@ namespace Px.Start
         static partial void RegisterSocial();
 
         // Home: a tile (HomeNewItemView) for each view Home offers, the planet's buildings and their option panel, the debug console.
-        static readonly NodeViewEnum[] HomeTiles = Enum.GetValues<NodeViewEnum>().Where(v => v != NodeViewEnum.None && v != NodeViewEnum.Home).ToArray();
+        // Not the views that open only from another view with its parameter (their OnOpen reads it unchecked).
+        static readonly NodeViewEnum[] HomeTiles = Enum.GetValues<NodeViewEnum>().Except(new[] { NodeViewEnum.None, NodeViewEnum.Home, NodeViewEnum.SelectTeam,
+            NodeViewEnum.CharacterDetails, NodeViewEnum.DungeonAct, NodeViewEnum.Theater, NodeViewEnum.BattleArray, NodeViewEnum.GuildHall }).ToArray();
         static readonly Buildings[] PlanetBuildings = Enum.GetValues<Buildings>().Where(b => b != Buildings.DOCKYARD).ToArray();
 
         static void RegisterHome()
