@@ -991,7 +991,7 @@ namespace DalneLio.Px
             {
                 switch (battleEventType)
                 {
-                    case BattleEvents.INIT_COMBAT://下个战斗
+                    case BattleEvents.CHECKOUT://下个战斗
                         // ToNextStage resends approval for stage battle types. Troop, Arena and
                         // Record go straight to the summary. Any other type throws.
                         switch (SingletonBase<BattleModel>.Instance.BattleData.Type)

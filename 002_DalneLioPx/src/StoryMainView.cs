@@ -1210,10 +1210,14 @@ namespace DalneLio.Px
         {
             if (success)
             {
-                StoryModel model = SingletonBase<StoryManagerModel>.Instance.GetStoryModelByActId(generalData.Id);
-                model.EnterStory(generalData, Singleton<GeneralView>.Instance.HandleBattleEvents);
+                // The select screen (the Theater) shows the team; its start enters the fight, a refused one frees it again.
+                Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.Theater, TheaterView.CreateParam(generalData, data =>
+                {
+                StoryModel model = SingletonBase<StoryManagerModel>.Instance.GetStoryModelByActId(data.Id);
+                model.EnterStory(data, (ok, type, tips) => { if (!ok) TheaterView.Instance.OnStartFail(); Singleton<GeneralView>.Instance.HandleBattleEvents(ok, type, tips); });
                 // 战斗记录，返回战斗的来源是故事线
                 WinSummaryView.BackType = WinSummaryView.BackToType.Story;
+                }, null));
             }
             else
             {

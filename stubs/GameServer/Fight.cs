@@ -1,69 +1,280 @@
-// Stand-in for the game's servers: fights (any response with battle events); there is no combat engine, a team with a hero wins.
+// Stand-in for the game's servers: fights. Any request whose response carries battle events is a fight between the role's team and
+// a foe, computed here round by round from both sides' attributes in the tables; no combat engine of the game is rebuilt.
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.Json;
+using Google.ProtocolBuffers;
 using com.garratia.trash;
 
 namespace GameServer
 {
+    /// <summary>One side's character in a fight: its attributes, and its knockout (character_knockout row of its id) if it has one.</summary>
+    public sealed class Fighter
+    {
+        public int Id, Atk, Def, Hp, FullHp, Spd, Rage;
+        public double KnockoutPercent;
+        public int KnockoutValue;
+        public bool KnockoutAll;
+        public bool HasKnockout => KnockoutPercent > 0 || KnockoutValue > 0;
+        public Fighter Copy() => (Fighter)MemberwiseClone();
+    }
+
+    /// <summary>A fight: the two sides at their six places (null: empty), the round limit, and what its end gives and keeps
+    /// (End, called once when it is settled, with Win and Star set, filling the checkout).</summary>
+    public sealed class Battle
+    {
+        public TOBattles Kind;
+        public Fighter[] Heroes = new Fighter[Fight.Places], Enemies = new Fighter[Fight.Places];
+        public int RoundMax = Fight.RoundMax;
+        public Action<Call, TOCheckout.Builder> End;
+        public bool Win;
+        public int Star;
+        /// <summary>PvP fights play without the player: both sides cast their knockouts, all events go at once.</summary>
+        public bool Pvp => Kind == TOBattles.ARENA;
+        /// <summary>The player's knockouts asked for: before the event of that index (counted in the round) of that round.</summary>
+        internal readonly List<(int round, int ev, int pos)> Casts = new List<(int, int, int)>();
+        internal (int round, int offset) Chunk;
+        internal bool Checked;
+    }
+
+    /// <summary>The fights. A request answered with battle events starts one: the battle a rule prepared for it (Prepare), else
+    /// the one its area's setup gives (Setups by request type), else a sparring fight against the role's own team. PvE sends
+    /// the start and the replay, the player's battle operations then get a new replay after a knockout, the checkout (the end
+    /// settled) and the end; PvP sends all at once.</summary>
     public static class Fight
     {
-        const int FullHp = 100, AllStars = 7;
+        public const int Places = 6, RoundMax = 20, FullRage = 100, StrikeRage = 25;
+        /// <summary>An area's fight for a request type: the foe and what the end gives (Kind defaults to the request's name).</summary>
+        public static readonly Dictionary<Type, Func<Call, Battle>> Setups = new Dictionary<Type, Func<Call, Battle>>();
+        static readonly Dictionary<Account, Battle> Fights = new Dictionary<Account, Battle>();
+        static readonly Dictionary<Account, Battle> Prepared = new Dictionary<Account, Battle>();
 
-        /// <summary>The events and result of a request that answers with battle events. A new fight (its kind from the request's name,
-        /// e.g. TOAcceptStoryReq: STORY) starts the player's team against the act; PvE stops after the replay until the player's
-        /// battle operation, which gets the checkout and the end; PvP sends all at once.</summary>
+        /// <summary>The battle the next answer with events fights (a rule sets it up, then calls c.Reply).</summary>
+        public static Battle Prepare(Call c, Battle b)
+        {
+            Prepared[c.Account] = b;
+            return b;
+        }
+
         public static IEnumerable<(string, object)> Run(Call c)
         {
-            if (c.Request is TOBattleOperationReq)
-            {
-                List<TOBattleEvent> rest = c.Account.Pending.Count > 0 ? c.Account.Pending : new List<TOBattleEvent> { Event<TODone>(TOBattleEvents.NOTHING, null, null) };
-                c.Account.Pending = new List<TOBattleEvent>();
-                return new[] { ("Events", (object)rest) };
-            }
+            if (c.Request is TOBattleOperationReq op) return new[] { ("Events", (object)Operate(c, op.Operation)) };
             string name = c.Request.GetType().Name.ToUpperInvariant();
-            TOBattles kind = Enum.GetValues<TOBattles>().Where(b => name.Contains(b.ToString().Replace("_", ""))).OrderByDescending(b => b.ToString().Length).FirstOrDefault();
-            List<int> team = c.Role.Heros.TeamList.Where(id => c.Role.Heros.HerosList.Any(h => h.Id == id)).ToList();
-            bool win = team.Count > 0;
+            TOBattles kind = Enum.GetValues<TOBattles>().Where(k => name.Contains(k.ToString().Replace("_", ""))).OrderByDescending(k => k.ToString().Length).FirstOrDefault();
+            if (!Prepared.Remove(c.Account, out Battle b))
+                b = Setups.TryGetValue(c.Request.GetType(), out var setup) ? setup(c) : new Battle { Kind = kind, Enemies = Team(c.State, c.Role, c.Role.Heros.TeamList) };
+            if (b.Kind == default && kind != default) b.Kind = kind;
+            if (b.Heroes.All(h => h == null)) b.Heroes = Team(c.State, c.Role, c.Role.Heros.TeamList);
+            if (b.Heroes.All(h => h == null) || b.Enemies.All(e => e == null)) throw new Refusal(TOResults.DATA_ERROR);
+            Fights[c.Account] = b;
+            var rounds = Simulate(b);
             var events = new List<TOBattleEvent>();
-            if (kind == TOBattles.ARENA)
-                events.Add(Event(TOBattleEvents.INIT_PVP, TOInitPvp.Event, TOInitPvp.CreateBuilder().AddRangeHeroPos(team).AddRangeHeroHps(team.Select(_ => FullHp))
-                    .AddRangeHeroRages(team.Select(_ => 0)).SetRoundMax(1).Build()));
+            if (b.Pvp)
+                events.Add(Event(TOBattleEvents.INIT_PVP, TOInitPvp.Event, TOInitPvp.CreateBuilder()
+                    .AddRangeHeroPos(b.Heroes.Select(h => h?.Id ?? -1)).AddRangeHeroHps(b.Heroes.Select(h => h?.Hp ?? 0)).AddRangeHeroRages(b.Heroes.Select(h => h?.Rage ?? 0))
+                    .AddRangeEnemyPos(b.Enemies.Select(h => h?.Id ?? -1)).AddRangeEnemyHps(b.Enemies.Select(h => h?.Hp ?? 0)).AddRangeEnemyRages(b.Enemies.Select(h => h?.Rage ?? 0))
+                    .SetRoundMax(b.RoundMax).Build()));
             else
-                events.Add(Event(TOBattleEvents.INIT_COMBAT, TOInitCombat.Event, TOInitCombat.CreateBuilder().SetRandomSeed(Environment.TickCount).SetRoundMax(1).SetRound(0)
-                    .AddRangeHeros(team.Select(id => (TOCombatCharacter)Proto.Complete(TOCombatCharacter.CreateBuilder().SetId(id).SetFullHp(FullHp).SetHp(FullHp).BuildPartial())))
-                    .BuildPartial()));
-            events.Add(Event(TOBattleEvents.COMBAT_REPLAY, TOCombatReplay.Event, TOCombatReplay.CreateBuilder().SetRound(0).BuildPartial()));
-            var end = new List<TOBattleEvent>
-            {
-                Event(TOBattleEvents.CHECKOUT, TOCheckout.Event, TOCheckout.CreateBuilder().SetType(kind).SetWin(win).SetStar(win ? AllStars : 0).BuildPartial()),
-                Event(TOBattleEvents.DONE, TODone.Event, TODone.DefaultInstance),
-            };
-            if (kind == TOBattles.ARENA) events.AddRange(end);
-            else c.Account.Pending = end;
-            if (win && c.Request is TOAcceptStoryReq story) Passed(c, story.DungeonId, story.Act);
-            return new[] { ("Events", (object)events), ("Win", win) };
+                events.Add(Event(TOBattleEvents.INIT_COMBAT, TOInitCombat.Event, TOInitCombat.CreateBuilder().SetRandomSeed(0).SetRoundMax(b.RoundMax).SetRound(0)
+                    .AddRangeHeros(b.Heroes.Select(Character)).AddRangeEnemys(b.Enemies.Select(Character)).Build()));
+            events.Add(Event(TOBattleEvents.COMBAT_REPLAY, TOCombatReplay.Event, TOCombatReplay.CreateBuilder().SetRound(0).AddRangeRounds(rounds).Build()));
+            if (b.Pvp) events.AddRange(new[] { Checkout(c, b), Done() });
+            return new[] { ("Events", (object)events), ("Win", b.Win) };
         }
 
-        /// <summary>A won story act: one more time, all stars, and its popcorn cost (story_battle) spent.</summary>
-        static void Passed(Call c, int dungeonId, int act)
+        /// <summary>A battle operation on the role's fight: a knockout replays the rest of the fight with it, an approval settles
+        /// the fight (the checkout) and the next one ends it.</summary>
+        static List<TOBattleEvent> Operate(Call c, TOBattleOperation op)
         {
-            JsonElement row = c.State.Rows("story_battle").FirstOrDefault(r => State.Int(r, "id") == act);
-            int cost = row.ValueKind == JsonValueKind.Object ? State.Int(row, "costPopcorn") : 0;
-            var storys = c.Role.Storys.StoryList.ToList();
-            int i = storys.FindIndex(s => s.Id == dungeonId);
-            TOStoryDungeon dungeon = i >= 0 ? storys[i] : (TOStoryDungeon)Proto.Complete(TOStoryDungeon.CreateBuilder().SetId(dungeonId).BuildPartial());
-            var acts = dungeon.ActsList.ToList();
-            int j = acts.FindIndex(a => a.Id == act);
-            TOAct old = j >= 0 ? acts[j] : (TOAct)Proto.Complete(TOAct.CreateBuilder().SetId(act).BuildPartial());
-            TOAct now = old.ToBuilder().SetTimes(old.Times + 1).SetStar(old.Star | AllStars).Build();
-            if (j >= 0) acts[j] = now; else acts.Add(now);
-            dungeon = dungeon.ToBuilder().ClearActs().AddRangeActs(acts).Build();
-            if (i >= 0) storys[i] = dungeon; else storys.Add(dungeon);
-            c.Role = c.Role.ToBuilder().SetStorys(c.Role.Storys.ToBuilder().ClearStory().AddRangeStory(storys))
-                .SetPopcorn(c.Role.Popcorn.ToBuilder().SetPopcorn(Math.Max(0, c.Role.Popcorn.Popcorn - cost))).Build();
+            if (!Fights.TryGetValue(c.Account, out Battle b)) return new List<TOBattleEvent> { Done() };
+            if (op.Type == TOBattleOperations.CAST_KNOCKOUT && !b.Checked && op.HasExtension(TOCastKnockout.Operation))
+            {
+                TOCastKnockout k = op.GetExtension(TOCastKnockout.Operation);
+                int ev = k.Event + (k.Round == b.Chunk.round ? b.Chunk.offset : 0);
+                b.Casts.Add((k.Round, ev, k.Pos));
+                var rounds = Simulate(b, (k.Round, ev));
+                b.Chunk = (k.Round, ev);
+                return new List<TOBattleEvent> { Event(TOBattleEvents.COMBAT_REPLAY, TOCombatReplay.Event, TOCombatReplay.CreateBuilder().SetRound(k.Round).AddRangeRounds(rounds).Build()) };
+            }
+            if (!b.Checked) return new List<TOBattleEvent> { Checkout(c, b) };
+            Fights.Remove(c.Account);
+            return new List<TOBattleEvent> { Done() };
         }
+
+        static TOBattleEvent Checkout(Call c, Battle b)
+        {
+            b.Checked = true;
+            var ck = TOCheckout.CreateBuilder().SetType(b.Kind).SetWin(b.Win).SetStar(b.Star).SetExp(0).SetHeroExp(0).SetGold(0);
+            b.End?.Invoke(c, ck);
+            return Event(TOBattleEvents.CHECKOUT, TOCheckout.Event, ck.Build());
+        }
+
+        static TOBattleEvent Done() => Event(TOBattleEvents.DONE, TODone.Event, TODone.DefaultInstance);
+
+        static TOCombatCharacter Character(Fighter f) => TOCombatCharacter.CreateBuilder().SetId(f?.Id ?? -1).SetFullHp(f?.FullHp ?? 0).SetHp(f?.Hp ?? 0).SetRage(f?.Rage ?? 0).Build();
+
+        /// <summary>The fight played out: each round every living character acts in order of speed (the attackers first at equal
+        /// speed, then by place): a normal strike on the foremost living foe, which gives it rage; with full rage an enemy (in
+        /// PvP either side) casts its knockout instead, the player's heroes only when asked. Damage is atk²/(atk+def), at least 1.
+        /// The attackers win when the other side has fallen; at the round limit they lose. Stars: won, no hero fell, won within
+        /// half the round limit. Sets b.Win and b.Star; returns the rounds from the given event on.</summary>
+        public static List<TOCombatRound> Simulate(Battle b, (int round, int ev) from = default)
+        {
+            Fighter[][] sides = { b.Heroes.Select(f => f?.Copy()).ToArray(), b.Enemies.Select(f => f?.Copy()).ToArray() };
+            var casts = b.Casts.ToList();
+            var rounds = new List<TOCombatRound>();
+            bool? won = null;
+            int played = 0;
+            TOCombatEvent.Builder last = null;
+            for (int r = 0; r < b.RoundMax && won == null; r++)
+            {
+                played = r + 1;
+                var round = TOCombatRound.CreateBuilder();
+                var order = Enumerable.Range(0, 2).SelectMany(s => Enumerable.Range(0, Places).Where(p => sides[s][p] != null).Select(p => (s, p)))
+                    .OrderByDescending(x => sides[x.s][x.p].Spd).ThenBy(x => x.s).ThenBy(x => x.p).ToList();
+                int ev = 0;
+                void Add(TOCombatEvent.Builder e)
+                {
+                    if (r > from.round || ev >= from.ev && r == from.round) round.AddEvents(e);
+                    last = e;
+                    ev++;
+                    won = Over(sides);
+                }
+                void Cast(int upTo)
+                {
+                    foreach (var cast in casts.Where(x => x.round == r && x.ev <= upTo).ToList())
+                    {
+                        casts.Remove(cast);
+                        Fighter hero = sides[0][cast.pos];
+                        if (won == null && hero != null && hero.Hp > 0 && hero.Rage >= FullRage && hero.HasKnockout) Add(Knockout(sides, 0, cast.pos, false));
+                    }
+                }
+                foreach (var (s, p) in order)
+                {
+                    Cast(ev);
+                    if (won != null) break;
+                    Fighter f = sides[s][p];
+                    if (f.Hp <= 0) continue;
+                    bool auto = s == 1 || b.Pvp;
+                    Add(auto && f.Rage >= FullRage && f.HasKnockout ? Knockout(sides, s, p, true) : Strike(sides, s, p, b.Pvp ? 150 : FullRage));
+                    if (won != null) break;
+                }
+                Cast(int.MaxValue);
+                if (r >= from.round) rounds.Add(round.Build());
+            }
+            b.Win = won == true;
+            int fallen = sides[0].Count(h => h != null && h.Hp <= 0);
+            b.Star = !b.Win ? 0 : 1 | (fallen == 0 ? 2 : 0) | (played <= b.RoundMax / 2 ? 4 : 0);
+            // The last event carries the result: the round it is in is the last one sent.
+            if (rounds.Count > 0)
+            {
+                var tail = rounds[rounds.Count - 1].ToBuilder();
+                var events = tail.EventsList.ToList();
+                var end = Action(TOBattleActions.COMBAT_RESULT, true, TOCombatResult.Action, TOCombatResult.CreateBuilder().SetWin(b.Win).Build());
+                if (events.Count == 0) events.Add(TOCombatEvent.CreateBuilder().AddActions(end).Build());
+                else events[events.Count - 1] = events[events.Count - 1].ToBuilder().AddActions(end).Build();
+                rounds[rounds.Count - 1] = tail.ClearEvents().AddRangeEvents(events).Build();
+            }
+            return rounds;
+        }
+
+        static bool? Over(Fighter[][] sides) =>
+            sides[1].All(f => f == null || f.Hp <= 0) ? true : sides[0].All(f => f == null || f.Hp <= 0) ? false : (bool?)null;
+
+        static int Damage(double atk, int def) => Math.Max(1, (int)Math.Round(atk * atk / (atk + Math.Max(0, def))));
+
+        static TOCombatEvent.Builder Strike(Fighter[][] sides, int s, int p, int maxRage)
+        {
+            Fighter f = sides[s][p];
+            int t = Array.FindIndex(sides[1 - s], x => x != null && x.Hp > 0);
+            Fighter target = sides[1 - s][t];
+            int dmg = Math.Min(target.Hp, Damage(f.Atk, target.Def));
+            target.Hp -= dmg;
+            var e = TOCombatEvent.CreateBuilder().AddActions(Action(TOBattleActions.NORMAL_STRIKE, s == 0, TONormalStrike.Action,
+                TONormalStrike.CreateBuilder().SetShooter(p).SetEffect(Aim(t, dmg)).Build()));
+            int rage = Math.Min(StrikeRage, maxRage - f.Rage);
+            if (rage > 0)
+            {
+                f.Rage += rage;
+                e.AddActions(Action(TOBattleActions.UPDATE_RAGE, s == 0, TOUpdateRage.Action, TOUpdateRage.CreateBuilder().SetShooter(p).SetRage(rage).Build()));
+            }
+            return e;
+        }
+
+        /// <summary>A knockout: its percent of the caster's attack (plus its value) on the foremost foe, or on all of them; it uses up
+        /// full rage (told, unless the player's client already took it off when asking).</summary>
+        static TOCombatEvent.Builder Knockout(Fighter[][] sides, int s, int p, bool tellRage)
+        {
+            Fighter f = sides[s][p];
+            var hit = TOKnockoutStrike.CreateBuilder().SetShooter(p);
+            var targets = Enumerable.Range(0, Places).Where(t => sides[1 - s][t] != null && sides[1 - s][t].Hp > 0).ToList();
+            foreach (int t in f.KnockoutAll ? targets : targets.Take(1))
+            {
+                Fighter target = sides[1 - s][t];
+                int dmg = Math.Min(target.Hp, Damage(f.Atk * f.KnockoutPercent + f.KnockoutValue, target.Def));
+                target.Hp -= dmg;
+                hit.AddEffects(Aim(t, dmg));
+            }
+            f.Rage -= FullRage;
+            var e = TOCombatEvent.CreateBuilder().AddActions(Action(TOBattleActions.KNOCKOUT_STRIKE, s == 0, TOKnockoutStrike.Action, hit.Build()));
+            if (tellRage) e.AddActions(Action(TOBattleActions.UPDATE_RAGE, s == 0, TOUpdateRage.Action, TOUpdateRage.CreateBuilder().SetShooter(p).SetRage(-FullRage).Build()));
+            return e;
+        }
+
+        static TOAimNValue Aim(int target, int dmg) => TOAimNValue.CreateBuilder().SetTarget(target).SetValue(-dmg).SetCritical(false).Build();
+
+        static TOBattleAction Action<T>(TOBattleActions type, bool offensive, GeneratedExtensionLite<TOBattleAction, T> ext, T payload) where T : IMessageLite =>
+            TOBattleAction.CreateBuilder().SetType(type).SetOffensive(offensive).SetExtension(ext, payload).Build();
+
+        /// <summary>A role's heroes at the places of the given team list (-1: empty), with their attributes.</summary>
+        public static Fighter[] Team(State s, TORole role, IEnumerable<int> team)
+        {
+            var ids = team.ToList();
+            return Enumerable.Range(0, Places).Select(i => i < ids.Count ? role.Heros.HerosList.FirstOrDefault(h => h.Id == ids[i]) : null)
+                .Select(h => h == null ? null : Hero(s, h)).ToArray();
+        }
+
+        /// <summary>A hero's attributes as the client computes its base: (hero_level × hero_star factor + hero_attribute of its quality)
+        /// × its rare factor (hero_rare) × its own factors (hero factorAtk, factorDef, factorHp); speed from its quality.</summary>
+        public static Fighter Hero(State s, TOCharacter c)
+        {
+            TOHero h = c.GetExtension(TOHero.Character);
+            JsonElement row = s.Rows("hero").FirstOrDefault(r => State.Int(r, "id") == c.Id);
+            JsonElement level = s.Rows("hero_level").FirstOrDefault(r => State.Int(r, "level") == h.Level);
+            JsonElement quality = s.Rows("hero_attribute").FirstOrDefault(r => State.Int(r, "quality") == h.Quality);
+            double star = Num(s.Rows("hero_star").FirstOrDefault(r => State.Int(r, "star") == h.Star), "factor", 1);
+            double rare = Num(s.Rows("hero_rare").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "rare")), "factor", 1);
+            int Base(string key, string factor) => (int)Math.Ceiling((Num(level, key, 0) * star + Num(quality, key, 0)) * rare * Num(row, factor, 1));
+            int hp = Base("hp", "factorHp");
+            return WithKnockout(s, new Fighter { Id = c.Id, Atk = Base("atk", "factorAtk"), Def = Base("def", "factorDef"), Hp = hp, FullHp = hp, Spd = (int)Num(quality, "spd", 0) });
+        }
+
+        /// <summary>Enemies of enemy.ini (atk, def, hp, spd) at the places of the ids (-1: empty).</summary>
+        public static Fighter[] Foes(State s, IEnumerable<int> ids)
+        {
+            var list = ids.ToList();
+            return Enumerable.Range(0, Places).Select(i =>
+            {
+                JsonElement row = i < list.Count ? s.Rows("enemy").FirstOrDefault(r => State.Int(r, "id") == list[i]) : default;
+                if (row.ValueKind != JsonValueKind.Object) return null;
+                int hp = State.Int(row, "hp");
+                return WithKnockout(s, new Fighter { Id = list[i], Atk = State.Int(row, "atk"), Def = State.Int(row, "def"), Hp = hp, FullHp = hp, Spd = State.Int(row, "spd") });
+            }).ToArray();
+        }
+
+        static Fighter WithKnockout(State s, Fighter f)
+        {
+            JsonElement k = s.Rows("character_knockout").FirstOrDefault(r => State.Int(r, "id") == f.Id);
+            if (k.ValueKind != JsonValueKind.Object) return f;
+            f.KnockoutPercent = Num(k, "hurtPercent", 0);
+            f.KnockoutValue = State.Int(k, "hurtValue");
+            f.KnockoutAll = k.TryGetProperty("aims", out JsonElement aims) && aims.GetString() == "all";
+            return f;
+        }
+
+        static double Num(JsonElement row, string key, double otherwise) =>
+            row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Number ? v.GetDouble() : otherwise;
 
         /// <summary>Experience from a fight or a sweep: the role's (Player.AddExp), then each hero's of the team as the client adds it:
         /// the hero_level row of the next level holds the step to it, times the hero's rare factor (hero_rare) rounded up, and a hero
@@ -78,8 +289,7 @@ namespace GameServer
                 int i = heroes.FindIndex(h => h.Id == id);
                 if (i < 0 || heroExp <= 0 || levels.Length == 0) continue;
                 JsonElement row = c.State.Rows("hero").FirstOrDefault(r => State.Int(r, "id") == id);
-                JsonElement rare = c.State.Rows("hero_rare").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "rare"));
-                double factor = rare.ValueKind == JsonValueKind.Object ? rare.GetProperty("factor").GetDouble() : 1;
+                double factor = Num(c.State.Rows("hero_rare").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "rare")), "factor", 1);
                 int[] steps = levels.Select(r => (int)Math.Ceiling((float)(State.Int(r, "exp") * factor))).ToArray();
                 TOHero hero = heroes[i].GetExtension(TOHero.Character);
                 int level = hero.Level, now = hero.Exp + heroExp;
@@ -98,11 +308,7 @@ namespace GameServer
             c.Role = c.Role.ToBuilder().SetHeros(c.Role.Heros.ToBuilder().ClearHeros().AddRangeHeros(heroes)).Build();
         }
 
-        static TOBattleEvent Event<T>(TOBattleEvents type, Google.ProtocolBuffers.GeneratedExtensionLite<TOBattleEvent, T> ext, T payload)
-        {
-            TOBattleEvent.Builder b = TOBattleEvent.CreateBuilder().SetType(type);
-            if (ext != null) b.SetExtension(ext, (T)(object)Proto.Complete((Google.ProtocolBuffers.IMessageLite)payload));
-            return b.BuildPartial();
-        }
+        static TOBattleEvent Event<T>(TOBattleEvents type, GeneratedExtensionLite<TOBattleEvent, T> ext, T payload) where T : IMessageLite =>
+            TOBattleEvent.CreateBuilder().SetType(type).SetExtension(ext, (T)Proto.Complete(payload)).BuildPartial();
     }
 }

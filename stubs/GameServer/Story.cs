@@ -19,6 +19,56 @@ namespace GameServer
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
             rules[typeof(TOSweepStoryReq)] = Sweep;
+            rules[typeof(TOAcceptStoryReq)] = Accept;
+        }
+
+        /// <summary>Fighting an open act (popcorn for one play, an elite act's plays left today) against its enemies
+        /// (story_battle "enemies"); a win counts a play, adds its stars and gives the act's exp, hero exp and gold.</summary>
+        static IMessageLite Accept(Call c)
+        {
+            var req = c.Req<TOAcceptStoryReq>();
+            var (chapter, row) = Find(c.State, req.DungeonId, req.Act);
+            bool hard = IsHard(chapter);
+            if (!Open(c.State, c.Role, req.DungeonId, req.Act)) throw new Refusal(TOResults.FORBIDDEN);
+            if (c.Role.Popcorn.Popcorn < State.Int(row, "costPopcorn") || hard && (Act(c.Role, req.DungeonId, req.Act)?.Times ?? 0) >= State.Int(row, "times"))
+                throw new Refusal(TOResults.FORBIDDEN);
+            var team = c.Role.Heros.TeamList.ToList();
+            var b = new Battle { Kind = TOBattles.STORY, Heroes = Fight.Team(c.State, c.Role, team), Enemies = Fight.Foes(c.State, Ids(row, "enemies")) };
+            b.End = (e, ck) =>
+            {
+                if (!b.Win) return;
+                TOAct act = Act(e.Role, req.DungeonId, req.Act) ?? TOAct.CreateBuilder().SetId(req.Act).SetTimes(0).SetResetTimes(0).SetStar(0).SetGotReward(false).Build();
+                Play(e, req.DungeonId, row, act, 1, hard);
+                SetAct(e, req.DungeonId, Act(e.Role, req.DungeonId, req.Act).ToBuilder().SetStar(act.Star | b.Star).Build());
+                int exp = State.Int(row, "exp"), heroExp = State.Int(row, "heroExp"), gold = State.Int(row, "rewardGold");
+                Fight.GiveExp(e, exp, heroExp, team.Where(id => id >= 0));
+                e.Role = e.Role.ToBuilder().SetGold(e.Role.Gold.ToBuilder().SetGold(e.Role.Gold.Gold + gold)).Build();
+                ck.SetExp(exp).SetHeroExp(heroExp).SetGold(gold);
+            };
+            Fight.Prepare(c, b);
+            return c.Reply();
+        }
+
+        /// <summary>Whether an act is open to the role, as the client chains them: the chapter's level reached, the act before it in
+        /// the chapter passed; a chapter's first act needs the last act of the chapter before it (same difficulty, table order), and
+        /// an elite chapter's also the last act of the normal chapter at its place (both sorted by id).</summary>
+        public static bool Open(State s, TORole role, int dungeonId, int actId)
+        {
+            JsonElement[] chapters = s.Rows("story");
+            JsonElement chapter = chapters.First(r => State.Int(r, "id") == dungeonId);
+            if (role.Level < State.Int(chapter, "reqLevel")) return false;
+            int[] acts = Ids(chapter, "subsidiaryIds");
+            int i = Array.IndexOf(acts, actId);
+            if (i > 0) return Act(role, dungeonId, acts[i - 1]) != null;
+            bool Cleared(JsonElement ch) => Act(role, State.Int(ch, "id"), Ids(ch, "subsidiaryIds").Last()) != null;
+            bool hard = IsHard(chapter);
+            var same = chapters.Where(r => IsHard(r) == hard).ToList();
+            int k = same.FindIndex(r => State.Int(r, "id") == dungeonId);
+            if (k > 0 && !Cleared(same[k - 1])) return false;
+            if (!hard) return true;
+            var normal = chapters.Where(r => !IsHard(r)).OrderBy(r => State.Int(r, "id")).ToList();
+            int place = same.OrderBy(r => State.Int(r, "id")).ToList().FindIndex(r => State.Int(r, "id") == dungeonId);
+            return place < normal.Count && Cleared(normal[place]);
         }
 
         /// <summary>Sweeping an act cleared with all stars: its times within the sweep limit, the popcorn and (elite) the day's

@@ -229,13 +229,14 @@ namespace UnityEngine
                 {
                     Type t = f.FieldType, e = t.IsArray ? t.GetElementType() : t.IsGenericType ? t.GetGenericArguments()[0] : null, k = e ?? t;
                     UnityLoop.refs.TryGetValue((f.DeclaringType, f.Name), out var paths);
-                    if (e != null ? paths == null || ((ICollection)f.GetValue(c)).Count > 0 : f.GetValue(c) as Object) continue;
+                    if (e != null ? paths == null || ((IEnumerable)f.GetValue(c)).Cast<object>().Any(x => x != null) : f.GetValue(c) as Object) continue;
                     if (e == null && typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) && !t.IsAbstract && t != typeof(Object)) { var a = (Object)NewInstance(t); a._name = f.Name; f.SetValue(c, a); continue; }
-                    if (!(k == typeof(GameObject) || typeof(Component).IsAssignableFrom(k) && !k.IsAbstract)) continue;
+                    if (!(k == typeof(GameObject) || typeof(Component).IsAssignableFrom(k))) continue;
                     bool declared = paths != null || UnityLoop.parts.ContainsKey((f.DeclaringType, f.Name));
                     Component up = null;
                     for (Transform p = g.tr; !declared && up == null && p != null && k.Assembly == c.GetType().Assembly; p = p.pt) up = p.go.GetComponents(k).FirstOrDefault(x => x != c);
                     if (up != null) { f.SetValue(c, up); continue; }
+                    if (k.IsAbstract) continue;
                     var objs = (paths ?? new[] { f.Name }).Select(p => Child(g, p, made, declared)).Select(x => k == typeof(GameObject) ? x : (object)(x.GetComponent(k) ?? x.AddComponent(k))).ToArray();
                     var arr = Array.CreateInstance(k, objs.Length);
                     objs.CopyTo(arr, 0);
@@ -263,7 +264,7 @@ namespace UnityEngine
                 {
                     var child = Child(g, l.path, made, true);
                     var control = child.GetComponent<UI.Selectable>() ?? child.AddComponent<UI.Button>();
-                    (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method);
+                    (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method, l.argument);
                 }
                 foreach (var off in UnityLoop.inactive.Where(p => p.owner.IsInstanceOfType(c))) Child(g, off.path, made, true).self = false;
             }

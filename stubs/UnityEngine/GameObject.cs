@@ -137,14 +137,21 @@ namespace UnityEngine
             return g;
         }
 
+        // As in Unity, every component of the tree gets OnDisable and OnDestroy while the whole tree is still there, then it goes.
         internal void Kill()
         {
             if (destroyed) return;
-            foreach (var ch in tr.kids.ToArray()) ch.go.Kill();
-            foreach (var c in comps.ToArray()) if (!(c is Transform)) c.Kill(false);
-            tr.Attach(null, -1);
-            destroyed = tr.destroyed = true;
-            scene.Remove(this);
+            var tree = Walk(this, true).ToList();
+            foreach (var g in tree) foreach (var c in g.comps.ToArray()) if (!(c is Transform)) c.End();
+            tree.Reverse();
+            foreach (var g in tree)
+            {
+                if (g.destroyed) continue;
+                foreach (var c in g.comps.ToArray()) if (!(c is Transform)) c.Kill(false);
+                g.tr.Attach(null, -1);
+                g.destroyed = g.tr.destroyed = true;
+                scene.Remove(g);
+            }
         }
     }
 
@@ -197,12 +204,21 @@ namespace UnityEngine
             if (!go.Live && this is MonoBehaviour m) m.StopAllCoroutines();
         }
 
-        internal void Kill(bool detach)
+        bool ended;
+
+        internal void End()
         {
-            if (destroyed) return;
+            if (destroyed || ended) return;
+            ended = true;
             if (onEnabled) { onEnabled = false; UnityLoop.Send(this, "OnDisable"); }
             if (this is MonoBehaviour m) m.StopAllCoroutines();
             if (awoken) UnityLoop.Send(this, "OnDestroy");
+        }
+
+        internal void Kill(bool detach)
+        {
+            if (destroyed) return;
+            End();
             destroyed = true;
             if (detach) go.comps.Remove(this);
         }

@@ -66,13 +66,15 @@ namespace UnityEngine
         // The owner's field, or the elements of its list or array field, refers to the children at these paths (none: left empty).
         public static void RegisterRef(Type owner, string field, params string[] paths) => refs[(owner, field)] = paths;
         internal static readonly List<(Type owner, string path, Type component, string field, object value)> values = new List<(Type, string, Type, string, object)>();
-        internal static readonly List<(Type owner, string path, string method)> listeners = new List<(Type, string, string)>();
+        internal static readonly List<(Type owner, string path, string method, object argument)> listeners = new List<(Type, string, string, object)>();
         internal static readonly List<(Type owner, string path)> inactive = new List<(Type, string)>();
         // A value saved in the prefab: the component on the child at path gets the field set. For a field of an Object type, the
         // value is a path below that child ("." is the child itself) and the field refers to the object there.
         public static void RegisterValue(Type owner, string path, Type component, string field, object value) => values.Add((owner, path, component, field, value));
         // A listener wired in the inspector: the click of the button at path (a toggle's value change) calls the owner's method.
-        public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method));
+        public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method, null));
+        // The same with an argument saved for the call (an int, float, string or bool, as the inspector offers them).
+        public static void RegisterListener(Type owner, string path, string method, object argument) => listeners.Add((owner, path, method, argument));
         // The children at these paths are saved inactive in the prefab.
         public static void RegisterInactive(Type owner, params string[] paths) { foreach (var p in paths) inactive.Add((owner, p)); }
         public static void SetResourcesRoot(string dir)

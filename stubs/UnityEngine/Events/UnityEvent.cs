@@ -11,13 +11,19 @@ namespace UnityEngine.Events
     public delegate void UnityAction<T0, T1, T2>(T0 arg0, T1 arg1, T2 arg2);
     public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
-    // A listener saved in a prefab: the target's method, called with the event's argument when it takes one. Instantiate copies it
-    // with the target mapped to the copy's component; RemoveAllListeners leaves it.
+    // A listener saved in a prefab: the target's method, called with the argument saved with it (m_Mode: 0 none, 1 int, 2 float,
+    // 3 string, 4 bool), else with the event's argument when it takes one. Instantiate copies it with the target mapped to the
+    // copy's component; RemoveAllListeners leaves it.
     [Serializable]
     public sealed class PersistentCall
     {
         public Object m_Target;
         public string m_MethodName;
+        public int m_Mode, m_IntArgument;
+        public float m_FloatArgument;
+        public string m_StringArgument;
+        public bool m_BoolArgument;
+        internal object Argument => m_Mode == 1 ? m_IntArgument : m_Mode == 2 ? m_FloatArgument : m_Mode == 3 ? m_StringArgument : m_Mode == 4 ? (object)m_BoolArgument : null;
     }
 
     public abstract class UnityEventBase
@@ -25,14 +31,19 @@ namespace UnityEngine.Events
         readonly List<Delegate> m_Calls = new List<Delegate>();
         [SerializeField] List<PersistentCall> m_PersistentCalls = new List<PersistentCall>();
 
-        internal void AddPersistent(Object target, string method) => m_PersistentCalls.Add(new PersistentCall { m_Target = target, m_MethodName = method });
+        internal void AddPersistent(Object target, string method, object argument = null) => m_PersistentCalls.Add(new PersistentCall
+        {
+            m_Target = target, m_MethodName = method, m_Mode = argument is int ? 1 : argument is float ? 2 : argument is string ? 3 : argument is bool ? 4 : 0,
+            m_IntArgument = argument is int i ? i : 0, m_FloatArgument = argument is float f ? f : 0, m_StringArgument = argument as string, m_BoolArgument = argument is bool b && b,
+        });
         private protected void InvokePersistent(params object[] args)
         {
             foreach (var p in m_PersistentCalls.ToArray())
             {
                 if (!p.m_Target) continue;
-                var m = UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, args.Length > 0) ?? UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, false);
-                try { m.Invoke(p.m_Target, m.GetParameters().Length > 0 ? args : null); }
+                object[] a = p.Argument != null ? new[] { p.Argument } : args;
+                var m = UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, a.Length > 0) ?? UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, false);
+                try { m.Invoke(p.m_Target, m.GetParameters().Length > 0 ? a : null); }
                 catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
             }
         }

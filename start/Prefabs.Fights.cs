@@ -1,0 +1,144 @@
+// The prefab table's part for fights and the story: the story map and its act windows, the Theater (the team before a fight),
+// the combat scene and its win and lose summaries (what Unity saved in those prefabs; the client's code wires the rest).
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using DalneLio;
+using DalneLio.Px;
+using Spine.Unity;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Px.Start
+{
+    public partial class Game
+    {
+        static partial void RegisterFights()
+        {
+            RegisterStory();
+            RegisterTheater();
+            RegisterCombat();
+        }
+
+        // The story map: chapter pages (Story/ActList/ActList) at five points, each with its act items (Story/Item/Act_Item); the act
+        // window (StoryActCanvas) with its play and sweep buttons; the chapter's star chests.
+        static void RegisterStory()
+        {
+            UnityLoop.RegisterPrefab("StoryMainCanvas", typeof(StoryMainView), typeof(Canvas), typeof(EasyAnimationFade));
+            foreach (var point in new[] { "Current", "Previous", "Next", "Right", "Lift" })
+                UnityLoop.RegisterPart(typeof(StoryMainView), "ForeGround/ListRoot/" + point + "StoryPoint");
+            UnityLoop.RegisterPart(typeof(StoryMainView), "_front", typeof(CanvasGroup));
+            UnityLoop.RegisterPart(typeof(StoryMainView), "LeftButton/red_dot");
+            UnityLoop.RegisterPart(typeof(StoryMainView), "RightButton/red_dot");
+            UnityLoop.RegisterInactive(typeof(StoryMainView), "_unlockHelpWindow", "NewChapterAni", "_windowsRoot");
+            UnityLoop.RegisterListener(typeof(StoryMainView), "_btClose", nameof(StoryMainView.ShutView));
+            UnityLoop.RegisterListener(typeof(StoryMainView), "NormalButton", nameof(StoryMainView.SetShowState), true);
+            UnityLoop.RegisterListener(typeof(StoryMainView), "HardButton", nameof(StoryMainView.SetShowState), false);
+            UnityLoop.RegisterListener(typeof(StoryMainView), "LeftButton", nameof(StoryMainView.FlipChapter), true);
+            UnityLoop.RegisterListener(typeof(StoryMainView), "RightButton", nameof(StoryMainView.FlipChapter), false);
+            // Three star chests, each a button that shows its rewards.
+            UnityLoop.RegisterRef(typeof(StoryStarInfoView), "_chests", "Chests/Chest0", "Chests/Chest1", "Chests/Chest2");
+            UnityLoop.RegisterRef(typeof(StoryStarInfoView), "_chestNeedStar", "Chests/Chest0/Need", "Chests/Chest1/Need", "Chests/Chest2/Need");
+            UnityLoop.RegisterRef(typeof(StoryStarInfoView), "_chestNotOpen", "Chests/Chest0/Closed", "Chests/Chest1/Closed", "Chests/Chest2/Closed");
+            UnityLoop.RegisterRef(typeof(StoryStarInfoView), "_chestOpened", "Chests/Chest0/Opened", "Chests/Chest1/Opened", "Chests/Chest2/Opened");
+            for (int i = 0; i < 3; i++)
+            {
+                UnityLoop.RegisterPart(typeof(StoryStarInfoView), "Chests/Chest" + i, typeof(Image), typeof(Button));
+                UnityLoop.RegisterListener(typeof(StoryStarInfoView), "Chests/Chest" + i, nameof(StoryStarInfoView.ShowChest), i);
+            }
+
+            UnityLoop.RegisterPrefab("Story/ActList/ActList", typeof(ActListStoryView));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "img_chapter", typeof(Image), typeof(Button));
+            UnityLoop.RegisterListener(typeof(ActListStoryView), "img_chapter", nameof(ActListStoryView.ChapterBtnClick));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "img_isOpen", typeof(Image));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "img_difficult", typeof(Image));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "CommonBg/BG_top/lbl_chapterName", typeof(Text));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "right/btn_up", typeof(Button));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "right/btn_down", typeof(Button));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "right/Scroll View/Viewport/Content", typeof(GridLayoutGroup));
+            UnityLoop.RegisterPart(typeof(ActListStoryView), "pos_Open");
+
+            UnityLoop.RegisterPrefab(Const.ActItem, typeof(StoryActItem), typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(StoryActItem), "lbl_name", typeof(Text));
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterPart(typeof(StoryActItem), "Stars/star" + i, typeof(Image));
+            UnityLoop.RegisterPart(typeof(StoryActItem), "img_lock", typeof(Image));
+            UnityLoop.RegisterPart(typeof(StoryActItem), "btn_chest", typeof(Image), typeof(Button));
+
+            // The act window: its title, cost and stars, the rewards it may drop, play, sweep (1, 10 or 50; elite 1 or 3), close.
+            UnityLoop.RegisterPrefab("StoryActCanvas", typeof(StoryActView), typeof(Canvas), typeof(CanvasGroup), typeof(EasyAnimationFade));
+            UnityLoop.RegisterPart(typeof(StoryActView), "CloseButton", typeof(Image), typeof(Button));
+            UnityLoop.RegisterListener(typeof(StoryActView), "CloseButton", nameof(StoryActView.CloseView), false);
+            foreach (var b in new[] { "SweepButton", "SweepButton_1", "SweepButton_2", "AllowAdd" })
+                UnityLoop.RegisterPart(typeof(StoryActRewardView), b, typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(StoryActRewardView), "SweepButton_1/SweepNum1", typeof(Text), typeof(TextReplaceAdditonal));
+            UnityLoop.RegisterPart(typeof(StoryActRewardView), "SweepButton_2/SweepNum2", typeof(Text), typeof(TextReplaceAdditonal));
+            UnityLoop.RegisterRef(typeof(StoryActRewardView), "SweepNum1", "SweepButton_1/SweepNum1");
+            UnityLoop.RegisterRef(typeof(StoryActRewardView), "SweepNum2", "SweepButton_2/SweepNum2");
+            UnityLoop.RegisterPart(typeof(StoryActRewardView), "PlayButton", typeof(Image), typeof(Button));
+            UnityLoop.RegisterListener(typeof(StoryActRewardView), "PlayButton", nameof(StoryActRewardView.PlayAct));
+            UnityLoop.RegisterInactive(typeof(StoryActRewardView), "Window");
+            UnityLoop.RegisterPart(typeof(StoryActRewardView), "ActRewardItemListView", typeof(ActItemList));
+            UnityLoop.RegisterPart(typeof(ActItemList), "PageSlip", typeof(EasyPageSlip));
+            UnityLoop.RegisterPart(typeof(ResetAllowWindowView), "BtConfirm", typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(ResetAllowWindowView), "BtCancel", typeof(Image), typeof(Button));
+            // A reward's icon (the act window's drops).
+            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon), typeof(Image));
+        }
+
+        // The Theater: the team's seats (a screen of seats, each seat a column of places for a hero figure) and its side bar of
+        // six slots; the start button (wired by the view) and the close button.
+        static void RegisterTheater()
+        {
+            UnityLoop.RegisterPrefab(Const.TheaterRootName, typeof(TheaterView), typeof(Canvas), typeof(TheaterWindowManager));
+            UnityLoop.RegisterListener(typeof(TheaterView), "CloseButton", nameof(TheaterView.OnBtClose));
+            UnityLoop.RegisterPart(typeof(TheaterView), "StartButton", typeof(Image), typeof(Button));
+            UnityLoop.RegisterInactive(typeof(TheaterView), "Seats", "TopBar", "InfoBoards");
+            UnityLoop.RegisterRef(typeof(TheaterView), "SeatsView", "Seats/SeatsView");
+            UnityLoop.RegisterRef(typeof(TheaterWindowManager), "SeatsView", "Seats/SeatsView");
+            UnityLoop.RegisterPart(typeof(TheaterView), "HeroSideBar", typeof(TheaterSideBarView));
+            UnityLoop.RegisterRef(typeof(TheaterScreenView), "Seats", Enumerable.Range(0, 3).Select(i => "Seat" + i).ToArray());
+            for (int i = 0; i < 3; i++)
+                for (int c = 0; c < 5; c++) UnityLoop.RegisterPart(typeof(TheaterScreenView), "Seat" + i + "/Place" + c);
+            UnityLoop.RegisterPart(typeof(TheaterSeatsView), "HeroPrefab", typeof(TheaterHeroView), typeof(BoxCollider));
+            UnityLoop.RegisterRef(typeof(TheaterSideBarView), "TheaterSideBarSlots", Enumerable.Range(0, 6).Select(i => "Slot" + i).ToArray());
+            UnityLoop.RegisterPart(typeof(TheaterSideBarSlotView), "BtCancel", typeof(Image), typeof(Button));
+        }
+
+        // The combat scene: its canvases (scene, settings bar, fight UI), the cut-scene clouds, the buff and health bar each figure
+        // gets, the heads of the team; and the figures of the characters (heroes and enemies of the tables): a Spine skeleton.
+        static void RegisterCombat()
+        {
+            UnityLoop.RegisterPrefab("Combat/CombatRoot", typeof(CombatView));
+            UnityLoop.RegisterPart(typeof(CombatView), "UIRoot", typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(CombatView), "TopUIRoot");
+            UnityLoop.RegisterPart(typeof(CombatView), "BattleSettingView", typeof(BattleSettingView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(CombatView), "uiViewComponent", typeof(CombatUIView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(CombatView), "cutscenesView", typeof(CutscenesView));
+            UnityLoop.RegisterPart(typeof(CombatView), "CharBuffPrefab", typeof(BuffAbout));
+            UnityLoop.RegisterPart(typeof(CombatUIView), "_headItemObj", typeof(CombatPlayerHeadItemView));
+            UnityLoop.RegisterPart(typeof(CombatPlayerHeadItemView), "_HeadItemView", typeof(CombatHeroHeadItemView));
+            // A head's three state effects: stunned, numbed, silenced.
+            UnityLoop.RegisterRef(typeof(CombatPlayerHeadItemView), "BuffFxObjs", "Buffs/Faint", "Buffs/Discord", "Buffs/Silent");
+            UnityLoop.RegisterPrefab("Common/Temporary_Camera", typeof(Camera));
+            // The summaries: won (the stars' conditions met, the rewards, the exp) and lost; the close of each goes back.
+            UnityLoop.RegisterPrefab(Const.SummaryWinRootPath, typeof(WinSummaryView));
+            UnityLoop.RegisterPart(typeof(WinSummaryView), "uiRoot", typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(WinSummaryView), "foreGround", typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(WinSummaryView), "winSpine", typeof(SkeletonAnimation), typeof(MeshRenderer));
+            UnityLoop.RegisterPart(typeof(WinSummaryView), "_treasureBoxsViewView", typeof(WinTreasureBoxsView));
+            UnityLoop.RegisterPart(typeof(WinSummaryView), "characterItemView", typeof(WinCharacterItemView));
+            UnityLoop.RegisterRef(typeof(WinSummaryView), "achieveTargetItems", "Targets/Target0", "Targets/Target1", "Targets/Target2");
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterPart(typeof(WinSummaryView), "Targets/Target" + i, typeof(WinAchieveTargetItem));
+            UnityLoop.RegisterPrefab(Const.SummaryLoseRootPath, typeof(LoseSummaryView));
+            UnityLoop.RegisterPart(typeof(LoseSummaryView), "uiRoot", typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(LoseSummaryView), "loseSpine", typeof(SkeletonAnimation), typeof(MeshRenderer));
+            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(Image));
+            string res = Path.Combine(RepoRoot, "002_DalneLioPx", "res");
+            foreach (string table in new[] { "hero", "enemy" })
+                foreach (JsonElement row in JsonDocument.Parse(File.ReadAllText(Path.Combine(res, table + ".ini"))).RootElement.EnumerateArray())
+                    UnityLoop.RegisterPrefab(Const.CharacterPrefab + row.GetProperty("prefab").GetString(), typeof(BoxCollider), typeof(MeshRenderer),
+                        typeof(SkeletonAnimation), typeof(SpineBundleLoader), typeof(SetMaterialRenderQueue));
+        }
+    }
+}
