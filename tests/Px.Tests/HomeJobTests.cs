@@ -1,0 +1,121 @@
+// Home and the ways out of it (jobs 5, 6, 52, 53), played from Home in the shared boot.
+using System.Linq;
+using DalneLio;
+using DalneLio.Px;
+using Xunit;
+
+namespace Px.Tests
+{
+    [Collection("Game")]
+    public class HomeJobTests
+    {
+        readonly GameFixture f;
+        public HomeJobTests(GameFixture fixture) { f = fixture; }
+
+        [Fact]
+        public void Job5_ATappedBuildingShowsItsOptionAndEntersItsViewUnlessAboveTheLevel()
+        {
+            // At the new role's level 1 the arena (open at 10) shows its lock and no way in.
+            Assert.Contains(("Arena", true), f.FirstArenaOption.Select(t => (t.text, t.path.EndsWith("/nameText"))));
+            Assert.Contains(f.FirstArenaOption, t => t.path.EndsWith("/unlockLevelLimitText") && t.text == TxtConst.Instance.BuildOptionLevelLock);
+            Assert.False(f.FirstArenaEnter);
+            int mark = f.Mark;
+            try
+            {
+                foreach (var (building, name, view) in new[] { ("OFFICE", "Office", "(OfficeView)"), ("PHONE_BOOTH", "Phone Booth", "(PhoneBoothRootView)") })
+                {
+                    Assert.True(f.Game.Tap(GameFixture.Planet + building));
+                    f.Must(() => f.Texts(GameFixture.Option + "nameText") == name, 5);
+                    f.Shown(() => f.Click(GameFixture.Option + "enterButton", 0), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith(view)));
+                    f.BackHome();
+                }
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+    
+        // Job 52: a view above the level is hidden on Home and Home tells the next unlock; once the level is reached the tile
+        // shows, and the store, not yet unlocked, is unlocked on the server when it first opens.
+        [Fact]
+        public void Job52_TilesFollowTheLevelAndTheStoreIsUnlockedWhenFirstOpened()
+        {
+            Assert.DoesNotContain(GameFixture.Tiles + "Arena", f.FirstHomeButtons);
+            Assert.Contains(GameFixture.Tiles + "Office", f.FirstHomeButtons);
+            Assert.Contains("text: HomeNewTipView: Arena", f.FirstJobOutput);
+            int mark = f.Mark;
+            try
+            {
+                if (PlayerModel.Instance.Level < 12) Assert.Equal("完成啦", f.Cheat("levelup 12"));
+                // Home sets its tiles up again when it comes back on top.
+                f.Shown(() => f.Click(GameFixture.Tiles + "Office", 0), o => o.Any(l => l.EndsWith("(OfficeView)")));
+                f.BackHome();
+                Assert.Contains(GameFixture.Tiles + "Arena", f.Game.Buttons());
+                int level = PlayerModel.Instance.Level;
+                var next = f.State.Rows("player").FirstOrDefault(r => GameServer.State.Int(r, "level") > level && GameServer.State.Int(r, "unlock") > 0);
+                if (next.ValueKind == System.Text.Json.JsonValueKind.Object)
+                    Assert.Equal(GameServer.State.Int(next, "unlock").ToLocalizedString(), f.Texts(GameFixture.Home + "/UIRoot_new/NewTip/_titleTex"));
+                f.Shown(() => f.Click(GameFixture.Tiles + "Store", 0), o => o.Any(l => l.EndsWith("(StoreRootView)")));
+                lock (f.State.Sync) Assert.True(f.Account.Role.HasStore);
+                Assert.True(StoreModel.Instance.IsUnlock);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // The unlock rule's branches: below the open level hidden with the tip; a function's own lock with its tip; the arena
+        // not yet unlocked, to be unlocked; a view past its level open.
+        [Fact]
+        public void UnlockStatusFollowsLevelFunctionLockAndServerUnlock()
+        {
+            var unlock = SingletonBase<UnlockManager>.Instance;
+            int level = PlayerModel.Instance.Level;
+            bool arena = ArenaModel.Instance.IsUnlock;
+            try
+            {
+                PlayerModel.Instance.Level = 1;
+                Assert.Equal(NodeViewUnlockStatus.Hidden, unlock.GetUnlockStatusWithErrorTips(NodeViewEnum.Guild, out string tips));
+                Assert.Equal(ErrorConst.FunctionNotUnlock, tips);
+                Assert.Equal(NodeViewUnlockStatus.LockedWithTips, unlock.GetUnlockStatusWithErrorTips(NodeViewEnum.Story, out tips, new StoryViewOpenParam(0) { IsHard = true }));
+                Assert.Equal(string.Format(ErrorConst.PlayerLevelNeedHint, 5), tips);
+                Assert.Equal(NodeViewUnlockStatus.Unlocked, unlock.GetUnlockStatus(NodeViewEnum.Story, new StoryViewOpenParam(0)));
+                PlayerModel.Instance.Level = 10;
+                ArenaModel.Instance.IsUnlock = false;
+                Assert.Equal(NodeViewUnlockStatus.LockedDisappear, unlock.GetUnlockStatus(NodeViewEnum.Arena));
+                ArenaModel.Instance.IsUnlock = true;
+                Assert.Equal(NodeViewUnlockStatus.Unlocked, unlock.GetUnlockStatus(NodeViewEnum.Arena));
+            }
+            finally
+            {
+                PlayerModel.Instance.Level = level;
+                ArenaModel.Instance.IsUnlock = arena;
+            }
+        }
+
+        // Job 53: the debug console's commands run through their own code: levelup sweeps the story up to the level, item sends
+        // a GM mail whose gold arrives by push and is taken, list and rating answer from the client and the rankings, pay is
+        // refused as every unpaid purchase; an unknown command and -h answer as the console says.
+        [Fact]
+        public void Job53_TheDebugConsoleRunsItsCommands()
+        {
+            int mark = f.Mark, level = PlayerModel.Instance.Level + 2, mails;
+            long gold;
+            Assert.Equal("完成啦", f.Cheat("levelup " + level));
+            lock (f.State.Sync) Assert.True(f.Account.Role.Level >= level);
+            f.Must(() => f.Texts("GeneralRoot(Clone)/topUiView/level") == PlayerModel.Instance.Level.ToString(), 5);
+            lock (f.State.Sync) (gold, mails) = (f.Account.Role.Gold.Gold, f.Account.Role.Mails.MailsCount);
+            Assert.Equal("完成啦", f.Cheat("item gold 300"));
+            lock (f.State.Sync)
+            {
+                Assert.Equal(gold + 300, f.Account.Role.Gold.Gold);
+                Assert.True(f.Account.Role.Mails.MailsList.Skip(mails).Single().ReadMarked);
+            }
+            Assert.Contains(MailModel.Instance.Mails, m => m.Title == "客户端Cheater发送物品" && m.ReadMarked);
+            Assert.Equal("不存在该命令", f.Cheat("nosuch 1"));
+            Assert.Equal(new LevelUpCheater().GetHelpInfo(), f.Cheat("levelup -h"));
+            Assert.StartsWith("push-", f.Cheat("list"));
+            Assert.StartsWith("战队战力:", f.Cheat("rating"));
+            Assert.StartsWith("402", f.Cheat("pay"));
+            f.NoExceptionSince(mark);
+        }
+}
+}

@@ -1,0 +1,252 @@
+// The social area's jobs (chat, private chat, mail, social rewards, tutorial), played from Home in the shared boot.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
+using com.garratia.trash;
+using com.zenvovex.chat.protocol.protobuf;
+using DalneLio.Px;
+using DalneLio.Px.Home;
+using DalneLio.Px.Item;
+using GameServer;
+using Google.ProtocolBuffers;
+using Xunit;
+using Account = GameServer.Account;
+
+namespace Px.Tests
+{
+    /// <summary>Another player: a role made over the account HTTP, logged in on its own game connection (for its chat token) and
+    /// on its own chat connection; what the chat server pushes to it is collected.</summary>
+    sealed class Talker : IDisposable
+    {
+        public readonly Account Account;
+        public readonly ConcurrentQueue<TKMessage> Pushes = new ConcurrentQueue<TKMessage>();
+        readonly TcpClient game = new TcpClient(), chat = new TcpClient();
+
+        public Talker(GameFixture f, string name)
+        {
+            Account = f.NewRole("dev-" + name, name);
+            game.Connect("127.0.0.1", f.Game.Server.GamePort);
+            var login = TOMessage.CreateBuilder().SetCmd(TOCmds.LOGIN).SetExtension(TOLoginReq.Msg, TOLoginReq.CreateBuilder().SetToken(Account.Token).BuildPartial()).BuildPartial();
+            Write(game, Frame(login.WriteTo));
+            string token = TOMessage.CreateBuilder().MergeFrom(Read(game), Proto.Registry).BuildPartial().GetExtension(TOLoginRes.Msg).Token;
+            chat.Connect("127.0.0.1", f.Game.Server.ChatPort);
+            Send(TKCmds.LoginReq, TKLoginReq.Msg, TKLoginReq.CreateBuilder().SetToken(token).SetPortrait(0).SetVip(0).BuildPartial());
+            new Thread(() =>
+            {
+                try { for (byte[] m; (m = Read(chat)) != null;) if (m[0] == 1) Pushes.Enqueue(TKMessage.CreateBuilder().MergeFrom(m.Skip(1).ToArray(), Proto.Registry).BuildPartial()); }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Send<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite =>
+            Write(chat, Frame(TKMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
+
+        /// <summary>The texts of the channel messages pushed to this role so far.</summary>
+        public List<string> Heard() => Pushes.Where(p => p.Cmd == TKCmds.TK_Msg_Push && p.GetExtension(TKMsgPush.Msg).HasTkTalk).Select(p => p.GetExtension(TKMsgPush.Msg).TkTalk.Msg).ToList();
+
+        static byte[] Frame(Action<Stream> writeTo)
+        {
+            var ms = new MemoryStream();
+            writeTo(ms);
+            int n = (int)ms.Length;
+            return new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(ms.ToArray()).ToArray();
+        }
+
+        static void Write(TcpClient c, byte[] data) { lock (c) c.GetStream().Write(data); }
+
+        static byte[] Read(TcpClient c)
+        {
+            byte[] Exactly(int n)
+            {
+                var d = new byte[n];
+                for (int r = 0, got; r < n; r += got) if ((got = c.GetStream().Read(d, r, n - r)) <= 0) return null;
+                return d;
+            }
+            byte[] head = Exactly(4);
+            return head == null ? null : Exactly(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]);
+        }
+
+        public void Dispose() { chat.Close(); game.Close(); }
+    }
+
+    [Collection("Game")]
+    public class SocialJobTests
+    {
+        const string Root = "GeneralRoot(Clone)/", Mails = Root + "MailRoot(Clone)/", Detail = Mails + "_detailGO/detail/", Reward = Root + "RewardWindow(Clone)/";
+        readonly GameFixture f;
+        public SocialJobTests(GameFixture fixture) { f = fixture; }
+
+        /// <summary>The GM tool's mail to the role (what the console's `item` command posts): rewards (type 0 gold, 1 diamond, 2 popcorn; count).</summary>
+        void GmMail(string title, params (int type, int count)[] rewards)
+        {
+            string items = string.Join(",", rewards.Select(r => "{\"type_id\":\"" + r.type + "\",\"item_id\":\"0\",\"item_count\":\"" + r.count + "\"}"));
+            string data = "{\"roleId\":[\"" + f.Account.RoleId + "\"],\"mailTitle\":\"" + title + "\",\"mailContent\":\"Body of " + title + "\",\"rewards\":[" + items + "]}";
+            using var http = new HttpClient();
+            var answer = http.PostAsync("http://127.0.0.1:" + f.Game.Server.HttpPort + "/global_mail/send_mail/",
+                new FormUrlEncodedContent(new Dictionary<string, string> { ["data"] = data })).Result;
+            Assert.True(answer.IsSuccessStatusCode);
+        }
+
+        (long gold, int diamond, int popcorn) Purse()
+        {
+            lock (f.State.Sync) { var r = f.Account.Role; return (r.Gold.Gold, r.Diamond, r.Popcorn.Popcorn); }
+        }
+
+        bool ReadOnServer(string title)
+        {
+            lock (f.State.Sync) return f.Account.Role.Mails.MailsList.Single(m => m.Title == title).ReadMarked;
+        }
+
+        List<string> ShownView(string click, string view) => f.Shown(() => f.Click(click), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(" + view + ")")));
+
+        const string Chat = GameFixture.Home + "/ChatCanvas(Clone)/", Full = Chat + "chatFullWindow/";
+
+        string Tag => Guid.NewGuid().ToString("N").Substring(0, 4);
+
+        [Fact]
+        public void ChatWorldMessagesAreSentAndReceivedMaskedAndAMarqueeShows()
+        {
+            using var other = new Talker(f, "Ot" + f.Id);
+            string tag = Tag;
+            try
+            {
+                // The mini window's tap opens the full window on the world channel.
+                f.Shown(() => f.Game.Tap(Chat + "WorldMiniWindowPanel/openFullChatButton"), o => o.Contains("view: " + Full.TrimEnd('/') + " (ChatFullView)"));
+                f.Game.Wait(1);
+                // An empty message is not sent.
+                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.TipContentEmpty));
+                f.Game.Type(Full + "messageInput", "Hello " + tag + ", what a shit day");
+                f.Click(Full + "sendMessageButton");
+                string masked = "Hello " + tag + ", what a **** day";
+                f.Must(() => f.Texts(Full + "containerRT").Contains(masked), 10);
+                Assert.Contains(f.Game.Texts(Full + "containerRT"), t => t.path.Contains("MsgItemFullMe(Clone)") && t.text == masked);
+                f.Must(() => other.Heard().Contains(masked), 10);
+                // Another role's message arrives by push; a second one of the player's own at once is refused as too fast.
+                other.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_WOLRD).SetText("Hi " + tag).SetPortrait(0).SetVip(0).BuildPartial());
+                f.Must(() => f.Game.Texts(Full + "containerRT").Any(t => t.path.Contains("MsgItemFullOther(Clone)") && t.text == "Hi " + tag), 10);
+                f.Game.Type(Full + "messageInput", "Again " + tag);
+                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.SendTooFast));
+                Assert.DoesNotContain("Again " + tag, other.Heard());
+                f.Click(Full + "closeButton", 2);
+                Assert.Contains("Hi " + tag, f.Texts(Chat + "WorldMiniWindowPanel"));
+                // The GM tool's scrolling notice reaches every role on the chat server and runs in the marquee bar.
+                using (var http = new HttpClient())
+                    Assert.True(http.PostAsync("http://127.0.0.1:" + f.Game.Server.HttpPort + "/global_mail/marquee/",
+                        new FormUrlEncodedContent(new Dictionary<string, string> { ["text"] = "Notice " + tag, ["order"] = "1" })).Result.IsSuccessStatusCode);
+                f.Must(() => f.Texts(Root + "Scroller") == "Notice " + tag, 10);
+                f.Must(() => other.Pushes.Any(p => p.Cmd == TKCmds.TK_MarqueePush), 5);
+            }
+            finally { f.BackHome(); }
+        }
+
+        [Fact]
+        public void PrivateChatFindsARoleSendsToItAndItsAnswerLightsHome()
+        {
+            const string Priv = Root + "PrivateChatRoot(Clone)/", Rows = Priv + "_chatPannel/_loopScrollRect/content";
+            using var other = new Talker(f, "Pc" + f.Id);
+            string tag = Tag;
+            var tile = UnityEngine.Object.FindObjectsOfType<HomeNewItemView>().Single(t => t.NodeView == NodeViewEnum.PrivateChat);
+            try
+            {
+                ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
+                // An unknown name shows its tip; the other role's name opens a chat with it.
+                f.Game.Type(Priv + "_searchPannel/_playerNameInputField", "No" + tag);
+                f.Shown(() => f.Click(Priv + "_searchPannel/_searchPlayerBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatSearchNoExistTip));
+                f.Game.Type(Priv + "_searchPannel/_playerNameInputField", other.Account.Name);
+                f.Click(Priv + "_searchPannel/_searchPlayerBtn");
+                Assert.Equal(other.Account.Name, f.Texts(Priv + "_headScrollRect/content/itemView_0/_nameText"));
+                f.Game.Type(Priv + "_chatPannel/_chatInputField", "Hello " + tag);
+                f.Click(Priv + "_chatPannel/_sendBtn");
+                Assert.Equal("Hello " + tag, f.Texts(Rows + "/Item_0/_meChatMsgItem/contentText"));
+                f.Must(() => other.Pushes.Any(p => p.Cmd == TKCmds.TK_PrivMsgPush && p.GetExtension(TKPrivMsgPush.Msg).Text == "Hello " + tag), 10);
+                f.Click(Priv + "_closeBtn");
+                // The answer arrives by push and lights Home's tile; opening the chat shows both and reads them.
+                other.Send(TKCmds.PrivMsgSend, TKPrivMsgSend.Msg, TKPrivMsgSend.CreateBuilder().SetTargetRoleId(f.Account.RoleId).SetText("Reply " + tag).SetPortrait(0).SetVip(0).BuildPartial());
+                f.Must(() => tile.transform.Find("red_dot").gameObject.activeSelf, 10);
+                ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
+                Assert.Equal("Reply " + tag, f.Texts(Rows + "/Item_1/_otherChatMsgItem/contentText"));
+                var kept = PrivateChatModel.Instance.Channels.Single(c => c.RoleId == other.Account.RoleId);
+                Assert.Equal(new[] { "Hello " + tag, "Reply " + tag }, kept.MsgList.Select(m => m.Text));
+                Assert.Equal(0, kept.UnReadMsgCount);
+                f.Shown(() => f.Click(Priv + "_chatPannel/_removeChatBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatRemoveSuccessTip));
+                Assert.DoesNotContain(PrivateChatModel.Instance.Channels, c => c.RoleId == other.Account.RoleId);
+                f.Click(Priv + "_closeBtn");
+                Assert.False(tile.transform.Find("red_dot").gameObject.activeSelf);
+            }
+            finally
+            {
+                if (UnityEngine.Object.FindObjectOfType<PrivateChatRootView>() != null) f.Game.Click(Priv + "_closeBtn");
+                f.BackHome();
+            }
+        }
+
+        [Fact]
+        public void MailsArriveByPushAreOpenedAndTheirAttachmentsTakenOnce()
+        {
+            string tag = Tag, notice = "Notice" + tag, pack = "Pack" + tag, corn = "Corn" + tag;
+            GmMail(notice);
+            GmMail(pack, (0, 500), (1, 20));
+            GmMail(corn, (2, 5));
+            f.Must(() => MailModel.Instance.Mails.Count(m => m.Title.EndsWith(tag)) == 3, 10);
+            f.Game.Wait(1);
+            var tile = UnityEngine.Object.FindObjectsOfType<HomeNewItemView>().Single(t => t.NodeView == NodeViewEnum.Mail);
+            Assert.True(tile.transform.Find("red_dot").gameObject.activeSelf);
+            try
+            {
+                ShownView(GameFixture.Tiles + "Mail", "MailView");
+                // Newest first: the three rows on top, each with its title.
+                string Row(string title) => Mails + "_window/scroll/content/" + Enumerable.Range(0, 3).Single(i => f.Texts(Mails + "_window/scroll/content/" + i + "/_titleText") == title) + "/";
+                var before = Purse();
+                ShownView(Row(pack) + "_showDetailButton", "MailDetailView");
+                Assert.Equal("Body of " + pack, f.Texts(Detail + "_bodyText"));
+                ShownView(Detail + "_getButton", "RewardWindowView");
+                Assert.Contains("500", f.Texts(Reward + "ItemList"));
+                Assert.Equal((before.gold + 500, before.diamond + 20), (Purse().gold, Purse().diamond));
+                Assert.True(ReadOnServer(pack));
+                f.Click(Reward + "CloseButton");
+                // Taken: the get button says so and can't be pressed a second time.
+                Assert.Equal(TxtConst.Instance.AlreadyGetRewardButtonStr, f.Texts(Detail + "_getButtonText"));
+                Assert.DoesNotContain(Detail + "_getButton", f.Game.Buttons());
+                f.Click(Mails + "_closeButton");
+                // The rest at once; the mail without attachments is only marked read when opened.
+                ShownView(Mails + "_oneKeyGetButton", "RewardWindowView");
+                Assert.Equal(before.popcorn + 5, Purse().popcorn);
+                Assert.False(ReadOnServer(notice));
+                f.Click(Reward + "CloseButton");
+                f.Click(Row(notice) + "_showDetailButton");
+                f.Must(() => ReadOnServer(notice), 5);
+                Assert.Equal((before.gold + 500, before.diamond + 20, before.popcorn + 5), Purse());
+                f.Click(Mails + "_closeButton");
+                f.Shown(() => f.Click(Mails + "BtClose"), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);
+                Assert.False(tile.transform.Find("red_dot").gameObject.activeSelf);
+            }
+            finally { f.BackHome(); }
+        }
+
+        [Fact]
+        public void MailTakenTwiceGivesOnceAndAnUnknownMailIsRefused()
+        {
+            string title = "Twice" + Tag;
+            GmMail(title, (0, 300));
+            f.Must(() => MailModel.Instance.Mails.Any(m => m.Title == title), 10);
+            int id = MailModel.Instance.Mails.First(m => m.Title == title).Id;
+            var answers = new List<(bool ok, int rewards)>();
+            long gold = Purse().gold;
+            for (int i = 0; i < 2; i++)
+            {
+                MailModel.Instance.MarkMailReaded(new[] { id }, (ok, rewards, tip) => answers.Add((ok, rewards?.Count ?? 0)));
+                f.Must(() => answers.Count == i + 1, 10);
+            }
+            Assert.Equal(new[] { (true, 1), (true, 0) }, answers);
+            Assert.Equal(gold + 300, Purse().gold);
+            MailModel.Instance.MarkMailReaded(new[] { id + 1000 }, (ok, rewards, tip) => answers.Add((ok, 0)));
+            f.Must(() => answers.Count == 3, 10);
+            Assert.False(answers[2].ok);
+        }
+    }
+}
