@@ -205,6 +205,8 @@ namespace GameServer
             s.Account = acc;
             acc.ChatToken = Guid.NewGuid().ToString("N");
             acc.Pending.Clear();
+            // An area's refresh of the role as it logs in (daily resets, what the clock changed): the rule kept under TOLoginReq.
+            if (rules.TryGetValue(typeof(TOLoginReq), out var refresh)) refresh(new Call { Account = acc, State = state, Cmd = cmd, Request = req });
             acc.Role = acc.Role.ToBuilder().SetTime(state.Time()).Build();
             TOLoginRes res = TOLoginRes.CreateBuilder().SetToken(acc.ChatToken).SetRoleId(acc.EncRoleId)
                 .SetBestLevel(state.Accounts.Max(a => a.Role.Level)).SetRole(acc.Role).BuildPartial();

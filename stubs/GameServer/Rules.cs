@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the requests whose answer changes the player's state (player, store, mail, unlocks, arena, draws).
+// Stand-in for the game's servers: the requests whose answer changes the player's state (player, store, mail, unlocks, arena).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -200,70 +200,6 @@ namespace GameServer
             list.Insert(0, Proto.Complete(TOArenaHistory.CreateBuilder().SetTime(DateTimeOffset.UtcNow.ToUnixTimeMilliseconds()).SetOpponentName(other.Name)
                 .SetHead(other.Role.Head).SetLevel(other.Role.Level).SetOffensive(offensive).SetWin(win).SetRanking(Ranking(c, a)).SetRankingDelta(0)
                 .SetVideoKey(key).SetOpponentId(other.EncRoleId).BuildPartial()));
-        }
-    }
-
-    /// <summary>Draws: an article picked at random from the draw type's pool tables (rows {type, id, count}); a free draw marks
-    /// the free one used, a paid one spends the phone_booth price (diamonds, gold, or tickets).</summary>
-    static class Draw
-    {
-        static readonly Random Random = new Random();
-
-        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
-        {
-            rules[typeof(TOFreeDrawReq)] = c =>
-            {
-                TODrawTypes type = c.Req<TOFreeDrawReq>().Type;
-                TODrawCardData d = c.Role.DrawCard;
-                JsonElement config = c.State.Rows("phone_booth").FirstOrDefault();
-                if (type == TODrawTypes.DIAMOND_DRAW && !d.FreeDraw) d = d.ToBuilder().SetFreeDraw(true).Build();
-                else if (type == TODrawTypes.EQUIP_DRAW && !d.FreeDrawEquip) d = d.ToBuilder().SetFreeDrawEquip(true).Build();
-                else if (type == TODrawTypes.GOLD_DRAW && config.ValueKind == JsonValueKind.Object && d.GoldFreeDrawTimes < State.Int(config, "goldFreeTimes"))
-                    d = d.ToBuilder().SetGoldFreeDrawTimes(d.GoldFreeDrawTimes + 1).Build();
-                else throw new Refusal(TOResults.FORBIDDEN);
-                c.Role = c.Role.ToBuilder().SetDrawCard(d).Build();
-                return c.Reply(("Article", Pick(c, type, true)));
-            };
-            rules[typeof(TOSingleDrawReq)] = c => c.Reply(("Article", Paid(c, c.Req<TOSingleDrawReq>().Type, 1)[0]));
-            rules[typeof(TOMultiDrawReq)] = c => c.Reply(("Articles", Paid(c, c.Req<TOMultiDrawReq>().Type, 10)));
-        }
-
-        static List<TOArticle> Paid(Call c, TODrawTypes type, int times)
-        {
-            JsonElement config = c.State.Rows("phone_booth").FirstOrDefault();
-            if (config.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
-            string n = times == 1 ? "1" : "10";
-            switch (type)
-            {
-                case TODrawTypes.DIAMOND_DRAW: Player.Spend(c, State.Int(config, "price" + n)); break;
-                case TODrawTypes.EQUIP_DRAW: Player.Spend(c, State.Int(config, "equipPrice" + n)); break;
-                case TODrawTypes.GOLD_DRAW:
-                    int gold = State.Int(config, "goldPrice" + n);
-                    if (c.Role.Gold.Gold < gold) throw new Refusal(TOResults.FORBIDDEN);
-                    c.Role = c.Role.ToBuilder().SetGold(c.Role.Gold.ToBuilder().SetGold(c.Role.Gold.Gold - gold)).Build();
-                    break;
-                default:
-                    TOItems ticket = type == TODrawTypes.EQUIP_TICKET_DRAW ? TOItems.EQUIP_TICKET : TOItems.PHONE_TICKET;
-                    int cost = times == 1 ? 1 : State.Int(config, type == TODrawTypes.EQUIP_TICKET_DRAW ? "equipTicketPrice10" : "ticketPrice10");
-                    if (c.Role.Bag.ItemsList.Where(i => i.Id == ticket).Sum(i => i.Count) < cost) throw new Refusal(TOResults.FORBIDDEN);
-                    c.State.Give(c.Account, new[] { Store.Article(TOArticles.ITEM, (int)ticket, -cost) });
-                    break;
-            }
-            return Enumerable.Range(0, times).Select(_ => Pick(c, type, false)).ToList();
-        }
-
-        /// <summary>A random row of the type's pools, given to the role (a free diamond draw takes from the hero pool).</summary>
-        static TOArticle Pick(Call c, TODrawTypes type, bool free)
-        {
-            string[] pools = type == TODrawTypes.GOLD_DRAW ? new[] { "pool_gold_item" }
-                : type == TODrawTypes.EQUIP_DRAW || type == TODrawTypes.EQUIP_TICKET_DRAW ? new[] { "equip_draw_item" }
-                : free ? new[] { "pool_diamond_hero" } : new[] { "pool_diamond_hero", "pool_diamond_item" };
-            JsonElement[] rows = pools.SelectMany(c.State.Rows).ToArray();
-            if (rows.Length == 0) throw new Refusal(TOResults.DATA_ERROR);
-            JsonElement row = rows[Random.Next(rows.Length)];
-            TOArticle article = Store.Article((TOArticles)State.Int(row, "type"), State.Int(row, "id"), Math.Max(1, State.Int(row, "count")));
-            c.State.Give(c.Account, new[] { article });
-            return article;
         }
     }
 }

@@ -24,7 +24,7 @@ namespace UnityEngine
             if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
                 if (!cache.TryGetValue((path, typeof(GameObject)), out var p) || !p)
-                    cache[(path, typeof(GameObject))] = p = Serializer.Build(Path.GetFileName(path), prefabs.TryGetValue(path, out var ts) ? ts : Type.EmptyTypes, true);
+                    cache[(path, typeof(GameObject))] = p = Serializer.Build(Path.GetFileName(path), prefabs.TryGetValue(path, out var ts) ? ts : Type.EmptyTypes, true, path);
                 return type == typeof(Object) || type == typeof(GameObject) ? p : ((GameObject)p).GetComponent(type);
             }
             if (type.IsAbstract) return null;
@@ -200,14 +200,21 @@ namespace UnityEngine
             }
         }
 
-        internal static GameObject Build(string name, Type[] components, bool asset)
+        internal static GameObject Build(string name, Type[] components, bool asset, string prefab = null)
         {
             if (asset) UnityLoop.assetDepth++; else UnityLoop.buildDepth++;
             GameObject g;
             try
             {
                 g = new GameObject(name, components);
+                var parts = UnityLoop.prefabParts.Where(p => p.prefab == prefab).Select(p =>
+                {
+                    var child = Child(g, p.path, new Dictionary<GameObject, bool>(), true);
+                    foreach (var m in p.components) if (child.GetComponent(m) == null) child.AddComponent(m);
+                    return child;
+                }).ToList();
                 Fill(g, 0);
+                foreach (var child in parts) Fill(child, 1);
             }
             finally { if (asset) UnityLoop.assetDepth--; else UnityLoop.buildDepth--; }
             if (!asset) { Unbuild(g); g.Refresh(); }

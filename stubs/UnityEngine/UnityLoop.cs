@@ -59,6 +59,9 @@ namespace UnityEngine
         }
 
         public static void RegisterPrefab(string path, params Type[] components) => Resources.prefabs[path] = components;
+        internal static readonly List<(string prefab, string path, Type[] components)> prefabParts = new List<(string, string, Type[])>();
+        // The prefab at that path holds the child at path below its root with these components (a view under the prefab's own canvas).
+        public static void RegisterPrefabPart(string prefab, string path, params Type[] components) => prefabParts.Add((prefab, path, components));
         internal static readonly Dictionary<(Type, string), Type[]> parts = new Dictionary<(Type, string), Type[]>();
         internal static readonly Dictionary<(Type, string), string[]> refs = new Dictionary<(Type, string), string[]>();
         // A prefab holding the owner has the child at path (below the owner's object; a field's placeholder is the child named after it) with these components.
