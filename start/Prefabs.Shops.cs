@@ -14,12 +14,6 @@ namespace Px.Start
     {
         static partial void RegisterShops()
         {
-            // An item icon's five gem marks and six stars (as the other areas have them).
-            UnityLoop.RegisterRef(typeof(ItemIcon), "_goGems", Array.ConvertAll(new[] { 0, 1, 2, 3, 4 }, i => "gems/" + i));
-            for (int i = 0; i < 5; i++) UnityLoop.RegisterPart(typeof(ItemIcon), "gems/" + i, typeof(Image));
-            UnityLoop.RegisterRef(typeof(ItemIcon), "_stars", Array.ConvertAll(new[] { 0, 1, 2, 3, 4, 5 }, i => "stars/" + i));
-            // The top bar's clock sits in a holder of its own (TopUIView hides the clock's parent away from Home).
-            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
             RegisterPhoneBooth();
         }
 
@@ -48,11 +42,5 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(FateActiveItemNode), "itemIcon", typeof(ItemIcon));
         }
 
-        /// <summary>A prefab the owner instantiates from its field: an inactive child with those components.</summary>
-        static void Template(Type owner, string field, params Type[] components)
-        {
-            UnityLoop.RegisterPart(owner, field, components);
-            UnityLoop.RegisterInactive(owner, field);
-        }
     }
 }

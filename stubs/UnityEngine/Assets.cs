@@ -237,6 +237,8 @@ namespace UnityEngine
                     Type t = f.FieldType, e = t.IsArray ? t.GetElementType() : t.IsGenericType ? t.GetGenericArguments()[0] : null, k = e ?? t;
                     UnityLoop.refs.TryGetValue((f.DeclaringType, f.Name), out var paths);
                     if (e != null ? paths == null || ((ICollection)f.GetValue(c)).Count > 0 : f.GetValue(c) as Object) continue;
+                    // A field the prefab table gives an asset (a prefab reference) gets no placeholder child.
+                    if (UnityLoop.values.Any(v => v.path == "." && v.field == f.Name && v.value is UnityLoop.AssetPath && v.owner.IsInstanceOfType(c) && v.component.IsInstanceOfType(c))) continue;
                     if (e == null && typeof(Object).IsAssignableFrom(t) && !typeof(Component).IsAssignableFrom(t) && t != typeof(GameObject) && !t.IsAbstract && t != typeof(Object)) { var a = (Object)NewInstance(t); a._name = f.Name; f.SetValue(c, a); continue; }
                     if (!(k == typeof(GameObject) || typeof(Component).IsAssignableFrom(k) && !k.IsAbstract)) continue;
                     bool declared = paths != null || UnityLoop.parts.ContainsKey((f.DeclaringType, f.Name));
@@ -259,7 +261,8 @@ namespace UnityEngine
                     var comp = child.GetComponent(v.component) ?? child.AddComponent(v.component);
                     FieldInfo f = Fields(v.component, false).First(x => x.Name == v.field);
                     object value = v.value;
-                    if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))
+                    if (value is UnityLoop.AssetPath asset) value = Resources.Load(asset.path, f.FieldType);
+                    else if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))
                     {
                         var o = at == "." ? child : Child(child, at, made, true);
                         value = f.FieldType == typeof(GameObject) ? o : (object)(o.GetComponent(f.FieldType) ?? o.AddComponent(f.FieldType));
@@ -277,11 +280,12 @@ namespace UnityEngine
             foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
         }
 
-        // The child at path below g, made blank where missing.
+        // The child at path below g, made blank where missing ("." is g itself).
         static GameObject Child(GameObject g, string path, Dictionary<GameObject, bool> made, bool declared)
         {
             foreach (var name in path.Split('/'))
             {
+                if (name == ".") continue;
                 var next = g.tr.Find(name)?.go;
                 if (next == null) { next = new GameObject(name); next.tr.Attach(g.tr, -1); made[next] = false; }
                 if (made.ContainsKey(next)) made[next] |= declared;
