@@ -1,6 +1,7 @@
 // The prefab data of the dungeons, the mission board, the challenge towers, the legendary challenge, the explore map and the training room.
 using System.Linq;
 using DalneLio.Px;
+using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -38,6 +39,60 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(DungeonInfoView), "_cover", typeof(Image), typeof(Button));
             UnityLoop.RegisterInactive(typeof(DungeonView), "BtClose");
             UnityLoop.RegisterListener(typeof(DungeonView), "BtClose", nameof(DungeonView.OnBtClose));
+        
+            RegisterChallenge();
+        }
+
+        // The challenge tower: the floor (ChallengeEnemyAreaView, under the floor root that slides on climbing) shows a boss to tap (then
+        // the difficulty choice, its three start buttons to tap, and the team), a chest to tap, or three boosts to tap and a leave
+        // button; the team's six heads and the quick set; the skip window; the star rewards' history, the top ranking and the
+        // boosts' window, opened by buttons wired in the inspector.
+        static void RegisterChallenge()
+        {
+            const string area = "_floorRoot/EnemyArea/";
+            UnityLoop.RegisterRef(typeof(ChallengeView), "_enemyArea", "_floorRoot/EnemyArea");
+            UnityLoop.RegisterRef(typeof(ChallengeView), "_teamHeadItems", Enumerable.Range(0, 6).Select(i => "_teamCreateRoot/Head" + i).ToArray());
+            UnityLoop.RegisterRef(typeof(ChallengeView), "_quickSetTeamButton", "_teamCreateRoot/QuickSet");
+            UnityLoop.RegisterRef(typeof(ChallengeView), "_additionFxRoots", new[] { "AddAtk", "AddDef", "AddHeal" }.Select(a => area + "_additionChoose/" + a).ToArray());
+            UnityLoop.RegisterInactive(typeof(ChallengeView), "_skipView");
+            UnityLoop.RegisterPrefab(Const.AddFxPrefab);
+            UnityLoop.RegisterPart(typeof(ChallengeEnemyAreaView), "_enemyShowRoot", typeof(BoxCollider));
+            UnityLoop.RegisterRef(typeof(ChallengeEnemyAreaView), "_bossAddRoot", "_enemyShowRoot/Boss");
+            UnityLoop.RegisterPart(typeof(ChallengeEnemyAreaView), "_awardShowRoot", typeof(BoxCollider), typeof(ChallengeAwardShowView));
+            string[] difficulties = Enumerable.Range(0, 3).Select(i => "_difficultChoose/Difficulty" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(ChallengeEnemyAreaView), "_difficutlyChoose", difficulties);
+            UnityLoop.RegisterRef(typeof(ChallengeEnemyAreaView), "_startBtnParents", difficulties.Select((d, i) => d + "/StartBtn" + i).ToArray());
+            UnityLoop.RegisterRef(typeof(ChallengeEnemyAreaView), "_startChallengeBtnNormals", difficulties.Select((d, i) => d + "/StartBtn" + i + "/Normal").ToArray());
+            UnityLoop.RegisterRef(typeof(ChallengeEnemyAreaView), "_startChallengeBtnGrays", difficulties.Select((d, i) => d + "/StartBtn" + i + "/Gray").ToArray());
+            string[] boosts = new[] { "AddAtk", "AddDef", "AddHeal" }.Select(a => "_additionChoose/" + a).ToArray();
+            UnityLoop.RegisterRef(typeof(ChallengeEnemyAreaView), "_additionsChoose", boosts);
+            UnityLoop.RegisterRef(typeof(ChallengeEnemyAreaView), "_additionLockImgs", boosts.Select(b => b + "/Lock").ToArray());
+            foreach (string b in boosts) UnityLoop.RegisterPart(typeof(ChallengeEnemyAreaView), b, typeof(BoxCollider));
+            UnityLoop.RegisterListener(typeof(ChallengeEnemyAreaView), "_additionChoose/LeaveButton", nameof(ChallengeEnemyAreaView.OnBtnJudgeCanAdditionLeave));
+            UnityLoop.RegisterInactive(typeof(ChallengeEnemyAreaView), "_nextFoolPanel");
+            UnityLoop.RegisterListener(typeof(ChallengeEnemyAreaView), "_nextFoolPanel/OkButton", nameof(ChallengeEnemyAreaView.OnBtAdditionLeave));
+            // The windows.
+            UnityLoop.RegisterPart(typeof(ChallengeView), "HistoryWindow", typeof(ChallengeRewardHistory), typeof(CyclicScrollWarpContent));
+            UnityLoop.RegisterPart(typeof(ChallengeView), "TopRankingWindow", typeof(ChallengeTopRankingWindow));
+            UnityLoop.RegisterPart(typeof(ChallengeView), "AttributeWindow", typeof(ChallengeAttributeAddivesWindow));
+            UnityLoop.RegisterInactive(typeof(ChallengeView), "HistoryWindow", "TopRankingWindow", "AttributeWindow");
+            UnityLoop.RegisterListener(typeof(ChallengeView), "HistoryButton", "HistoryWindow", typeof(ChallengeRewardHistory), nameof(ChallengeRewardHistory.OpenHistoryWindow));
+            UnityLoop.RegisterListener(typeof(ChallengeView), "TopRankingButton", "TopRankingWindow", typeof(ChallengeTopRankingWindow), nameof(ChallengeTopRankingWindow.OpenWindow));
+            UnityLoop.RegisterListener(typeof(ChallengeView), "AttributeButton", "AttributeWindow", typeof(ChallengeAttributeAddivesWindow), nameof(ChallengeAttributeAddivesWindow.OpenWindow));
+            UnityLoop.RegisterRef(typeof(ChallengeAttributeAddivesWindow), "_itemObjs", "Atk", "Def");
+            foreach (string row in new[] { "Atk", "Def" }) { UnityLoop.RegisterPart(typeof(ChallengeAttributeAddivesWindow), row + "/Name", typeof(Text)); UnityLoop.RegisterPart(typeof(ChallengeAttributeAddivesWindow), row + "/Value", typeof(Text)); }
+            // The history: a row a star reward (its own prefab), the rewards' icons; the ranking: a row a player.
+            UnityLoop.RegisterPrefab("Challenge/HistoryItem", typeof(ChallengeHistoryItemView));
+            UnityLoop.RegisterValue(typeof(CyclicScrollWarpContent), ".", typeof(CyclicScrollWarpContent), "_itemPrefab", UnityLoop.Asset("Challenge/HistoryItem"));
+            UnityLoop.RegisterValue(typeof(ChallengeRewardHistory), ".", typeof(ChallengeRewardHistory), "_historyItemPrefab", UnityLoop.Asset("Challenge/HistoryItem"));
+            UnityLoop.RegisterValue(typeof(ChallengeRewardHistory), ".", typeof(ChallengeRewardHistory), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
+            UnityLoop.RegisterRef(typeof(ChallengeRewardHistory), "_totalRewardRoots", "Total/Reward0", "Total/Reward1", "Total/Reward2");
+            UnityLoop.RegisterPart(typeof(ChallengeHistoryItemView), "_getButton/Text", typeof(Text));
+            UnityLoop.RegisterRef(typeof(ChallengeHistoryItemView), "_rewardRoots", "Rewards/Reward0", "Rewards/Reward1");
+            UnityLoop.RegisterPrefab("Challenge/TopRankingItem", typeof(ChallengeTopRankingItemView));
+            UnityLoop.RegisterValue(typeof(ChallengeTopRankingWindow), ".", typeof(ChallengeTopRankingWindow), "_itemPref", UnityLoop.Asset("Challenge/TopRankingItem"));
+            UnityLoop.RegisterRef(typeof(ChallengeTopRankingWindow), "itemParent", "_scrollRect/verticalLayoutGroup");
+            UnityLoop.RegisterRef(typeof(ChallengeTopRankingWindow), "verticalLayoutGroup", "_scrollRect/verticalLayoutGroup");
         }
     }
 }

@@ -30,13 +30,19 @@ namespace GameServer
         public static void Reward(Call c, IMessageLite res, List<TOArticle> articles)
         {
             c.State.Give(c.Account, articles);
-            List<TOBattleEvent> list = c.Account.Pending.Any(e => e.Type == TOBattleEvents.CHECKOUT) ? c.Account.Pending : null;
-            if (list == null) return;
+            int gold = articles.Where(a => a.Type == TOArticles.GOLD).Sum(a => a.GetExtension(TOGold.Atc).Gold);
+            Checkout(c, res, ck => ck.SetGold(ck.Gold + gold).AddRangeRewards(articles.Where(a => a.Type != TOArticles.GOLD)));
+        }
+
+        /// <summary>The fight's checkout, still to be sent, changed.</summary>
+        public static void Checkout(Call c, IMessageLite res, Action<TOCheckout.Builder> change)
+        {
+            List<TOBattleEvent> list = c.Account.Pending;
             int i = list.FindIndex(e => e.Type == TOBattleEvents.CHECKOUT);
-            TOCheckout old = list[i].GetExtension(TOCheckout.Event);
-            int gold = articles.Where(a => a.Type == TOArticles.GOLD).Sum(a => (int)a.GetExtension(TOGold.Atc).Gold);
-            TOCheckout now = old.ToBuilder().SetGold(old.Gold + gold).AddRangeRewards(articles.Where(a => a.Type != TOArticles.GOLD)).Build();
-            list[i] = list[i].ToBuilder().SetExtension(TOCheckout.Event, now).Build();
+            if (i < 0) return;
+            TOCheckout.Builder ck = list[i].GetExtension(TOCheckout.Event).ToBuilder();
+            change(ck);
+            list[i] = list[i].ToBuilder().SetExtension(TOCheckout.Event, ck.Build()).Build();
         }
 
         /// <summary>The articles of a table cell [{type, id, count}], each count times n.</summary>
@@ -177,5 +183,161 @@ namespace GameServer
         }
 
         static int Tickets(Call c) => c.Role.Bag.ItemsList.Where(i => i.Id == TOItems.TICKET).Sum(i => i.Count);
+    }
+}
+
+namespace GameServer
+{
+    /// <summary>The challenge tower (floors in challenge.ini {type 0 battle, 1 reward, 2 strengthen, typeId, save, rewards}; bosses in
+    /// challenge_battle {bossId, rating0..2, score0..2}, boosts in challenge_buff {costStar0..2, buffAtk, buffDef, heal}, star rewards in
+    /// challenge_reward {id, score, reward}). A day's climb starts at floor 0 with no stars: a boss is fought at a difficulty (1..3 stars,
+    /// kept until the next reward or boost floor) by the chosen team, whose heroes keep their hp and rage from floor to floor and
+    /// die when beaten; a win gives the difficulty's stars and score and the next floor; a reward floor gives its rewards, a boost
+    /// floor sells attack, defence and healing for stars. A floor marked "save" that was passed may be skipped to the next day.</summary>
+    static class Challenge
+    {
+        public const int Difficulties = 3;
+
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                if (c.Role.HasChallenge && c.Role.Time.Date != c.State.Time().Date)
+                {
+                    TOChallengeData d = c.Role.Challenge;
+                    Set(c, TOChallengeData.CreateBuilder().SetCurrentFloor(0).SetBossStar(0).SetStars(0).SetThroughFloor(d.ThroughFloor).SetHeroAtkGain(0)
+                        .SetHeroDefGain(0).AddRangeRewardMask(d.RewardMaskList).SetStrengthenItemMask(0).SetScore(0).SetHistoryScore(d.HistoryScore + d.Score).Build());
+                }
+                return null;
+            };
+            rules[typeof(TOChallengeBossReq)] = c =>
+            {
+                var req = c.Req<TOChallengeBossReq>();
+                TOChallengeData d = Data(c);
+                JsonElement boss = Floor(c, d, 0);
+                if (req.Star < 1 || req.Star > Difficulties) throw new Refusal(TOResults.BAD_PARAM);
+                if (d.BossStar != 0 && d.BossStar != req.Star) throw new Refusal(TOResults.FORBIDDEN);
+                var heroes = d.HerosList.ToList();
+                var stats = d.HeroStatsList.ToList();
+                foreach (int id in req.HerosList.Where(id => !heroes.Contains(id)))
+                {
+                    if (d.DeadHerosList.Contains(id) || !c.Role.Heros.HerosList.Any(h => h.Id == id)) throw new Refusal(TOResults.FORBIDDEN);
+                    heroes.Add(id);
+                    stats.Add(TOIntPair.CreateBuilder().SetOne(0).SetTwo(0).Build());
+                }
+                List<int> pos = req.HeroPosList.ToList();
+                if (pos.Count(id => id >= 0) == 0 || pos.Any(id => id >= 0 && !heroes.Contains(id))) throw new Refusal(TOResults.FORBIDDEN);
+                d = d.ToBuilder().ClearHeros().AddRangeHeros(heroes).ClearHeroStats().AddRangeHeroStats(stats).ClearHeroPos().AddRangeHeroPos(pos).SetBossStar(req.Star).Build();
+                Set(c, d);
+                IMessageLite res = Fought.Run(c, out bool win);
+                d = Data(c);
+                int[] team = pos.Where(id => id >= 0).ToArray();
+                if (win)
+                {
+                    int score = State.Int(boss, "score" + (req.Star - 1));
+                    // The team's heroes leave the fight as they stand: the fight here keeps each one's hp and rage.
+                    var left = team.Select(id => d.GetHeroStats(d.HerosList.IndexOf(id))).ToList();
+                    Fought.Checkout(c, res, ck => ck.SetExtension(TOChallengeCheckout.Ckt, TOChallengeCheckout.CreateBuilder().AddRangeHeroStats(left).Build()));
+                    Set(c, d.ToBuilder().SetCurrentFloor(d.CurrentFloor + 1).SetStars(d.Stars + req.Star).SetScore(d.Score + score)
+                        .SetThroughFloor(Math.Max(d.ThroughFloor, SavedUpTo(c, d.CurrentFloor + 1))).Build());
+                }
+                else
+                {
+                    Fought.Checkout(c, res, ck => ck.SetExtension(TOChallengeCheckout.Ckt, TOChallengeCheckout.CreateBuilder().AddRangeHeroStats(team.Select(_ => TOIntPair.CreateBuilder().SetOne(0).SetTwo(0).Build())).Build()));
+                    Set(c, d.ToBuilder().AddRangeDeadHeros(team).ClearHeros().ClearHeroStats().ClearHeroPos().Build());
+                }
+                return res;
+            };
+            rules[typeof(TOGetChallengeRewardReq)] = c =>
+            {
+                TOChallengeData d = Data(c);
+                List<TOArticle> rewards = Fought.Articles(Floor(c, d, 1), "rewards");
+                c.State.Give(c.Account, rewards);
+                Set(c, d.ToBuilder().SetCurrentFloor(d.CurrentFloor + 1).SetBossStar(0).Build());
+                return c.Reply(("Rewards", rewards));
+            };
+            rules[typeof(TOStrengthenChallengeTeamReq)] = c =>
+            {
+                var req = c.Req<TOStrengthenChallengeTeamReq>();
+                TOChallengeData d = Data(c);
+                JsonElement buff = c.State.Rows("challenge_buff").ElementAtOrDefault(State.Int(Floor(c, d, 2), "typeId"));
+                int cost = req.ItemsList.Sum(p => p.One >= 0 && p.One < Difficulties && p.Two > 0 ? State.Int(buff, "costStar" + p.One) * p.Two : int.MaxValue / 4);
+                if (cost > d.Stars) throw new Refusal(TOResults.FORBIDDEN);
+                var b = d.ToBuilder().SetStars(d.Stars - cost).SetBossStar(0);
+                foreach (TOIntPair p in req.ItemsList)
+                {
+                    if (p.One == 0) b.SetHeroAtkGain(b.HeroAtkGain + (int)(Num(buff, "buffAtk") * 100) * p.Two);
+                    if (p.One == 1) b.SetHeroDefGain(b.HeroDefGain + (int)(Num(buff, "buffDef") * 100) * p.Two);
+                    if (p.One == 2)
+                        for (int i = 0; i < b.HerosCount; i++)
+                        {
+                            int full = FullHp(c, b.GetHeros(i)), hp = b.GetHeroStats(i).One == 0 ? full : b.GetHeroStats(i).One;
+                            b.SetHeroStats(i, b.GetHeroStats(i).ToBuilder().SetOne(Math.Min(full, hp + (int)(Num(buff, "heal") * full) * p.Two)).Build());
+                        }
+                }
+                if (req.ToNext) b.SetCurrentFloor(d.CurrentFloor + 1);
+                Set(c, b.Build());
+                return c.Reply();
+            };
+            rules[typeof(TOThroughChallengeFloorReq)] = c =>
+            {
+                TOChallengeData d = Data(c);
+                if (d.CurrentFloor >= d.ThroughFloor) throw new Refusal(TOResults.FORBIDDEN);
+                JsonElement[] floors = c.State.Rows("challenge");
+                JsonElement[] bosses = c.State.Rows("challenge_battle");
+                int stars = 0, score = 0;
+                for (int i = d.CurrentFloor; i < d.ThroughFloor; i++)
+                    if (State.Int(floors[i], "type") == 0)
+                    {
+                        stars += Difficulties;
+                        score += State.Int(bosses[State.Int(floors[i], "typeId")], "score" + (Difficulties - 1));
+                    }
+                Set(c, d.ToBuilder().SetCurrentFloor(d.ThroughFloor).SetStars(d.Stars + stars).SetScore(d.Score + score).Build());
+                return c.Reply(("Rewards", new List<TOArticle>()));
+            };
+            rules[typeof(TOGetChallengeStarRewardReq)] = c =>
+            {
+                int id = c.Req<TOGetChallengeStarRewardReq>().Id;
+                TOChallengeData d = Data(c);
+                JsonElement[] rows = c.State.Rows("challenge_reward");
+                int i = Array.FindIndex(rows, r => State.Int(r, "id") == id);
+                if (i < 0) throw new Refusal(TOResults.DATA_ERROR);
+                long mask = d.RewardMaskCount > 0 ? d.GetRewardMask(0) : 0;
+                double ratio = Num(c.State.Rows("config").FirstOrDefault(), "challengeRatio");
+                if ((mask & (1L << i)) != 0 || (int)(d.HistoryScore * ratio) + d.Score < State.Int(rows[i], "score")) throw new Refusal(TOResults.FORBIDDEN);
+                c.State.Give(c.Account, Fought.Articles(rows[i], "reward"));
+                Set(c, d.ToBuilder().ClearRewardMask().AddRewardMask(mask | (1L << i)).Build());
+                return c.Reply();
+            };
+        }
+
+        static TOChallengeData Data(Call c) => c.Role.HasChallenge ? c.Role.Challenge : throw new Refusal(TOResults.FORBIDDEN);
+
+        static void Set(Call c, TOChallengeData d) => c.Role = c.Role.ToBuilder().SetChallenge(d).Build();
+
+        /// <summary>The current floor's row, refused unless the tower stands on a floor of that type.</summary>
+        static JsonElement Floor(Call c, TOChallengeData d, int type)
+        {
+            JsonElement[] floors = c.State.Rows("challenge");
+            if (d.CurrentFloor >= floors.Length || State.Int(floors[d.CurrentFloor], "type") != type) throw new Refusal(TOResults.FORBIDDEN);
+            return type == 0 ? c.State.Rows("challenge_battle").ElementAtOrDefault(State.Int(floors[d.CurrentFloor], "typeId")) : floors[d.CurrentFloor];
+        }
+
+        /// <summary>The floor after the highest "save" floor below floor (what a day's climb up to there may skip to the next day).</summary>
+        static int SavedUpTo(Call c, int floor)
+        {
+            JsonElement[] floors = c.State.Rows("challenge");
+            int saved = 0;
+            for (int i = 0; i < floor && i < floors.Length; i++) if (State.Int(floors[i], "save") == 1) saved = i + 1;
+            return saved;
+        }
+
+        static int FullHp(Call c, int heroId) =>
+            c.Role.Heros.HerosList.Where(h => h.Id == heroId).Select(h => State.Int(c.State.Rows("hero_attribute").FirstOrDefault(r => State.Int(r, "quality") == h.GetExtension(TOHero.Character).Quality), "hp")).FirstOrDefault();
+
+        static double Num(JsonElement row, string key) =>
+            row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Number ? v.GetDouble() : 0;
     }
 }

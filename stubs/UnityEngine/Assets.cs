@@ -269,6 +269,12 @@ namespace UnityEngine
                     (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method);
                 }
                 foreach (var off in UnityLoop.inactive.Where(p => p.owner.IsInstanceOfType(c))) Child(g, off.path, made, true).self = false;
+                foreach (var l in UnityLoop.targetListeners.Where(p => p.owner.IsInstanceOfType(c)))
+                {
+                    var button = Child(g, l.path, made, true);
+                    var at = Child(g, l.target, made, true);
+                    ((button.GetComponent<UI.Selectable>() ?? button.AddComponent<UI.Button>()) as UI.Button)?.onClick.AddPersistent(at.GetComponent(l.component) ?? at.AddComponent(l.component), l.method);
+                }
             }
             foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
         }

@@ -80,6 +80,10 @@ namespace UnityEngine
         public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method));
         // The children at these paths are saved inactive in the prefab.
         public static void RegisterInactive(Type owner, params string[] paths) { foreach (var p in paths) inactive.Add((owner, p)); }
+        internal static readonly List<(Type owner, string path, string target, Type component, string method)> targetListeners = new List<(Type, string, string, Type, string)>();
+        // A listener wired in the inspector to a component elsewhere in the prefab: the click of the button at path calls the method
+        // of the component of that type on the object at target (both paths below the owner's object).
+        public static void RegisterListener(Type owner, string path, string target, Type component, string method) => targetListeners.Add((owner, path, target, component, method));
         public static void SetResourcesRoot(string dir)
         {
             Resources.root = dir;
