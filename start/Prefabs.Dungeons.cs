@@ -1,6 +1,7 @@
 // The prefab data of the dungeons, the mission board, the challenge towers, the legendary challenge, the explore map and the training room.
 using System.Linq;
 using DalneLio.Px;
+using DalneLio.Px.Home;
 using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.UI;
@@ -41,6 +42,7 @@ namespace Px.Start
             UnityLoop.RegisterListener(typeof(DungeonView), "BtClose", nameof(DungeonView.OnBtClose));
         
             RegisterChallenge();
+            RegisterLegend();
         }
 
         // The challenge tower: the floor (ChallengeEnemyAreaView, under the floor root that slides on climbing) shows a boss to tap (then
@@ -93,6 +95,33 @@ namespace Px.Start
             UnityLoop.RegisterValue(typeof(ChallengeTopRankingWindow), ".", typeof(ChallengeTopRankingWindow), "_itemPref", UnityLoop.Asset("Challenge/TopRankingItem"));
             UnityLoop.RegisterRef(typeof(ChallengeTopRankingWindow), "itemParent", "_scrollRect/verticalLayoutGroup");
             UnityLoop.RegisterRef(typeof(ChallengeTopRankingWindow), "verticalLayoutGroup", "_scrollRect/verticalLayoutGroup");
+        }
+
+        // The legendary challenge: a button a dungeon (today's one enabled), the times left, the buy-back button and its window
+        // (saved hidden); the levels' window: four level tabs (each its own button, the tab's look and lock below it), the normal and
+        // hard tabs, the challenge and close buttons, the boss's figure.
+        static void RegisterLegend()
+        {
+            string[] dungeons = Enumerable.Range(0, 3).Select(i => "Dungeons/Dungeon" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(LegendaryChallengeRootView), "_funcButtons", dungeons);
+            UnityLoop.RegisterRef(typeof(LegendaryChallengeRootView), "_funcTipLabelObjects", dungeons.Select(d => d + "/Today").ToArray());
+            UnityLoop.RegisterRef(typeof(LegendaryChallengeRootView), "_hotImages", dungeons.Select(d => d + "/Image").ToArray());
+            UnityLoop.RegisterInactive(typeof(LegendaryChallengeRootView), "m_AllowAdd", "Window");
+            UnityLoop.RegisterInactive(typeof(LegendaryChallengeLevelsView), "m_AllowAdd", "Window");
+            string[] tabs = Enumerable.Range(0, 4).Select(i => "_scrollRect/Levels/Level" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(LegendaryChallengeLevelsView), "_levelTabButtonViews", tabs);
+            foreach (string tab in tabs)
+            {
+                UnityLoop.RegisterPart(typeof(LegendaryChallengeLevelsView), tab, typeof(LegendaryChallengeLevelTabButtonView), typeof(Image), typeof(Button));
+                UnityLoop.RegisterValue(typeof(LegendaryChallengeLevelsView), tab, typeof(LegendaryChallengeLevelTabButtonView), "_myButton", ".");
+            }
+            string[] degrees = { "Degrees/Normal", "Degrees/Hard" };
+            UnityLoop.RegisterRef(typeof(LegendaryChallengeLevelsView), "_degreeTabButtonViews", degrees);
+            foreach (string degree in degrees)
+            {
+                UnityLoop.RegisterPart(typeof(LegendaryChallengeLevelsView), degree, typeof(CommonTabButtonView), typeof(Image), typeof(Button));
+                UnityLoop.RegisterValue(typeof(LegendaryChallengeLevelsView), degree, typeof(CommonTabButtonView), "_myButton", ".");
+            }
         }
     }
 }

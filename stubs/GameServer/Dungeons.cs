@@ -341,3 +341,56 @@ namespace GameServer
             row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Number ? v.GetDouble() : 0;
     }
 }
+
+namespace GameServer
+{
+    /// <summary>The legendary challenge: one dungeon of legend_challenge_dungeon a day (in table order, by the day), its levels the
+    /// legend_challenge_battle rows of that dungeon in order, the first half normal, the second hard (open once the last normal one is
+    /// won). A level is fought when the role has its level and a time is left that day (legend_challenge "times"); a win takes a time
+    /// and gives the row's rewards. Bought times (diamond_cost LEGEND_CHALLENGE_TIMES, a price a purchase) give the day's times back.</summary>
+    static class Legend
+    {
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                JsonElement[] dungeons = c.State.Rows("legend_challenge_dungeon");
+                TOLegendChallengeData d = c.Role.LegendChallengeData;
+                int today = dungeons.Length == 0 ? 0 : State.Int(dungeons[c.State.Time().Date % dungeons.Length], "id");
+                if (!c.Role.HasLegendChallengeData || c.Role.Time.Date != c.State.Time().Date || d.Dungeon != today)
+                    Set(c, TOLegendChallengeData.CreateBuilder().SetTimes(0).SetBuyTimes(0).SetDungeon(today).SetHardOpened(d.HardOpened).Build());
+                return null;
+            };
+            rules[typeof(TOLegendChallengeReq)] = c =>
+            {
+                var req = c.Req<TOLegendChallengeReq>();
+                TOLegendChallengeData d = c.Role.LegendChallengeData;
+                JsonElement[] levels = c.State.Rows("legend_challenge_battle").Where(r => State.Int(r, "dungeon") == req.Dungeon).ToArray();
+                int half = (levels.Length + 1) / 2;
+                if (req.Dungeon != d.Dungeon || req.Index < 0 || req.Index >= levels.Length) throw new Refusal(TOResults.DATA_ERROR);
+                JsonElement row = levels[req.Index];
+                if (c.Role.Level < State.Int(row, "levelRequired")) throw new Refusal(TOResults.NEED_LEVEL);
+                if ((req.Index >= half && !d.HardOpened) || d.Times >= State.Int(c.State.Rows("legend_challenge").FirstOrDefault(), "times")) throw new Refusal(TOResults.FORBIDDEN);
+                IMessageLite res = Fought.Run(c, out bool win);
+                if (!win) return res;
+                Fought.Reward(c, res, Fought.Articles(row, "rewards"));
+                Set(c, c.Role.LegendChallengeData.ToBuilder().SetTimes(d.Times + 1).SetHardOpened(d.HardOpened || req.Index == half - 1).Build());
+                return res;
+            };
+            rules[typeof(TOLegendChallengeBuyTimesReq)] = c =>
+            {
+                TOLegendChallengeData d = c.Role.LegendChallengeData;
+                JsonElement prices = c.State.Rows("diamond_cost").FirstOrDefault(r => State.Is(r, "id", TODiamondCosts.LEGEND_CHALLENGE_TIMES));
+                int[] steps = prices.ValueKind == JsonValueKind.Object ? prices.GetProperty("times").EnumerateArray().Select(v => v.GetInt32()).ToArray() : new int[0];
+                if (d.BuyTimes >= steps.Length) throw new Refusal(TOResults.FORBIDDEN);
+                Player.Spend(c, steps[d.BuyTimes]);
+                Set(c, d.ToBuilder().SetBuyTimes(d.BuyTimes + 1).SetTimes(0).Build());
+                return c.Reply();
+            };
+        }
+
+        static void Set(Call c, TOLegendChallengeData d) => c.Role = c.Role.ToBuilder().SetLegendChallengeData(d).Build();
+    }
+}
