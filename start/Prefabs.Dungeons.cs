@@ -43,6 +43,8 @@ namespace Px.Start
         
             RegisterChallenge();
             RegisterLegend();
+            // The training room (Home's Training): the training view with its rooms of positions, as the guild's training room has it.
+            UnityLoop.RegisterPrefab(Const.TrainRootName, typeof(GuildTrainingView), typeof(Canvas));
         }
 
         // The challenge tower: the floor (ChallengeEnemyAreaView, under the floor root that slides on climbing) shows a boss to tap (then
