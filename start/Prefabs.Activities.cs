@@ -1,6 +1,7 @@
 // The prefab table of the activities: the activity window with its tabs and one detail panel per table kind (prefab id),
 // the lucky draw, and the shared reward window and icons they open.
 using System;
+using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Item;
 using UnityEngine;
@@ -24,6 +25,12 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("ActivityRoot", typeof(ActivityView), typeof(Canvas));
             UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon));
+            UnityLoop.RegisterPart(typeof(RewardWindowView), "CloseButton/Text", typeof(Text));
+            // An item's details (a reward not yet to be had, clicked).
+            UnityLoop.RegisterPrefab(Const.RewardItemInfoWindow, typeof(ItemInfoWindow), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(ItemInfoWindow), "_rewatdIcon", typeof(ItemIcon), typeof(LongPress));
+            // The tip window carries its own canvas (a view may lift it to the error layer).
+            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image), typeof(Canvas));
             // The top bar's clock sits in a holder of its own (the top bar hides the holder outside Home; tips shown in the
             // activity views hang under the top bar).
             UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
@@ -55,6 +62,30 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ActivityDiamondBenifitsView), "_horizontalScrollSnap/next", typeof(ActivityDiamondBenifitsPageView));
             // Five-day recharge: a marker per day.
             UnityLoop.RegisterRef(typeof(ActivityRechargeFiveDaysView), "RewardStates", "days/1", "days/2", "days/3", "days/4", "days/5");
+            // The icons the rows and pages show.
+            foreach (var (owner, field) in new[] { (typeof(ActivityCommonExchangeItemView), "_leftIcon"), (typeof(ActivityCommonExchangeItemView), "_rightIcon"),
+                (typeof(ActivityDiamondBenifitsPageView), "rewardIcon"), (typeof(ActivityRechargeFiveDaysView), "EndRewardItem") })
+                UnityLoop.RegisterPart(owner, field, typeof(ItemIcon));
+            // The wish pool: three pools (a reward slot, a select button with its text, the plus and cross marks), the prize
+            // overview, and the choice panel (saved closed) listing the prizes in a checked scroll list.
+            string[] pools = { "pools/0/", "pools/1/", "pools/2/" };
+            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_rewardsRoot", Array.ConvertAll(pools, p => p + "reward"));
+            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_selectButtons", Array.ConvertAll(pools, p => p + "select"));
+            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_selectDescribeText", Array.ConvertAll(pools, p => p + "select/Text"));
+            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_plusImgGo", Array.ConvertAll(pools, p => p + "plus"));
+            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_crossImgGo", Array.ConvertAll(pools, p => p + "cross"));
+            foreach (string p in pools) UnityLoop.RegisterPart(typeof(WishPoolActivityView), p + "select", typeof(Button), typeof(Image));
+            Template(typeof(WishPoolActivityView), "_generalRewardRootBase");
+            Template(typeof(WishPoolActivityView), "_rewardItemPrefab", typeof(RewardIcon));
+            Template(typeof(WishPoolActivityView), "_selectDetailItemPrefab", typeof(ActivityWishPoolItemView));
+            Template(typeof(ActivityWishPoolItemView), "_rewardItemPrefab", typeof(RewardIcon));
+            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_listRoot", "_selectDetailPanel/scroll/_listRoot");
+            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_detailCloseButton", "_selectDetailPanel/_detailCloseButton");
+            UnityLoop.RegisterPart(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
+            UnityLoop.RegisterValue(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", typeof(ScrollRect), "m_Content", "_listRoot");
+            UnityLoop.RegisterValue(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", typeof(RectTransform), "sizeDelta", new Vector2(640, 560));
+            UnityLoop.RegisterValue(typeof(WishPoolActivityView), "Templates/_selectDetailItemPrefab", typeof(RectTransform), "sizeDelta", new Vector2(600, 140));
+            UnityLoop.RegisterInactive(typeof(WishPoolActivityView), "_selectDetailPanel");
         }
 
         /// <summary>A prefab a view instantiates from its field: kept under the view's inactive "Templates" holder.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine.UI): ScrollRect, placing its content by normalized position; no drag or inertia arrives.
+// Stand-in for the Unity engine (UnityEngine.UI): ScrollRect, placing its content by normalized position and keeping it in the view; no drag or inertia arrives.
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -70,11 +70,20 @@ namespace UnityEngine.UI
 
         protected override void OnEnable() { if (m_Content != null) m_Prev = Bounds(); }
 
-        // Like Unity, reports once a frame when the content or the view moved or changed size.
+        // Like Unity, keeps the content within the view unless unrestricted (an elastic one springs back at once, no drag
+        // arrives), and reports once a frame when the content or the view moved or changed size.
         protected virtual void LateUpdate()
         {
             if (m_Content == null) return;
             var now = Bounds();
+            if (movementType != MovementType.Unrestricted)
+            {
+                Vector3 p = m_Content.localPosition;
+                var (vMin, vMax, cMin, cMax) = now;
+                if (horizontal) p.x += cMin.x > vMin.x ? vMin.x - cMin.x : cMax.x < vMax.x ? vMax.x - cMax.x : 0;
+                if (vertical) p.y += cMax.y < vMax.y ? vMax.y - cMax.y : cMin.y > vMin.y ? vMin.y - cMin.y : 0;
+                if (p != m_Content.localPosition) { m_Content.localPosition = p; now = Bounds(); }
+            }
             if (now.Equals(m_Prev)) return;
             m_Prev = now;
             onValueChanged.Invoke(normalizedPosition);
