@@ -37,11 +37,15 @@ namespace GameServer
     public sealed class State
     {
         const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8, TeamSize = 6;
+        // Role ids up to 10 are the client's own (1 is the system's name in chat, and only ids above 10 open a role's details).
+        const int FirstRoleId = 1001;
         public readonly object Sync = new object();
         public readonly List<Account> Accounts = new List<Account>();
         public readonly List<Announcement> Announcements = new List<Announcement>();
         public readonly HashSet<string> SensitiveWords = new HashSet<string>();
         public readonly List<Guild> Guilds = new List<Guild>();
+        /// <summary>The arena's places: role ids from the first place down (Arena.Places adds the roles not in it yet).</summary>
+        public readonly List<int> ArenaOrder = new List<int>();
         /// <summary>Changes whenever a guild is created or removed (the guild list's stamp).</summary>
         public int GuildStamp;
         /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
@@ -82,6 +86,7 @@ namespace GameServer
                         acc.Lists[l.Name] = l.Value.Deserialize<string[][]>().Select(m => Parse(typeof(TORole).Assembly.GetType(m[0]), Convert.FromBase64String(m[1]))).ToList();
                 Accounts.Add(acc);
             }
+            if (root.TryGetProperty("arena", out JsonElement arena)) ArenaOrder.AddRange(arena.Deserialize<List<int>>());
             if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
         }
 
@@ -97,6 +102,7 @@ namespace GameServer
                     taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }),
                     lists = a.Lists.ToDictionary(l => l.Key, l => l.Value.Select(m => new[] { m.GetType().FullName, Convert.ToBase64String(Frame.Bytes(m)) })) }),
                 guilds = Guilds,
+                arena = ArenaOrder,
             }, Fields));
         }
 
@@ -121,7 +127,7 @@ namespace GameServer
         public Account ByName(string name) => Accounts.FirstOrDefault(a => a.Name == name);
 
         /// <summary>A new role at level 1 with the starting currencies, full popcorn, an empty client record and the hero table's
-        /// first hero, alone in the team (the first story battle fights with the team as it is).</summary>
+        /// first hero, alone in the team (the first story battle fights with the team as it is), and the intro's story acts cleared.</summary>
         public Account Create(string key, string name)
         {
             JsonElement level1 = Rows("player").FirstOrDefault(r => Int(r, "level") == 1);
@@ -136,8 +142,8 @@ namespace GameServer
             var role = TORole.CreateBuilder().SetName(name).SetLevel(1).SetDiamond(StartDiamond)
                 .SetGold(TOGoldData.CreateBuilder().SetGold(StartGold).BuildPartial())
                 .SetPopcorn(TOPopcornData.CreateBuilder().SetPopcorn(level1.ValueKind == JsonValueKind.Object ? Int(level1, "popcorn") : 0).BuildPartial())
-                .SetHeros(heroes.BuildPartial()).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
-            var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? 1 : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
+                .SetHeros(heroes.BuildPartial()).SetStorys(Story.Start(this)).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
+            var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? FirstRoleId : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
             Accounts.Add(acc);
             Save();
             return acc;
