@@ -1,5 +1,6 @@
 // The start's prefab table, social area: chat, private chat, mail, the social activities and the tutorial's event views.
 using System;
+using System.Linq;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Home;
@@ -17,6 +18,30 @@ namespace Px.Start
             RegisterMail();
             RegisterChat();
             RegisterPrivateChat();
+            RegisterSocialActivities();
+        }
+
+        // The social activities' panels in the activity window (Activity_Group_<prefab id>, beside the activities' own): inviting
+        // friends (the daily invite reward, the retaining rewards' three tiers) and linking the account.
+        static void RegisterSocialActivities()
+        {
+            (int prefab, Type view)[] panels = { (501, typeof(InviteFriendsActivityView)), (502, typeof(BindFacebookActivityView)) };
+            UnityLoop.RegisterRef(typeof(ActivityView), "_activityGroupDetailsPrefab",
+                ActivityDetails.Concat(panels).Select(d => "Details/Activity_Group_" + d.prefab).ToArray());
+            foreach (var (prefab, view) in panels) UnityLoop.RegisterPart(typeof(ActivityView), "Details/Activity_Group_" + prefab, view, typeof(Canvas));
+            // An icon answers a long press (its item's details) on its own object.
+            UnityLoop.RegisterPart(typeof(InviteFriendsActivityView), "_dailyItemIcon", typeof(ItemIcon), typeof(LongPress));
+            UnityLoop.RegisterRef(typeof(InviteFriendsActivityView), "itemViews", "items/0", "items/1", "items/2");
+            UnityLoop.RegisterPart(typeof(InviteFriendsActivityItemView), "_ItemIcon", typeof(ItemIcon), typeof(LongPress));
+            // The friends' dialog: the bind, invite or invited panel and a row per friend (its prefab under an inactive holder).
+            UnityLoop.RegisterPrefab("Activity/InviteFriendsInfoStateDialog", typeof(InviteFriendsInfoStateDialogView), typeof(Canvas));
+            UnityLoop.RegisterRef(typeof(InviteFriendsInfoStateDialogView), "ItemPrefab", "prefabs/friend");
+            UnityLoop.RegisterPart(typeof(InviteFriendsInfoStateDialogView), "prefabs/friend", typeof(InviteFriendsInfoStateDialogItemView));
+            UnityLoop.RegisterInactive(typeof(InviteFriendsInfoStateDialogView), "prefabs", "NeedInviteStateObj", "InvitedStateObj");
+            UnityLoop.RegisterRef(typeof(InviteFriendsInfoStateDialogView), "BindBtn", "BindStateObj/BindBtn");
+            UnityLoop.RegisterRef(typeof(InviteFriendsInfoStateDialogView), "InviteBtn", "NeedInviteStateObj/InviteBtn");
+            foreach (var button in new[] { "_getRewardBtnObj", "_inviteBtnObj", "_bindFBBtnobj" })
+                UnityLoop.RegisterPart(typeof(BindFacebookActivityView), button, typeof(Button), typeof(Image));
         }
 
         // PrivateChatRoot: the contacts' heads on the left, the search panel (a name and its button) or the chat panel (the messages,

@@ -168,7 +168,7 @@ namespace DalneLio.Px
 
     public enum GoldSingleDrawState { Free, CutDown, Charge }
 
-    public enum ActivitiesId { Binding = 1, InviteFriends = 2 }
+    public enum ActivitiesId { Binding = 502, InviteFriends = 501 }
 
     public enum ActionListType { Offensive, Defense }
 

@@ -123,6 +123,11 @@ namespace GameServer
                 case TKResultReq result:
                     return state.Results.TryGetValue(result.ResultsKey, out TOMessage kept) ? Out(GameMessage, kept) : Error(TOResults.DATA_ERROR);
             }
+            try
+            {
+                if (Social.Answer(state, s.Account, req) is IMessageLite social) return Talk(msg.Cmd, social);
+            }
+            catch (Refusal r) { return Error(r.Result); }
             var call = new Call { Account = s.Account, State = state, Request = req, Response = Proto.ResponseOf(ext) };
             return Talk(msg.Cmd, call.Reply());
         }
@@ -140,7 +145,9 @@ namespace GameServer
             s.Account = acc;
             s.Portrait = req.Portrait;
             s.Vip = req.Vip;
-            return Talk(cmd, TKLoginRes.CreateBuilder().SetIsBlackList(false).BuildPartial());
+            var res = TKLoginRes.CreateBuilder().SetIsBlackList(false);
+            if (Social.BoundId(acc) is string bound) res.SetFacebookid(bound);
+            return Talk(cmd, res.BuildPartial());
         }
 
         List<ChatSession> SessionsOf(Account acc)

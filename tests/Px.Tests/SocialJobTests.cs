@@ -46,6 +46,24 @@ namespace Px.Tests
         public void Send<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite =>
             Write(chat, Frame(TKMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
 
+        /// <summary>A chat request and its answer (the next message on its command, or an error).</summary>
+        public TKMessage Ask<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite
+        {
+            int from = Pushes.Count;
+            Send(cmd, ext, req);
+            TKMessage answer = null;
+            Assert.True(SpinWait.SpinUntil(() => (answer = Pushes.Skip(from).FirstOrDefault(p => p.Cmd == cmd || p.Cmd == TKCmds.ERROR_RESPONSE)) != null, 5000));
+            return answer;
+        }
+
+        /// <summary>A game request and its answer (the pushes before it are passed over).</summary>
+        public TOMessage Ask<T>(TOCmds cmd, GeneratedExtensionLite<TOMessage, T> ext, T req) where T : IMessageLite
+        {
+            Write(game, Frame(TOMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
+            for (TOMessage m; ;)
+                if ((m = TOMessage.CreateBuilder().MergeFrom(Read(game), Proto.Registry).BuildPartial()).Cmd == cmd || m.Cmd == TOCmds.ERROR) return m;
+        }
+
         /// <summary>The texts of the channel messages pushed to this role so far.</summary>
         public List<string> Heard() => Pushes.Where(p => p.Cmd == TKCmds.TK_Msg_Push && p.GetExtension(TKMsgPush.Msg).HasTkTalk).Select(p => p.GetExtension(TKMsgPush.Msg).TkTalk.Msg).ToList();
 
@@ -102,6 +120,13 @@ namespace Px.Tests
             lock (f.State.Sync) return f.Account.Role.Mails.MailsList.Single(m => m.Title == title).ReadMarked;
         }
 
+        /// <summary>The action shows the tip (once the tip before it has gone: the client shows one at a time).</summary>
+        void Tip(Action action, string tip)
+        {
+            f.Must(() => UnityEngine.Object.FindObjectOfType<NoticeTextView>() == null, 5);
+            f.Shown(action, o => o.Contains("text: NoticeTextView: " + tip));
+        }
+
         List<string> ShownView(string click, string view) => f.Shown(() => f.Click(click), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(" + view + ")")));
 
         const string Chat = GameFixture.Home + "/ChatCanvas(Clone)/", Full = Chat + "chatFullWindow/";
@@ -119,7 +144,7 @@ namespace Px.Tests
                 f.Shown(() => f.Game.Tap(Chat + "WorldMiniWindowPanel/openFullChatButton"), o => o.Contains("view: " + Full.TrimEnd('/') + " (ChatFullView)"));
                 f.Game.Wait(1);
                 // An empty message is not sent.
-                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.TipContentEmpty));
+                Tip(() => f.Click(Full + "sendMessageButton"), TxtConst.Instance.TipContentEmpty);
                 f.Game.Type(Full + "messageInput", "Hello " + tag + ", what a shit day");
                 f.Click(Full + "sendMessageButton");
                 string masked = "Hello " + tag + ", what a **** day";
@@ -130,7 +155,7 @@ namespace Px.Tests
                 other.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_WOLRD).SetText("Hi " + tag).SetPortrait(0).SetVip(0).BuildPartial());
                 f.Must(() => f.Game.Texts(Full + "containerRT").Any(t => t.path.Contains("MsgItemFullOther(Clone)") && t.text == "Hi " + tag), 10);
                 f.Game.Type(Full + "messageInput", "Again " + tag);
-                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.SendTooFast));
+                Tip(() => f.Click(Full + "sendMessageButton"), TxtConst.Instance.SendTooFast);
                 Assert.DoesNotContain("Again " + tag, other.Heard());
                 f.Click(Full + "closeButton", 2);
                 Assert.Contains("Hi " + tag, f.Texts(Chat + "WorldMiniWindowPanel"));
@@ -156,7 +181,7 @@ namespace Px.Tests
                 ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
                 // An unknown name shows its tip; the other role's name opens a chat with it.
                 f.Game.Type(Priv + "_searchPannel/_playerNameInputField", "No" + tag);
-                f.Shown(() => f.Click(Priv + "_searchPannel/_searchPlayerBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatSearchNoExistTip));
+                Tip(() => f.Click(Priv + "_searchPannel/_searchPlayerBtn"), TxtConst.Instance.PriChatSearchNoExistTip);
                 f.Game.Type(Priv + "_searchPannel/_playerNameInputField", other.Account.Name);
                 f.Click(Priv + "_searchPannel/_searchPlayerBtn");
                 Assert.Equal(other.Account.Name, f.Texts(Priv + "_headScrollRect/content/itemView_0/_nameText"));
@@ -173,7 +198,7 @@ namespace Px.Tests
                 var kept = PrivateChatModel.Instance.Channels.Single(c => c.RoleId == other.Account.RoleId);
                 Assert.Equal(new[] { "Hello " + tag, "Reply " + tag }, kept.MsgList.Select(m => m.Text));
                 Assert.Equal(0, kept.UnReadMsgCount);
-                f.Shown(() => f.Click(Priv + "_chatPannel/_removeChatBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatRemoveSuccessTip));
+                Tip(() => f.Click(Priv + "_chatPannel/_removeChatBtn"), TxtConst.Instance.PriChatRemoveSuccessTip);
                 Assert.DoesNotContain(PrivateChatModel.Instance.Channels, c => c.RoleId == other.Account.RoleId);
                 f.Click(Priv + "_closeBtn");
                 Assert.False(tile.transform.Find("red_dot").gameObject.activeSelf);
@@ -183,6 +208,73 @@ namespace Px.Tests
                 if (UnityEngine.Object.FindObjectOfType<PrivateChatRootView>() != null) f.Game.Click(Priv + "_closeBtn");
                 f.BackHome();
             }
+        }
+
+        [Fact]
+        public void SocialActivitiesShowTheSignInFailureAndRefuseARetainingRewardNotReached()
+        {
+            const string Act = Root + "ActivityRoot(Clone)/", Invite = Act + "_detailAddRoot/Activity_Group_501(Clone)/", Link = Act + "_detailAddRoot/Activity_Group_502(Clone)/";
+            string fail = ErrorConst.ScoialAccountBindFailed;
+            string Tab(string label)
+            {
+                string path = f.Game.Texts(Act + "_listRoot").First(t => t.text == label).path;
+                int end = path.IndexOf('/', path.IndexOf("_activityGroupPrefab(Clone)"));
+                return end < 0 ? path : path.Substring(0, end);
+            }
+            var before = Purse();
+            try
+            {
+                ShownView(GameFixture.Tiles + "Activity", "ActivityView");
+                f.Must(() => f.Game.Texts(Act + "_listRoot").Any(t => t.text == "Invite friends"), 10);
+                ShownView(Tab("Invite friends"), "InviteFriendsActivityView");
+                Assert.Equal("0/3", f.Texts(Invite + "_successTxt"));
+                Assert.Equal(new[] { "50", "100", "200" }, Enumerable.Range(0, 3).Select(i => f.Texts(Invite + "items/" + i + "/_ItemIcon/_textAmount")));
+                // No retaining friend yet: the first tier is refused; inviting needs the social sign-in, which is not signed in.
+                Tip(() => f.Click(Invite + "items/0/ItemButton"), ErrorConst.ServerGeneralError);
+                Tip(() => f.Click(Invite + "_inviteBtn"), fail);
+                ShownView(Invite + "_friendBtn", "InviteFriendsInfoStateDialogView");
+                Tip(() => f.Click(Act + "InviteFriendsInfoStateDialog(Clone)/BindStateObj/BindBtn"), fail);
+                ShownView(Tab("Link account"), "BindFacebookActivityView");
+                Tip(() => f.Click(Link + "_bindFBBtnobj"), fail);
+                f.Click(Act + "BtClose");
+                Assert.Equal(before, Purse());
+                lock (f.State.Sync) Assert.Equal(0, f.Account.Role.Social.RetainingRewardGotMaskCount);
+            }
+            finally { f.BackHome(); }
+        }
+
+        [Fact]
+        public void SocialBindInviteAndFriendsGiveTheirRewardsOnce()
+        {
+            // Two other roles on the mock handler's path: the first invites the second's social id, the second binds it.
+            using var a = new Talker(f, "Sa" + f.Id);
+            using var b = new Talker(f, "Sb" + f.Id);
+            TKMessage Bind(Talker t, string id) => t.Ask(TKCmds.FacebookBind, TKFacebookBind.Msg, TKFacebookBind.CreateBuilder().SetFacebookid(id).SetFacebookName(id).SetFacebookIconUrl("").BuildPartial());
+            TOMessage Retaining(int tier) => a.Ask(TOCmds.SOCIAL_GET_RETAINING_REWARD, SocialGetRetainingRewardReq.Msg, SocialGetRetainingRewardReq.CreateBuilder().SetFriends(tier).BuildPartial());
+            TOMessage BindReward(Talker t) => t.Ask(TOCmds.SOCIAL_GET_BIND_ACCOUNT_REWARD, SocialGetBindAccountRewardReq.Msg, SocialGetBindAccountRewardReq.CreateBuilder().BuildPartial());
+            string fa = "fa" + f.Id, fb = "fb" + f.Id;
+            Assert.Equal(TOCmds.ERROR, BindReward(a).Cmd);
+            Assert.Equal(TKCmds.FacebookBind, Bind(a, fa).Cmd);
+            Assert.Equal(TKCmds.ERROR_RESPONSE, Bind(b, fa).Cmd);
+            a.Ask(TKCmds.FacebookBroad, TKFacebookBroad.Msg, TKFacebookBroad.CreateBuilder().AddFacebookids(fb).BuildPartial());
+            Assert.Equal(TOCmds.ERROR, Retaining(1).Cmd);
+            Bind(b, fb);
+            Assert.Equal(1, a.Account.Role.Social.RetainingFriends);
+            int diamond = a.Account.Role.Diamond;
+            Assert.Equal(TOCmds.SOCIAL_GET_RETAINING_REWARD, Retaining(1).Cmd);
+            Assert.Equal(TOCmds.ERROR, Retaining(1).Cmd);
+            Assert.Equal(TOCmds.ERROR, Retaining(2).Cmd);
+            Assert.Equal(TOCmds.SOCIAL_GET_BIND_ACCOUNT_REWARD, BindReward(a).Cmd);
+            Assert.Equal(TOCmds.ERROR, BindReward(a).Cmd);
+            Assert.Equal(TOCmds.SOCIAL_GET_SHARE_REWARD, a.Ask(TOCmds.SOCIAL_GET_SHARE_REWARD, TOSocialGetShareRewardReq.Msg, TOSocialGetShareRewardReq.CreateBuilder().BuildPartial()).Cmd);
+            Assert.Equal(TOCmds.ERROR, b.Ask(TOCmds.SOCIAL_GET_SHARE_REWARD, TOSocialGetShareRewardReq.Msg, TOSocialGetShareRewardReq.CreateBuilder().BuildPartial()).Cmd);
+            Assert.Equal(diamond + 50 + 50 + 20, a.Account.Role.Diamond);
+            Assert.Equal(1L, a.Account.Role.Social.RetainingRewardGotMaskList.Single());
+            // Each sees the other: the inviter its friend, the invited one the friend it followed.
+            var ofA = a.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
+            var ofB = b.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
+            Assert.Equal(b.Account.Name, ofA.FriendsList.Single().Name);
+            Assert.Equal(a.Account.Name, ofB.FollowFriend.Name);
         }
 
         [Fact]
