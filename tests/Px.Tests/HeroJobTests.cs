@@ -106,6 +106,61 @@ namespace Px.Tests
         }
     
 
+        // Job 8: Home's reset tile opens the reset view on the first hero at the normal price; the hero's level (normal: its share
+        // of the exp back as potions) and its equipment (advanced: its extra diamonds, all the gold back) are reset and what came
+        // back is shown in the reward window; a hero already at level 1 is refused with the tip.
+        [Fact]
+        public void ResetGivesBackWhatTheHeroCostAndLowersIt()
+        {
+            const string Reset = "GeneralRoot(Clone)/ResetHeroRoot(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
+            int mark = f.Mark;
+            try
+            {
+                if (f.Account.Role.Level < 10) f.Cheat("levelup 10");
+                f.Cheat("levelup 1");
+                f.Cheat("item gold 20000");
+                f.Cheat("item diamond 100");
+                OpenHero(1);
+                f.Click(Window + "tabs/Equip");
+                f.Click(Panels + "Equip(Clone)/equips/equip0");
+                f.Click(Panels + "Equip(Clone)/upgradeButton", 2);
+                f.Click(Window + "closeButton", 2);
+                f.Click(Team + "returnButton", 2);
+                TOHero hero = Hero(1);
+                Assert.True(hero.Level > 1 && hero.Weapon.Level > 1);
+
+                f.Shown(() => f.Click(GameFixture.Tiles + "ResetHero"), o => o.Contains("view: " + Reset.TrimEnd('/') + " (ResetHeroRootView)"));
+                Assert.Equal("Rookie", f.Texts(Reset + "_heroNameText"));
+                long gold = f.Account.Role.Gold.Gold;
+                int diamonds = f.Account.Role.Diamond, potions = PotionExp();
+                int spent = hero.Exp + Enumerable.Range(2, hero.Level - 1).Sum(l => Level(l));
+                f.Shown(() => f.Click(Reset + "_levelResetButton"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Equal((1, 0, gold - 1000), (Hero(1).Level, Hero(1).Exp, f.Account.Role.Gold.Gold));
+                Assert.InRange(PotionExp() - potions, spent * 8 / 10 - 99, spent * 8 / 10);
+                Assert.Equal(TxtConst.Instance.LeaveResetSesucceed, f.Texts(Reward + "TitlePanel/title"));
+                f.Click(Reward + "CloseButton");
+
+                f.Click(Reset + "_advancedToggle");
+                Assert.EndsWith(" 50", f.Texts(Reset + "_costText"));
+                gold = f.Account.Role.Gold.Gold;
+                long back = Enumerable.Range(2, hero.Weapon.Level - 1).Sum(l => 100L * l);
+                f.Shown(() => f.Click(Reset + "_equipResetButton"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Equal((1, 1, gold - 1000 + back, diamonds - 50), (Hero(1).Weapon.Level, Hero(1).Weapon.Quality, f.Account.Role.Gold.Gold, f.Account.Role.Diamond));
+                f.Click(Reward + "CloseButton");
+                f.Shown(() => f.Click(Reset + "_levelResetButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.LeaveCanNotReset));
+                f.Click(Reset + "_closeButton", 2);
+                Assert.Equal(NodeViewEnum.Home, GeneralView.Instance.GetCurrentNodeView().ViewEnum);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        /// <summary>The exp of the role's exp potions (exp_item).</summary>
+        int PotionExp() => f.State.Rows("exp_item").Sum(r => GameServer.State.Int(r, "exp") * Items((TOItems)GameServer.State.Int(r, "itemId")));
+
+        /// <summary>The exp a level up to that level takes (hero_level).</summary>
+        int Level(int level) => GameServer.State.Int(f.State.Rows("hero_level").First(r => GameServer.State.Int(r, "level") == level), "exp");
+
         // The client's cost rules the hero jobs rest on, on the tables: a quality up's materials are scaled by the rarity factor
         // (B: 1.5) and rounded up, the material of the hero's type (a defender's third) tripled; a star up takes the shards of
         // the hero's rarity; a skill level costs its level's gold times the factor.
