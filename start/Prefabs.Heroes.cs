@@ -110,6 +110,23 @@ namespace Px.Start
             // The hero reset (the client's missing reset view): a hero's name and the button that picks another, the advanced
             // option, the price, the three resets, close.
             UnityLoop.RegisterPrefab("ResetHeroRoot", typeof(ResetHeroRootView));
+
+            // The tech tree: a tab per tree (hero_tech_tree; its button calls ChangeShowType with the tree's index, its highlight marks
+            // the chosen one), a slot per tech of the tree, each its own button; the tech's window and the reset window.
+            string[] trees = { "tabs/tree0", "tabs/tree1" };
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "NormalSpritesBts", trees);
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "SelectSpritesBts", trees.Select(t => t + "/selected").ToArray());
+            for (int i = 0; i < trees.Length; i++) UnityLoop.RegisterListener(typeof(TechnologyRootView), trees[i], nameof(TechnologyRootView.ChangeShowType), i);
+            string[] slots = Enumerable.Range(0, 3).Select(i => "slots/slot" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "_SlotViews", slots);
+            foreach (string slot in slots)
+            {
+                UnityLoop.RegisterPart(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), typeof(Button), typeof(Image));
+                UnityLoop.RegisterValue(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), "_Button", ".");
+            }
+            UnityLoop.RegisterPart(typeof(TechnologySlotView), "NormalNumFrame", typeof(Image));
+            UnityLoop.RegisterPrefab("Technology/TechnologySlotWindow", typeof(TechnologySlotWindowView));
+            UnityLoop.RegisterPrefab("Technology/TechnologyResetWindow", typeof(TechnologyResetWindowView));
         }
     }
 }
