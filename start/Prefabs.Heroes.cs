@@ -5,6 +5,7 @@ using System.Linq;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Office;
+using DalneLio.Px.PhoneBoothView;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -127,6 +128,33 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(TechnologySlotView), "NormalNumFrame", typeof(Image));
             UnityLoop.RegisterPrefab("Technology/TechnologySlotWindow", typeof(TechnologySlotWindowView));
             UnityLoop.RegisterPrefab("Technology/TechnologyResetWindow", typeof(TechnologyResetWindowView));
+
+            // Gems: the three tabs (JewelFuntionType: buy, fuse, reform), each with its chosen and its clickable look; the three
+            // panels and the gem list are templates the view instantiates on its right side. A button the view greys has its label
+            // with an outline; a gem's icon holds an ItemIcon.
+            string[] gemTabs = Enum.GetNames<JewelFuntionType>();
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemSyssOpenBtn", gemTabs.Select(t => "tabs/" + t + "/open").ToArray());
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemSyssCloseBtn", gemTabs.Select(t => "tabs/" + t + "/closed").ToArray());
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemItemsPrefab", gemTabs.Select(t => "Templates/" + t).ToArray());
+            foreach (var (tab, panel) in new[] { ("BUY_GEM", typeof(GemBuyPanelView)), ("FIX_GEM", typeof(GemFixPanelView)), ("REFORM_GEM", typeof(GemReformPanelView)) })
+                UnityLoop.RegisterPart(typeof(GemSynthesisRootView), "Templates/" + tab, panel);
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemItemPrefab", "Templates/gems");
+            UnityLoop.RegisterPart(typeof(GemSynthesisRootView), "Templates/gems", typeof(GemItemsPanelView));
+            UnityLoop.RegisterInactive(typeof(GemSynthesisRootView), "Templates");
+            foreach (var (owner, button) in new[] { (typeof(GemBuyPanelView), "_oneGoldBuyBtn"), (typeof(GemBuyPanelView), "_tenGoldBuyBtn"), (typeof(GemFixPanelView), "_fixBtn"),
+                (typeof(GemFixPanelView), "_fixAllBtn"), (typeof(GemReformPanelView), "_reformBtn") })
+                UnityLoop.RegisterPart(owner, button + "/Text", typeof(Text), typeof(Outline));
+            foreach (var (owner, icon) in new[] { (typeof(GemFixPanelView), "_haveGemIcon"), (typeof(GemFixPanelView), "_toGemIcon"), (typeof(GemReformPanelView), "_haveGemIcon"),
+                (typeof(GemItemsLoopItemIconView), "_ItemIcon") })
+                UnityLoop.RegisterPart(owner, icon, typeof(ItemIcon));
+            UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_scrollViewObj", typeof(RectTransform));
+            UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_scrollContentObj", typeof(RectTransform), typeof(GridLayoutGroup), typeof(ContentSizeFitter));
+            UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_gemItemPre", typeof(GemItemsLoopItemIconView));
+            UnityLoop.RegisterInactive(typeof(GemItemsPanelView), "_gemItemPre");
+            // The bought gems show in the draw result, whose do-again label sits on its button (the gem buy's handler greys the
+            // button it finds as the label's parent).
+            UnityLoop.RegisterRef(typeof(PhoneBoothResultedView), "doAgainButtonText", "buttonNode/DoAgainButton/doAgainButtonText");
+            UnityLoop.RegisterPart(typeof(PhoneBoothResultedView), "buttonNode/DoAgainButton/doAgainButtonText/outline", typeof(Outline));
         }
     }
 }
