@@ -1,8 +1,11 @@
 // The bag, draws, shops and payments area's prefab data (Unity's part): the phone booth and its draw result, the bag and its
 // dialogs, the popcorn and gold windows, the stores, the gift bags and VIP, the charge screens, the daily and newbie tasks.
 using System;
+using System.Linq;
+using com.garratia.trash;
 using DalneLio;
 using DalneLio.Px;
+using DalneLio.Px.Item;
 using DalneLio.Px.Office;
 using DalneLio.Px.PhoneBoothView;
 using UnityEngine;
@@ -15,6 +18,64 @@ namespace Px.Start
         static partial void RegisterShops()
         {
             RegisterPhoneBooth();
+            RegisterBag();
+            RegisterStore();
+        }
+
+        /// <summary>Tab buttons: open{i} is the chosen look of tab i, close{i} the one a player clicks to choose it (owner's method with i).</summary>
+        static void Tabs(Type owner, string method, int count)
+        {
+            UnityLoop.RegisterRef(owner, "OpenLabelBts", Enumerable.Range(0, count).Select(i => "tabs/open" + i).ToArray());
+            UnityLoop.RegisterRef(owner, "CloseLabelBts", Enumerable.Range(0, count).Select(i => "tabs/close" + i).ToArray());
+            for (int i = 0; i < count; i++) UnityLoop.RegisterListener(owner, "tabs/close" + i, method, i);
+        }
+
+        // The bag: its tabs (BagShowType), the rows of four item icons its loop list makes, the chest and random chest use dialogs.
+        static void RegisterBag()
+        {
+            Tabs(typeof(BagRootView), nameof(BagRootView.ChangeShowType), Enum.GetValues<BagShowType>().Length);
+            UnityLoop.RegisterPart(typeof(BagRootView), "_nullObj", typeof(Image));
+            // The chosen item's icon: a touch opens the item's info window.
+            UnityLoop.RegisterPart(typeof(BagRootView), "_itemIcon", typeof(ItemIcon), typeof(LongPress));
+            UnityLoop.RegisterPrefab(Const.RewardItemInfoWindow, typeof(ItemInfoWindow), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(ItemInfoWindow), "_rewatdIcon", typeof(ItemIcon), typeof(LongPress));
+            UnityLoop.RegisterValue(typeof(BagRootView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Bag/BagItemsLoopItem" });
+            UnityLoop.RegisterPrefab("Bag/BagItemsLoopItem", typeof(BagItemsLoopItemView));
+            UnityLoop.RegisterRef(typeof(BagItemsLoopItemView), "_loopItemIconViews", Enumerable.Range(0, 4).Select(i => "icon" + i).ToArray());
+            for (int i = 0; i < 4; i++) UnityLoop.RegisterPart(typeof(BagItemsLoopItemView), "icon" + i, typeof(BagItemsLoopItemIconView));
+            UnityLoop.RegisterPart(typeof(BagItemsLoopItemIconView), "_ItemIcon", typeof(ItemIcon));
+            UnityLoop.RegisterPrefab(Const.BagChessItemUseDialogPath, typeof(BagChessItemUseDialogView));
+            UnityLoop.RegisterRef(typeof(BagChessItemUseDialogView), "_rewards", Enumerable.Range(0, 3).Select(i => "rewards/" + i).ToArray());
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterPart(typeof(BagChessItemUseDialogView), "rewards/" + i, typeof(BagChessItemUseDialogRewardItemView), typeof(LongPress));
+            // An option: its own touch selects it, its icon's long press tells about the item.
+            UnityLoop.RegisterPart(typeof(BagChessItemUseDialogRewardItemView), "_itemIcon", typeof(ItemIcon), typeof(LongPress));
+            UnityLoop.RegisterPrefab(Const.BagRandomChessItemUseDialogPath, typeof(BagRandomChessItemUseDialogView));
+        }
+
+        // The stores: tabs (Stores), the shelf's grid of store items (a pooled prefab), the purchase window each opens, the refresh
+        // button with its price, time and currency each in a holder of its own (the view hides a text's holder).
+        static void RegisterStore()
+        {
+            Tabs(typeof(StoreRootView), nameof(StoreRootView.ChangeShowType), Enum.GetValues<TOStores>().Length);
+            // The shelf's part (hidden on the equipment tab): its grid, the refresh button and texts.
+            UnityLoop.RegisterRef(typeof(StoreRootView), "ItemDetailList", "NormalNode/ItemDetailList");
+            UnityLoop.RegisterPart(typeof(StoreRootView), "NormalNode/ItemDetailList", typeof(StoreItemListView), typeof(GridLayoutGroup));
+            UnityLoop.RegisterRef(typeof(StoreRootView), "RefreshButton", "NormalNode/RefreshButton");
+            UnityLoop.RegisterPart(typeof(StoreRootView), "NormalNode/RefreshButton", typeof(Button), typeof(Image));
+            foreach (string text in new[] { "RefreshPriceText", "RemainTimeText", "PriceNumText" })
+            {
+                string holder = "NormalNode/" + text.Replace("Text", "");
+                UnityLoop.RegisterRef(typeof(StoreRootView), text, holder + "/" + text);
+                UnityLoop.RegisterPart(typeof(StoreRootView), holder + "/" + text, typeof(Text));
+            }
+            UnityLoop.RegisterPrefab(Const.StoreItemName, typeof(StoreItemView), typeof(Button));
+            UnityLoop.RegisterPart(typeof(StoreItemView), "_itemIcon", typeof(ItemIcon));
+            Template(typeof(StoreRootView), "PurchaseNoMiscWindow", typeof(StorePurchaseNoMiscWindow));
+            // The equipment tab: the equipment draws and, behind its button, the equipment store's list.
+            UnityLoop.RegisterRef(typeof(StoreEquipChessTableView), "_secondParent", "../equipSecond");
+            UnityLoop.RegisterPrefab(Const.StoreEquipStorePath, typeof(StoreEquipStoreView));
+            UnityLoop.RegisterPart(typeof(StoreEquipStoreView), "_listView", typeof(StoreItemListView));
+            UnityLoop.RegisterPart(typeof(StorePurchaseNoMiscWindow), "_itemIcon", typeof(ItemIcon));
         }
 
         // The phone booth: the draw result is a canvas holding the result view (which despawns its parent), the drawn cards

@@ -148,13 +148,14 @@ namespace GameServer
         }
     }
 
-    /// <summary>Unlocking a function (TOUnlockStoreReq: Store) gives the role that function's data (the arena's: Arena).</summary>
+    /// <summary>Unlocking a function (TOUnlockChallengeReq: Challenge) gives the role that function's data (the arena's: Arena; the
+    /// store's shelves: Shops).</summary>
     static class Unlock
     {
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
-            foreach (string part in new[] { "Store", "Challenge" })
-                rules[typeof(TOUnlockStoreReq).Assembly.GetType("com.garratia.trash.TOUnlock" + part + "Req")] = c =>
+            foreach (string part in new[] { "Challenge" })
+                rules[typeof(TOUnlockChallengeReq).Assembly.GetType("com.garratia.trash.TOUnlock" + part + "Req")] = c =>
                 {
                     Field f = Proto.FieldOf(typeof(TORole), part);
                     if (!Proto.IsSet(c.Role, f)) c.Role = Proto.With(c.Role, (part, Proto.Complete((IMessageLite)f.Type.GetProperty("DefaultInstance").GetValue(null))));

@@ -37,8 +37,21 @@ namespace GameServer
                     int shards = State.Int(c.State.Rows("hero").FirstOrDefault(r => State.Int(r, "id") == id), "shardBreak");
                     c.State.Give(c.Account, new[] { Store.Article(TOArticles.HERO_SHARD, id, shards) });
                 }
+                else if (a.Type == TOArticles.CHEST) Bag(c, "Chests", a.GetExtension(TOChestArticle.Atc).Item.Id, a.GetExtension(TOChestArticle.Atc).Item.Count);
+                else if (a.Type == TOArticles.RANDOM_CHEST) Bag(c, "RandomChests", a.GetExtension(TORandomChestArticle.Atc).Item.Id, a.GetExtension(TORandomChestArticle.Atc).Item.Count);
                 else c.State.Give(c.Account, new[] { a });
             }
+        }
+
+        /// <summary>count (negative: taken) of the id in the bag's list of that name (Chests, RandomChests), an emptied entry dropped.</summary>
+        public static void Bag(Call c, string list, int id, int count)
+        {
+            var items = ((IEnumerable<TOIdCountPair>)Proto.Get(c.Role.Bag, list)).ToList();
+            int i = items.FindIndex(p => p.Id == id);
+            int now = (i < 0 ? 0 : items[i].Count) + count;
+            if (i >= 0) items.RemoveAt(i);
+            if (now > 0) items.Insert(Math.Max(0, i < 0 ? items.Count : i), TOIdCountPair.CreateBuilder().SetId(id).SetCount(now).Build());
+            c.Role = c.Role.ToBuilder().SetBag(Proto.With(c.Role.Bag, (list, items))).Build();
         }
 
         /// <summary>A row picked at random, each as likely as its "weight" (1 when it has none).</summary>
@@ -180,5 +193,148 @@ namespace GameServer
             Shop.Give(c, new[] { article });
             return article;
         }
+    }
+}
+
+namespace GameServer
+{
+    /// <summary>The bag's chests: a chest (chest table) gives the option chosen of its options for each one opened; a random chest
+    /// (random_chest table) gives, for each one opened, "picks" rewards picked by weight from its "rewards". Opening more than held is refused.</summary>
+    static class Chests
+    {
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TOOpenChestReq)] = c =>
+            {
+                var req = c.Req<TOOpenChestReq>();
+                JsonElement row = c.State.Rows("chest").FirstOrDefault(r => State.Int(r, "id") == req.Id);
+                List<TOArticle> options = row.ValueKind == JsonValueKind.Object ? Shop.Articles(row, "options").ToList() : new List<TOArticle>();
+                if (req.Select < 0 || req.Select >= options.Count) throw new Refusal(TOResults.DATA_ERROR);
+                Take(c, "Chests", req.Id, req.Count);
+                Shop.Give(c, Enumerable.Range(0, req.Count).Select(_ => options[req.Select]));
+                return c.Reply();
+            };
+            rules[typeof(TOOpenRandomChestReq)] = c =>
+            {
+                var req = c.Req<TOOpenRandomChestReq>();
+                JsonElement row = c.State.Rows("random_chest").FirstOrDefault(r => State.Int(r, "id") == req.Id);
+                if (row.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
+                Take(c, "RandomChests", req.Id, req.Count);
+                JsonElement[] rewards = row.GetProperty("rewards").EnumerateArray().ToArray();
+                var got = new List<TOArticle>();
+                for (int i = 0; i < req.Count * Math.Max(1, State.Int(row, "picks")); i++) got.Add(Shop.Article(Shop.Pick(rewards)));
+                Shop.Give(c, got);
+                return c.Reply(("Rewards", got));
+            };
+        }
+
+        /// <summary>Takes count of the chest from the bag (refused when fewer are held, or none asked).</summary>
+        static void Take(Call c, string list, int id, int count)
+        {
+            if (count <= 0 || ((IEnumerable<TOIdCountPair>)Proto.Get(c.Role.Bag, list)).Where(p => p.Id == id).Sum(p => p.Count) < count) throw new Refusal(TOResults.FORBIDDEN);
+            Shop.Bag(c, list, id, -count);
+        }
+    }
+
+    /// <summary>The stores: each store's shelf holds the store_shelf rows of that store (item, price), each once until the shelf is
+    /// refreshed; the free refresh comes every config.storeRefreshTime seconds, a paid one costs the refresh step of diamond_cost
+    /// (REFRESH_STORE_COST) by the store's refreshes of the day. The equipment store sells its equip_store rows at any time.</summary>
+    static class Stores
+    {
+        /// <summary>When each role's shelves were last refreshed (free refreshes count from there); kept while the server runs.</summary>
+        static readonly ConditionalWeakTable<Account, StrongBox<long>> Refreshed = new ConditionalWeakTable<Account, StrongBox<long>>();
+        static readonly TOStores[] Shelved = { TOStores.MYSTICAL_STORE, TOStores.GOLD_STORE, TOStores.SILVER_STORE, TOStores.GUILD_STORE };
+
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TOUnlockStoreReq)] = c =>
+            {
+                if (!c.Role.HasStore || c.Role.Store.StoresCount == 0) Fill(c, Shelved);
+                return c.Reply(("Stores", c.Role.Store.StoresList.Select(s => s.Shelf)), ("RefreshTime", Since(c)));
+            };
+            rules[typeof(TORefreshStoreReq)] = c =>
+            {
+                var req = c.Req<TORefreshStoreReq>();
+                if (!c.Role.HasStore) throw new Refusal(TOResults.FORBIDDEN);
+                if (req.Free)
+                {
+                    if (Since(c) < Period(c)) throw new Refusal(TOResults.FORBIDDEN);
+                    Fill(c, Shelved);
+                }
+                else
+                {
+                    int done = c.Role.Store.StoresList[(int)req.Store].RefreshTimes;
+                    int[] steps = c.State.Rows("diamond_cost").First(r => State.Is(r, "id", TODiamondCosts.REFRESH_STORE_COST)).GetProperty("times")
+                        .EnumerateArray().Select(v => v.GetInt32()).ToArray();
+                    if (done >= steps.Length) throw new Refusal(TOResults.FORBIDDEN);
+                    Player.Spend(c, steps[done]);
+                    Fill(c, new[] { req.Store });
+                    Set(c, req.Store, s => s.SetRefreshTimes(done + 1));
+                }
+                return c.Reply(("Stores", c.Role.Store.StoresList.Select(s => s.Shelf)), ("RefreshTime", Since(c)));
+            };
+            rules[typeof(TOBuyItemReq)] = c =>
+            {
+                var req = c.Req<TOBuyItemReq>();
+                if (!c.Role.HasStore || (int)req.Store >= c.Role.Store.StoresCount) throw new Refusal(TOResults.FORBIDDEN);
+                IList<TOOnceStoreItem> items = c.Role.Store.StoresList[(int)req.Store].Shelf.ItemsList;
+                if (req.Item < 0 || req.Item >= items.Count) throw new Refusal(TOResults.DATA_ERROR);
+                TOOnceStoreItem once = items[req.Item];
+                if (once.Bought) throw new Refusal(TOResults.FORBIDDEN);
+                Pay(c, once.Item.Price);
+                Shop.Give(c, new[] { once.Item.Item });
+                var shelf = items.ToList();
+                shelf[req.Item] = once.ToBuilder().SetBought(true).Build();
+                Set(c, req.Store, s => s.SetShelf(s.Shelf.ToBuilder().ClearItems().AddRangeItems(shelf)));
+                return c.Reply();
+            };
+            rules[typeof(TOBuyEquipStoreItemReq)] = c =>
+            {
+                JsonElement[] rows = c.State.Rows("equip_store");
+                int i = c.Req<TOBuyEquipStoreItemReq>().Id;
+                if (i < 0 || i >= rows.Length) throw new Refusal(TOResults.DATA_ERROR);
+                Pay(c, Shop.Articles(rows[i], "price").First());
+                Shop.Give(c, Shop.Articles(rows[i], "goods"));
+                return c.Reply();
+            };
+        }
+
+        /// <summary>Spends a price: diamonds, gold or a bag item (refused when the role has too little).</summary>
+        public static void Pay(Call c, TOArticle price)
+        {
+            switch (price.Type)
+            {
+                case TOArticles.DIAMOND: Player.Spend(c, price.GetExtension(TODiamond.Atc).Diamond); break;
+                case TOArticles.GOLD: Shop.SpendGold(c, price.GetExtension(TOGold.Atc).Gold); break;
+                case TOArticles.ITEM: Shop.SpendItem(c, price.GetExtension(TOItemArticle.Atc).Item.Id, price.GetExtension(TOItemArticle.Atc).Item.Count); break;
+                default: throw new Refusal(TOResults.DATA_ERROR);
+            }
+        }
+
+        /// <summary>The stores' shelves anew from store_shelf (none bought), the refresh counted from now.</summary>
+        static void Fill(Call c, IEnumerable<TOStores> which)
+        {
+            TOStoreData.Builder data = (c.Role.HasStore ? c.Role.Store : TOStoreData.DefaultInstance).ToBuilder();
+            var stores = data.StoresList.ToList();
+            while (stores.Count < Shelved.Length) stores.Add(TOStore.CreateBuilder().SetRefreshTimes(0).SetShelf(TOShelf.CreateBuilder().SetType(Shelved[stores.Count])).Build());
+            foreach (TOStores store in which)
+                stores[(int)store] = stores[(int)store].ToBuilder().SetShelf(TOShelf.CreateBuilder().SetType(store).AddRangeItems(c.State.Rows("store_shelf")
+                    .Where(r => State.Is(r, "store", store)).Select(r => TOOnceStoreItem.CreateBuilder().SetBought(false)
+                        .SetItem(TOStoreItem.CreateBuilder().SetItem(Shop.Articles(r, "item").First()).SetPrice(Shop.Articles(r, "price").First())).Build()))).Build();
+            c.Role = c.Role.ToBuilder().SetStore(data.ClearStores().AddRangeStores(stores).SetRefreshTime(0)).Build();
+            Refreshed.AddOrUpdate(c.Account, new StrongBox<long>(Shop.Now));
+        }
+
+        static void Set(Call c, TOStores store, Func<TOStore.Builder, TOStore.Builder> change)
+        {
+            var stores = c.Role.Store.StoresList.ToList();
+            stores[(int)store] = change(stores[(int)store].ToBuilder()).Build();
+            c.Role = c.Role.ToBuilder().SetStore(c.Role.Store.ToBuilder().ClearStores().AddRangeStores(stores)).Build();
+        }
+
+        static int Period(Call c) => State.Int(c.State.Rows("config").FirstOrDefault(), "storeRefreshTime");
+
+        /// <summary>Seconds since the shelves were last refreshed (a full period when the server has not seen it).</summary>
+        static int Since(Call c) => Refreshed.TryGetValue(c.Account, out var at) ? (int)(Shop.Now - at.Value) : Period(c);
     }
 }

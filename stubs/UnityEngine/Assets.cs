@@ -273,7 +273,7 @@ namespace UnityEngine
                 {
                     var child = Child(g, l.path, made, true);
                     var control = child.GetComponent<UI.Selectable>() ?? child.AddComponent<UI.Button>();
-                    (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method);
+                    (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method, l.argument);
                 }
                 foreach (var off in UnityLoop.inactive.Where(p => p.owner.IsInstanceOfType(c))) Child(g, off.path, made, true).self = false;
             }
@@ -286,6 +286,7 @@ namespace UnityEngine
             foreach (var name in path.Split('/'))
             {
                 if (name == ".") continue;
+                if (name == ".." && g.tr.pt != null) { g = g.tr.pt.go; continue; }
                 var next = g.tr.Find(name)?.go;
                 if (next == null) { next = new GameObject(name); next.tr.Attach(g.tr, -1); made[next] = false; }
                 if (made.ContainsKey(next)) made[next] |= declared;

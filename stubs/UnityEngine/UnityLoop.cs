@@ -68,10 +68,11 @@ namespace UnityEngine
         internal static readonly Dictionary<(Type, string), string[]> refs = new Dictionary<(Type, string), string[]>();
         // A prefab holding the owner has the child at path (below the owner's object; a field's placeholder is the child named after it) with these components.
         public static void RegisterPart(Type owner, string path, params Type[] components) => parts[(owner, path)] = components;
-        // The owner's field, or the elements of its list or array field, refers to the children at these paths (none: left empty).
+        // The owner's field, or the elements of its list or array field, refers to the children at these paths (none: left empty;
+        // ".." climbs to the parent, for a part of the prefab beside the owner's object).
         public static void RegisterRef(Type owner, string field, params string[] paths) => refs[(owner, field)] = paths;
         internal static readonly List<(Type owner, string path, Type component, string field, object value)> values = new List<(Type, string, Type, string, object)>();
-        internal static readonly List<(Type owner, string path, string method)> listeners = new List<(Type, string, string)>();
+        internal static readonly List<(Type owner, string path, string method, int? argument)> listeners = new List<(Type, string, string, int?)>();
         internal static readonly List<(Type owner, string path)> inactive = new List<(Type, string)>();
         // A value saved in the prefab: the component on the child at path gets the field set. For a field of an Object type, the
         // value is a path below that child ("." is the child itself) and the field refers to the object there.
@@ -80,7 +81,9 @@ namespace UnityEngine
         public static object Asset(string path) => new AssetPath { path = path };
         internal sealed class AssetPath { internal string path; }
         // A listener wired in the inspector: the click of the button at path (a toggle's value change) calls the owner's method.
-        public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method));
+        public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method, null));
+        // The same, calling a method that takes an int with the int saved for it (a tab's index).
+        public static void RegisterListener(Type owner, string path, string method, int argument) => listeners.Add((owner, path, method, argument));
         // The children at these paths are saved inactive in the prefab.
         public static void RegisterInactive(Type owner, params string[] paths) { foreach (var p in paths) inactive.Add((owner, p)); }
         public static void SetResourcesRoot(string dir)

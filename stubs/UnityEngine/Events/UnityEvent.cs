@@ -18,6 +18,9 @@ namespace UnityEngine.Events
     {
         public Object m_Target;
         public string m_MethodName;
+        // The int argument the inspector saved for a method that takes one (Unity's "int" argument mode).
+        public bool m_WithInt;
+        public int m_IntArgument;
     }
 
     public abstract class UnityEventBase
@@ -25,14 +28,16 @@ namespace UnityEngine.Events
         readonly List<Delegate> m_Calls = new List<Delegate>();
         [SerializeField] List<PersistentCall> m_PersistentCalls = new List<PersistentCall>();
 
-        internal void AddPersistent(Object target, string method) => m_PersistentCalls.Add(new PersistentCall { m_Target = target, m_MethodName = method });
+        internal void AddPersistent(Object target, string method, int? argument = null) =>
+            m_PersistentCalls.Add(new PersistentCall { m_Target = target, m_MethodName = method, m_WithInt = argument != null, m_IntArgument = argument ?? 0 });
         private protected void InvokePersistent(params object[] args)
         {
             foreach (var p in m_PersistentCalls.ToArray())
             {
                 if (!p.m_Target) continue;
-                var m = UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, args.Length > 0) ?? UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, false);
-                try { m.Invoke(p.m_Target, m.GetParameters().Length > 0 ? args : null); }
+                var saved = p.m_WithInt ? new object[] { p.m_IntArgument } : args;
+                var m = UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, saved.Length > 0) ?? UnityLoop.Find(p.m_Target.GetType(), p.m_MethodName, false);
+                try { m.Invoke(p.m_Target, m.GetParameters().Length > 0 ? saved : null); }
                 catch (TargetInvocationException e) { Debug.LogException(e.InnerException); }
             }
         }
