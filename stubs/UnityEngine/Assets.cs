@@ -293,6 +293,7 @@ namespace UnityEngine
             foreach (var name in path.Split('/'))
             {
                 if (name == ".") continue;
+                if (name == ".." && g.tr.pt != null) { g = g.tr.pt.go; continue; }
                 var next = g.tr.Find(name)?.go;
                 if (next == null) { next = new GameObject(name); next.tr.Attach(g.tr, -1); made[next] = false; }
                 if (made.ContainsKey(next)) made[next] |= declared;
