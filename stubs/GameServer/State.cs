@@ -37,11 +37,15 @@ namespace GameServer
     public sealed class State
     {
         const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8, TeamSize = 6;
+        // Role ids up to 10 are the client's own (1 is the system's name in chat, and only ids above 10 open a role's details).
+        const int FirstRoleId = 1001;
         public readonly object Sync = new object();
         public readonly List<Account> Accounts = new List<Account>();
         public readonly List<Announcement> Announcements = new List<Announcement>();
         public readonly HashSet<string> SensitiveWords = new HashSet<string>();
         public readonly List<Guild> Guilds = new List<Guild>();
+        /// <summary>The arena's places: role ids from the first place down (Arena.Places adds the roles not in it yet).</summary>
+        public readonly List<int> ArenaOrder = new List<int>();
         /// <summary>Changes whenever a guild is created or removed (the guild list's stamp).</summary>
         public int GuildStamp;
         /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
@@ -82,6 +86,7 @@ namespace GameServer
                         acc.Lists[l.Name] = l.Value.Deserialize<string[][]>().Select(m => Parse(typeof(TORole).Assembly.GetType(m[0]), Convert.FromBase64String(m[1]))).ToList();
                 Accounts.Add(acc);
             }
+            if (root.TryGetProperty("arena", out JsonElement arena)) ArenaOrder.AddRange(arena.Deserialize<List<int>>());
             if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
         }
 
@@ -97,6 +102,7 @@ namespace GameServer
                     taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }),
                     lists = a.Lists.ToDictionary(l => l.Key, l => l.Value.Select(m => new[] { m.GetType().FullName, Convert.ToBase64String(Frame.Bytes(m)) })) }),
                 guilds = Guilds,
+                arena = ArenaOrder,
             }, Fields));
         }
 
@@ -137,7 +143,7 @@ namespace GameServer
                 .SetGold(TOGoldData.CreateBuilder().SetGold(StartGold).BuildPartial())
                 .SetPopcorn(TOPopcornData.CreateBuilder().SetPopcorn(level1.ValueKind == JsonValueKind.Object ? Int(level1, "popcorn") : 0).BuildPartial())
                 .SetHeros(heroes.BuildPartial()).SetStorys(Story.Start(this)).AddRangeClientRecord(new int[ClientRecords]).BuildPartial();
-            var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? 1 : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
+            var acc = new Account { Key = key, RoleId = Accounts.Count == 0 ? FirstRoleId : Accounts.Max(a => a.RoleId) + 1, Role = (TORole)Proto.Complete(role) };
             Accounts.Add(acc);
             Save();
             return acc;
