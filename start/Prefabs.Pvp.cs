@@ -2,6 +2,8 @@
 using System;
 using System.Linq;
 using DalneLio.Px;
+using DalneLio.Px.Home;
+using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -45,6 +47,27 @@ namespace Px.Start
             }
             UnityLoop.RegisterPart(typeof(PVPBattleReportItemView), "_isUpRankingObj", typeof(Image));
             UnityLoop.RegisterInactive(typeof(PVPBattleReportView), "_NetWaitObj", "_nullObj");
+            // Troops (the clone battle): the join view's three bosses, each with its create and quick-join buttons in its act container;
+            // the room's four seats, its labelled buttons and the two reward roots holding reward icons.
+            UnityLoop.RegisterPrefab("CloneBattleJoinRoot", typeof(CloneBattleJoinView), typeof(Canvas));
+            foreach (string boss in Paths("_window/Boss", 3))
+                UnityLoop.RegisterPart(typeof(CloneBattleJoinView), boss, typeof(CloneBattleJoinItemView));
+            foreach (string b in new[] { "_creatRoomButton", "_quickJoinButton" })
+            {
+                UnityLoop.RegisterRef(typeof(CloneBattleJoinItemView), b, "_actContainerGO/" + b);
+                UnityLoop.RegisterPart(typeof(CloneBattleJoinItemView), "_actContainerGO/" + b + "/Text", typeof(Text));
+            }
+            UnityLoop.RegisterPrefab("CloneBattleRoomRoot", typeof(CloneBattleRoomView), typeof(Canvas));
+            foreach (string seat in Paths("_playerListContainer/Seat", 4))
+                UnityLoop.RegisterPart(typeof(CloneBattleRoomView), seat, typeof(CloneBattleRoomPlayerItemView));
+            UnityLoop.RegisterPart(typeof(CloneBattleRoomPlayerItemView), "_noPlayerStateTextGO/Text", typeof(Text));
+            foreach (string t in new[] { "_playerNameText", "_palyerProgressText" })
+                UnityLoop.RegisterRef(typeof(CloneBattleRoomPlayerItemView), t, "_playerStateGO/" + t);
+            foreach (string b in new[] { "_worldInvitationButton", "_guildInvitationButton", "_startChallengeButton", "_qickJoinAllowToggle", "_challengeCompleteTextGo" })
+                UnityLoop.RegisterPart(typeof(CloneBattleRoomView), b + "/Text", typeof(Text));
+            UnityLoop.RegisterRef(typeof(CloneBattleRoomView), "_rewardsRoot", Paths("rewards/Reward", 2));
+            UnityLoop.RegisterValue(typeof(CloneBattleRoomView), ".", typeof(CloneBattleRoomView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
+
             // A reward's icon (shared), as the pool spawns it.
             UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
 

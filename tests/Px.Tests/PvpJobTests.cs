@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using com.garratia.trash;
+using com.zenvovex.chat.protocol.protobuf;
 using DalneLio.Px;
 using GameServer;
 using Google.ProtocolBuffers;
@@ -15,7 +16,9 @@ namespace Px.Tests
     /// its requests are answered in turn, its pushes kept.</summary>
     sealed class RoleConnection : IDisposable
     {
-        readonly TcpClient tcp = new TcpClient();
+        readonly TcpClient tcp = new TcpClient(), chat = new TcpClient();
+        /// <summary>Troop invites the chat server relayed to this role (after Chat()).</summary>
+        public readonly ConcurrentQueue<TKTroopInvite> Invites = new ConcurrentQueue<TKTroopInvite>();
         readonly BlockingCollection<TOMessage> replies = new BlockingCollection<TOMessage>();
         public readonly ConcurrentQueue<TOMessage> Pushes = new ConcurrentQueue<TOMessage>();
         TOCmds asked;
@@ -31,10 +34,7 @@ namespace Px.Tests
         public TOMessage Ask(TOCmds cmd, IMessageLite req)
         {
             asked = cmd;
-            var body = new System.IO.MemoryStream();
-            GameServer.Game.Message(cmd, Proto.ExtOf(req.GetType(), typeof(TOMessage)), req).WriteTo(body);
-            int n = (int)body.Length;
-            tcp.GetStream().Write(new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(body.ToArray()).ToArray());
+            Send(tcp, GameServer.Game.Message(cmd, Proto.ExtOf(req.GetType(), typeof(TOMessage)), req));
             Assert.True(replies.TryTake(out TOMessage reply, 10000), "no answer to " + cmd);
             return reply;
         }
@@ -50,24 +50,51 @@ namespace Px.Tests
             Assert.True(acc.Role.Level >= level);
         }
 
-        void Read()
+        /// <summary>Logs the role in on the chat server (its chat token from the game login), keeping the troop invites relayed to it.</summary>
+        public void Chat(GameFixture f, Account acc)
+        {
+            chat.Connect("127.0.0.1", f.Game.Server.ChatPort);
+            TKMessage.Builder login = TKMessage.CreateBuilder().SetCmd(TKCmds.LoginReq);
+            Proto.With(login, Proto.ExtOf(typeof(TKLoginReq), typeof(TKMessage)), TKLoginReq.CreateBuilder().SetToken(acc.ChatToken).SetPortrait(0).SetVip(0).Build());
+            Send(chat, login.Build());
+            new Thread(() => Frames(chat, data =>
+            {
+                if (data[0] != 1) return;
+                TKMessage m = TKMessage.CreateBuilder().MergeFrom(data.Skip(1).ToArray(), Proto.Registry).BuildPartial();
+                if (m.HasExtension(TKMsgPush.Msg) && m.GetExtension(TKMsgPush.Msg).HasTkTroopInvite) Invites.Enqueue(m.GetExtension(TKMsgPush.Msg).TkTroopInvite);
+            })) { IsBackground = true }.Start();
+        }
+
+        static void Send(TcpClient to, IMessageLite m)
+        {
+            var body = new System.IO.MemoryStream();
+            m.GetType().GetMethod("WriteTo", new[] { typeof(System.IO.Stream) }).Invoke(m, new object[] { body });
+            int n = (int)body.Length;
+            to.GetStream().Write(new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(body.ToArray()).ToArray());
+        }
+
+        static void Frames(TcpClient from, Action<byte[]> each)
         {
             try
             {
-                var reader = new System.IO.BinaryReader(tcp.GetStream());
-                while (true)
-                {
-                    byte[] head = reader.ReadBytes(4);
-                    if (head.Length < 4) return;
-                    byte[] data = reader.ReadBytes((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]);
-                    TOMessage m = TOMessage.CreateBuilder().MergeFrom(data, Proto.Registry).BuildPartial();
-                    if (m.Cmd == asked || m.Cmd == TOCmds.ERROR) replies.Add(m); else Pushes.Enqueue(m);
-                }
+                var reader = new System.IO.BinaryReader(from.GetStream());
+                for (byte[] head; (head = reader.ReadBytes(4)).Length == 4;)
+                    each(reader.ReadBytes((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]));
             }
             catch (Exception) { }
         }
 
-        public void Dispose() => tcp.Close();
+        void Read() => Frames(tcp, data =>
+        {
+            TOMessage m = TOMessage.CreateBuilder().MergeFrom(data, Proto.Registry).BuildPartial();
+            if (m.Cmd == asked || m.Cmd == TOCmds.ERROR) replies.Add(m); else Pushes.Enqueue(m);
+        });
+
+        public void Dispose()
+        {
+            tcp.Close();
+            chat.Close();
+        }
     }
 
     // Arena, troops, starcraft, rankings and the strongest team: the other player is a second role made over the account HTTP,
@@ -77,7 +104,11 @@ namespace Px.Tests
     {
         const string Ranking = "GeneralRoot(Clone)/RankingRoot(Clone)/";
         readonly GameFixture f;
+        readonly int exceptions = UnityEngine.UnityLoop.Exceptions.Count;
         public PvpJobTests(GameFixture fixture) { f = fixture; }
+
+        /// <summary>The client logged no exception since the test began.</summary>
+        void NoException() => Assert.Empty(UnityEngine.UnityLoop.Exceptions.Skip(exceptions));
 
         string[] RankedNames() => f.Game.Texts(Ranking + "_LoppScrollRect/content").Where(t => t.path.EndsWith("/_nameText"))
             .Select(t => System.Text.RegularExpressions.Regex.Replace(t.text, "<[^>]*>", "")).ToArray();
@@ -106,6 +137,7 @@ namespace Px.Tests
                 }
                 f.Click(Ranking + "CloseButton");
                 f.Must(() => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home, 5);
+                NoException();
             }
             finally { f.BackHome(); }
         }
@@ -141,6 +173,7 @@ namespace Px.Tests
                 Assert.Contains("text: PlayerDetailsDialog: " + otherRating, shown);
                 f.Click(Ranking + "PlayerDetailsDialog(Clone)/closeButton");
                 f.Click(Ranking + "CloseButton");
+                NoException();
             }
             finally { f.BackHome(); }
         }
@@ -185,6 +218,73 @@ namespace Px.Tests
             Assert.Equal(diamonds - 10, b.Role.Diamond);
             var second = cb.Answer<TOArenaFightRes>(TOCmds.ARENA_FIGHT, again);
             Assert.Equal((placeA, placeB), (second.Ranking, second.OpponentRanking));
+        }
+    
+        [Fact]
+        public void TroopIsCreatedJoinedByFastJoinAndByInviteSetFoughtAndLeftWithEachChangeShown()
+        {
+            const string Join = "GeneralRoot(Clone)/CloneBattleJoinRoot(Clone)/", Room = "GeneralRoot(Clone)/CloneBattleRoomRoot(Clone)/";
+            Account[] others = new[] { "Tb", "Tc", "Td" }.Select(n => f.NewRole("troop-" + n + f.Id, n + f.Id)).ToArray();
+            RoleConnection[] conns = others.Select(a => new RoleConnection(f, a)).ToArray();
+            var (b, c, d) = (conns[0], conns[1], conns[2]);
+            c.Chat(f, others[1]);
+            TOTroopJoinReq Join1(TKTroopInvite i, int key) => TOTroopJoinReq.CreateBuilder().SetId(i.Id).SetKey(key).SetHeroId(1).Build();
+            string Seat(int i) => f.Texts(Room + "_playerListContainer/Seat" + i + "/_playerStateGO/_playerNameText");
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "CloneBattleJoin"), o => o.Any(l => l.EndsWith("(CloneBattleJoinView)")));
+                // A clone of a hero the role doesn't have: no way to create or join its room.
+                if (!f.Account.Role.Heros.HerosList.Any(h => h.Id == 3))
+                {
+                    f.Click(Join + "_window/Boss2/_selectButton");
+                    Assert.DoesNotContain(Join + "_window/Boss2/_actContainerGO/_creatRoomButton", f.Game.Buttons());
+                }
+                f.Click(Join + "_window/Boss0/_selectButton");
+                f.Shown(() => f.Click(Join + "_window/Boss0/_actContainerGO/_creatRoomButton"), o => o.Any(l => l.EndsWith("(CloneBattleRoomView)")));
+                Troops.Room room = Troops.Of(f.State, f.Account);
+                Assert.Equal((1, 0, f.Name), (room.Boss, room.Leader, Seat(0)));
+
+                // One joins fast, one by the invite the leader sends to the world chat (a wrong key is refused): the room shows them.
+                b.Ask(TOCmds.TROOP_FAST_JOIN, TOTroopFastJoinReq.CreateBuilder().SetBossId(1).SetHeroId(1).Build());
+                f.Must(() => Seat(1) == others[0].Name, 10);
+                f.Click(Room + "_worldInvitationButton");
+                f.Must(() => c.Invites.Any(), 10);
+                c.Invites.TryDequeue(out TKTroopInvite invite);
+                Assert.Equal((room.Id, 1), (invite.Id, invite.BossId));
+                Assert.Equal(TOResults.DATA_ERROR, d.Answer<TOErrorRes>(TOCmds.TROOP_JOIN, Join1(invite, invite.Key + 1)).Error);
+                c.Ask(TOCmds.TROOP_JOIN, Join1(invite, invite.Key));
+                f.Must(() => Seat(2) == others[1].Name, 10);
+
+                // The leader refuses fast joins (only the leader may): the fourth comes by the invite.
+                f.Click(Room + "_qickJoinAllowToggle");
+                f.Must(() => !room.FastJoin, 5);
+                Assert.Equal(TOResults.PERMISSION_DENIED, b.Answer<TOErrorRes>(TOCmds.TROOP_SET, TOTroopSetReq.CreateBuilder().SetFastJoin(true).Build()).Error);
+                Assert.Equal(TOResults.TROOP_FAST_JOIN_FAILED, d.Answer<TOErrorRes>(TOCmds.TROOP_FAST_JOIN, TOTroopFastJoinReq.CreateBuilder().SetBossId(1).SetHeroId(1).Build()).Error);
+                d.Ask(TOCmds.TROOP_JOIN, Join1(invite, invite.Key));
+                f.Must(() => Seat(3) == others[2].Name, 10);
+
+                // Four: one fights the clone (its progress shows), and then may not leave; a hero it doesn't own is refused.
+                Assert.Equal(TOResults.DATA_ERROR, c.Answer<TOErrorRes>(TOCmds.TROOP_CHANGE_HERO, TOTroopChangeHeroReq.CreateBuilder().SetHeroId(9999).Build()).Error);
+                Assert.Equal(TOCmds.TROOP_FIGHT, c.Ask(TOCmds.TROOP_FIGHT, TOTroopFightReq.DefaultInstance).Cmd);
+                f.Must(() => f.Texts(Room + "_playerListContainer/Seat2/_playerStateGO/_palyerProgressText").Contains("CloneBattleProgressFormatStr"), 10);
+                Assert.Equal(TOResults.FORBIDDEN, c.Answer<TOErrorRes>(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance).Error);
+                b.Ask(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance);
+                f.Must(() => Seat(1) == "", 10);
+                Assert.True(c.Pushes.Count(m => m.Cmd == TOCmds.TROOP_CHANGED) >= 3);
+
+                // The leader leaves (once the room has taken in the last change): back to the bosses, the lead passes on.
+                f.Game.Wait(2);
+                f.Shown(() => f.Click(Room + "_quitButton"), o => o.Any(l => l.EndsWith("(CloneBattleJoinView)")));
+                Assert.Null(Troops.Of(f.State, f.Account));
+                Assert.Equal(2, room.Leader);
+                f.Click(Join + "BtClose");
+                NoException();
+            }
+            finally
+            {
+                foreach (var conn in conns) conn.Dispose();
+                f.BackHome();
+            }
         }
     }
 }

@@ -174,8 +174,8 @@ namespace DalneLio.Px.Home
             _arrayOfBossId = TroopModel.Instance.BossIds.ToArray();
             if (_arrayOfJoinItem == null)
             {
-                // Items are collected once and reused every time the view opens.
-                _arrayOfJoinItem = _window.GetComponentsInChildren<CloneBattleJoinItemView>();
+                // Items are collected once and reused every time the view opens; the window is hidden here, so inactive ones count.
+                _arrayOfJoinItem = _window.GetComponentsInChildren<CloneBattleJoinItemView>(true);
             }
             for (var i = 0; i < _arrayOfJoinItem.Length; i++)
             {

@@ -179,7 +179,7 @@ namespace DalneLio.Px.Home
 			_guildInvitationButton.GetComponentInChildren<Text>().text   = TxtConst.Instance.CloneBattleGuildInvite;
 			_startChallengeButton.GetComponentInChildren<Text>().text    = TxtConst.Instance.CloneBattleStartChallengeBtn;
 			_qickJoinAllowToggle.GetComponentInChildren<Text>().text     = TxtConst.Instance.CloneBattleRejectQuickJoin;
-			_challengeCompleteTextGo.GetComponentInChildren<Text>().text = TxtConst.Instance.CloneBattleFinishTip;
+			_challengeCompleteTextGo.GetComponentInChildren<Text>(true).text = TxtConst.Instance.CloneBattleFinishTip;
 			_describeText.text                                            = TxtConst.Instance.CloneBattleDescribe;
 		}
 
