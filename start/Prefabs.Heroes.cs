@@ -1,9 +1,7 @@
 // The heroes area's prefab data (Unity's part): the office's hero list and a hero's attribute window with its panels,
 // the hero reset, equipment, tech tree, skill equipment, gems, super weapon, artifact and hollywood views.
 using System;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Office;
@@ -16,10 +14,6 @@ namespace Px.Start
     {
         static partial void RegisterHeroes()
         {
-            // A hero's figure is a Spine skeleton loaded from the character bundle: its renderer, and the collider Home sets the level panel above.
-            foreach (JsonElement hero in JsonDocument.Parse(File.ReadAllText(Path.Combine(RepoRoot, "002_DalneLioPx", "res", "hero.ini"))).RootElement.EnumerateArray())
-                UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(),
-                    typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
 
             // The office's hero list: the grid of hero cards, each card's shard bar; the type filter's button prefab (an asset, out of sight).
             // Set when a hero is opened (null in the prefab).
@@ -81,6 +75,8 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(EnhanceStarLayerPanel), "universalShardWindow", typeof(UniversalShardWindow));
             UnityLoop.RegisterInactive(typeof(EnhanceStarLayerPanel), "universalShardWindow");
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(LongPress));
+            foreach (Type owner in new[] { typeof(RoleAttributeEquipItemButton), typeof(RoleAttributeNeedsMaterailButton) })
+                UnityLoop.RegisterPart(owner, "itemIconComponent", typeof(ItemIcon));
             // Equipment: the hero's four equips (TOEquips order), each its own button; the materials of a quality up; the level-up and
             // wake-up tabs (their labels), the wake-up view.
             string[] equips = Enumerable.Range(0, 4).Select(i => "equips/equip" + i).ToArray();
@@ -96,6 +92,11 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(EquipLayerPanel), "_redImageObj", "labels/upgradeRedDot", "labels/wakeupRedDot");
             UnityLoop.RegisterPart(typeof(EquipLayerPanel), "_equipWakeupView", typeof(EquipWakeupView));
             UnityLoop.RegisterRef(typeof(EquipWakeupView), "_needMiscItemViews", materials);
+            // An equip's quality-up result: before and after, each with its raised attribute.
+            UnityLoop.RegisterPrefab(Const.RoleItemUpgradeResultWindow, typeof(RoleEquipQualityResultWindow));
+            UnityLoop.RegisterRef(typeof(RoleEquipQualityResultWindow), "resultItems", "before", "after");
+            UnityLoop.RegisterRef(typeof(RoleEquipQualityResultItemWindow), "propertyItem", "property");
+            UnityLoop.RegisterPart(typeof(RoleEquipQualityResultItemWindow), "EquipItemIcon", typeof(ItemIcon));
             // Skills: one item per skill (SkillIndexEuum order), its cost under a price holder.
             string[] skills = Enum.GetNames<SkillIndexEuum>().Select(s => "skills/" + s).ToArray();
             UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);

@@ -29,7 +29,23 @@ namespace GameServer
         readonly List<ChatSession> sessions = new List<ChatSession>();
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
 
-        public Chat(State state) { this.state = state; }
+        /// <summary>The chat server's sensitive words (also the account server's and the senswords check's): starred out of what is sent.</summary>
+        static readonly string[] SensitiveWords = { "fuck", "shit", "bitch", "cunt", "asshole" };
+
+        public Chat(State state)
+        {
+            this.state = state;
+            state.SensitiveWords.UnionWith(SensitiveWords);
+        }
+
+        /// <summary>A scrolling notice (the GM tool's): pushed to every role on the chat server, lower order first.</summary>
+        public void Marquee(string text, int order)
+        {
+            byte[] push = Talk(TKCmds.TK_MarqueePush, TKMarqueePush.CreateBuilder().SetOrder(order).SetText(text).Build());
+            List<ChatSession> to;
+            lock (sessions) to = sessions.Where(o => o.Account != null).ToList();
+            to.ForEach(o => o.Send(push));
+        }
 
         public void Start()
         {
@@ -107,6 +123,11 @@ namespace GameServer
                 case TKResultReq result:
                     return state.Results.TryGetValue(result.ResultsKey, out TOMessage kept) ? Out(GameMessage, kept) : Error(TOResults.DATA_ERROR);
             }
+            try
+            {
+                if (Social.Answer(state, s.Account, req) is IMessageLite social) return Talk(msg.Cmd, social);
+            }
+            catch (Refusal r) { return Error(r.Result); }
             var call = new Call { Account = s.Account, State = state, Request = req, Response = Proto.ResponseOf(ext) };
             return Talk(msg.Cmd, call.Reply());
         }
@@ -124,7 +145,9 @@ namespace GameServer
             s.Account = acc;
             s.Portrait = req.Portrait;
             s.Vip = req.Vip;
-            return Talk(cmd, TKLoginRes.CreateBuilder().SetIsBlackList(false).BuildPartial());
+            var res = TKLoginRes.CreateBuilder().SetIsBlackList(false);
+            if (Social.BoundId(acc) is string bound) res.SetFacebookid(bound);
+            return Talk(cmd, res.BuildPartial());
         }
 
         List<ChatSession> SessionsOf(Account acc)

@@ -2,13 +2,96 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Collections.Concurrent;
+using System.IO;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Threading;
+using com.garratia.trash;
+using com.zenvovex.chat.protocol.protobuf;
 using DalneLio.Px;
+using DalneLio.Px.Home;
 using DalneLio.Px.Item;
+using GameServer;
+using Google.ProtocolBuffers;
 using Xunit;
+using Account = GameServer.Account;
 
 namespace Px.Tests
 {
+    /// <summary>Another player: a role made over the account HTTP, logged in on its own game connection (for its chat token) and
+    /// on its own chat connection; what the chat server pushes to it is collected.</summary>
+    sealed class Talker : IDisposable
+    {
+        public readonly Account Account;
+        public readonly ConcurrentQueue<TKMessage> Pushes = new ConcurrentQueue<TKMessage>();
+        readonly TcpClient game = new TcpClient(), chat = new TcpClient();
+
+        public Talker(GameFixture f, string name)
+        {
+            Account = f.NewRole("dev-" + name, name);
+            game.Connect("127.0.0.1", f.Game.Server.GamePort);
+            var login = TOMessage.CreateBuilder().SetCmd(TOCmds.LOGIN).SetExtension(TOLoginReq.Msg, TOLoginReq.CreateBuilder().SetToken(Account.Token).BuildPartial()).BuildPartial();
+            Write(game, Frame(login.WriteTo));
+            string token = TOMessage.CreateBuilder().MergeFrom(Read(game), Proto.Registry).BuildPartial().GetExtension(TOLoginRes.Msg).Token;
+            chat.Connect("127.0.0.1", f.Game.Server.ChatPort);
+            Send(TKCmds.LoginReq, TKLoginReq.Msg, TKLoginReq.CreateBuilder().SetToken(token).SetPortrait(0).SetVip(0).BuildPartial());
+            new Thread(() =>
+            {
+                try { for (byte[] m; (m = Read(chat)) != null;) if (m[0] == 1) Pushes.Enqueue(TKMessage.CreateBuilder().MergeFrom(m.Skip(1).ToArray(), Proto.Registry).BuildPartial()); }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public void Send<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite =>
+            Write(chat, Frame(TKMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
+
+        /// <summary>A chat request and its answer (the next message on its command, or an error).</summary>
+        public TKMessage Ask<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite
+        {
+            int from = Pushes.Count;
+            Send(cmd, ext, req);
+            TKMessage answer = null;
+            Assert.True(SpinWait.SpinUntil(() => (answer = Pushes.Skip(from).FirstOrDefault(p => p.Cmd == cmd || p.Cmd == TKCmds.ERROR_RESPONSE)) != null, 5000));
+            return answer;
+        }
+
+        /// <summary>A game request and its answer (the pushes before it are passed over).</summary>
+        public TOMessage Ask<T>(TOCmds cmd, GeneratedExtensionLite<TOMessage, T> ext, T req) where T : IMessageLite
+        {
+            Write(game, Frame(TOMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
+            for (TOMessage m; ;)
+                if ((m = TOMessage.CreateBuilder().MergeFrom(Read(game), Proto.Registry).BuildPartial()).Cmd == cmd || m.Cmd == TOCmds.ERROR) return m;
+        }
+
+        /// <summary>The texts of the channel messages pushed to this role so far.</summary>
+        public List<string> Heard() => Pushes.Where(p => p.Cmd == TKCmds.TK_Msg_Push && p.GetExtension(TKMsgPush.Msg).HasTkTalk).Select(p => p.GetExtension(TKMsgPush.Msg).TkTalk.Msg).ToList();
+
+        static byte[] Frame(Action<Stream> writeTo)
+        {
+            var ms = new MemoryStream();
+            writeTo(ms);
+            int n = (int)ms.Length;
+            return new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(ms.ToArray()).ToArray();
+        }
+
+        static void Write(TcpClient c, byte[] data) { lock (c) c.GetStream().Write(data); }
+
+        static byte[] Read(TcpClient c)
+        {
+            byte[] Exactly(int n)
+            {
+                var d = new byte[n];
+                for (int r = 0, got; r < n; r += got) if ((got = c.GetStream().Read(d, r, n - r)) <= 0) return null;
+                return d;
+            }
+            byte[] head = Exactly(4);
+            return head == null ? null : Exactly(head[0] << 24 | head[1] << 16 | head[2] << 8 | head[3]);
+        }
+
+        public void Dispose() { chat.Close(); game.Close(); }
+    }
+
     [Collection("Game")]
     public class SocialJobTests
     {
@@ -37,12 +120,167 @@ namespace Px.Tests
             lock (f.State.Sync) return f.Account.Role.Mails.MailsList.Single(m => m.Title == title).ReadMarked;
         }
 
+        /// <summary>The action shows the tip (once the tip before it has gone: the client shows one at a time).</summary>
+        void Tip(Action action, string tip)
+        {
+            f.Must(() => UnityEngine.Object.FindObjectOfType<NoticeTextView>() == null, 5);
+            f.Shown(action, o => o.Contains("text: NoticeTextView: " + tip));
+        }
+
         List<string> ShownView(string click, string view) => f.Shown(() => f.Click(click), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(" + view + ")")));
+
+        const string Chat = GameFixture.Home + "/ChatCanvas(Clone)/", Full = Chat + "chatFullWindow/";
+
+        string Tag => Guid.NewGuid().ToString("N").Substring(0, 4);
+
+        [Fact]
+        public void ChatWorldMessagesAreSentAndReceivedMaskedAndAMarqueeShows()
+        {
+            using var other = new Talker(f, "Ot" + f.Id);
+            string tag = Tag;
+            try
+            {
+                // The mini window's tap opens the full window on the world channel.
+                f.Shown(() => f.Game.Tap(Chat + "WorldMiniWindowPanel/openFullChatButton"), o => o.Contains("view: " + Full.TrimEnd('/') + " (ChatFullView)"));
+                f.Game.Wait(1);
+                // An empty message is not sent.
+                Tip(() => f.Click(Full + "sendMessageButton"), TxtConst.Instance.TipContentEmpty);
+                f.Game.Type(Full + "messageInput", "Hello " + tag + ", what a shit day");
+                f.Click(Full + "sendMessageButton");
+                string masked = "Hello " + tag + ", what a **** day";
+                f.Must(() => f.Texts(Full + "containerRT").Contains(masked), 10);
+                Assert.Contains(f.Game.Texts(Full + "containerRT"), t => t.path.Contains("MsgItemFullMe(Clone)") && t.text == masked);
+                f.Must(() => other.Heard().Contains(masked), 10);
+                // Another role's message arrives by push; a second one of the player's own at once is refused as too fast.
+                other.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_WOLRD).SetText("Hi " + tag).SetPortrait(0).SetVip(0).BuildPartial());
+                f.Must(() => f.Game.Texts(Full + "containerRT").Any(t => t.path.Contains("MsgItemFullOther(Clone)") && t.text == "Hi " + tag), 10);
+                f.Game.Type(Full + "messageInput", "Again " + tag);
+                Tip(() => f.Click(Full + "sendMessageButton"), TxtConst.Instance.SendTooFast);
+                Assert.DoesNotContain("Again " + tag, other.Heard());
+                f.Click(Full + "closeButton", 2);
+                Assert.Contains("Hi " + tag, f.Texts(Chat + "WorldMiniWindowPanel"));
+                // The GM tool's scrolling notice reaches every role on the chat server and runs in the marquee bar.
+                using (var http = new HttpClient())
+                    Assert.True(http.PostAsync("http://127.0.0.1:" + f.Game.Server.HttpPort + "/global_mail/marquee/",
+                        new FormUrlEncodedContent(new Dictionary<string, string> { ["text"] = "Notice " + tag, ["order"] = "1" })).Result.IsSuccessStatusCode);
+                f.Must(() => f.Texts(Root + "Scroller") == "Notice " + tag, 10);
+                f.Must(() => other.Pushes.Any(p => p.Cmd == TKCmds.TK_MarqueePush), 5);
+            }
+            finally { f.BackHome(); }
+        }
+
+        [Fact]
+        public void PrivateChatFindsARoleSendsToItAndItsAnswerLightsHome()
+        {
+            const string Priv = Root + "PrivateChatRoot(Clone)/", Rows = Priv + "_chatPannel/_loopScrollRect/content";
+            using var other = new Talker(f, "Pc" + f.Id);
+            string tag = Tag;
+            var tile = UnityEngine.Object.FindObjectsOfType<HomeNewItemView>().Single(t => t.NodeView == NodeViewEnum.PrivateChat);
+            try
+            {
+                ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
+                // An unknown name shows its tip; the other role's name opens a chat with it.
+                f.Game.Type(Priv + "_searchPannel/_playerNameInputField", "No" + tag);
+                Tip(() => f.Click(Priv + "_searchPannel/_searchPlayerBtn"), TxtConst.Instance.PriChatSearchNoExistTip);
+                f.Game.Type(Priv + "_searchPannel/_playerNameInputField", other.Account.Name);
+                f.Click(Priv + "_searchPannel/_searchPlayerBtn");
+                Assert.Equal(other.Account.Name, f.Texts(Priv + "_headScrollRect/content/itemView_0/_nameText"));
+                f.Game.Type(Priv + "_chatPannel/_chatInputField", "Hello " + tag);
+                f.Click(Priv + "_chatPannel/_sendBtn");
+                Assert.Equal("Hello " + tag, f.Texts(Rows + "/Item_0/_meChatMsgItem/contentText"));
+                f.Must(() => other.Pushes.Any(p => p.Cmd == TKCmds.TK_PrivMsgPush && p.GetExtension(TKPrivMsgPush.Msg).Text == "Hello " + tag), 10);
+                f.Click(Priv + "_closeBtn");
+                // The answer arrives by push and lights Home's tile; opening the chat shows both and reads them.
+                other.Send(TKCmds.PrivMsgSend, TKPrivMsgSend.Msg, TKPrivMsgSend.CreateBuilder().SetTargetRoleId(f.Account.RoleId).SetText("Reply " + tag).SetPortrait(0).SetVip(0).BuildPartial());
+                f.Must(() => tile.transform.Find("red_dot").gameObject.activeSelf, 10);
+                ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
+                Assert.Equal("Reply " + tag, f.Texts(Rows + "/Item_1/_otherChatMsgItem/contentText"));
+                var kept = PrivateChatModel.Instance.Channels.Single(c => c.RoleId == other.Account.RoleId);
+                Assert.Equal(new[] { "Hello " + tag, "Reply " + tag }, kept.MsgList.Select(m => m.Text));
+                Assert.Equal(0, kept.UnReadMsgCount);
+                Tip(() => f.Click(Priv + "_chatPannel/_removeChatBtn"), TxtConst.Instance.PriChatRemoveSuccessTip);
+                Assert.DoesNotContain(PrivateChatModel.Instance.Channels, c => c.RoleId == other.Account.RoleId);
+                f.Click(Priv + "_closeBtn");
+                Assert.False(tile.transform.Find("red_dot").gameObject.activeSelf);
+            }
+            finally
+            {
+                if (UnityEngine.Object.FindObjectOfType<PrivateChatRootView>() != null) f.Game.Click(Priv + "_closeBtn");
+                f.BackHome();
+            }
+        }
+
+        [Fact]
+        public void SocialActivitiesShowTheSignInFailureAndRefuseARetainingRewardNotReached()
+        {
+            const string Act = Root + "ActivityRoot(Clone)/", Invite = Act + "_detailAddRoot/Activity_Group_501(Clone)/", Link = Act + "_detailAddRoot/Activity_Group_502(Clone)/";
+            string fail = ErrorConst.ScoialAccountBindFailed;
+            string Tab(string label)
+            {
+                string path = f.Game.Texts(Act + "_listRoot").First(t => t.text == label).path;
+                int end = path.IndexOf('/', path.IndexOf("_activityGroupPrefab(Clone)"));
+                return end < 0 ? path : path.Substring(0, end);
+            }
+            var before = Purse();
+            try
+            {
+                ShownView(GameFixture.Tiles + "Activity", "ActivityView");
+                f.Must(() => f.Game.Texts(Act + "_listRoot").Any(t => t.text == "Invite friends"), 10);
+                ShownView(Tab("Invite friends"), "InviteFriendsActivityView");
+                Assert.Equal("0/3", f.Texts(Invite + "_successTxt"));
+                Assert.Equal(new[] { "50", "100", "200" }, Enumerable.Range(0, 3).Select(i => f.Texts(Invite + "items/" + i + "/_ItemIcon/_textAmount")));
+                // No retaining friend yet: the first tier is refused; inviting needs the social sign-in, which is not signed in.
+                Tip(() => f.Click(Invite + "items/0/ItemButton"), ErrorConst.ServerGeneralError);
+                Tip(() => f.Click(Invite + "_inviteBtn"), fail);
+                ShownView(Invite + "_friendBtn", "InviteFriendsInfoStateDialogView");
+                Tip(() => f.Click(Act + "InviteFriendsInfoStateDialog(Clone)/BindStateObj/BindBtn"), fail);
+                ShownView(Tab("Link account"), "BindFacebookActivityView");
+                Tip(() => f.Click(Link + "_bindFBBtnobj"), fail);
+                f.Click(Act + "BtClose");
+                Assert.Equal(before, Purse());
+                lock (f.State.Sync) Assert.Equal(0, f.Account.Role.Social.RetainingRewardGotMaskCount);
+            }
+            finally { f.BackHome(); }
+        }
+
+        [Fact]
+        public void SocialBindInviteAndFriendsGiveTheirRewardsOnce()
+        {
+            // Two other roles on the mock handler's path: the first invites the second's social id, the second binds it.
+            using var a = new Talker(f, "Sa" + f.Id);
+            using var b = new Talker(f, "Sb" + f.Id);
+            TKMessage Bind(Talker t, string id) => t.Ask(TKCmds.FacebookBind, TKFacebookBind.Msg, TKFacebookBind.CreateBuilder().SetFacebookid(id).SetFacebookName(id).SetFacebookIconUrl("").BuildPartial());
+            TOMessage Retaining(int tier) => a.Ask(TOCmds.SOCIAL_GET_RETAINING_REWARD, SocialGetRetainingRewardReq.Msg, SocialGetRetainingRewardReq.CreateBuilder().SetFriends(tier).BuildPartial());
+            TOMessage BindReward(Talker t) => t.Ask(TOCmds.SOCIAL_GET_BIND_ACCOUNT_REWARD, SocialGetBindAccountRewardReq.Msg, SocialGetBindAccountRewardReq.CreateBuilder().BuildPartial());
+            string fa = "fa" + f.Id, fb = "fb" + f.Id;
+            Assert.Equal(TOCmds.ERROR, BindReward(a).Cmd);
+            Assert.Equal(TKCmds.FacebookBind, Bind(a, fa).Cmd);
+            Assert.Equal(TKCmds.ERROR_RESPONSE, Bind(b, fa).Cmd);
+            a.Ask(TKCmds.FacebookBroad, TKFacebookBroad.Msg, TKFacebookBroad.CreateBuilder().AddFacebookids(fb).BuildPartial());
+            Assert.Equal(TOCmds.ERROR, Retaining(1).Cmd);
+            Bind(b, fb);
+            Assert.Equal(1, a.Account.Role.Social.RetainingFriends);
+            int diamond = a.Account.Role.Diamond;
+            Assert.Equal(TOCmds.SOCIAL_GET_RETAINING_REWARD, Retaining(1).Cmd);
+            Assert.Equal(TOCmds.ERROR, Retaining(1).Cmd);
+            Assert.Equal(TOCmds.ERROR, Retaining(2).Cmd);
+            Assert.Equal(TOCmds.SOCIAL_GET_BIND_ACCOUNT_REWARD, BindReward(a).Cmd);
+            Assert.Equal(TOCmds.ERROR, BindReward(a).Cmd);
+            Assert.Equal(TOCmds.SOCIAL_GET_SHARE_REWARD, a.Ask(TOCmds.SOCIAL_GET_SHARE_REWARD, TOSocialGetShareRewardReq.Msg, TOSocialGetShareRewardReq.CreateBuilder().BuildPartial()).Cmd);
+            Assert.Equal(TOCmds.ERROR, b.Ask(TOCmds.SOCIAL_GET_SHARE_REWARD, TOSocialGetShareRewardReq.Msg, TOSocialGetShareRewardReq.CreateBuilder().BuildPartial()).Cmd);
+            Assert.Equal(diamond + 50 + 50 + 20, a.Account.Role.Diamond);
+            Assert.Equal(1L, a.Account.Role.Social.RetainingRewardGotMaskList.Single());
+            // Each sees the other: the inviter its friend, the invited one the friend it followed.
+            var ofA = a.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
+            var ofB = b.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
+            Assert.Equal(b.Account.Name, ofA.FriendsList.Single().Name);
+            Assert.Equal(a.Account.Name, ofB.FollowFriend.Name);
+        }
 
         [Fact]
         public void MailsArriveByPushAreOpenedAndTheirAttachmentsTakenOnce()
         {
-            string tag = Guid.NewGuid().ToString("N").Substring(0, 4), notice = "Notice" + tag, pack = "Pack" + tag, corn = "Corn" + tag;
+            string tag = Tag, notice = "Notice" + tag, pack = "Pack" + tag, corn = "Corn" + tag;
             GmMail(notice);
             GmMail(pack, (0, 500), (1, 20));
             GmMail(corn, (2, 5));
@@ -85,7 +323,7 @@ namespace Px.Tests
         [Fact]
         public void MailTakenTwiceGivesOnceAndAnUnknownMailIsRefused()
         {
-            string title = "Twice" + Guid.NewGuid().ToString("N").Substring(0, 4);
+            string title = "Twice" + Tag;
             GmMail(title, (0, 300));
             f.Must(() => MailModel.Instance.Mails.Any(m => m.Title == title), 10);
             int id = MailModel.Instance.Mails.First(m => m.Title == title).Id;
