@@ -97,8 +97,10 @@ namespace GameServer
             if (a.FightTimes >= times || DateTime.UtcNow < s.CooldownEnd) throw new Refusal(TOResults.FORBIDDEN);
             Account other = offered[i];
             int mine = Place(c.State, c.Account), theirs = Place(c.State, other);
+            // The defender's team, as it stands, defends.
+            Battle battle = GameServer.Fight.Prepare(c, new Battle { Kind = TOBattles.ARENA, Enemies = GameServer.Fight.Team(c.State, other.Role, other.Role.Heros.TeamList) });
             IMessageLite res = c.Reply();
-            bool win = (bool)Proto.Get(res, "Win");
+            bool win = battle.Win;
             if (win && theirs < mine)
             {
                 c.State.ArenaOrder[theirs] = c.Account.RoleId;

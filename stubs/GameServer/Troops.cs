@@ -100,16 +100,39 @@ namespace GameServer
             {
                 (Room room, Member me) = Mine(c);
                 if (room.Members.Count < Seats || me.Win >= FightTimes(c.State)) throw new Refusal(TOResults.FORBIDDEN);
-                IMessageLite res = c.Reply();
-                // The checkout comes with the replay or after the player's battle operation (Pending).
-                if (((IEnumerable<TOBattleEvent>)Proto.Get(res, "Events")).Concat(c.Account.Pending)
-                    .Any(e => e.Type == TOBattleEvents.CHECKOUT && e.GetExtension(TOCheckout.Event).Win))
+                // A won fight counts and gives the room's reward (shown in the checkout).
+                Fight.Prepare(c, new Battle { Kind = TOBattles.TROOP, Enemies = Clone(c, room.Boss), End = (call, checkout) =>
                 {
+                    if (!checkout.Win) return;
+                    List<TOArticle> reward = Reward(call.State, room);
                     me.Win++;
-                    Changed(c, room);
-                }
-                return res;
+                    call.State.Give(call.Account, reward);
+                    checkout.AddRangeRewards(reward);
+                    Changed(call, room);
+                }});
+                return c.Reply();
             };
+        }
+
+        /// <summary>The boss: a clone of its hero as it first comes (level 1, quality 1, the stars of its rarity).</summary>
+        static Fighter[] Clone(Call c, int boss)
+        {
+            JsonElement hero = c.State.Rows("hero").FirstOrDefault(r => State.Int(r, "id") == boss);
+            TOCharacter clone = c.State.NewHero(boss, Math.Max(1, State.Int(c.State.Rows("hero_rare").FirstOrDefault(r => State.Int(r, "id") == State.Int(hero, "rare")), "star")));
+            var foes = new Fighter[Fight.Places];
+            foes[0] = Fight.Hero(c.State, clone);
+            return foes;
+        }
+
+        /// <summary>The room's reward (troop_config_file): membersReward4 once as many members as the fight times have fought them
+        /// all, else membersReward3 (as the room shows it).</summary>
+        static List<TOArticle> Reward(State s, Room room)
+        {
+            int times = FightTimes(s);
+            JsonElement row = s.Rows("troop_config_file").FirstOrDefault(r => State.Int(r, "bossId") == room.Boss);
+            string column = room.Members.Count(m => m.Win >= times) < times ? "membersReward3" : "membersReward4";
+            return row.ValueKind != JsonValueKind.Object ? new List<TOArticle>() : row.GetProperty(column).EnumerateArray()
+                .Select(r => Store.Article((TOArticles)State.Int(r, "type"), State.Int(r, "id"), State.Int(r, "count"))).ToList();
         }
 
         /// <summary>The clone bosses: troop_config_file's bossIds.</summary>

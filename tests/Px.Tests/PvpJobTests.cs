@@ -263,9 +263,12 @@ namespace Px.Tests
                 d.Ask(TOCmds.TROOP_JOIN, Join1(invite, invite.Key));
                 f.Must(() => Seat(3) == others[2].Name, 10);
 
-                // Four: one fights the clone (its progress shows), and then may not leave; a hero it doesn't own is refused.
+                // Four: one (grown stronger than the clone) fights it: its progress shows, and it may not leave now; a hero it doesn't own is refused.
+                c.LevelUp(f, others[1], 5);
                 Assert.Equal(TOResults.DATA_ERROR, c.Answer<TOErrorRes>(TOCmds.TROOP_CHANGE_HERO, TOTroopChangeHeroReq.CreateBuilder().SetHeroId(9999).Build()).Error);
                 Assert.Equal(TOCmds.TROOP_FIGHT, c.Ask(TOCmds.TROOP_FIGHT, TOTroopFightReq.DefaultInstance).Cmd);
+                var approval = TOBattleOperationReq.CreateBuilder().SetOperation(TOBattleOperation.CreateBuilder().SetType(TOBattleOperations.APPROVAL)).Build();
+                Assert.True(c.Answer<TOBattleOperationRes>(TOCmds.BATTLE_OPERATION, approval).EventsList.Single().GetExtension(TOCheckout.Event).Win);
                 f.Must(() => f.Texts(Room + "_playerListContainer/Seat2/_playerStateGO/_palyerProgressText").Contains("CloneBattleProgressFormatStr"), 10);
                 Assert.Equal(TOResults.FORBIDDEN, c.Answer<TOErrorRes>(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance).Error);
                 b.Ask(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance);
