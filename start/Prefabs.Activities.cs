@@ -62,6 +62,47 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ActivityDiamondBenifitsView), "_horizontalScrollSnap/next", typeof(ActivityDiamondBenifitsPageView));
             // Five-day recharge: a marker per day.
             UnityLoop.RegisterRef(typeof(ActivityRechargeFiveDaysView), "RewardStates", "days/1", "days/2", "days/3", "days/4", "days/5");
+            // The lucky draw: its price steps in a loop list of rows, and the wheel's slots (one a prize, the last the draw).
+            UnityLoop.RegisterPrefab("Activity/LuckyDrawItem", typeof(LuckyDrawItemView));
+            UnityLoop.RegisterValue(typeof(LuckyDrawActivityView), "_loopScrollRect", typeof(LoopVerticalScrollRect), "prefabSource",
+                new LoopScrollPrefabSource { prefabName = "Activity/LuckyDrawItem" });
+            UnityLoop.RegisterRef(typeof(LuckyDrawSlotsView), "items", Array.ConvertAll(new[] { 0, 1, 2, 3, 4, 5 }, i => "slots/" + i));
+            for (int i = 0; i < 6; i++) UnityLoop.RegisterPart(typeof(LuckyDrawSlotsView), "slots/" + i, typeof(RewardIcon));
+            // The seven days (CarnivalView): a tab a day, the final reward's window (saved closed), the day's panel with four
+            // labels (Select, Dot and Text below each), its task rows in a checked scroll list and the half-price offer.
+            UnityLoop.RegisterPrefab("CarnivalRoot", typeof(CarnivalView), typeof(Canvas));
+            UnityLoop.RegisterListener(typeof(CarnivalView), "BtClose", nameof(CarnivalView.OnBtClose));
+            string[] days = Array.ConvertAll(new[] { 0, 1, 2, 3, 4, 5, 6 }, d => "days/" + d);
+            UnityLoop.RegisterRef(typeof(CarnivalView), "_groupBts", days);
+            foreach (string d in days)
+            {
+                UnityLoop.RegisterPart(typeof(CarnivalView), d, typeof(ActivityGroupBt), typeof(Button), typeof(Image));
+                UnityLoop.RegisterValue(typeof(CarnivalView), d, typeof(ActivityGroupBt), "_button", ".");
+            }
+            UnityLoop.RegisterInactive(typeof(CarnivalView), "_carnivalFinalAwardView");
+            UnityLoop.RegisterPart(typeof(CarnivalFinalAwardView), "_rewardIcon", typeof(ItemIcon));
+            Template(typeof(CarnivalView), "_carnivalDetailsPrefab", typeof(CarnivalActivityView));
+            string[] labels = Array.ConvertAll(new[] { 0, 1, 2, 3 }, l => "labels/" + l);
+            UnityLoop.RegisterRef(typeof(CarnivalActivityView), "_labels", labels);
+            foreach (string l in labels)
+            {
+                UnityLoop.RegisterPart(typeof(CarnivalActivityView), l, typeof(Button), typeof(Image));
+                UnityLoop.RegisterPart(typeof(CarnivalActivityView), l + "/Select", typeof(Image));
+                UnityLoop.RegisterPart(typeof(CarnivalActivityView), l + "/Dot", typeof(Image));
+                UnityLoop.RegisterPart(typeof(CarnivalActivityView), l + "/Text", typeof(Text));
+            }
+            CheckedList(typeof(CarnivalActivityView), "_normal/scroll", "_listRoot", "_carnivalActivityItemPrefab", typeof(ActivityDetailItemView));
+            UnityLoop.RegisterPart(typeof(CarnivalActivityView), "_spec", typeof(ActivityDetailItemView));
+            UnityLoop.RegisterValue(typeof(CarnivalActivityView), "_spec", typeof(ActivityDetailItemView), "_isBuyActivity", true);
+            // The login gift and the first top-up, opened from their Home tiles.
+            UnityLoop.RegisterPrefab("LoginGiftUICanvas", typeof(LoginGiftActivityView), typeof(Canvas));
+            Template(typeof(LoginGiftActivityView), "_loginGiftItemPref", typeof(LoginGiftItemView));
+            UnityLoop.RegisterRef(typeof(LoginGiftItemView), "_itemRoots", "rewards/0", "rewards/1", "rewards/2");
+            UnityLoop.RegisterPart(typeof(LoginGiftItemView), "_getButton/Text", typeof(Text));
+            Template(typeof(LoginGiftItemView), "_rewardItemPrefab", typeof(RewardIcon));
+            UnityLoop.RegisterPrefab("FirestChargeUICanvas", typeof(FirstChargeActivityView), typeof(Canvas));
+            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
+            foreach (string part in new[] { "starNode", "Frame", "IconImage" }) UnityLoop.RegisterPart(typeof(RewardIcon), part);
             // The icons the rows and pages show.
             foreach (var (owner, field) in new[] { (typeof(ActivityCommonExchangeItemView), "_leftIcon"), (typeof(ActivityCommonExchangeItemView), "_rightIcon"),
                 (typeof(ActivityDiamondBenifitsPageView), "rewardIcon"), (typeof(ActivityRechargeFiveDaysView), "EndRewardItem") })
@@ -77,15 +118,22 @@ namespace Px.Start
             foreach (string p in pools) UnityLoop.RegisterPart(typeof(WishPoolActivityView), p + "select", typeof(Button), typeof(Image));
             Template(typeof(WishPoolActivityView), "_generalRewardRootBase");
             Template(typeof(WishPoolActivityView), "_rewardItemPrefab", typeof(RewardIcon));
-            Template(typeof(WishPoolActivityView), "_selectDetailItemPrefab", typeof(ActivityWishPoolItemView));
             Template(typeof(ActivityWishPoolItemView), "_rewardItemPrefab", typeof(RewardIcon));
-            UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_listRoot", "_selectDetailPanel/scroll/_listRoot");
+            CheckedList(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", "_listRoot", "_selectDetailItemPrefab", typeof(ActivityWishPoolItemView));
             UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_detailCloseButton", "_selectDetailPanel/_detailCloseButton");
-            UnityLoop.RegisterPart(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
-            UnityLoop.RegisterValue(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", typeof(ScrollRect), "m_Content", "_listRoot");
-            UnityLoop.RegisterValue(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", typeof(RectTransform), "sizeDelta", new Vector2(640, 560));
-            UnityLoop.RegisterValue(typeof(WishPoolActivityView), "Templates/_selectDetailItemPrefab", typeof(RectTransform), "sizeDelta", new Vector2(600, 140));
             UnityLoop.RegisterInactive(typeof(WishPoolActivityView), "_selectDetailPanel");
+        }
+
+        /// <summary>A list in a scroll view whose visibility checker shows the rows in view: the list root (field) in the
+        /// scroll, the rows' prefab (field), the view's and a row's sizes.</summary>
+        static void CheckedList(Type owner, string scroll, string list, string row, params Type[] rowComponents)
+        {
+            UnityLoop.RegisterRef(owner, list, scroll + "/" + list);
+            UnityLoop.RegisterPart(owner, scroll, typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
+            UnityLoop.RegisterValue(owner, scroll, typeof(ScrollRect), "m_Content", list);
+            UnityLoop.RegisterValue(owner, scroll, typeof(RectTransform), "sizeDelta", new Vector2(640, 560));
+            Template(owner, row, rowComponents);
+            UnityLoop.RegisterValue(owner, "Templates/" + row, typeof(RectTransform), "sizeDelta", new Vector2(600, 140));
         }
 
         /// <summary>A prefab a view instantiates from its field: kept under the view's inactive "Templates" holder.</summary>

@@ -1,8 +1,8 @@
 // Stand-in for the game's servers: the activities. The list and its open days (activity_type_info: open/close days after the
 // server's start, or absolute days with abs), the general activities' items (activity_<type>: progress needed, reward, price),
 // and the other kinds kept in the role's activity data (wish pool, level gift, popcorn machine, progress reward, exchange,
-// lottery, time-limited pay, crowdfunding). What a general activity counts (read by the stand-in only) is its type row's
-// "count": "level" (the role's level), "login" (days played while it is open), "pay" (money paid), or Cmds names (requests
+// lottery, time-limited pay, crowdfunding). What a general activity's item counts (read by the stand-in only) is its row's,
+// else its type row's "count": "level" (the role's level), "login" (days played while it is open), "pay" (money paid), or Cmds names (requests
 // done); an item with "after" counts only once the item of that id is taken. A change of progress is told by ACTIVITY_CHANGED.
 using System;
 using System.Collections.Generic;
@@ -242,11 +242,13 @@ namespace GameServer
                 }
                 if (kind == TimeLimitPay) NewPayDay(c, type, info);
                 if (kind > 100) continue;
-                bool login = Json.Str(info, "count") == "login" && !Marks(c, type).Contains(today);
-                if (login) SetMarks(c, type, Marks(c, type).Append(today).ToArray());
-                bool request = info.TryGetProperty("count", out JsonElement count) && count.ValueKind == JsonValueKind.Array && count.EnumerateArray().Any(t => t.GetString() == c.Cmd.ToString());
-                foreach (JsonElement row in c.State.Rows("activity_" + type))
+                JsonElement[] rows = c.State.Rows("activity_" + type);
+                if (rows.Any(r => CountOf(info, r).ValueKind == JsonValueKind.String && CountOf(info, r).GetString() == "login") && !Marks(c, type).Contains(today))
+                    SetMarks(c, type, Marks(c, type).Append(today).ToArray());
+                foreach (JsonElement row in rows)
                 {
+                    JsonElement count = CountOf(info, row);
+                    bool request = count.ValueKind == JsonValueKind.Array && count.EnumerateArray().Any(t => t.GetString() == c.Cmd.ToString());
                     TOActivityItem item = Stored(c, type, State.Int(row, "id"));
                     int progress = item.Got ? item.Progress : Measure(c, info, row, item.Progress + (request ? 1 : 0));
                     if (progress == item.Progress) continue;
@@ -278,7 +280,8 @@ namespace GameServer
         static int Measure(Call c, JsonElement info, JsonElement row, int counted)
         {
             if (row.TryGetProperty("after", out JsonElement after) && !Stored(c, State.Int(info, "typeId"), after.GetInt32()).Got) return 0;
-            switch (Json.Str(info, "count"))
+            JsonElement count = CountOf(info, row);
+            switch (count.ValueKind == JsonValueKind.String ? count.GetString() : null)
             {
                 case "level": return c.Role.Level;
                 case "pay": return c.Role.Vip.Paid;
@@ -286,6 +289,10 @@ namespace GameServer
                 default: return counted;
             }
         }
+
+        /// <summary>What an item counts: its own "count", else its type's.</summary>
+        static JsonElement CountOf(JsonElement info, JsonElement row) =>
+            row.TryGetProperty("count", out JsonElement own) ? own : info.TryGetProperty("count", out JsonElement type) ? type : default;
 
         /// <summary>The general activity's item, checked: the type open, the item there, not taken and its progress reached.</summary>
         static JsonElement Item(Call c, int type, int id)
