@@ -188,7 +188,7 @@ namespace GameServer
                 int type = c.Req<TOWishPoolGetReq>().ActId;
                 Open(c, type, WishPool);
                 TOWishPoolData data = Wishes(c, type);
-                if (!data.Reap) throw new Refusal(TOResults.FORBIDDEN);
+                if (!data.Reap && !(data.PoolsList.Any(p => p >= 0) && Marks(c, type).FirstOrDefault() < c.State.Time().Date)) throw new Refusal(TOResults.FORBIDDEN);
                 JsonElement[] rewards = c.State.Rows("activity_wish_pool_reward_" + type);
                 var got = data.PoolsList.Where(p => p >= 0).Select(p => rewards.First(r => State.Int(r, "id") == p)).Select(r =>
                 {
@@ -220,9 +220,9 @@ namespace GameServer
             };
         }
 
-        /// <summary>After each request: a new day (login days, wishes to reap, the day's pay), the requests counted, and the
-        /// general activities whose progress changed told by ACTIVITY_CHANGED.</summary>
-        public static void Count(Call c)
+        /// <summary>After each request and at login: a new day (login days, wishes to reap, the day's pay), the requests counted,
+        /// and the general activities whose progress changed told by ACTIVITY_CHANGED (not at login, the role carries them).</summary>
+        public static void Count(Call c, bool push = true)
         {
             var changed = new List<int>();
             int today = c.State.Time().Date;
@@ -256,7 +256,7 @@ namespace GameServer
                     if (!changed.Contains(type)) changed.Add(type);
                 }
             }
-            if (changed.Count > 0) c.State.Push(c.Account, TOCmds.ACTIVITY_CHANGED, TOActivityChangedNotice.CreateBuilder().AddRangeTypes(changed).Build());
+            if (push && changed.Count > 0) c.State.Push(c.Account, TOCmds.ACTIVITY_CHANGED, TOActivityChangedNotice.CreateBuilder().AddRangeTypes(changed).Build());
         }
 
         /// <summary>The open general activities with each item's progress and whether it is taken.</summary>

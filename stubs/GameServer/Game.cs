@@ -209,6 +209,8 @@ namespace GameServer
             // An area's refresh of the role as it logs in (daily resets, what the clock changed): the rule kept under TOLoginReq.
             if (rules.TryGetValue(typeof(TOLoginReq), out var refresh)) refresh(new Call { Account = acc, State = state, Cmd = cmd, Request = req });
             acc.Role = acc.Role.ToBuilder().SetTime(state.Time()).Build();
+            // The day's activity state (new day's marks, wishes to reap) goes out with the role, told by nothing else.
+            Activities.Count(new Call { Account = acc, State = state, Cmd = cmd }, false);
             TOLoginRes res = TOLoginRes.CreateBuilder().SetToken(acc.ChatToken).SetRoleId(acc.EncRoleId)
                 .SetBestLevel(state.Accounts.Max(a => a.Role.Level)).SetRole(acc.Role).BuildPartial();
             return Message(cmd, Proto.ExtOf(typeof(TOLoginRes), typeof(TOMessage)), Proto.Complete(res));

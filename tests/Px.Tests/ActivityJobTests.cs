@@ -1,0 +1,227 @@
+// The activities' jobs (36, 37), played from Home in the shared boot, and the server's activity rules they rest on.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.garratia.trash;
+using DalneLio.Px;
+using DalneLio.Px.Item;
+using GameServer;
+using Google.ProtocolBuffers;
+using Xunit;
+
+namespace Px.Tests
+{
+    [Collection("Game")]
+    public class ActivityJobTests
+    {
+        const string Window = "GeneralRoot(Clone)/ActivityRoot(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
+        readonly GameFixture f;
+        public ActivityJobTests(GameFixture fixture) { f = fixture; }
+
+        /// <summary>The activity window's tab showing that name.</summary>
+        string Tab(string name) => f.Game.Texts(Window + "_listRoot").First(t => t.path.EndsWith("/_buttonText") && t.text == name).path.Replace("/_buttonText", "");
+
+        TOActivityItem Item(int type, int id)
+        {
+            lock (f.State.Sync)
+                return f.Account.Lists.TryGetValue("Activities", out var list)
+                    ? list.Cast<TOActivity>().FirstOrDefault(a => a.Type == type)?.ItemsList.FirstOrDefault(i => i.Id == id) : null;
+        }
+
+        bool Tip(List<string> output, string tip) => output.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(tip));
+
+        // Job 36: the activity window lists the open activities of its category (the festival opening on day 30 is not among
+        // them); a gift code is refused when wrong, gives its rewards once, then is refused as used; the level reward counts
+        // the level (raised by a sweep, told by ACTIVITY_CHANGED) and gives its diamonds.
+        [Fact]
+        public void Job36_ActivitiesListOpenOnesAndGiveRewardsOnceTheirConditionIsMet()
+        {
+            int mark = f.Mark;
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "Activity"), o => o.Contains("view: " + Window.TrimEnd('/') + " (ActivityView)"));
+                f.Must(() => f.Game.Texts(Window + "_listRoot").Count(t => t.path.EndsWith("/_buttonText")) == 8, 10);
+                string[] tabs = f.Game.Texts(Window + "_listRoot").Where(t => t.path.EndsWith("/_buttonText")).Select(t => t.text).ToArray();
+                Assert.Equal(new[] { "Level rewards", "Growth fund", "Gift code", "Wish pool", "Diamond benefits", "Popcorn machine", "Exchange", "Five-day recharge" }, tabs);
+
+                // The gift code: a wrong one, the right one (its rewards kept by the server), the right one again.
+                string code = Window + "_detailAddRoot/Activity_Group_3(Clone)/";
+                f.Shown(() => f.Click(Tab("Gift code")), o => o.Contains("view: " + code.TrimEnd('/') + " (GiftBagExchangeActivityView)"));
+                int diamonds = f.Account.Role.Diamond;
+                long gold = f.Account.Role.Gold.Gold;
+                f.Game.Type(code + "_keyText", "PXWELCOM");
+                Assert.True(Tip(f.Shown(() => f.Click(code + "_buttonBuy"), o => Tip(o, ErrorConst.CdkeyInvaild)), ErrorConst.CdkeyInvaild));
+                f.Game.Type(code + "_keyText", "pxwelcome");
+                f.Shown(() => f.Click(code + "_buttonBuy"), o => o.Contains("view: " + Reward.TrimEnd('/') + " (RewardWindowView)"));
+                Assert.Equal((diamonds + 50, gold + 5000, true), (f.Account.Role.Diamond, f.Account.Role.Gold.Gold, Item(12, 0).Got));
+                f.Click(Reward + "CloseButton");
+                f.Game.Type(code + "_keyText", "PXWELCOME");
+                f.Shown(() => f.Click(code + "_buttonBuy"), o => Tip(o, ErrorConst.CdkeyUsed));
+                Assert.Equal(diamonds + 50, f.Account.Role.Diamond);
+                f.Click(Window + "BtClose", 2);
+
+                // The level reward: reach level 2 (its progress kept and told), then taken.
+                if (f.Account.Role.Level < 2) Assert.Equal("完成啦", f.Cheat("levelup 2"));
+                f.Must(() => Item(10, 1)?.Progress >= 2, 5);
+                f.Shown(() => f.Click(GameFixture.Tiles + "Activity"), o => o.Contains("view: " + Window.TrimEnd('/') + " (ActivityView)"));
+                string levels = Window + "_detailAddRoot/Activity_Group_1(Clone)/";
+                // The tab with a reward to take opens first.
+                string first = levels + "_listRoot/_commonNormalItemPrefab(Clone)";
+                f.Must(() => f.Game.Buttons().Contains(first + "/_getButton"), 10);
+                Assert.Equal(("Reach level 2", f.Account.Role.Level + "/2"), (f.Texts(first + "/_titleText"), f.Texts(first + "/_progressText")));
+                Assert.DoesNotContain(f.Game.Buttons(), b => b.StartsWith(levels) && b.EndsWith("#4/_getButton"));
+                diamonds = f.Account.Role.Diamond;
+                f.Shown(() => f.Click(first + "/_getButton"), o => o.Contains("view: " + Reward.TrimEnd('/') + " (RewardWindowView)"));
+                Assert.Equal((diamonds + 50, true), (f.Account.Role.Diamond, Item(10, 1).Got));
+                f.Click(Reward + "CloseButton");
+                f.Click(Window + "BtClose", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+    }
+
+    /// <summary>The server's activity rules, on a state of their own: a new role, the tables in res/.</summary>
+    public class ActivityRuleTests
+    {
+        readonly State state = new State(System.IO.Path.Combine(Px.Start.Game.RepoRoot, "002_DalneLioPx", "res"), null);
+        readonly Dictionary<Type, Func<Call, IMessageLite>> rules = new Dictionary<Type, Func<Call, IMessageLite>>();
+        readonly Account acc;
+        public ActivityRuleTests()
+        {
+            Activities.Register(rules);
+            acc = state.Create("key", "Ann");
+            Activities.Count(new Call { Account = acc, State = state, Cmd = TOCmds.LOGIN }, false);
+        }
+
+        IMessageLite Send(IMessageLite req, TOCmds cmd = TOCmds.ACTIVITY_GET)
+        {
+            var call = new Call { Account = acc, State = state, Cmd = cmd, Request = req, Response = Proto.ResponseOf(Proto.ExtOf(req.GetType(), typeof(TOMessage))) };
+            IMessageLite res = rules.TryGetValue(req.GetType(), out var rule) ? rule(call) : call.Reply();
+            Activities.Count(call);
+            return res;
+        }
+
+        TOResults Refused(IMessageLite req) => Assert.Throws<Refusal>(() => Send(req)).Result;
+        static TOActivityGetReq Get(int type, int id) => TOActivityGetReq.CreateBuilder().SetType(type).SetId(id).Build();
+        List<int> Listed() => ((TOActivityListRes)Send(TOActivityListReq.DefaultInstance, TOCmds.ACTIVITY_LIST)).ActivitiesList.Select(a => a.Type).ToList();
+        void Level(int level) => acc.Role = acc.Role.ToBuilder().SetLevel(level).Build();
+        void Diamonds(int n) => acc.Role = acc.Role.ToBuilder().SetDiamond(n).Build();
+
+        [Fact]
+        public void AnActivityIsListedAndTakenOnlyOnItsDays()
+        {
+            List<int> listed = Listed();
+            // Day 1 of the seven days and the level rewards are open; day 2 opens tomorrow, the festival on day 30, 110 never.
+            Assert.Contains(0, listed);
+            Assert.Contains(10, listed);
+            Assert.DoesNotContain(1, listed);
+            Assert.DoesNotContain(13, listed);
+            Assert.DoesNotContain(110, listed);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Get(13, 1)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Get(1, 1)));
+            Assert.Equal(TOResults.DATA_ERROR, Refused(Get(999, 1)));
+        }
+
+        [Fact]
+        public void ARewardIsTakenOnceItsProgressIsReachedAndItsPricePaid()
+        {
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Get(10, 1)));
+            Level(2);
+            Send(Get(10, 1));
+            Assert.Equal(150, acc.Role.Diamond);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Get(10, 1)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Get(10, 2)));
+            // A priced item is bought, not taken; too few diamonds are refused and nothing is spent.
+            Assert.Equal(TOResults.BAD_PARAM, Refused(Get(11, 1)));
+            var buy = TOActivityBuyReq.CreateBuilder().SetType(11).SetId(1).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(buy));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Get(11, 2)));
+            Diamonds(400);
+            long gold = acc.Role.Gold.Gold;
+            Send(buy);
+            Assert.Equal((100, gold + 10000), (acc.Role.Diamond, acc.Role.Gold.Gold));
+            // The fund's level rewards count once the fund is bought.
+            Send(Get(11, 2));
+            Assert.Equal(200, acc.Role.Diamond);
+        }
+
+        [Fact]
+        public void ACodeGivesItsRewardsOnceAndAWrongOneIsRefused()
+        {
+            TOActivitySubmitReq Code(string code) => TOActivitySubmitReq.CreateBuilder().SetType(12).SetId(0).SetContext(code).Build();
+            Assert.Equal(TOResults.CD_KEY_INVALID, Refused(Code("PXWELCOM")));
+            var res = (TOActivitySubmitRes)Send(Code(" pxWelcome"));
+            Assert.Equal(new[] { TOArticles.DIAMOND, TOArticles.GOLD }, res.RewardsList.Select(r => r.Type));
+            Assert.Equal(150, acc.Role.Diamond);
+            Assert.Equal(TOResults.CD_KEY_USED, Refused(Code("PXWELCOME")));
+        }
+
+        [Fact]
+        public void ProgressIsCountedFromTheLevelTheLoginsAndTheRequestsNamed()
+        {
+            TOActivityItem Kept(int type, int id) => ((TOActivityListRes)Send(TOActivityListReq.DefaultInstance, TOCmds.ACTIVITY_LIST))
+                .ActivitiesList.First(a => a.Type == type).ItemsList.First(i => i.Id == id);
+            Assert.Equal(1, Kept(0, 1).Progress);
+            Assert.Equal(1, Kept(0, 2).Progress);
+            Assert.Equal(0, Kept(0, 3).Progress);
+            Send(TOFreeDrawReq.DefaultInstance, TOCmds.FREE_DRAW);
+            Send(TOBuyGoldReq.DefaultInstance, TOCmds.BUY_GOLD);
+            Level(3);
+            Assert.Equal((1, 3), (Kept(0, 3).Progress, Kept(0, 2).Progress));
+            // The seven days' final reward counts the items taken in their category.
+            var final = TOProgressActivityGetReq.CreateBuilder().SetActId(104).SetId(1).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(final));
+            foreach (int id in new[] { 1, 2, 3 }) Send(Get(0, id));
+            int diamonds = acc.Role.Diamond;
+            Send(final);
+            Assert.Equal(diamonds + 50, acc.Role.Diamond);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(final));
+        }
+
+        [Fact]
+        public void TheOtherKindsKeepWhatWasTakenInTheRole()
+        {
+            var gift = TOLevelGiftReq.CreateBuilder().SetActId(102).Build();
+            Send(gift);
+            Assert.Equal(120, acc.Role.Diamond);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(gift));
+            TOActivityExchangeReq Exchange(int id) => TOActivityExchangeReq.CreateBuilder().SetActId(105).SetId(id).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Exchange(1)));
+            acc.Role = acc.Role.ToBuilder().SetGold(acc.Role.Gold.ToBuilder().SetGold(10000)).Build();
+            for (int i = 0; i < 5; i++) Send(Exchange(2));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Exchange(2)));
+            Assert.Equal((7500L, 5), (acc.Role.Gold.Gold, acc.Role.ActivityData.ExchangesList.Single().ItemsList.Single().Count));
+            // The lucky draw's first step costs 20 diamonds a draw; more than the role has are refused.
+            var draw = TOActivityLotteryReq.CreateBuilder().SetActId(106).SetTimes(10).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(draw));
+            Diamonds(200);
+            var got = (TOActivityLotteryRes)Send(draw);
+            Assert.Equal(10, got.RewardsCount);
+            Assert.Equal(10, acc.Role.ActivityData.LotterysList.Single().Times);
+            Assert.Equal(got.RewardsList.Where(r => r.Type == TOArticles.DIAMOND).Sum(r => r.GetExtension(TODiamond.Atc).Diamond), acc.Role.Diamond);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(TOActivityTimeLimitPayGetReq.CreateBuilder().SetActId(114).SetIsFinal(false).Build()));
+        }
+
+        [Fact]
+        public void AWishIsMadeInItsPoolsHoursAndReapedFromTheNextDay()
+        {
+            var wish = TOWishPoolSetReq.CreateBuilder().SetActId(101).SetId(1).Build();
+            var reap = TOWishPoolGetReq.CreateBuilder().SetActId(101).Build();
+            Send(wish);
+            int pool = state.Time().Seconds / 28800;
+            Assert.Equal(1, acc.Role.ActivityData.WishPoolsList.Single().PoolsList[pool]);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(wish));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(reap));
+            // A day later the wishes are reaped: the wished diamonds, in the reward's range.
+            int i = acc.Lists["ActivityMarks"].FindIndex(m => ((TOActivity)m).Type == 101);
+            acc.Lists["ActivityMarks"][i] = ((TOActivity)acc.Lists["ActivityMarks"][i]).ToBuilder().SetItems(0, TOActivityItem.CreateBuilder().SetId(0).SetProgress(state.Time().Date - 1).SetGot(false)).Build();
+            int diamonds = acc.Role.Diamond;
+            var res = (TOWishPoolGetRes)Send(reap);
+            int got = acc.Role.Diamond - diamonds;
+            Assert.InRange(got, 10, 30);
+            Assert.Equal(TOArticles.DIAMOND, res.RewardsList.Single().Type);
+            Assert.False(acc.Role.ActivityData.WishPoolsList.Single().Reap);
+        }
+    }
+}
