@@ -16,6 +16,8 @@ namespace GameServer
     public static class Activities
     {
         /// <summary>The table's kind of a type (its prefab): 0..100 general, else one of these.</summary>
+        /// <summary>The marks of the role itself: its diamonds after the last request and that day.</summary>
+        const int RoleMarks = -1;
         public const int WishPool = 101, LevelGift = 102, Popcorn = 103, Progress = 104, Exchange = 105, Lottery = 106, TimeLimitPay = 114;
         static readonly Random Random = new Random();
 
@@ -226,6 +228,11 @@ namespace GameServer
         {
             var changed = new List<int>();
             int today = c.State.Time().Date;
+            // The diamonds spent since the last request (the new activities count them), and a new day.
+            int[] role = Marks(c, RoleMarks);
+            SetMarks(c, RoleMarks, c.Role.Diamond, today);
+            if (role.Length == 2 && role[1] != today) NewActivities.NewDay(c);
+            NewActivities.Count(c, role.Length == 2 ? Math.Max(0, role[0] - c.Role.Diamond) : 0);
             foreach (JsonElement info in c.State.Rows("activity_type_info").Where(i => IsOpen(c, i)))
             {
                 int type = State.Int(info, "typeId"), kind = Kind(info);
@@ -424,7 +431,7 @@ namespace GameServer
             return items.Select(a => Store.Article((TOArticles)State.Int(a, "type"), Json.Int(a, "id", 0), State.Int(a, "count"))).ToList();
         }
 
-        static TOArticle Scaled(TOArticle a, int times)
+        internal static TOArticle Scaled(TOArticle a, int times)
         {
             Ext ext = Proto.Present(a);
             IMessageLite p = Proto.Get(a, ext);
@@ -434,12 +441,19 @@ namespace GameServer
             return (TOArticle)Proto.Build(b);
         }
 
+        /// <summary>An article's count (its payload's number).</summary>
+        internal static int Amount(TOArticle a)
+        {
+            IMessageLite p = Proto.Get(a, Proto.Present(a));
+            return (int)Proto.Get(p, Proto.Fields(p.GetType()).First(x => x.Type == typeof(int) && x.Name != "Id"));
+        }
+
         /// <summary>Takes the prices (gold, diamonds, popcorn) from the role; refused with FORBIDDEN when one is short.</summary>
-        static void Spend(Call c, IEnumerable<TOArticle> prices)
+        internal static void Spend(Call c, IEnumerable<TOArticle> prices)
         {
             foreach (TOArticle p in prices)
             {
-                int amount = (int)Proto.Get(Proto.Get(p, Proto.Present(p)), Proto.Fields(Proto.Get(p, Proto.Present(p)).GetType()).First(x => x.Type == typeof(int) && x.Name != "Id"));
+                int amount = Amount(p);
                 long have = p.Type switch
                 {
                     TOArticles.GOLD => c.Role.Gold.Gold,

@@ -40,9 +40,10 @@ namespace Px.Tests
             try
             {
                 f.Shown(() => f.Click(GameFixture.Tiles + "Activity"), o => o.Contains("view: " + Window.TrimEnd('/') + " (ActivityView)"));
-                f.Must(() => f.Game.Texts(Window + "_listRoot").Count(t => t.path.EndsWith("/_buttonText")) == 8, 10);
+                f.Must(() => f.Game.Texts(Window + "_listRoot").Count(t => t.path.EndsWith("/_buttonText")) == 10, 10);
                 string[] tabs = f.Game.Texts(Window + "_listRoot").Where(t => t.path.EndsWith("/_buttonText")).Select(t => t.text).ToArray();
-                Assert.Equal(new[] { "Level rewards", "Growth fund", "Gift code", "Wish pool", "Diamond benefits", "Popcorn machine", "Exchange", "Five-day recharge" }, tabs);
+                Assert.Equal(new[] { "Level rewards", "Growth fund", "Gift code", "Wish pool", "Diamond benefits", "Popcorn machine", "Exchange",
+                    "Five-day recharge", "Diamond spending", "Daily diamond spending" }, tabs);
 
                 // The gift code: a wrong one, the right one (its rewards kept by the server), the right one again.
                 string code = Window + "_detailAddRoot/Activity_Group_3(Clone)/";
