@@ -31,9 +31,6 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ItemInfoWindow), "_rewatdIcon", typeof(ItemIcon), typeof(LongPress));
             // The tip window carries its own canvas (a view may lift it to the error layer).
             UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image), typeof(Canvas));
-            // The top bar's clock sits in a holder of its own (the top bar hides the holder outside Home; tips shown in the
-            // activity views hang under the top bar).
-            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
             UnityLoop.RegisterListener(typeof(ActivityView), "BtClose", nameof(ActivityView.OnBtClose));
             // A tab: its button is the tab itself.
             Template(typeof(ActivityView), "_activityGroupPrefab", typeof(ActivityGroupBt), typeof(Button), typeof(Image));
