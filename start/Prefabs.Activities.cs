@@ -18,6 +18,17 @@ namespace Px.Start
             (1, typeof(ActivityCommonNormalView)), (2, typeof(FundActivityView)), (3, typeof(GiftBagExchangeActivityView)),
             (101, typeof(WishPoolActivityView)), (102, typeof(ActivityDiamondBenifitsView)), (103, typeof(PopCornActivityView)),
             (105, typeof(ActivityCommonExchangeView)), (106, typeof(LuckyDrawActivityView)), (114, typeof(ActivityRechargeFiveDaysView)),
+            (120, typeof(ActivityCommonNormalWithDateView)),
+        };
+
+        /// <summary>The new activities' windows the Home tiles load (Resources paths) and their views.</summary>
+        static readonly (string path, Type view)[] NewActivityWindows =
+        {
+            ("Activity/ActivitySpyon/SpyOnUICanvas", typeof(SpyOnActivityView)), ("Activity/ActivityTeleSupport/TeleSupportUICanvas", typeof(TeleSupportActivityView)),
+            ("Activity/ActivityGroupBuy/GroupBuyUICanvas", typeof(GroupBuyActivityView)), ("Activity/ActivityMagicChange/MagicChangeUICanvas", typeof(MagicChangeActivityView)),
+            ("Activity/ActivityTotalStrike/TotalStrikeUICanvas", typeof(TotalStrikeActivityView)), ("Activity/ActivitySecretTable/SecretTableUICanvas", typeof(SecretTableActivityView)),
+            ("Activity/ActivityRelicsExplore/RelicsExploreUICanvas", typeof(RelicsExploreActivityView)), ("Activity/ActivityResourceFight/ResourceFightUICanvas", typeof(ActivityResourceFightView)),
+            ("Activity/ActivityRechargeRanking/RechargeRankingUICanvas", typeof(ActivityRechargeRankingView)), ("Activity/ActivityTimelimitAgent/TimelimitAgentUICanvas", typeof(TimelimitAgentView)),
         };
 
         static partial void RegisterActivities()
@@ -100,6 +111,11 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("FirestChargeUICanvas", typeof(FirstChargeActivityView), typeof(Canvas));
             UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
             foreach (string part in new[] { "starNode", "Frame", "IconImage" }) UnityLoop.RegisterPart(typeof(RewardIcon), part);
+            // The carnival day's labels, wired to its label switch with their number.
+            for (int l = 0; l < 4; l++) UnityLoop.RegisterListener(typeof(CarnivalActivityView), "labels/" + l, nameof(CarnivalActivityView.OnBtClick), l);
+            // The spending activities in the activity window: their rows.
+            Template(typeof(ActivityCommonNormalWithDateView), "_commonNormalItemPrefab", typeof(ActivityCommonNewDataItemView));
+            RegisterNewActivities();
             // The icons the rows and pages show.
             foreach (var (owner, field) in new[] { (typeof(ActivityCommonExchangeItemView), "_leftIcon"), (typeof(ActivityCommonExchangeItemView), "_rightIcon"),
                 (typeof(ActivityDiamondBenifitsPageView), "rewardIcon"), (typeof(ActivityRechargeFiveDaysView), "EndRewardItem") })
@@ -119,6 +135,78 @@ namespace Px.Start
             CheckedList(typeof(WishPoolActivityView), "_selectDetailPanel/scroll", "_listRoot", "_selectDetailItemPrefab", typeof(ActivityWishPoolItemView));
             UnityLoop.RegisterRef(typeof(WishPoolActivityView), "_detailCloseButton", "_selectDetailPanel/_detailCloseButton");
             UnityLoop.RegisterInactive(typeof(WishPoolActivityView), "_selectDetailPanel");
+        }
+
+        /// <summary>The new activities' windows (ActivityBase: date, time left, help and close, a marquee) and what each holds.</summary>
+        static void RegisterNewActivities()
+        {
+            foreach (var (path, view) in NewActivityWindows) UnityLoop.RegisterPrefab(path, view, typeof(Canvas));
+            UnityLoop.RegisterPrefab("ActivityScoreRankUICanvas", typeof(ActivityScoreRank), typeof(Canvas));
+            UnityLoop.RegisterListener(typeof(ActivityScoreRank), "CloseButton", nameof(ActivityScoreRank.OnClickClose));
+            // The ranking's rows (and the role's own): the first three places' badges, four reward slots.
+            foreach (Type rank in new[] { typeof(ActivityScoreRank), typeof(ActivityScoreRankContentItem) })
+            {
+                UnityLoop.RegisterValue(rank, ".", rank, "RankImages", new Sprite[3]);
+                UnityLoop.RegisterRef(rank, "ItemIconPosTransformPosList", "rewards/0", "rewards/1", "rewards/2", "rewards/3");
+            }
+            UnityLoop.RegisterPrefab("Activity/ActivityScoreRankItem", typeof(ActivityScoreRankContentItem));
+            UnityLoop.RegisterValue(typeof(ActivityScoreRank), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource",
+                new LoopScrollPrefabSource { prefabName = "Activity/ActivityScoreRankItem" });
+            // Spy-on: three score chests (a red dot each), four kinds of info, the draws, the ranking and the reset dialog (saved closed).
+            string[] chests = { "chests/0", "chests/1", "chests/2" }, taps = { "infos/0", "infos/1", "infos/2", "infos/3" };
+            UnityLoop.RegisterRef(typeof(SpyOnActivityView), "ChestScoreTextList", Array.ConvertAll(chests, c => c + "/score"));
+            UnityLoop.RegisterRef(typeof(SpyOnActivityView), "ChestBtnImages", chests);
+            UnityLoop.RegisterValue(typeof(SpyOnActivityView), ".", typeof(SpyOnActivityView), "ChestSpriteGroups",
+                new System.Collections.Generic.List<ButtonSpriteGroup> { new ButtonSpriteGroup(), new ButtonSpriteGroup(), new ButtonSpriteGroup() });
+            for (int i = 0; i < chests.Length; i++)
+            {
+                UnityLoop.RegisterPart(typeof(SpyOnActivityView), chests[i], typeof(Image), typeof(Button));
+                UnityLoop.RegisterPart(typeof(SpyOnActivityView), chests[i] + "/RedDot");
+                UnityLoop.RegisterListener(typeof(SpyOnActivityView), chests[i], nameof(SpyOnActivityView.OnClickScoreChest), i);
+            }
+            UnityLoop.RegisterRef(typeof(SpyOnActivityView), "SpyonTapList", taps);
+            for (int i = 0; i < taps.Length; i++) UnityLoop.RegisterValue(typeof(SpyOnActivityView), taps[i], typeof(SpyOnTap), "SpyOnType", (SpyOnInfoType)i);
+            foreach (var (button, method) in new[] { ("SingleButton", nameof(SpyOnActivityView.OnClickSpyOnSingle)), ("MultiButton", nameof(SpyOnActivityView.OnClickSpyOnMulti)),
+                ("RankButton", nameof(SpyOnActivityView.OnClickScoreRank)), ("ResetButton", nameof(SpyOnActivityView.OnClickResetBtn)) })
+                UnityLoop.RegisterListener(typeof(SpyOnActivityView), button, method);
+            UnityLoop.RegisterPart(typeof(SpyOnActivityView), "_spyOnResetDialog", typeof(SpyOnResetDialog));
+            UnityLoop.RegisterInactive(typeof(SpyOnActivityView), "_spyOnResetDialog");
+            UnityLoop.RegisterListener(typeof(SpyOnResetDialog), "ConfirmButton", nameof(SpyOnResetDialog.OnClickConfirmBtn));
+            UnityLoop.RegisterListener(typeof(SpyOnResetDialog), "CloseButton", nameof(SpyOnResetDialog.OnClickClose));
+            // Group buy: a bundle row each, bought with its own button.
+            Template(typeof(GroupBuyActivityView), "OriContentItemGo", typeof(GroupBuyContentItem));
+            UnityLoop.RegisterListener(typeof(GroupBuyContentItem), "BuyButton", nameof(GroupBuyContentItem.OnClickBuyBtn));
+            // Magic change: the convert and resolve tabs, each showing its content (the first opens).
+            foreach (var (tab, content, mode) in new[] { ("tabs/change", "MagicChangeContent", MagicChangeActivityView.Changemode.Change),
+                ("tabs/resolve", "MagicResolveContent", MagicChangeActivityView.Changemode.Resolve) })
+            {
+                UnityLoop.RegisterRef(typeof(MagicChangeActivityView), content, tab + "/" + content);
+                UnityLoop.RegisterValue(typeof(MagicChangeActivityView), tab, typeof(MagicChangeTabBtn), "Content", content);
+                UnityLoop.RegisterValue(typeof(MagicChangeActivityView), tab, typeof(MagicChangeTabBtn), "ChangeMode", mode);
+            }
+            UnityLoop.RegisterRef(typeof(MagicChangeActivityView), "TabBtns", "tabs/change", "tabs/resolve");
+            // Recharge ranking: a chest a score reward, the ranking's rows.
+            UnityLoop.RegisterRef(typeof(ActivityRechargeRankingView), "chestViews", "chests/0", "chests/1");
+            Template(typeof(ActivityRechargeRankingView), "_rankingItemPrefab", typeof(ActivityRechargeRankingRankItemView));
+            // Secret table: the draws (once, ten times) and the score rewards' dialog.
+            UnityLoop.RegisterListener(typeof(SecretTableActivityView), "SingleButton", nameof(SecretTableActivityView.OnClickLuckyDraw), false);
+            UnityLoop.RegisterListener(typeof(SecretTableActivityView), "MultiButton", nameof(SecretTableActivityView.OnClickLuckyDraw), true);
+            UnityLoop.RegisterListener(typeof(SecretTableActivityView), "RewardButton", nameof(SecretTableActivityView.OnClickRewardBtn));
+            UnityLoop.RegisterPart(typeof(SecretTableActivityView), "OriDialog", typeof(SecretTableRewardDialog));
+            UnityLoop.RegisterInactive(typeof(SecretTableActivityView), "OriDialog");
+            UnityLoop.RegisterListener(typeof(SecretTableRewardDialog), "CloseButton", nameof(SecretTableRewardDialog.OnClickClose));
+            Template(typeof(SecretTableRewardDialog), "OriContentItem", typeof(SecretTableRewardDialogContentItem));
+            UnityLoop.RegisterListener(typeof(SecretTableRewardDialogContentItem), "GetButton", nameof(SecretTableRewardDialogContentItem.OnClickGetBtn));
+            UnityLoop.RegisterRef(typeof(SecretTableActivityView), "RareRewardLeftTrans", "rare/0");
+            UnityLoop.RegisterRef(typeof(SecretTableActivityView), "RareRewardNumLeftTexts", "rare/0/left");
+            UnityLoop.RegisterRef(typeof(SecretTableActivityView), "SysInfoTexts", "news/0", "news/1", "news/2");
+            // Tele support: a draw with the support value, its ranking.
+            UnityLoop.RegisterListener(typeof(TeleSupportActivityView), "DrawButton", nameof(TeleSupportActivityView.OnClickLuckyDraw));
+            UnityLoop.RegisterListener(typeof(TeleSupportActivityView), "RankButton", nameof(TeleSupportActivityView.OnClickScoreRank));
+            // Recruiting agents: once, ten times, the ranking and its rewards.
+            UnityLoop.RegisterListener(typeof(TimelimitAgentView), "SingleButton", nameof(TimelimitAgentView.OnClickBuyBtn), false);
+            UnityLoop.RegisterListener(typeof(TimelimitAgentView), "MultiButton", nameof(TimelimitAgentView.OnClickBuyBtn), true);
+            UnityLoop.RegisterListener(typeof(TimelimitAgentView), "RefreshRankButton", nameof(TimelimitAgentView.OnClickRefreshRankBtn));
         }
 
         /// <summary>A list in a scroll view whose visibility checker shows the rows in view: the list root (field) in the

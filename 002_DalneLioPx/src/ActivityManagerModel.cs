@@ -519,8 +519,9 @@ namespace DalneLio.Px
         //添加界面红点
         public void AddDot(com.garratia.trash.TONewActivitys type, IDot dot)
         {
-            // A later registration for the same type replaces the earlier dot.
-            ActivityDot.AddOrReplace(type, dot);
+            // A later registration for the same type replaces the earlier dot; an activity whose Init gives no dot (the
+            // convert) records none, as the dot readers (RedDotManager, RefreshRedDot) read every recorded dot.
+            if (dot != null) ActivityDot.AddOrReplace(type, dot);
         }
 
         //初始化拉到的每个新活动，并记录其红点

@@ -16,7 +16,7 @@ namespace GameServer
     public static class NewActivities
     {
         const string Table = "activity_new_config", Kept = "NewActivities";
-        const int Multi = 10;
+        const int Multi = 10, WheelSlots = 9;
         static readonly Random Random = new Random();
         /// <summary>The marquees by type (news of the players' rare finds), numbered from 1; the rare rewards found by type.</summary>
         static readonly Dictionary<TONewActivitys, List<string>> Marquees = new Dictionary<TONewActivitys, List<string>>();
@@ -324,11 +324,11 @@ namespace GameServer
             ? p.EnumerateArray().Select(a => (Store.Article((TOArticles)State.Int(a, "type"), Json.Int(a, "id", 0), State.Int(a, "count")), Json.Int(a, "left", 1))).ToList()
             : new List<(TOArticle, int)>();
 
-        /// <summary>A wheel of eight slots from the pool (the rare rewards among them).</summary>
+        /// <summary>A wheel of its nine slots from the pool (the rare rewards among them).</summary>
         static List<TOArticle> Wheel(JsonElement row)
         {
             var pool = Pool(row, "pool").Concat(Pool(row, "rare")).Select(p => p.article).ToList();
-            return pool.Count == 0 ? new List<TOArticle>() : Enumerable.Range(0, 8).Select(i => pool[Random.Next(pool.Count)]).ToList();
+            return pool.Count == 0 ? new List<TOArticle>() : Enumerable.Range(0, WheelSlots).Select(i => pool[Random.Next(pool.Count)]).ToList();
         }
 
         /// <summary>A message of type t from a JSON object by field name: articles as {type, id, count}, messages and lists of them in kind.</summary>
