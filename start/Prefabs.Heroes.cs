@@ -76,6 +76,7 @@ namespace Px.Start
             // The universal shard exchange, a popup of the star panel.
             UnityLoop.RegisterPart(typeof(EnhanceStarLayerPanel), "universalShardWindow", typeof(UniversalShardWindow));
             UnityLoop.RegisterInactive(typeof(EnhanceStarLayerPanel), "universalShardWindow");
+            foreach (string icon in new[] { "ItemIconLeft", "ItemIconRight" }) UnityLoop.RegisterPart(typeof(UniversalShardWindow), icon, typeof(ItemIcon));
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(LongPress));
             foreach (Type owner in new[] { typeof(RoleAttributeEquipItemButton), typeof(RoleAttributeNeedsMaterailButton) })
                 UnityLoop.RegisterPart(owner, "itemIconComponent", typeof(ItemIcon));

@@ -2,6 +2,7 @@
 using System.Linq;
 using com.garratia.trash;
 using DalneLio.Px;
+using DalneLio.Px.Item;
 using Xunit;
 
 namespace Px.Tests
@@ -106,6 +107,93 @@ namespace Px.Tests
         }
     
 
+        // Job 7: the store sells hero shards and universal shards for diamonds; in the office the Rookie levels a skill, rises a
+        // quality and a star with its shards (a universal shard exchange is refused while the shards are enough), exchanges universal
+        // shards one and ten at a time (the ten capped at those held, none left is refused); the Veteran is fused from its shards. The server keeps each.
+        [Fact]
+        public void OfficeRaisesSkillQualityAndStarExchangesShardsAndFusesAHero()
+        {
+            string star = Panels + "UpStar(Clone)/", exchange = star + "universalShardWindow/";
+            int mark = f.Mark;
+            try
+            {
+                while (Hero(1).Level < 5) f.Cheat("levelup 1");
+                f.Cheat("item gold 30000");
+                Buy((ItemType.Shard, 1), (ItemType.Misc, (int)TOItems.UNIVERSAL_HERO_SHARD), (ItemType.Shard, 4));
+                OpenHero(1);
+                TOHero hero = Hero(1);
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(Window + "tabs/Skill");
+                f.Click(Panels + "Skill(Clone)/skills/Knockout/upgradeButton", 2);
+                Assert.Equal((hero.SkillLevelList[0] + 1, gold - 100L * (hero.SkillLevelList[0] + 1)), (Hero(1).SkillLevelList[0], f.Account.Role.Gold.Gold));
+                if (hero.Quality == 1)
+                {
+                    f.Click(Window + "tabs/UpQuality");
+                    f.Shown(() => f.Click(Panels + "UpQuality(Clone)/costButton"), o => o.Any(l => l.EndsWith("(CommonResultWindow)")));
+                    Assert.Equal(2, Hero(1).Quality);
+                    f.Click(Window + "CommonResultWindow(Clone)/closeButton", 2);
+                }
+                f.Click(Window + "tabs/UpStar");
+                int shards = Shards(1), universal = Items(TOItems.UNIVERSAL_HERO_SHARD);
+                f.Shown(() => f.Click(star + "universalShardButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.universalShardClickTip));
+                gold = f.Account.Role.Gold.Gold;
+                f.Shown(() => f.Click(star + "costButton"), o => o.Any(l => l.EndsWith("(CommonResultWindow)")));
+                Assert.Equal((hero.Star + 1, shards - 20, gold - 2000), (Hero(1).Star, Shards(1), f.Account.Role.Gold.Gold));
+                f.Click(Window + "CommonResultWindow(Clone)/closeButton", 2);
+                Assert.StartsWith(Shards(1) + "/30", f.Texts(star + "shardText"));
+                f.Click(star + "universalShardButton");
+                f.Click(exchange + "oneTimesButton");
+                Assert.Equal((shards - 19, universal - 1), (Shards(1), Items(TOItems.UNIVERSAL_HERO_SHARD)));
+                Assert.Equal(Shards(1) + "/30", f.Texts(exchange + "shardNumText"));
+                f.Click(exchange + "mutilButton");
+                Assert.Equal((shards - 20 + universal, 0), (Shards(1), Items(TOItems.UNIVERSAL_HERO_SHARD)));
+                f.Shown(() => f.Click(exchange + "mutilButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.UniversalShardNull));
+                f.Click(exchange + "closeButton");
+                f.Click(Window + "closeButton", 2);
+
+                int veteran = Shards(4);
+                f.Shown(() => f.Click(Team + "charactersView/Character4/getRoleButton"), o => o.Any(l => l.EndsWith("(PhoneBoothResultDrawRoleCardShowView)")));
+                Assert.Contains(f.Account.Role.Heros.HerosList, h => h.Id == 4);
+                Assert.Equal(veteran - 20, Shards(4));
+                // The drawn hero's card, then the bond it completes with the Rookie, then the result's close.
+                const string Result = "GeneralRoot(Clone)/PhoneBoothResult(Clone)/";
+                f.Must(() =>
+                {
+                    f.Game.Click(Result + "PhoneBoothResultDrawRoleCardShow(Clone)/_closeButton");
+                    f.Game.Click("GeneralRoot(Clone)/FateActiveWindow(Clone)/closeButton");
+                    return f.Game.Buttons().Contains(Result + "resultView/SingleNoBuyCloseButton");
+                }, 20);
+                Assert.Contains(f.Game.Output, l => l.EndsWith("(FateActivePromptWindow)"));
+                f.Click(Result + "resultView/SingleNoBuyCloseButton");
+                Assert.Contains(Team + "charactersView/Character4/itemButton", f.Game.Buttons());
+                f.Click(Team + "returnButton", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        int Shards(int hero) => f.Account.Role.Bag.ShardsList.Where(s => s.Id == hero).Sum(s => s.Count);
+
+        /// <summary>Buys each of these items on the store's first shelf (diamonds topped up to pay for them), refreshing the shelf
+        /// where one was bought already, and closes the store.</summary>
+        void Buy(params (ItemType type, int id)[] items)
+        {
+            const string Store = "GeneralRoot(Clone)/StoreRoot(Clone)/", Shelf = Store + "NormalNode/ItemDetailList";
+            f.Cheat("item diamond 2000");
+            f.Click(GameFixture.Tiles + "Store", 2);
+            foreach (var (type, id) in items)
+            {
+                string name = ItemModel.CreateItemModel(type, id, 0).Name;
+                int index = f.Game.Texts(Shelf).Where(t => t.path.EndsWith("/_itemIcon/_infoName")).Select(t => t.text).ToList().IndexOf(name);
+                if (f.Account.Role.Store.StoresList[0].Shelf.ItemsList[index].Bought) f.Click(Store + "NormalNode/RefreshButton", 2);
+                string item = f.Game.Texts(Shelf).First(t => t.text == name && t.path.EndsWith("/_itemIcon/_infoName")).path.Replace("/_itemIcon/_infoName", "");
+                f.Click(item);
+                f.Shown(() => f.Click(Store + "purchaseParent/PurchaseNoMiscWindow(Clone)/confirmButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.StorePurchaseSuccessTip));
+                f.Game.Wait(2.5f);
+            }
+            f.Click(Store + "closeButton", 2);
+        }
+
         // Job 8: Home's reset tile opens the reset view on the first hero at the normal price; the hero's level (normal: its share
         // of the exp back as potions) and its equipment (advanced: its extra diamonds, all the gold back) are reset and what came
         // back is shown in the reward window; a hero already at level 1 is refused with the tip.
@@ -143,7 +231,10 @@ namespace Px.Tests
                 f.Click(Reset + "_advancedToggle");
                 Assert.EndsWith(" 50", f.Texts(Reset + "_costText"));
                 gold = f.Account.Role.Gold.Gold;
-                long back = Enumerable.Range(2, hero.Weapon.Level - 1).Sum(l => 100L * l);
+                // All the gold the four equips' levels (100 a level step) and qualities (equip_quality) took comes back.
+                TOHero now = Hero(1);
+                long back = new[] { now.Weapon, now.Top, now.Bottom, now.Jewelry }.Sum(e => Enumerable.Range(2, e.Level - 1).Sum(l => 100L * l)
+                    + Enumerable.Range(2, e.Quality - 1).Sum(q => GameServer.State.Int(f.State.Rows("equip_quality").First(r => GameServer.State.Int(r, "quality") == q), "cost")));
                 f.Shown(() => f.Click(Reset + "_equipResetButton"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 Assert.Equal((1, 1, gold - 1000 + back, diamonds - 50), (Hero(1).Weapon.Level, Hero(1).Weapon.Quality, f.Account.Role.Gold.Gold, f.Account.Role.Diamond));
                 f.Click(Reward + "CloseButton");
