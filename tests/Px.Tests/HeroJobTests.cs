@@ -246,6 +246,55 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // Job 10: the tech tree (Home's tile): a tech up without tech points is refused with the tip; with tech points bought in the
+        // store the first tech rises twice and the second once (points and gold from hero_tech_level), then the reset (its diamonds)
+        // gives the points and half the gold back and empties the tree.
+        [Fact]
+        public void TechTreeRisesForPointsAndGoldAndTheResetGivesThemBack()
+        {
+            const string Tech = "GeneralRoot(Clone)/TechnologyRoot(Clone)/", Slot = Tech + "_SecondaryParent/TechnologySlotWindow(Clone)/";
+            int mark = f.Mark;
+            int Level(int tech) => f.Account.Role.Tech.TechList.Where(t => t.One == tech).Sum(t => t.Two);
+            void Up(int slot, int times)
+            {
+                f.Click(Tech + "slots/slot" + slot);
+                for (int i = 0, before = Level(slot + 1); i < times; i++)
+                {
+                    f.Click(Slot + "_UpgradeBtn", 0);
+                    f.Must(() => Level(slot + 1) == before + i + 1 && HeroTechModel.Instance.AllTechDataDic[slot + 1].Level == before + i + 1, 5);
+                }
+                f.Click(Slot + "_CloseButton");
+            }
+            try
+            {
+                f.Cheat("item gold 10000");
+                f.Click(GameFixture.Tiles + "Technology", 2);
+                if (Items(TOItems.TECH_POINT) == 0)
+                {
+                    f.Click(Tech + "slots/slot0");
+                    f.Shown(() => f.Click(Slot + "_UpgradeBtn"), o => o.Contains("text: NoticeTextView: " + ErrorConst.NotEnoughTechPoint));
+                    f.Click(Slot + "_CloseButton");
+                }
+                f.Click(Tech + "_CloseButton", 2);
+                Buy((ItemType.Misc, (int)TOItems.TECH_POINT));
+                int points = Items(TOItems.TECH_POINT), diamonds = f.Account.Role.Diamond;
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(GameFixture.Tiles + "Technology", 2);
+                Up(0, 2);
+                Up(1, 1);
+                Assert.Equal(new[] { (1, 2), (2, 1) }, f.Account.Role.Tech.TechList.OrderBy(t => t.One).Select(t => (t.One, t.Two)));
+                Assert.Equal((points - 4, gold - 4000), (Items(TOItems.TECH_POINT), f.Account.Role.Gold.Gold));
+                Assert.Equal(((points - 4).ToString(), "2/3"), (f.Texts(Tech + "_TotalNumText"), f.Texts(Tech + "slots/slot0/NumText")));
+                f.Click(Tech + "_resetBtn");
+                f.Shown(() => f.Click(Tech + "_SecondaryParent/TechnologyResetWindow(Clone)/_confirmBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.TechResetSuccessTip));
+                Assert.Equal((0, points, gold - 2000, diamonds - 50), (f.Account.Role.Tech.TechCount, Items(TOItems.TECH_POINT), f.Account.Role.Gold.Gold, f.Account.Role.Diamond));
+                Assert.Equal(points.ToString(), f.Texts(Tech + "_TotalNumText"));
+                f.Click(Tech + "_CloseButton", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         /// <summary>The exp of the role's exp potions (exp_item).</summary>
         int PotionExp() => f.State.Rows("exp_item").Sum(r => GameServer.State.Int(r, "exp") * Items((TOItems)GameServer.State.Int(r, "itemId")));
 
