@@ -5,7 +5,6 @@ using System.Linq;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Office;
-using DalneLio.Px.PhoneBoothView;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -152,10 +151,6 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_scrollContentObj", typeof(RectTransform), typeof(GridLayoutGroup), typeof(ContentSizeFitter));
             UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_gemItemPre", typeof(GemItemsLoopItemIconView));
             UnityLoop.RegisterInactive(typeof(GemItemsPanelView), "_gemItemPre");
-            // The bought gems show in the draw result, whose do-again label sits on its button (the gem buy's handler greys the
-            // button it finds as the label's parent).
-            UnityLoop.RegisterRef(typeof(PhoneBoothResultedView), "doAgainButtonText", "buttonNode/DoAgainButton/doAgainButtonText");
-            UnityLoop.RegisterPart(typeof(PhoneBoothResultedView), "buttonNode/DoAgainButton/doAgainButtonText/outline", typeof(Outline));
         }
     }
 }

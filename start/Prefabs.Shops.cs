@@ -88,10 +88,12 @@ namespace Px.Start
             UnityLoop.RegisterPrefab(Const.PhoneBoothResultName, typeof(Canvas));
             UnityLoop.RegisterPrefabPart(Const.PhoneBoothResultName, "resultView", typeof(PhoneBoothResultedView));
             UnityLoop.RegisterPart(typeof(PhoneBoothResultedView), "background", typeof(Image));
-            // Its close and again buttons show (with their holder) once every card is turned.
+            // Its close button shows (with its holder) once every card is turned. The again button, its label on it, is in a holder
+            // of its own (the gem buy's handler greys the button it finds as the label's parent before the close button's holder shows).
             UnityLoop.RegisterRef(typeof(PhoneBoothResultedView), "CloseButton", "buttonNode/CloseButton");
-            UnityLoop.RegisterRef(typeof(PhoneBoothResultedView), "DoAgainButton", "buttonNode/DoAgainButton");
-            UnityLoop.RegisterPart(typeof(PhoneBoothResultedView), "doAgainButtonText/outline", typeof(Outline));
+            UnityLoop.RegisterRef(typeof(PhoneBoothResultedView), "DoAgainButton", "DoAgain/DoAgainButton");
+            UnityLoop.RegisterRef(typeof(PhoneBoothResultedView), "doAgainButtonText", "DoAgain/DoAgainButton/doAgainButtonText");
+            UnityLoop.RegisterPart(typeof(PhoneBoothResultedView), "DoAgain/DoAgainButton/doAgainButtonText/outline", typeof(Outline));
             Template(typeof(PhoneBoothResultedView), "cardItemPrefab", typeof(PhoneBoothDrawCardItemView));
             UnityLoop.RegisterPart(typeof(PhoneBoothDrawCardItemView), "_itemIcon", typeof(ItemIcon));
             UnityLoop.RegisterPrefab(Const.PhoneBoothResultDrawRoleCardShowPath, typeof(PhoneBoothResultDrawRoleCardShowView), typeof(Canvas));

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers: gems (gem config, gem_item, gem_upgrade): bought for gold (the day's free times first, up to
-// the day's most) or diamonds (the first single of the day free), fused three into one of the next level for its gold, reformed
-// into the next level for diamonds at the level's rate, as the client reckons them.
+// the day's most) or diamonds (the first single of the day free; a new day starts the counts again), fused three into one of the
+// next level for its gold, reformed into the next level for diamonds at the level's rate, as the client reckons them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +16,14 @@ namespace GameServer
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
+            // A new day: the day's gold and diamond buys start again.
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                if (c.Role.Time.Date != c.State.Time().Date) c.Role = c.Role.ToBuilder().SetGemData(c.Role.GemData.ToBuilder().SetGoldBuyTimes(0).SetDiamondBuyTimes(0)).Build();
+                return null;
+            };
             // Each gem bought is a level 1 gem of a type at random; ten at once hold one of the config's fixed level.
             rules[typeof(TOGemBuyReq)] = c =>
             {

@@ -295,6 +295,66 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // Job 12: gems (Home's tile): the day's free gold buy and a gold buy of several (gem config prices), three gems fused into one
+        // of the next level for its gold (a gem held fewer than three times is refused with the tip), a gem reformed for diamonds
+        // (gone up a level, or the failure tip); the server keeps the gems, gold and diamonds.
+        [Fact]
+        public void GemsAreBoughtFusedAndReformed()
+        {
+            const string Gems = "GeneralRoot(Clone)/GemSynthesisRoot(Clone)/", Right = Gems + "_rightP/", Result = "GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/buttonNode/CloseButton";
+            int Gem(int id) => f.Account.Role.Bag.GemsList.Where(g => g.Id == id).Sum(g => g.Count);
+            int AllGems() => f.Account.Role.Bag.GemsList.Sum(g => g.Count);
+            // A gem of the list on the left (the client's order of GemManagerModel.Gems).
+            string Listed(int id)
+            {
+                int i = GemManagerModel.Instance.Gems.FindIndex(g => g.Id == id);
+                return Right + "gems/_gemItemsParent/_gemItemPre(Clone)" + (i == 0 ? "" : "#" + (i + 1)) + "/_clickBtn";
+            }
+            int mark = f.Mark;
+            try
+            {
+                f.Cheat("item gold 120000");
+                f.Cheat("item diamond 100");
+                f.Click(GameFixture.Tiles + "GemSynthesis", 2);
+                TOGemData day = f.Account.Role.GemData;
+                int gems = AllGems();
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(Right + "BUY_GEM/_oneGoldBuyBtn");
+                f.Click(Result);
+                int times = GemManagerModel.Instance.GoldMultiTimes;
+                f.Click(Right + "BUY_GEM/_tenGoldBuyBtn");
+                f.Click(Result);
+                Assert.Equal((gems + 1 + times, day.GoldBuyTimes + 1 + times), (AllGems(), f.Account.Role.GemData.GoldBuyTimes));
+                Assert.Equal(gold - 10000L * (1 + times - System.Math.Max(0, 1 - day.GoldBuyTimes)), f.Account.Role.Gold.Gold);
+
+                f.Click(Gems + "tabs/FIX_GEM/closed", 2);
+                int three = f.Account.Role.Bag.GemsList.First(g => g.Id % 1000 == 1 && g.Count >= 3).Id;
+                f.Click(Listed(three));
+                gold = f.Account.Role.Gold.Gold;
+                int held = Gem(three), next = Gem(three + 1);
+                f.Shown(() => f.Click(Right + "FIX_GEM/_fixBtn"), o => o.Any(l => l.StartsWith("text: NoticeTextView: " + TxtConst.Instance.getLable)));
+                Assert.Equal((held - 3, next + 1, gold - 2000), (Gem(three), Gem(three + 1), f.Account.Role.Gold.Gold));
+                f.Game.Wait(2.5f);
+                int fewer = f.Account.Role.Bag.GemsList.First(g => g.Count > 0 && g.Count < 3).Id;
+                f.Click(Listed(fewer));
+                f.Shown(() => f.Click(Right + "FIX_GEM/_fixBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.JewelFixJewelNotEnoughText));
+                f.Game.Wait(2.5f);
+
+                f.Click(Gems + "tabs/REFORM_GEM/closed", 2);
+                int reform = f.Account.Role.Bag.GemsList.First(g => g.Id % 1000 == 1 && g.Count > 0).Id, diamonds = f.Account.Role.Diamond;
+                held = Gem(reform);
+                next = Gem(reform + 1);
+                f.Click(Listed(reform));
+                var shown = f.Shown(() => f.Click(Right + "REFORM_GEM/_reformBtn"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ")));
+                Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
+                if (shown.Contains("text: NoticeTextView: " + TxtConst.Instance.JewelReformFailText)) Assert.Equal((held, next), (Gem(reform), Gem(reform + 1)));
+                else Assert.Equal((held - 1, next + 1), (Gem(reform), Gem(reform + 1)));
+                f.Click(Gems + "_closeBtn", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         /// <summary>The exp of the role's exp potions (exp_item).</summary>
         int PotionExp() => f.State.Rows("exp_item").Sum(r => GameServer.State.Int(r, "exp") * Items((TOItems)GameServer.State.Int(r, "itemId")));
 
