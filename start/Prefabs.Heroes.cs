@@ -151,6 +151,30 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_scrollContentObj", typeof(RectTransform), typeof(GridLayoutGroup), typeof(ContentSizeFitter));
             UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_gemItemPre", typeof(GemItemsLoopItemIconView));
             UnityLoop.RegisterInactive(typeof(GemItemsPanelView), "_gemItemPre");
+
+            // Hollywood: the global bonus (attack, defence, HP), a group of heads per hollywood group (hollywood_group), a head (its
+            // button) per hero; the hero's window (a prefab) with its rank marks, its attribute list, an item per hollywood item of its
+            // group (a touch uses one), the rank-up result window.
+            UnityLoop.RegisterRef(typeof(HollywoodRootView), "_UpAttribuTexts", new[] { "atk", "def", "hp" }.Select(a => "_window/bonus/" + a).ToArray());
+            UnityLoop.RegisterRef(typeof(HollywoodRootView), "_HeadGroupViews", "_window/groups/group0");
+            string[] heads = Enumerable.Range(0, 4).Select(i => "head" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(HpllywoodHeadGroupView), "_headItems", heads);
+            foreach (string head in heads) UnityLoop.RegisterPart(typeof(HpllywoodHeadGroupView), head, typeof(HollywoodHeadItemView), typeof(Button));
+            UnityLoop.RegisterPrefab("Hollywood/HollywoodHeroInfoWindow", typeof(HollywoodHeroInfoWindow));
+            string[] ranks = Enumerable.Range(0, 3).Select(i => "ranks/rank" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(HollywoodAttributeHandleView), "_goldenManObjs", ranks);
+            string[] hwItems = { "items/item0", "items/item1" };
+            UnityLoop.RegisterRef(typeof(HollywoodAttributeHandleView), "miscItemViews", hwItems);
+            foreach (string item in hwItems)
+            {
+                UnityLoop.RegisterPart(typeof(HollywoodAttributeHandleView), item, typeof(HollywoodMiscItemView), typeof(LongPress));
+                UnityLoop.RegisterValue(typeof(HollywoodAttributeHandleView), item, typeof(HollywoodMiscItemView), "longPressButton", ".");
+            }
+            UnityLoop.RegisterPart(typeof(HollywoodMiscItemView), "_itemIcon", typeof(ItemIcon), typeof(LongPress));
+            UnityLoop.RegisterRef(typeof(HollywoodAttributeAddInfoView), "_AttributeAddTexts", Enumerable.Range(0, 7).Select(i => "attributes/attribute" + i).ToArray());
+            UnityLoop.RegisterInactive(typeof(HollywoodHeroInfoWindow), "_AddInfoView");
+            UnityLoop.RegisterPrefab("Hollywood/HollywoodUpRankResultWindow", typeof(HollywoodUpRankResultWindow));
+            UnityLoop.RegisterRef(typeof(HollywoodUpRankResultWindow), "_goldenManObjs", ranks);
         }
     }
 }

@@ -173,8 +173,12 @@ namespace GameServer
             return mail;
         }
 
+        /// <summary>The bag's list of the articles whose id/count pair is named after no list (their "Item").</summary>
+        static readonly Dictionary<TOArticles, string> Lists = new Dictionary<TOArticles, string> { [TOArticles.HOLLYWOOD_ITEM] = "HwItems", [TOArticles.TECH_EQUIP_CHEST] = "TechEquipChests" };
+
         /// <summary>Adds articles to the role: an amount to the role's same-named number (Diamond, Gold, Popcorn), an id/count
-        /// pair to the role's list named after it (Material -> MaterialsList), a hero to the heroes.</summary>
+        /// pair to the role's list named after it (Material -> MaterialsList; a hollywood item and a skill equipment chest to
+        /// their own lists), a hero to the heroes.</summary>
         public void Give(Account acc, IEnumerable<TOArticle> articles)
         {
             IMessageLite role = acc.Role;
@@ -193,7 +197,7 @@ namespace GameServer
                 foreach (Field f in Proto.Fields(payload.GetType()))
                 {
                     object v = Proto.Get(payload, f);
-                    role = f.IsMessage ? AddToList(role, f.Name + "s", (IMessageLite)v) : AddNumber(role, f.Name, Convert.ToInt64(v));
+                    role = f.IsMessage ? AddToList(role, Lists.TryGetValue(article.Type, out string list) ? list : f.Name + "s", (IMessageLite)v) : AddNumber(role, f.Name, Convert.ToInt64(v));
                 }
                 acc.Role = (TORole)role;
             }

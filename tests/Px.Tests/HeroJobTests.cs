@@ -355,6 +355,49 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // Job 15: hollywood (Home's tile): the Rookie's entry without hollywood items is refused with the tip; with the two items
+        // bought in the store, one is used by a touch and the rest at once: the entry rises (hollywood_level) to the next rank, whose
+        // result window shows its reward (hollywood_quality), and the global bonus grows. The server keeps the level, exp and items.
+        [Fact]
+        public void HollywoodEntryRisesWithItemsToTheNextRank()
+        {
+            const string Root = "GeneralRoot(Clone)/HollywoodRoot(Clone)/", Info = Root + "HollywoodHeroInfoWindow(Clone)/";
+            int HwItems() => f.Account.Role.Bag.HwItemsList.Sum(i => i.Count);
+            int mark = f.Mark;
+            try
+            {
+                f.Click(GameFixture.Tiles + "Hollywood", 2);
+                string bonus = f.Texts(Root + "_window/bonus/atk");
+                if (HwItems() == 0)
+                {
+                    f.Click(Root + "_window/groups/group0/head0");
+                    f.Shown(() => f.Click(Info + "_oneKeyUseBtn"), o => o.Contains("text: NoticeTextView: " + ErrorConst.HollywoodNotEnoughItem));
+                    f.Click(Info + "BtClose");
+                }
+                f.Click(Root + "BtClose", 2);
+                Buy((ItemType.HollyWood, 1), (ItemType.HollyWood, 2));
+                TOHero hero = Hero(1);
+                long gold = f.Account.Role.Gold.Gold;
+                int quality = HeroManagerModel.Instance.GetHeroModelById(1).HollywoodData.Quality;
+                f.Click(GameFixture.Tiles + "Hollywood", 2);
+                f.Click(Root + "_window/groups/group0/head0");
+                Assert.True(f.Game.Click(Info + "_HandleView/items/item0"));
+                f.Shown(() => f.Click(Info + "_oneKeyUseBtn"), o => o.Any(l => l.EndsWith("(HollywoodUpRankResultWindow)")));
+                var rank = TemplateCenter.Instance.HollywoodQualityTemplates;
+                Assert.Equal(rank[quality + 1].Name, f.Texts(Info + "HollywoodUpRankResultWindow(Clone)/_newRankText"));
+                f.Click(Info + "HollywoodUpRankResultWindow(Clone)/closeButton");
+                f.Click(Info + "BtClose", 2);
+                HeroHollywoodData shown = HeroManagerModel.Instance.GetHeroModelById(1).HollywoodData;
+                Assert.Equal((shown.TruthLevel, shown.Exp, 0), (Hero(1).HwLevel, Hero(1).HwExp, HwItems()));
+                Assert.True(Hero(1).HwLevel > hero.HwLevel);
+                Assert.Equal(gold + 2000, f.Account.Role.Gold.Gold);
+                Assert.NotEqual(bonus, f.Texts(Root + "_window/bonus/atk"));
+                f.Click(Root + "BtClose", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         /// <summary>The exp of the role's exp potions (exp_item).</summary>
         int PotionExp() => f.State.Rows("exp_item").Sum(r => GameServer.State.Int(r, "exp") * Items((TOItems)GameServer.State.Int(r, "itemId")));
 
