@@ -175,6 +175,26 @@ namespace Px.Start
             UnityLoop.RegisterInactive(typeof(HollywoodHeroInfoWindow), "_AddInfoView");
             UnityLoop.RegisterPrefab("Hollywood/HollywoodUpRankResultWindow", typeof(HollywoodUpRankResultWindow));
             UnityLoop.RegisterRef(typeof(HollywoodUpRankResultWindow), "_goldenManObjs", ranks);
+
+            // Artifacts: a button per artifact on the left (its icon is its sprite by artifact id), the unlock conditions or the
+            // attributes on the right (items the view instantiates from templates), the strengthen buttons with their labels.
+            foreach (var (field, item) in new[] { ("_oriArtifactSelfItemGo", typeof(ArtifactSelfItem)), ("_oriArtifactUnlockItemGo", typeof(ArtifactUnlockItem)),
+                ("_oriArtifactAttributeItemGo", typeof(ArtifactAttributeItem)) })
+            {
+                UnityLoop.RegisterRef(typeof(ArtifactRootView), field, "Templates/" + field);
+                UnityLoop.RegisterPart(typeof(ArtifactRootView), "Templates/" + field, item);
+            }
+            UnityLoop.RegisterInactive(typeof(ArtifactRootView), "Templates");
+            UnityLoop.RegisterValue(typeof(ArtifactRootView), "Templates/_oriArtifactSelfItemGo", typeof(ArtifactSelfItem), "_artifactSprites",
+                Enumerable.Range(0, 3).Select(i => Resources.Load<Sprite>("Artifact/artifact_" + i)).ToList());
+            UnityLoop.RegisterListener(typeof(ArtifactSelfItem), "button", nameof(ArtifactSelfItem.OnClick));
+            foreach (var (field, path) in new[] { ("_unlockBtn", "_unlockNode/_unlockBtn"), ("_rightNodeUnlockContent", "_unlockNode/_rightNodeUnlockContent"),
+                ("_infoText", "_attributeNode/_infoText"), ("_rightNodeAttributeContent", "_attributeNode/_rightNodeAttributeContent"),
+                ("_saveCancelBtns", "_attributeNode/_saveCancelBtns"), ("_saveBtn", "_attributeNode/_saveCancelBtns/_saveBtn"), ("_cancelBtn", "_attributeNode/_saveCancelBtns/_cancelBtn"),
+                ("_strengthenBtns", "_attributeNode/_strengthenBtns"), ("_tenthBtn", "_attributeNode/_strengthenBtns/_tenthBtn"), ("_onceBtn", "_attributeNode/_strengthenBtns/_onceBtn") })
+                UnityLoop.RegisterRef(typeof(ArtifactRootView), field, path);
+            UnityLoop.RegisterPart(typeof(ArtifactRootView), "_unlockNode/_unlockBtn", typeof(Button), typeof(Image));
+            foreach (string button in new[] { "_tenthBtn", "_onceBtn" }) UnityLoop.RegisterPart(typeof(ArtifactRootView), "_attributeNode/_strengthenBtns/" + button + "/Text", typeof(Text));
         }
     }
 }

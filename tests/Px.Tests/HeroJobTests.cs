@@ -398,6 +398,56 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // Job 14: artifacts (Home's tile): the first artifact unlocks once the story's stars, two heroes (a draw's hero when the role
+        // holds one) and level 10 are reached; a strengthen without artifact chips is refused with the tip; with chips bought in the
+        // store one strengthen's changes are dropped and ten strengthens' changes are kept, each within the attribute's max.
+        [Fact]
+        public void ArtifactUnlocksAndStrengthensForChipsKeepingOrDroppingTheResult()
+        {
+            const string Root = "GeneralRoot(Clone)/ArtifactRoot(Clone)/", Buttons = Root + "_attributeNode/";
+            TOArtifact Artifact() => f.Account.Role.ArtifactData.ArtifactsList.FirstOrDefault(a => a.Id == 1);
+            int mark = f.Mark;
+            try
+            {
+                if (f.Account.Role.Level < 10) f.Cheat("levelup 10");
+                if (f.Account.Role.Heros.HerosCount < 2)
+                {
+                    f.Cheat("item diamond 2520");
+                    f.Cheat("draw 1");
+                }
+                f.Click(GameFixture.Tiles + "Artifact", 2);
+                if (Artifact() == null)
+                {
+                    f.Click(Root + "_unlockNode/_unlockBtn", 2);
+                    Assert.Equal(new double[4], Artifact().PropertiesList);
+                }
+                if (Items(TOItems.ARTIFACT_CHIP) == 0)
+                    f.Shown(() => f.Click(Buttons + "_strengthenBtns/_onceBtn"), o => o.Contains("text: NoticeTextView: " + ErrorConst.StnNotEnough));
+                f.Click(Root + "_closeBtn", 2);
+                Buy((ItemType.Misc, (int)TOItems.ARTIFACT_CHIP));
+                f.Click(GameFixture.Tiles + "Artifact", 2);
+                int chips = Items(TOItems.ARTIFACT_CHIP);
+                var before = Artifact().PropertiesList.ToArray();
+                f.Click(Buttons + "_strengthenBtns/_onceBtn");
+                Assert.Equal((chips - 2, 4), (Items(TOItems.ARTIFACT_CHIP), Artifact().PropertiesChangeCount));
+                f.Click(Buttons + "_saveCancelBtns/_cancelBtn");
+                Assert.Equal(before, Artifact().PropertiesList);
+                Assert.Equal(0, Artifact().PropertiesChangeCount);
+                chips = Items(TOItems.ARTIFACT_CHIP);
+                f.Click(Buttons + "_strengthenBtns/_tenthBtn");
+                var change = Artifact().PropertiesChangeList.Select(p => p.D).ToArray();
+                Assert.Equal(chips - 2 * System.Math.Min(10, chips / 2), Items(TOItems.ARTIFACT_CHIP));
+                f.Click(Buttons + "_saveCancelBtns/_saveBtn");
+                var after = Artifact().PropertiesList.ToArray();
+                Assert.Equal(before.Zip(change, (b, d) => b + d), after);
+                var shown = ArtifactModel.Instance.Artifacts[0].Attributes;
+                Assert.All(shown.Zip(after), x => Assert.True(System.Math.Abs(x.First.RCurrentValue - x.Second) < 1e-9 && x.Second <= x.First.MaxValue + 1e-9));
+                f.Click(Root + "_closeBtn", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         /// <summary>The exp of the role's exp potions (exp_item).</summary>
         int PotionExp() => f.State.Rows("exp_item").Sum(r => GameServer.State.Int(r, "exp") * Items((TOItems)GameServer.State.Int(r, "itemId")));
 
