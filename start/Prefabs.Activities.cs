@@ -176,6 +176,7 @@ namespace Px.Start
             // Group buy: a bundle row each, bought with its own button.
             Template(typeof(GroupBuyActivityView), "OriContentItemGo", typeof(GroupBuyContentItem));
             UnityLoop.RegisterListener(typeof(GroupBuyContentItem), "BuyButton", nameof(GroupBuyContentItem.OnClickBuyBtn));
+            UnityLoop.RegisterRef(typeof(GroupBuyContentItem), "LockText", "LockNode/LockText");
             // Magic change: the convert and resolve tabs, each showing its content (the first opens).
             foreach (var (tab, content, mode) in new[] { ("tabs/change", "MagicChangeContent", MagicChangeActivityView.Changemode.Change),
                 ("tabs/resolve", "MagicResolveContent", MagicChangeActivityView.Changemode.Resolve) })
@@ -200,6 +201,11 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(SecretTableActivityView), "RareRewardLeftTrans", "rare/0");
             UnityLoop.RegisterRef(typeof(SecretTableActivityView), "RareRewardNumLeftTexts", "rare/0/left");
             UnityLoop.RegisterRef(typeof(SecretTableActivityView), "SysInfoTexts", "news/0", "news/1", "news/2");
+            // Relics explore: four relics, the two blessings, the explore's price in a holder of its own.
+            UnityLoop.RegisterRef(typeof(RelicsExploreActivityView), "_combatCostText", "cost/_combatCostText");
+            UnityLoop.RegisterRef(typeof(RelicsExploreActivityView), "_activityItemView", "relics/0", "relics/1", "relics/2", "relics/3");
+            UnityLoop.RegisterRef(typeof(RelicsExploreActivityView), "_rewardIcons", "buffs/0", "buffs/1");
+            foreach (string b in new[] { "buffs/0", "buffs/1" }) UnityLoop.RegisterPart(typeof(RelicsExploreActivityView), b, typeof(ItemIcon));
             // Tele support: a draw with the support value, its ranking.
             UnityLoop.RegisterListener(typeof(TeleSupportActivityView), "DrawButton", nameof(TeleSupportActivityView.OnClickLuckyDraw));
             UnityLoop.RegisterListener(typeof(TeleSupportActivityView), "RankButton", nameof(TeleSupportActivityView.OnClickScoreRank));

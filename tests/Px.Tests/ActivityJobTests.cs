@@ -32,7 +32,7 @@ namespace Px.Tests
 
         // Job 36: the activity window lists the open activities of its category (the festival opening on day 30 is not among
         // them); a gift code is refused when wrong, gives its rewards once, then is refused as used; the level reward counts
-        // the level (raised by a sweep, told by ACTIVITY_CHANGED) and gives its diamonds.
+        // the level (raised by a sweep, told by ACTIVITY_CHANGED) and gives its diamonds. (A tip shows while no other does.)
         [Fact]
         public void Job36_ActivitiesListOpenOnesAndGiveRewardsOnceTheirConditionIsMet()
         {
@@ -76,6 +76,69 @@ namespace Px.Tests
                 Assert.Equal((diamonds + 50, true), (f.Account.Role.Diamond, Item(10, 1).Got));
                 f.Click(Reward + "CloseButton");
                 f.Click(Window + "BtClose", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+    }
+
+    [Collection("Game")]
+    public class NewActivityJobTests
+    {
+        const string Spy = "GeneralRoot(Clone)/SpyOnUICanvas(Clone)/", Buy = "GeneralRoot(Clone)/GroupBuyUICanvas(Clone)/";
+        readonly GameFixture f;
+        public NewActivityJobTests(GameFixture fixture) { f = fixture; }
+
+        T Data<T>(TONewActivitys type, GeneratedExtensionLite<TONewActivityData, T> ext) where T : class
+        {
+            lock (f.State.Sync) return f.Account.Lists.TryGetValue("NewActivities", out var list)
+                ? list.Cast<TONewActivityData>().FirstOrDefault(d => d.Type == type)?.GetExtension(ext) : null;
+        }
+
+        int Infos() => f.Game.Texts(Spy + "infos").Where(t => t.path.EndsWith("/_numText")).Sum(t => int.Parse(t.text));
+
+        // Job 37: the spy-on (entered with its event) draws a free info (kept with the score), resets its infos at their price
+        // (refused with the tip once they are full) and ranks the role by score; the group buy refuses a bundle above the role's
+        // VIP level, sells one, and the people who bought, pushed to the roles, unlock the next bundle. (A tip shows while no other does.)
+        [Fact]
+        public void Job37_SpyOnDrawsResetsAndRanksAndTheGroupBuySellsAndUnlocksByThePeoplePushed()
+        {
+            int mark = f.Mark;
+            try
+            {
+                f.Cheat("item diamond 200");
+                f.Shown(() => f.Click(GameFixture.Tiles + "SpyOn"), o => o.Contains("view: " + Spy.TrimEnd('/') + " (SpyOnActivityView)"));
+                f.Must(() => Infos() == 20, 5);
+                int diamonds = f.Account.Role.Diamond;
+                f.Shown(() => f.Click(Spy + "SingleButton"), o => o.Any(l => l.StartsWith("view: GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView ")));
+                Assert.Equal((1, 10, 19, diamonds), (Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).Times, Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).Score,
+                    Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).InfosList.Sum(), f.Account.Role.Diamond));
+                f.Must(() => Infos() == 19, 5);
+                f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/buttonNode/CloseButton");
+                f.Shown(() => f.Click(Spy + "ResetButton"), o => o.Contains("view: " + Spy + "_spyOnResetDialog (SpyOnResetDialog)"));
+                f.Click(Spy + "_spyOnResetDialog/ConfirmButton", 2);
+                Assert.Equal((diamonds - 50, 20), (f.Account.Role.Diamond, Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).InfosList.Sum()));
+                f.Must(() => Infos() == 20, 5);
+                f.Shown(() => f.Click(Spy + "ResetButton"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(TxtConst.Instance.SpyOnRewardFullTips)));
+                string rank = "GeneralRoot(Clone)/ActivityScoreRankUICanvas(Clone)/";
+                f.Click(Spy + "RankButton");
+                f.Must(() => f.Texts(rank + "_LoppScrollRect/content/Item_0/NameText") == f.Name, 5);
+                Assert.Equal("10", f.Texts(rank + "NumText"));
+                f.Click(rank + "CloseButton");
+                f.Click(Spy + "CloseBtn");
+
+                string third = Buy + "Content/OriContentItemGo(Clone)#3/", first = Buy + "Content/OriContentItemGo(Clone)/", second = Buy + "Content/OriContentItemGo(Clone)#2/";
+                f.Shown(() => f.Click(GameFixture.Tiles + "GroupBuy"), o => o.Contains("view: " + Buy.TrimEnd('/') + " (GroupBuyActivityView)"));
+                f.Must(() => f.Game.Buttons().Contains(third + "BuyButton"), 5);
+                Assert.NotEmpty(f.Texts(second + "LockNode"));
+                f.Shown(() => f.Click(third + "BuyButton"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(TxtConst.Instance.GroupPurchaseVipNeed)));
+                int popcorn = f.Account.Role.Popcorn.Popcorn;
+                f.Game.Wait(2.5f);
+                f.Shown(() => f.Click(first + "BuyButton"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(TxtConst.Instance.ActivityBuySuccessTipTitle)));
+                Assert.Equal((diamonds - 100, popcorn + 200, 1), (f.Account.Role.Diamond, f.Account.Role.Popcorn.Popcorn, Data(TONewActivitys.NEW_ACT_0, NewActivity_0_Data.Data).GetTimes(0)));
+                f.Must(() => f.Texts(first + "BuyLimitText") == "0/1" && f.Texts(second + "LockNode") == "", 5);
+                Assert.True(ActivityGroupPurchaseModel.Instance.PayNum >= 1);
+                f.Click(Buy + "CloseBtn");
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
