@@ -154,6 +154,7 @@ namespace Px.Tests
         public ActivityRuleTests()
         {
             Activities.Register(rules);
+            NewActivities.Register(rules);
             acc = state.Create("key", "Ann");
             Activities.Count(new Call { Account = acc, State = state, Cmd = TOCmds.LOGIN }, false);
         }
@@ -286,6 +287,66 @@ namespace Px.Tests
             Assert.InRange(got, 10, 30);
             Assert.Equal(TOArticles.DIAMOND, res.RewardsList.Single().Type);
             Assert.False(acc.Role.ActivityData.WishPoolsList.Single().Reap);
+        }
+    
+        int Stamp() => ((TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL)).Stamp;
+
+        TONewActivityOperationReq Operation<T>(TONewActivitys type, GeneratedExtensionLite<TONewActivityMsg, T> ext, T req, int stamp) =>
+            TONewActivityOperationReq.CreateBuilder().SetStamp(stamp).SetReq(TONewActivityMsg.CreateBuilder().SetType(type).SetExtension(ext, req)).Build();
+
+        [Fact]
+        public void ANewActivityOperationIsRefusedWithAnOldStampOrItsConditionsUnmet()
+        {
+            Diamonds(300);
+            var pull = (TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL);
+            Assert.Contains(pull.ConfigsList, c => c.Type == TONewActivitys.NEW_ACT_1 && c.EndDate - c.StartDate == 14 * 86400);
+            Assert.DoesNotContain(pull.ConfigsList, c => c.Type == TONewActivitys.NEW_ACT_7);
+            int stamp = pull.Stamp;
+            TONewActivityOperationReq Bundle(int item, int s) => Operation(TONewActivitys.NEW_ACT_0, NewActivity_0_Req.Msg, NewActivity_0_Req.CreateBuilder().SetItem(item).Build(), s);
+            Assert.Equal(TOResults.EXPIRED, Refused(Bundle(0, stamp + 1)));
+            // The second bundle waits for a buyer, the third for VIP 3; the first is bought once, the second twice.
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(1, stamp)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(2, stamp)));
+            int popcorn = acc.Role.Popcorn.Popcorn;
+            Send(Bundle(0, stamp));
+            Assert.Equal((250, popcorn + 200), (acc.Role.Diamond, acc.Role.Popcorn.Popcorn));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(0, stamp)));
+            Send(Bundle(1, stamp));
+            Send(Bundle(1, stamp));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(1, stamp)));
+            // Converting needs the formula's gold; the diamonds spent count in the spending activity.
+            var convert = Operation(TONewActivitys.NEW_ACT_3, NewActivity_3_Req.Msg, NewActivity_3_Req.CreateBuilder().SetTrans(true).SetFormula(0).SetTimes(2).Build(), stamp);
+            acc.Role = acc.Role.ToBuilder().SetGold(acc.Role.Gold.ToBuilder().SetGold(9000)).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(convert));
+            acc.Role = acc.Role.ToBuilder().SetGold(acc.Role.Gold.ToBuilder().SetGold(10000)).Build();
+            popcorn = acc.Role.Popcorn.Popcorn;
+            Send(convert);
+            Assert.Equal((0L, popcorn + 100), (acc.Role.Gold.Gold, acc.Role.Popcorn.Popcorn));
+            var spent = (TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL);
+            Assert.Equal(170, spent.DatasList.First(d => d.Type == TONewActivitys.NEW_ACT_10).GetExtension(NewActivity_10_Data.Data).Progress);
+        }
+
+        [Fact]
+        public void AScoreRewardNeedsItsScoreOnceAndTheRankingFollowsTheScores()
+        {
+            int stamp = Stamp();
+            TONewActivityScoreRewardReq Reward(int index) => TONewActivityScoreRewardReq.CreateBuilder().SetStamp(stamp).SetType(TONewActivitys.NEW_ACT_5).SetIndex(index).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(0)));
+            var res = (TONewActivityOperationRes)Send(Operation(TONewActivitys.NEW_ACT_5, NewActivity_5_Req.Msg, NewActivity_5_Req.CreateBuilder().SetMulti(false).Build(), stamp));
+            Assert.Equal(9, res.Res.GetExtension(NewActivity_5_Res.Msg).NewRewardsCount);
+            Send(Reward(0));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(0)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(1)));
+            // A second role with more score ranks first; this one is second.
+            Account other = state.Create("other", "Bob");
+            var bob = new Call { Account = other, State = state, Cmd = TOCmds.NEW_ACTIVITY_OPERATION, Request = Operation(TONewActivitys.NEW_ACT_5, NewActivity_5_Req.Msg,
+                NewActivity_5_Req.CreateBuilder().SetMulti(true).Build(), stamp), Response = Proto.ResponseOf(Proto.ExtOf(typeof(TONewActivityOperationReq), typeof(TOMessage))) };
+            other.Role = other.Role.ToBuilder().SetDiamond(300).Build();
+            rules[typeof(TONewActivityOperationReq)](bob);
+            var ranking = (TONewActivityRankingListRes)Send(TONewActivityRankingListReq.CreateBuilder().SetStamp(stamp).SetType(TONewActivitys.NEW_ACT_5).Build());
+            Assert.Equal(1, ranking.MyRanking);
+            Assert.Equal(new[] { "Bob", "Ann" }, ranking.RankingsList.Select(r => r.Name));
+            Assert.Equal(new[] { 100, 10 }, ranking.RankingsList.Select(r => r.Score));
         }
     }
 }
