@@ -40,10 +40,12 @@ namespace Px.Tests
             try
             {
                 f.Shown(() => f.Click(GameFixture.Tiles + "Activity"), o => o.Contains("view: " + Window.TrimEnd('/') + " (ActivityView)"));
-                f.Must(() => f.Game.Texts(Window + "_listRoot").Count(t => t.path.EndsWith("/_buttonText")) == 10, 10);
-                string[] tabs = f.Game.Texts(Window + "_listRoot").Where(t => t.path.EndsWith("/_buttonText")).Select(t => t.text).ToArray();
-                Assert.Equal(new[] { "Level rewards", "Growth fund", "Gift code", "Wish pool", "Diamond benefits", "Popcorn machine", "Exchange",
-                    "Five-day recharge", "Diamond spending", "Daily diamond spending" }, tabs);
+                string[] Tabs() => f.Game.Texts(Window + "_listRoot").Where(t => t.path.EndsWith("/_buttonText")).Select(t => t.text).ToArray();
+                f.Must(() => Tabs().Contains("Daily diamond spending"), 10);
+                // The open activities by their order (the spending ones, new activities, last), not the festival of day 30.
+                string[] mine = { "Level rewards", "Growth fund", "Gift code", "Wish pool", "Diamond benefits", "Popcorn machine", "Exchange",
+                    "Five-day recharge", "Diamond spending", "Daily diamond spending", "Summer festival" };
+                Assert.Equal(mine.Take(10), Tabs().Where(mine.Contains));
 
                 // The gift code: a wrong one, the right one (its rewards kept by the server), the right one again.
                 string code = Window + "_detailAddRoot/Activity_Group_3(Clone)/";
