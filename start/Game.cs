@@ -166,6 +166,25 @@ namespace Px.Start
             return true;
         }
 
+        // A finger pressed on the object at from, dragged onto the object at to and lifted, as the event system sends it: down,
+        // begin drag and drag to the pressed object, enter to the one under the finger, end drag and up to the pressed one.
+        public bool Drag(string from, string to)
+        {
+            GameObject a = Find(from), b = Find(to);
+            if (a == null || b == null) return false;
+            var e = new PointerEventData(EventSystem.current);
+            Catch(() =>
+            {
+                foreach (var h in a.GetComponents<IPointerDownHandler>()) h.OnPointerDown(e);
+                foreach (var h in a.GetComponents<IBeginDragHandler>()) h.OnBeginDrag(e);
+                foreach (var h in a.GetComponents<IDragHandler>()) h.OnDrag(e);
+                foreach (var h in b.GetComponents<IPointerEnterHandler>()) h.OnPointerEnter(e);
+                foreach (var h in a.GetComponents<IEndDragHandler>()) h.OnEndDrag(e);
+                foreach (var h in a.GetComponents<IPointerUpHandler>()) h.OnPointerUp(e);
+            });
+            return true;
+        }
+
         // The active texts under path (itself included), each with its path.
         public List<(string path, string text)> Texts(string path) => Find(path)?.GetComponentsInChildren<Text>()
             .Where(t => t.text != "").Select(t => (PathOf(t.transform), t.text)).ToList() ?? new List<(string, string)>();
@@ -208,6 +227,10 @@ namespace Px.Start
                 case "tap":
                     if (!Tap(arg)) Print("nothing at " + arg);
                     break;
+                case "drag":
+                    string[] d = arg.Split(' ', 2);
+                    if (d.Length < 2 || !Drag(d[0], d[1])) Print("drag FROM TO: nothing at one of them");
+                    break;
                 case "texts":
                     foreach (var (at, text) in Texts(arg)) Print("texts: " + at + " \"" + text.Replace("\n", "\\n") + "\"");
                     break;
@@ -220,7 +243,7 @@ namespace Px.Start
                     else Print("wait SECONDS");
                     break;
                 default:
-                    Print("commands: buttons | click PATH | tap PATH | type PATH TEXT | texts PATH | wait SECONDS | quit");
+                    Print("commands: buttons | click PATH | tap PATH | drag FROM TO | type PATH TEXT | texts PATH | wait SECONDS | quit");
                     break;
             }
             return true;

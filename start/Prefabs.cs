@@ -140,6 +140,11 @@ namespace Px.Start
             // The clock has a holder of its own (Update hides the clock text's parent away from Home, not the whole bar).
             UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "timeNode/_timeText");
             UnityLoop.RegisterPart(typeof(PurchaseCoinPopcornView), "SuccessTipsView", typeof(PurchaseCoinPopcornSuccessTips));
+            // The info window's tabs (character info, settings, gift bag) switch it by their index.
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterListener(typeof(ChaInfoAndSettingWindowView), "NormalTab" + i, nameof(ChaInfoAndSettingWindowView.ChangeShowType), i);
+            // The team's order: six places to drag a hero's card between, the cards placed on them.
+            UnityLoop.RegisterRef(typeof(BattleArrayRootView), "ItemViewViewsItemsView", Enumerable.Range(0, 6).Select(i => "Pos" + i).ToArray());
+            UnityLoop.RegisterRef(typeof(BattleArrayRootView), "itemViews", Enumerable.Range(0, 6).Select(i => "Card" + i).ToArray());
             // The portrait picker: one item (a button with the portrait) a hero, from its item prefab.
             UnityLoop.RegisterInactive(typeof(CharacterInfoView), "_choosePortraitView");
             UnityLoop.RegisterPrefab("Home/ChoosePortraitItem", typeof(ChoosePortraitItemView), typeof(Button));

@@ -29,10 +29,13 @@ namespace DalneLio.Px
     /// <summary>Quality 1..6 from the tables is cast as quality - 1.</summary>
     public enum QualityType { White, Green, Blue, Purple, Orange, Red }
 
-    /// <summary>0 (Unlocked) is what an empty show-filter slot asks for.</summary>
+    /// <summary>0 (Unlocked) is what an empty show-filter slot asks for. The hero pickers' own show conditions (training
+    /// room, guild match, strongest team's slots, super weapon) ask for the owned heroes: the same value as Unlocked, which
+    /// CheckHeroGlobalStatus filters and the pickers' clicks take.</summary>
     public enum HeroGlobalStatus
     {
-        Unlocked, Locked, CanUnlock, Training, ExpMax, ChallengeDead, FieldWorking, Location, Peaceful, SlotsIndex, Team
+        Unlocked, Locked, CanUnlock, Training, ExpMax, ChallengeDead, FieldWorking,
+        Location = Unlocked, Peaceful = Unlocked, SlotsIndex = Unlocked, Team = Unlocked
     }
 
     /// <summary>Ids of the UnlockFunction table.</summary>

@@ -22,8 +22,9 @@ namespace Px.Tests
     /// account HTTP, the guest login tries that name (refused) and then a free one. The job tests go on from Home.</summary>
     public sealed class GameFixture : IDisposable
     {
-        const string Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Confirm = "GlobalDialogPannel/_confirmBtn";
-        const string Login = "LoginRoot(Clone)/_startGameButton", NameField = "CreatePlayerRoot(Clone)/playerNameInputField", Create = "CreatePlayerRoot(Clone)/createPlayerButton";
+        public const string Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Confirm = "GlobalDialogPannel/_confirmBtn";
+        public const string Login = "LoginRoot(Clone)/_startGameButton";
+        const string NameField = "CreatePlayerRoot(Clone)/playerNameInputField", Create = "CreatePlayerRoot(Clone)/createPlayerButton";
         public const string Home = "GeneralRoot(Clone)/HomeRoot(Clone)", Tiles = Home + "/UIRoot_new/", Planet = Home + "/planetView/",
             Option = Home + "/UIRoot/BuildOption(Clone)/", Console = "DebugView/";
 

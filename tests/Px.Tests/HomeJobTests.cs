@@ -117,5 +117,62 @@ namespace Px.Tests
             Assert.StartsWith("402", f.Cheat("pay"));
             f.NoExceptionSince(mark);
         }
+
+        // Job 6: the top bar's info window shows the player; another portrait is chosen and kept after a new login; a second hero
+        // is put in the team from the strongest team's empty slot and dragged to the first place, and the order is kept.
+        [Fact]
+        public void Job6_PortraitAndTeamOrderAreChosenAndKept()
+        {
+            const string Top = "GeneralRoot(Clone)/topUiView/", Info = Top + "_chaInfoAndSettingWindow/characterInfo/", Portraits = Info + "_choosePortraitView/_unlockedContainerRt/";
+            const string Strongest = "GeneralRoot(Clone)/StrongestTeamRoot(Clone)/", Select = "GeneralRoot(Clone)/SelectTeamRoot(Clone)/charactersView/", Array = "GeneralRoot(Clone)/BattleArrayRoot(Clone)/";
+            // A second hero, drawn with the console's diamonds as a player draws them.
+            while (HeroManagerModel.Instance.GetOwnedHeroModelList().Count < 2) { f.Cheat("item diamond 3000"); f.Cheat("draw 1"); }
+            int mark = f.Mark;
+            try
+            {
+                f.Click(Top + "_openInfoAndSettingButton");
+                Assert.Equal(f.Name, f.Texts(Info + "nameTxt"));
+                f.Click(Info + "_choosePortraintButton");
+                // The unlocked portraits stand in the hero table's order; one that is not the head now.
+                var owned = HeroManagerModel.Instance.GetAllHeroList().Where(h => h.UnlockStatus == GeneralUnlockStatus.Unlocked).ToList();
+                int k = owned.FindIndex(h => h.Id != PlayerModel.Instance.Head), head = owned[k].Id;
+                f.Click(Portraits + "ChoosePortraitItem(Clone)" + (k == 0 ? "" : "#" + (k + 1)));
+                lock (f.State.Sync) Assert.Equal(head, f.Account.Role.Head);
+                Assert.DoesNotContain(Portraits, string.Join(" ", f.Game.Buttons()));
+                f.Click(Top + "_chaInfoAndSettingWindow");
+
+                f.Shown(() => f.Click(GameFixture.Tiles + "StrongestTeam", 0), o => o.Any(l => l.EndsWith("(StrongestTeamRootView)")));
+                var team = PlayerModel.Instance.PlayerCorps.HeroPortraits;
+                var free = HeroManagerModel.Instance.GetOwnedHeroModelList().FirstOrDefault(h => !team.Contains(h));
+                if (free != null)
+                {
+                    f.Click(Strongest + "team/Slot" + team.IndexOf(null) + "/AddObj/AddButton");
+                    f.Click(Select + "Character" + free.Id + "/itemButton", 2);
+                    lock (f.State.Sync) Assert.Contains(free.Id, f.Account.Role.Heros.TeamList);
+                }
+                // The team's order: the last of its heroes dragged onto the first place.
+                var order = PlayerModel.Instance.PlayerCorps.GetHerosPos();
+                int last = order.FindLastIndex(id => id >= 0);
+                f.Shown(() => f.Click(Strongest + "BattleArrayButton", 0), o => o.Any(l => l.EndsWith("(BattleArrayRootView)")));
+                Assert.True(f.Game.Drag(Array + "Pos" + last, Array + "Pos0"));
+                f.Click(Array + "_ConfirmButton");
+                lock (f.State.Sync) Assert.Equal(order[last], f.Account.Role.Heros.TeamPosList[0]);
+                f.NoExceptionSince(mark);
+
+                // A new login shows both as the server kept them.
+                f.Click(Strongest + "CloseButton");
+                f.Click(Top + "_openInfoAndSettingButton");
+                f.Click(Top + "_chaInfoAndSettingWindow/NormalTab1");
+                f.Shown(() => f.Click(Top + "_chaInfoAndSettingWindow/setting/_logOutButton", 0), o => o.Contains("scene: Login"), 30);
+                f.Must(() => f.Game.Buttons().Contains(GameFixture.Guest), 30);
+                f.Click(GameFixture.Guest);
+                f.Click(GameFixture.Confirm);
+                f.Shown(() => f.Click(GameFixture.Login, 0), o => o.Contains("scene: Main"), 30);
+                f.Must(() => GeneralView.Instance && GeneralView.Instance.GetCurrentNodeView().CurrentState == NodeView.State.Running, 10);
+                Assert.Equal(head, PlayerModel.Instance.Head);
+                Assert.Equal(order[last], PlayerModel.Instance.PlayerCorps.GetHerosPos()[0]);
+            }
+            finally { f.BackHome(); }
+        }
 }
 }
