@@ -813,8 +813,8 @@ namespace DalneLio.Px
         public int Get7DayCompleteNum()
         {
             int count = 0;
-            // The seven-day category is passed with mustOpen false, so closed types are counted as well.
-            var nums = GetTypeInfoListByCategoryId((int)NodeViewEnum.SevenDay, false);
+            // Category 19 is passed with mustOpen false, so closed types are counted as well.
+            var nums = GetTypeInfoListByCategoryId(19, false);
             for (int i = 0; i < nums.Count; i++)
             {
                 var acts = GetGeneralActivityDataListByTypeId(nums[i].TypeId);

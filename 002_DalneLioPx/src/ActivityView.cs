@@ -84,7 +84,7 @@ namespace DalneLio.Px
             _instance = this;
             gameObject.GetComponent<Canvas>().worldCamera = Camera.main;
             // The list is loaded once here; later pulls rebuild the buttons but not this list.
-            _activityTypeInfos = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId((int)NodeViewEnum.Activity, true);
+            _activityTypeInfos = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(17, true);
 			
 			//添加排序功能
 			_activityTypeInfos.Sort();

@@ -44,9 +44,9 @@ namespace DalneLio.Px
         public void Init(int id)
         {
             _id = id;
-            // The id indexes the open types of the seven-day category, so it must be below that list's
+            // The id indexes the open types of category 19, so it must be below that list's
             // length.
-            _type = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId((int)NodeViewEnum.SevenDay, true)[_id].TypeId;
+            _type = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(19, true)[_id].TypeId;
             _tagInfos = SingletonBase<ActivityModel>.Instance.GetTagListByTypeId(_type);
                 
             _labelSelectImages = new Image[_labels.Length];

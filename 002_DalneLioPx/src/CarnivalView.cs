@@ -123,7 +123,7 @@ namespace DalneLio.Px
 
         private void InitGroupBts()
         {
-            var typeInfos = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId((int)NodeViewEnum.SevenDay, false);
+            var typeInfos = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(19, false);
             for (int i = 0; i < _groupBts.Length; i++)
             {
                 // Type infos are indexed by button position, so the list must hold at least one

@@ -66,9 +66,9 @@ namespace DalneLio.Px
 
         public void InitView()
         {
-            // Uses the first type in the first-pay category and its first entry. Either list being empty
+            // Uses the first type in category 18 and its first entry. Either list being empty
             // throws.
-            this._type = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId((int)NodeViewEnum.FirstPay, false)[0].TypeId;
+            this._type = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(18, false)[0].TypeId;
             this._buyData = SingletonBase<ActivityModel>.Instance.GetGeneralActivityDataListByTypeId(this._type)[0];
             this._itemData = this._buyData.Template.Reward[0];
             this.SetItemIcon();

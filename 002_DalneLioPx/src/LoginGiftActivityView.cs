@@ -61,8 +61,8 @@ namespace DalneLio.Px
         public void InitView()
         {
             HomeView.Instance.EnableWorldRoot(false);
-            // Takes the first type info in the login-gift category; an empty result would throw here.
-            var list = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId((int)NodeViewEnum.LoginGift, false);
+            // Takes the first type info in category 39; an empty result would throw here.
+            var list = SingletonBase<ActivityModel>.Instance.GetTypeInfoListByCategoryId(39, false);
             _activityTypeInfo = list[0];
             // The reward list is only built after the server pull succeeds; on failure the
             // previous list stays.
