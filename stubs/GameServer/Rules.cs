@@ -54,15 +54,16 @@ namespace GameServer
                 return c.Reply(("RoleId", a.RoleId), ("Summary", Proto.Complete(TORoleSummary.CreateBuilder().SetName(r.Name).SetLevel(r.Level).SetVip(r.Vip.Level)
                     .SetRating(Ratings.Team(c.State, r)).SetGuild(r.GuildData.GuildName).AddRangeTeam(team).SetHead(r.Head).BuildPartial())));
             };
-            // Diamonds by the buy-gold price steps (diamond_cost), gold by the level's amount (player).
+            // Diamonds by the buy-gold price steps (diamond_cost), gold by the level's amount (player), as many a day as the limit.
             rules[typeof(TOBuyGoldReq)] = c =>
             {
+                Tasks.NewDay(c);
                 int times = c.Req<TOBuyGoldReq>().Times, bought = c.Role.Gold.BuyTimes;
                 JsonElement prices = c.State.Rows("diamond_cost").FirstOrDefault(r => State.Is(r, "id", TODiamondCosts.BUY_GOLD_COST));
                 JsonElement level = c.State.Rows("player").FirstOrDefault(r => State.Int(r, "level") == c.Role.Level);
                 if (times <= 0 || prices.ValueKind != JsonValueKind.Object || level.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
                 int[] steps = prices.GetProperty("times").EnumerateArray().Select(v => v.GetInt32()).ToArray();
-                if (bought + times > steps.Length) throw new Refusal(TOResults.FORBIDDEN);
+                if (bought + times > Math.Min(steps.Length, Shop.Limit(c, TOLimits.BUY_GOLD_TIMES_LMT))) throw new Refusal(TOResults.FORBIDDEN);
                 int cost = steps.Skip(bought).Take(times).Sum();
                 Spend(c, cost);
                 c.Role = c.Role.ToBuilder().SetGold(c.Role.Gold.ToBuilder().SetGold(c.Role.Gold.Gold + (long)State.Int(level, "gold_Buy") * times).SetBuyTimes(bought + times)).Build();

@@ -103,6 +103,28 @@ namespace GameServer
         public static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
     }
 
+    /// <summary>Popcorn bought with diamonds: the client's fixed 120 a purchase, at the popcorn step of diamond_cost, as many a day as
+    /// the BUY_POPCORN_TIMES_LMT limit.</summary>
+    static class Popcorn
+    {
+        const int Bought = 120;
+
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TOBuyPopcornReq)] = c =>
+            {
+                Tasks.NewDay(c);
+                int times = c.Role.Popcorn.BuyTimes;
+                int[] steps = c.State.Rows("diamond_cost").First(r => State.Is(r, "id", TODiamondCosts.BUY_POPCORN_COST)).GetProperty("times")
+                    .EnumerateArray().Select(v => v.GetInt32()).ToArray();
+                if (times >= Math.Min(steps.Length, Shop.Limit(c, TOLimits.BUY_POPCORN_TIMES_LMT))) throw new Refusal(TOResults.FORBIDDEN);
+                Player.Spend(c, steps[times]);
+                c.Role = c.Role.ToBuilder().SetPopcorn(c.Role.Popcorn.ToBuilder().SetPopcorn(c.Role.Popcorn.Popcorn + Bought).SetBuyTimes(times + 1)).Build();
+                return c.Reply();
+            };
+        }
+    }
+
     /// <summary>Draws: an article picked by weight from the draw type's pool tables (rows {type, id, count, weight}); a free draw marks
     /// the free one used (the gold one counts its uses of the day, after its cool-down), a paid one spends the phone_booth price
     /// (diamonds, gold, or tickets); each draw also gives the booth's gift item, one a draw.</summary>
@@ -115,6 +137,7 @@ namespace GameServer
         {
             rules[typeof(TOFreeDrawReq)] = c =>
             {
+                Tasks.NewDay(c);
                 TODrawTypes type = c.Req<TOFreeDrawReq>().Type;
                 TODrawCardData d = c.Role.DrawCard;
                 JsonElement config = Config(c);
@@ -138,6 +161,7 @@ namespace GameServer
             rules[typeof(TOLoginReq)] = c =>
             {
                 before?.Invoke(c);
+                Tasks.NewDay(c);
                 long since = LastFreeGold.TryGetValue(c.Account, out var last) ? Shop.Now - last.Value : Shop.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN);
                 c.Role = c.Role.ToBuilder().SetDrawCard(c.Role.DrawCard.ToBuilder().SetGoldCd((int)Math.Min(since, int.MaxValue))).Build();
                 return null;

@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the daily tasks (daily_task table), counted from the requests named in each row's "type".
+// Stand-in for the game's servers: the daily tasks (daily_task table), counted from the requests named in each row's "type"; the day's counts reset.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -36,6 +36,7 @@ namespace GameServer
         /// <summary>Counts a done request toward the tasks that count its Cmd and not yet full.</summary>
         public static void Count(Call c)
         {
+            NewDay(c);
             bool changed = false;
             foreach (JsonElement row in c.State.Rows("daily_task"))
             {
@@ -48,15 +49,25 @@ namespace GameServer
             if (changed) c.State.Push(c.Account, TOCmds.ACTIVITY_CHANGED, TOActivityChangedNotice.CreateBuilder().AddTypes(DailyTasks).Build());
         }
 
-        /// <summary>The role's task of that id today; a new day starts the tasks afresh.</summary>
-        static TOActivityItem Item(Call c, int id)
+        /// <summary>A new day (the account's TaskDate is past) starts the day's counts afresh: the daily tasks, the gold and popcorn
+        /// bought, the free draws, the stores' paid refreshes and the month card's reward.</summary>
+        public static void NewDay(Call c)
         {
             int today = c.State.Time().Date;
-            if (c.Account.TaskDate != today)
-            {
-                c.Account.Tasks.Clear();
-                c.Account.TaskDate = today;
-            }
+            if (c.Account.TaskDate == today) return;
+            c.Account.Tasks.Clear();
+            c.Account.TaskDate = today;
+            TORole r = c.Role;
+            var role = r.ToBuilder().SetGold(r.Gold.ToBuilder().SetBuyTimes(0)).SetPopcorn(r.Popcorn.ToBuilder().SetBuyTimes(0))
+                .SetDrawCard(r.DrawCard.ToBuilder().SetFreeDraw(false).SetGoldFreeDrawTimes(0).SetFreeDrawEquip(false)).SetVip(r.Vip.ToBuilder().SetGotMCReward(false));
+            if (r.HasStore) role.SetStore(r.Store.ToBuilder().ClearStores().AddRangeStores(r.Store.StoresList.Select(st => st.ToBuilder().SetRefreshTimes(0).Build())));
+            c.Role = role.Build();
+        }
+
+        /// <summary>The role's task of that id today.</summary>
+        static TOActivityItem Item(Call c, int id)
+        {
+            NewDay(c);
             return c.Account.Tasks.TryGetValue(id, out TOActivityItem item) ? item : TOActivityItem.CreateBuilder().SetId(id).SetProgress(0).SetGot(false).Build();
         }
     }

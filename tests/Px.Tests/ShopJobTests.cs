@@ -95,6 +95,48 @@ namespace Px.Tests
             f.Game.Wait(2.5f);
         }
 
+        // Job 30: the top bar's popcorn purchase (one, at the diamond_cost step) and gold's multi purchase (the rest of the day's
+        // BUY_GOLD_TIMES_LMT at once); past the limit the window offers only to close, and nothing is bought.
+        [Fact]
+        public void TopBarBuysPopcornAndGoldUpToTheDailyLimit()
+        {
+            const string Top = General + "topUiView/", Buy = Top + "purchaseCoinPopcornView/";
+            int[] Steps(TODiamondCosts id) => f.State.Rows("diamond_cost").First(r => Int(r, "id") == (int)id).GetProperty("times").EnumerateArray().Select(v => v.GetInt32()).ToArray();
+            int mark = f.Mark;
+            try
+            {
+                Diamonds(Steps(TODiamondCosts.BUY_POPCORN_COST).Sum() + Steps(TODiamondCosts.BUY_GOLD_COST).Sum());
+                int bought = Role.Popcorn.BuyTimes, popcorn = Role.Popcorn.Popcorn, max = PopcornModel.Instance.BuyPopcornMaxTimes;
+                long diamonds = Role.Diamond;
+                f.Click(Top + "popcornAddButton");
+                Assert.Equal(bought + "/" + max, f.Texts(Buy + "purchaseTimesText"));
+                if (bought < max)
+                {
+                    Assert.Equal(Steps(TODiamondCosts.BUY_POPCORN_COST)[bought].ToString(), f.Texts(Buy + "costNumText"));
+                    f.Shown(() => f.Click(Buy + "OnceBuyButton"), o => o.Contains("text: PurchaseCoinPopcornSuccessTips: 120"));
+                    Assert.Equal((bought + 1, popcorn + 120, diamonds - Steps(TODiamondCosts.BUY_POPCORN_COST)[bought]), (Role.Popcorn.BuyTimes, Role.Popcorn.Popcorn, Role.Diamond));
+                    Assert.Equal((bought + 1) + "/" + max, f.Texts(Buy + "purchaseTimesText"));
+                }
+                f.Click(Buy + "CloseButton");
+
+                bought = Role.Gold.BuyTimes;
+                max = PlayerModel.Instance.BuyGoldMaxTimes;
+                long gold = Role.Gold.Gold;
+                f.Click(Top + "coinAddButton");
+                if (bought < max) f.Click(Buy + "MultiBuyButton", 2);
+                Assert.Equal((max, gold + (max - bought) * (long)PlayerModel.Instance.BuyGoldNum), (Role.Gold.BuyTimes, Role.Gold.Gold));
+                Assert.Equal(Role.Gold.Gold.ToString(), f.Texts(Top + "gold"));
+                Assert.Equal(max + "/" + max, f.Texts(Buy + "purchaseTimesText"));
+                Assert.Equal("View-Common/Confirm", f.Texts(Buy + "OnceBuyButtonText"));
+                diamonds = Role.Diamond;
+                f.Click(Buy + "OnceBuyButton");
+                Assert.DoesNotContain(Buy + "OnceBuyButton", f.Game.Buttons());
+                Assert.Equal((max, diamonds), (Role.Gold.BuyTimes, Role.Diamond));
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         /// <summary>Closes the draw result's cards as they come (a drawn hero's card, a bond's window) and then the result.</summary>
         void Cards()
         {
