@@ -48,6 +48,8 @@ namespace Px.Start
             // A hero's figure (a Spine skeleton loading its data from the character bundle): Home sets the level panel above its collider.
             foreach (var hero in Server.State.Rows("hero")) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
             RegisterParts();
+            // The page a web view shows (the device's web view is not rebuilt: the stand-in keeps its address).
+            UniWebView.Opened += url => Print("web: " + url);
 
             UnityLoop.Build("MainCamera", typeof(Camera), typeof(AudioListener), typeof(CameraEffect), typeof(CreaseShading), typeof(Blur)).tag = "MainCamera";
             UnityLoop.Build("EventSystem", typeof(EventSystem));

@@ -20,6 +20,50 @@ namespace Px.Start
             RegisterPhoneBooth();
             RegisterBag();
             RegisterStore();
+            RegisterTasks();
+            RegisterCharge();
+        }
+
+        // The charge screen: its product list (a product a template instance) and, on the other tab, the VIP pages (three, sliding)
+        // with each level's gift; the third-party pay panel (a channel list per step) and the web view it opens.
+        static void RegisterCharge()
+        {
+            UnityLoop.RegisterListener(typeof(ChargeView), "BtClose", nameof(ChargeView.OnBtClose));
+            UnityLoop.RegisterRef(typeof(ChargeView), "_listRoot", "_chargeWindowGo/_listRoot");
+            Template(typeof(ChargeView), "_chargeItemPrefab", typeof(ChargeItemView), typeof(Button));
+            UnityLoop.RegisterRef(typeof(ChargeView), "_vipChargeView", "_vipWindowGo/_vipChargeView");
+            UnityLoop.RegisterPart(typeof(ChargeView), "_vipWindowGo/_vipChargeView", typeof(VipChargeView));
+            UnityLoop.RegisterRef(typeof(VipChargeView), "_vipItemArray", "pages/0", "pages/1", "pages/2");
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterPart(typeof(VipChargeView), "pages/" + i, typeof(VipChargeItemView));
+            UnityLoop.RegisterRef(typeof(VipChargeItemView), "_leftDescribeTextBase", "describe/_leftDescribeTextBase");
+            UnityLoop.RegisterPart(typeof(VipChargeItemView), "describe/_leftDescribeTextBase", typeof(Text));
+            UnityLoop.RegisterRef(typeof(VipChargeItemView), "_rightRewardPosBase", "rewards/_rightRewardPosBase");
+            Template(typeof(VipChargeItemView), "_rightRewardItemPref", typeof(RewardIcon));
+            UnityLoop.RegisterPart(typeof(VipChargeItemView), "_rightBuyButton", typeof(Button), typeof(Image));
+            UnityLoop.RegisterPart(typeof(VipChargeItemView), "_rightBuyButton/Text", typeof(Text));
+            UnityLoop.RegisterPrefab(Const.ThirdPayPrefabPath, typeof(BluePaySelectPanelView));
+            Template(typeof(BluePaySelectPanelView), "_scrollViewGo", typeof(BluePayScrollView));
+            Template(typeof(BluePayScrollView), "_itemGo", typeof(BluePayItem), typeof(Button));
+            UnityLoop.RegisterListener(typeof(BluePayItem), ".", nameof(BluePayItem.OnClick));
+            UnityLoop.RegisterPrefab(Const.MyUniWebViewPrefabPath, typeof(UniWebView));
+            // The gift bags: a row per gift (a template instance), the buy dialog with the gift's rewards.
+            Template(typeof(GiftBagRootView), "_itemPrefab", typeof(GiftBagItemView));
+            UnityLoop.RegisterPrefab(Const.GiftBagBuyDialogPrefabPath, typeof(GiftBagBuyDialogView));
+            UnityLoop.RegisterPart(typeof(GiftBagBuyDialogView), "_buyBtn/Text", typeof(Text));
+            Template(typeof(GiftBagBuyDialogView), "_itemPrefab", typeof(GiftBagBuyDialogContainItemView));
+        }
+
+        // The daily tasks (tab 0; tab 1 the story tasks): a loop list of task rows, each with its get and go buttons and two reward icons.
+        static void RegisterTasks()
+        {
+            Tabs(typeof(DailyTaskView), nameof(DailyTaskView.ChangeShowType), 2);
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "LockObjs", "tabs/lock0", "tabs/lock1");
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "RedDotObjs", "tabs/dot0", "tabs/dot1");
+            UnityLoop.RegisterListener(typeof(DailyTaskView), "BtClose", nameof(DailyTaskView.OnBtClose));
+            UnityLoop.RegisterValue(typeof(DailyTaskView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Home/DailyTaskItem" });
+            UnityLoop.RegisterPrefab("Home/DailyTaskItem", typeof(DailyTaskItemView));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconLeft", typeof(ItemIcon));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconRight", typeof(ItemIcon));
         }
 
         /// <summary>Tab buttons: open{i} is the chosen look of tab i, close{i} the one a player clicks to choose it (owner's method with i).</summary>

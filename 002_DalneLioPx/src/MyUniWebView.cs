@@ -1,9 +1,30 @@
-// Stand-in for the client's wrapper around the UniWebView plug-in (a device web view): the pay page never opens, so nothing loads and no callback fires.
 using UnityEngine;
 
-public static class MyUniWebView
+namespace DalneLio.Px
 {
-    public static void OpenWebView(string url, Transform parent)
+    /// <summary>
+    /// Opens a page (a third-party pay page) in the UniWebView plug-in's web view, on its own prefab placed under the given parent;
+    /// the view is shown once the page has loaded.
+    /// </summary>
+    public static class MyUniWebView
     {
+        public static void OpenWebView(string url, Transform parent)
+        {
+            GameObject root = Object.Instantiate(Resources.Load<GameObject>(Const.MyUniWebViewPrefabPath));
+            root.transform.SetParent(parent, false);
+            UniWebView webView = root.GetComponent<UniWebView>() ?? root.AddComponent<UniWebView>();
+            webView.OnLoadComplete += (view, success, errorMessage) =>
+            {
+                if (success)
+                {
+                    view.Show();
+                }
+                else
+                {
+                    Debug.LogError("web view: " + errorMessage + " " + url);
+                }
+            };
+            webView.Load(url);
+        }
     }
 }

@@ -139,7 +139,11 @@ namespace GameServer
                         ["ipaynownotify"] = req.Url("paynotify"), ["paygoogle"] = req.Url("paygoogle"), ["payapple"] = req.Url("payapple"),
                         ["createrole"] = req.Url("createrole"), ["namerandom"] = req.Url("namerandom"), ["getrole"] = req.Url("getrole"), ["senswords"] = req.Url("senswords"),
                     } };
-                case "payaction": return new Dictionary<string, string> { ["bluepay"] = "False", ["mol"] = "False", ["mycard"] = "False" };
+                // The third-party pay channels the stand-in serves: MyCard's order endpoint (MOL's is on https, BluePay's elsewhere).
+                case "payaction": return new Dictionary<string, string> { ["bluepay"] = "False", ["mol"] = "False", ["mycard"] = "True" };
+                case "mycard" when parts.Length == 1:
+                    return "ok:" + (Payments.MyCardOrder(State, req["order"], req.Url("mycard/pay")) ?? throw new HttpRefusal(400, "bad order"));
+                case "mycard": return "MyCard payment for order " + req["order"] + ": unpaid";
                 case "paygoogle": case "payapple": return Pay(req);
                 case "senswords":
                     string text = req["text"];
@@ -238,18 +242,18 @@ namespace GameServer
             return "";
         }
 
-        /// <summary>A store receipt: refused (unpaid) unless payments are accepted; then the product's diamonds go to the token's role and are pushed.</summary>
+        /// <summary>A store receipt: refused (unpaid) unless payments are accepted; then the order's product (a store SKU, sku table)
+        /// is credited to the token's role and pushed (Payments.Credit).</summary>
         object Pay(Request req)
         {
             Account acc = State.ByToken(req["token"]);
             if (!State.PaymentsAccepted || acc == null) throw new HttpRefusal(402, "unpaid");
-            string product = JsonDocument.Parse(req["INAPP_PURCHASE_DATA"]).RootElement.GetProperty("productId").GetString();
-            JsonElement row = State.Rows("pay").FirstOrDefault(r => r.TryGetProperty("productId", out JsonElement p) && p.GetString() == product);
-            if (row.ValueKind != JsonValueKind.Object) throw new HttpRefusal(404, "no such product");
-            int diamond = State.Int(row, "diamond") + State.Int(row, "giftDiamond"), money = State.Int(row, "money");
-            acc.Role = acc.Role.ToBuilder().SetDiamond(acc.Role.Diamond + diamond).SetVip(acc.Role.Vip.ToBuilder().SetPaid(acc.Role.Vip.Paid + money)).Build();
-            State.Save();
-            State.Push(acc, TOCmds.PAY_NOTICE, TOPayNotice.CreateBuilder().SetMoney(money).SetDiamond(diamond).SetMonthCardDays(0).Build());
+            JsonElement data = JsonDocument.Parse(req["INAPP_PURCHASE_DATA"]).RootElement;
+            string sku = data.GetProperty("productId").GetString();
+            JsonElement map = State.Rows("sku").FirstOrDefault(r => r.TryGetProperty("SKU", out JsonElement s) && s.GetString() == sku);
+            string product = map.ValueKind == JsonValueKind.Object ? map.GetProperty("productId").GetString() : sku;
+            string order = data.TryGetProperty("orderId", out JsonElement o) ? o.GetString() : req["INAPP_DATA_SIGNATURE"] + sku;
+            if (!Payments.Credit(State, acc, order, product)) throw new HttpRefusal(404, "no such product");
             return "";
         }
     }

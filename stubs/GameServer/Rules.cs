@@ -63,7 +63,7 @@ namespace GameServer
                 JsonElement level = c.State.Rows("player").FirstOrDefault(r => State.Int(r, "level") == c.Role.Level);
                 if (times <= 0 || prices.ValueKind != JsonValueKind.Object || level.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
                 int[] steps = prices.GetProperty("times").EnumerateArray().Select(v => v.GetInt32()).ToArray();
-                if (bought + times > Math.Min(steps.Length, Shop.Limit(c, TOLimits.BUY_GOLD_TIMES_LMT))) throw new Refusal(TOResults.FORBIDDEN);
+                if (bought + times > Math.Min(steps.Length, Story.Limit(c, TOLimits.BUY_GOLD_TIMES_LMT))) throw new Refusal(TOResults.FORBIDDEN);
                 int cost = steps.Skip(bought).Take(times).Sum();
                 Spend(c, cost);
                 c.Role = c.Role.ToBuilder().SetGold(c.Role.Gold.ToBuilder().SetGold(c.Role.Gold.Gold + (long)State.Int(level, "gold_Buy") * times).SetBuyTimes(bought + times)).Build();

@@ -10,7 +10,7 @@ using com.garratia.trash;
 
 namespace GameServer
 {
-    /// <summary>What the shop rules share: articles from table rows, limits, spending, random picks by weight.</summary>
+    /// <summary>What the shop rules share: articles from table rows, spending, random picks by weight.</summary>
     static class Shop
     {
         static readonly Random Random = new Random();
@@ -65,26 +65,6 @@ namespace GameServer
             return rows[rows.Length - 1];
         }
 
-        /// <summary>The limit of the type for the role: the limit_vip / limit_level steps [key, value, ...] (highest key first) for its
-        /// VIP and level, the lower of the two where the limit counts down (desc), else the higher; the limit table's default without steps.</summary>
-        public static int Limit(Call c, TOLimits type, int id = 0)
-        {
-            JsonElement config = c.State.Rows("limit").FirstOrDefault(r => State.Is(r, "id", type));
-            bool desc = config.ValueKind == JsonValueKind.Object && config.GetProperty("desc").ValueKind == JsonValueKind.True;
-            int? Step(string table, int key)
-            {
-                JsonElement row = c.State.Rows(table).FirstOrDefault(r => State.Is(r, "type", type) && State.Int(r, "id") == id);
-                if (row.ValueKind != JsonValueKind.Object) return null;
-                int[] steps = row.GetProperty("limits").EnumerateArray().Select(v => v.GetInt32()).ToArray();
-                for (int i = 0; i + 1 < steps.Length; i += 2)
-                    if (key >= steps[i]) return steps[i + 1];
-                return desc ? int.MaxValue : 0;
-            }
-            int? vip = Step("limit_vip", c.Role.Vip.Level), level = Step("limit_level", c.Role.Level);
-            if (vip == null && level == null) return State.Int(config, "defaultValue");
-            return desc ? Math.Min(vip ?? int.MaxValue, level ?? int.MaxValue) : Math.Max(vip ?? 0, level ?? 0);
-        }
-
         public static void SpendGold(Call c, long gold)
         {
             if (c.Role.Gold.Gold < gold) throw new Refusal(TOResults.FORBIDDEN);
@@ -117,7 +97,7 @@ namespace GameServer
                 int times = c.Role.Popcorn.BuyTimes;
                 int[] steps = c.State.Rows("diamond_cost").First(r => State.Is(r, "id", TODiamondCosts.BUY_POPCORN_COST)).GetProperty("times")
                     .EnumerateArray().Select(v => v.GetInt32()).ToArray();
-                if (times >= Math.Min(steps.Length, Shop.Limit(c, TOLimits.BUY_POPCORN_TIMES_LMT))) throw new Refusal(TOResults.FORBIDDEN);
+                if (times >= Math.Min(steps.Length, Story.Limit(c, TOLimits.BUY_POPCORN_TIMES_LMT))) throw new Refusal(TOResults.FORBIDDEN);
                 Player.Spend(c, steps[times]);
                 c.Role = c.Role.ToBuilder().SetPopcorn(c.Role.Popcorn.ToBuilder().SetPopcorn(c.Role.Popcorn.Popcorn + Bought).SetBuyTimes(times + 1)).Build();
                 return c.Reply();
@@ -162,7 +142,7 @@ namespace GameServer
             {
                 before?.Invoke(c);
                 Tasks.NewDay(c);
-                long since = LastFreeGold.TryGetValue(c.Account, out var last) ? Shop.Now - last.Value : Shop.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN);
+                long since = LastFreeGold.TryGetValue(c.Account, out var last) ? Shop.Now - last.Value : Story.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN);
                 c.Role = c.Role.ToBuilder().SetDrawCard(c.Role.DrawCard.ToBuilder().SetGoldCd((int)Math.Min(since, int.MaxValue))).Build();
                 return null;
             };
@@ -173,7 +153,7 @@ namespace GameServer
 
         /// <summary>Seconds left of the gold free draw's cool-down (FREE_GOLD_SINGLE_DRAW_COOL_DOWN from its last use).</summary>
         static long GoldCoolDown(Call c) =>
-            LastFreeGold.TryGetValue(c.Account, out var last) ? Shop.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN) - (Shop.Now - last.Value) : 0;
+            LastFreeGold.TryGetValue(c.Account, out var last) ? Story.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN) - (Shop.Now - last.Value) : 0;
 
         static List<TOArticle> Paid(Call c, TODrawTypes type, int times)
         {
@@ -360,5 +340,94 @@ namespace GameServer
 
         /// <summary>Seconds since the shelves were last refreshed (a full period when the server has not seen it).</summary>
         static int Since(Call c) => Refreshed.TryGetValue(c.Account, out var at) ? (int)(Shop.Now - at.Value) : Period(c);
+    }
+}
+
+namespace GameServer
+{
+    /// <summary>Payments as the pay server credits them: a validated store order of a pay row (productId) gives its diamonds (twice
+    /// the diamonds on the product's first purchase, else diamonds and giftDiamond), a month card row its monthCardDays too; the
+    /// row's money is the VIP progress, the VIP level the highest vip row its paid reaches; PAY_NOTICE tells the client. An order is
+    /// credited once; a gift bag's order (gift_store_gift) mails the gift's rewards and tells GIFT_NOTICE. MyCard orders are kept (their pay page's address) and stay unpaid: no MyCard notice comes to the stand-in.</summary>
+    public static class Payments
+    {
+        static readonly ConditionalWeakTable<State, HashSet<string>> Credited = new ConditionalWeakTable<State, HashSet<string>>();
+        /// <summary>The MyCard orders placed, each with the pay page address handed to the client.</summary>
+        public static readonly ConditionalWeakTable<State, List<(string order, string url)>> MyCardOrders = new ConditionalWeakTable<State, List<(string, string)>>();
+
+        /// <summary>Credits a validated order of the product to the account (false: an order already credited).</summary>
+        public static bool Credit(State state, Account acc, string orderId, string productId)
+        {
+            JsonElement row = state.Rows("pay").FirstOrDefault(r => r.TryGetProperty("productId", out JsonElement p) && p.GetString() == productId);
+            if (row.ValueKind != JsonValueKind.Object) return false;
+            if (!Credited.GetOrCreateValue(state).Add(orderId)) return true;
+            TOVipData vip = acc.Role.Vip;
+            bool first = !vip.ProductIdsList.Contains(productId);
+            int days = State.Int(row, "monthCardDays"), money = State.Int(row, "money");
+            int diamond = State.Int(row, "diamond") + (State.Int(row, "type") == 1 && first ? State.Int(row, "diamond") : State.Int(row, "giftDiamond"));
+            int paid = vip.Paid + money, today = state.Time().Date;
+            int level = state.Rows("vip").Where(r => State.Int(r, "diamond") <= paid).Select(r => State.Int(r, "level")).DefaultIfEmpty(0).Max();
+            var b = vip.ToBuilder().SetPaid(paid).SetLevel(Math.Max(vip.Level, level));
+            if (first) b.AddProductIds(productId);
+            if (days > 0) b.SetMonthCardDate(Math.Max(vip.MonthCardDate, today) + days);
+            JsonElement gift = state.Rows("gift_store_gift").FirstOrDefault(r => State.Int(row, "type") == 2 && r.GetProperty("productId").GetString() == productId);
+            if (gift.ValueKind == JsonValueKind.Object)
+            {
+                // A gift bag: its rewards come by mail, told with the gift by GIFT_NOTICE.
+                int id = State.Int(gift, "id");
+                b.AddGifts(TOGiftHistory.CreateBuilder().SetId(id).SetDay(today).Build());
+                acc.Role = acc.Role.ToBuilder().SetVip(b).Build();
+                TOMail mail = state.AddMail(acc, "Gift bag", productId, "", state.Rows("gift_store_gift_reward").Where(r => State.Int(r, "giftId") == id)
+                    .SelectMany(r => Shop.Articles(r, "reward")).ToList(), false);
+                state.Push(acc, TOCmds.GIFT_NOTICE, TOGiftNotice.CreateBuilder().SetId(id).SetMoney(money).SetDiamond(0).AddMails(mail).Build());
+                return true;
+            }
+            acc.Role = acc.Role.ToBuilder().SetDiamond(acc.Role.Diamond + diamond).SetVip(b).Build();
+            state.Save();
+            state.Push(acc, TOCmds.PAY_NOTICE, TOPayNotice.CreateBuilder().SetMoney(money).SetDiamond(diamond).SetMonthCardDays(days).Build());
+            return true;
+        }
+
+        /// <summary>A MyCard order (order "{product short id}Z{server}Z{role id}Z{time}", all hex but the server): kept with the address
+        /// of its pay page, which the client opens.</summary>
+        public static string MyCardOrder(State state, string order, string pageUrl)
+        {
+            string[] parts = order.Split('Z');
+            if (parts.Length != 4 || state.ById(Convert.ToInt32(parts[2], 16)) == null
+                || !state.Rows("mol_product").Any(r => State.Int(r, "id") == Convert.ToInt32(parts[0], 16))) return null;
+            string url = pageUrl + "?order=" + Uri.EscapeDataString(order);
+            MyCardOrders.GetOrCreateValue(state).Add((order, url));
+            return url;
+        }
+    }
+
+    /// <summary>The VIP gift of a level (vip table: gift, giftPrice), once, from that VIP level; the month card's daily diamonds (the
+    /// month card pay row's dailyDiamond) once a day while the card runs.</summary>
+    static class Vip
+    {
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TOBuyVipGiftReq)] = c =>
+            {
+                int level = c.Req<TOBuyVipGiftReq>().Level;
+                JsonElement row = c.State.Rows("vip").FirstOrDefault(r => State.Int(r, "level") == level && r.TryGetProperty("level", out _));
+                if (row.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
+                if (c.Role.Vip.Level < level || (c.Role.Vip.GiftMask & (1 << level)) != 0) throw new Refusal(TOResults.FORBIDDEN);
+                Player.Spend(c, State.Int(row, "giftPrice"));
+                Shop.Give(c, Shop.Articles(row, "gift"));
+                c.Role = c.Role.ToBuilder().SetVip(c.Role.Vip.ToBuilder().SetGiftMask(c.Role.Vip.GiftMask | (1 << level))).Build();
+                return c.Reply();
+            };
+            rules[typeof(TOMonthCardDailyRewardReq)] = c =>
+            {
+                Tasks.NewDay(c);
+                JsonElement card = c.State.Rows("pay").FirstOrDefault(r => State.Int(r, "type") == 0 && r.TryGetProperty("dailyDiamond", out _));
+                if (card.ValueKind != JsonValueKind.Object || c.Role.Vip.MonthCardDate <= c.State.Time().Date || c.Role.Vip.GotMCReward)
+                    throw new Refusal(TOResults.FORBIDDEN);
+                int diamond = State.Int(card, "dailyDiamond");
+                c.Role = c.Role.ToBuilder().SetDiamond(c.Role.Diamond + diamond).SetVip(c.Role.Vip.ToBuilder().SetGotMCReward(true)).Build();
+                return c.Reply(("Diamond", diamond));
+            };
+        }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text.Json;
 using com.garratia.trash;
+using GameServer;
 using DalneLio.Px;
 using Xunit;
 
@@ -132,6 +133,195 @@ namespace Px.Tests
                 f.Click(Buy + "OnceBuyButton");
                 Assert.DoesNotContain(Buy + "OnceBuyButton", f.Game.Buttons());
                 Assert.Equal((max, diamonds), (Role.Gold.BuyTimes, Role.Diamond));
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        const string Charge = General + "ChargeRoot(Clone)/", Products = Charge + "_chargeWindowGo/_listRoot/";
+
+        /// <summary>Buys the charge screen's product (its item) through a pay channel of the pay panel (0: Google Play, 1: MyCard).</summary>
+        void Purchase(string product, int channel)
+        {
+            const string Channels = Charge + "BluePaySelectPanel(Clone)/_scrollVeiwParentTransform/_scrollViewGo(Clone)/_content/_itemGo(Clone)";
+            f.Click(product);
+            f.Click(Channels + (channel == 0 ? "" : "#" + (channel + 1)), 2);
+        }
+
+        /// <summary>Leaves the pay panel with its back button.</summary>
+        void ClosePayPanel()
+        {
+            f.Click(Charge + "BluePaySelectPanel(Clone)/_backBtn");
+            f.Must(() => !f.Game.Buttons().Any(b => b.StartsWith(Charge + "BluePaySelectPanel(Clone)")), 5);
+        }
+
+        /// <summary>The charge screen's product item of the pay row (the screen lists the diamonds by product id, the month card last).</summary>
+        string Product(string productId)
+        {
+            var rows = f.State.Rows("pay").Where(r => Int(r, "type") == 1).Select(r => r.GetProperty("productId").GetString()).OrderBy(p => p, StringComparer.Ordinal).ToList();
+            int i = productId == "month_card" ? rows.Count : rows.IndexOf(productId);
+            return Products + "_chargeItemPrefab(Clone)" + (i == 0 ? "" : "#" + (i + 1));
+        }
+
+        /// <summary>Runs the action with the billing stand-in and the pay server taking payments (as only a test may), then undoes it.</summary>
+        void Paying(Action action)
+        {
+            lock (f.State.Sync) f.State.PaymentsAccepted = true;
+            AndroidInAppPurchaseManager.PaidByTest = true;
+            try { action(); }
+            finally
+            {
+                AndroidInAppPurchaseManager.PaidByTest = false;
+                lock (f.State.Sync) f.State.PaymentsAccepted = false;
+            }
+        }
+
+        // Job 33 and issue 20: the charge screen lists the pay products; Google Play's purchase ends unpaid (the billing stand-in declines:
+        // the failure text, nothing credited); MyCard's opens the pay page the pay server returned for the order in the web view under
+        // GeneralView; when the test lets payments through, the pay push credits the first purchase's doubled diamonds and VIP progress.
+        [Fact]
+        public void ChargeEndsUnpaidOpensMyCardsPageAndCreditsAPaidOrder()
+        {
+            int mark = f.Mark;
+            try
+            {
+                f.Click(GameFixture.Tiles + "Charge");
+                f.Must(() => f.Game.Buttons().Count(b => b.StartsWith(Products)) == 4, 10);
+                TORole before = Role;
+                f.Shown(() => Purchase(Product("diamond_60"), 0), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.ChargeProductFailedStr + "Payment declined"));
+                ClosePayPanel();
+                Assert.Equal((before.Diamond, before.Vip.Paid), (Role.Diamond, Role.Vip.Paid));
+
+                Purchase(Product("diamond_60"), 1);
+                f.Must(() => Payments.MyCardOrders.TryGetValue(f.State, out var orders) && orders.Count > 0, 10);
+                Payments.MyCardOrders.TryGetValue(f.State, out var placed);
+                string page = placed.Last().url;
+                f.Must(() => f.Game.Output.Contains("web: " + page), 10);
+                UniWebView view = GeneralView.Instance.GetComponentsInChildren<UniWebView>().Last();
+                Assert.Equal((page, true), (view.url, view.IsShown));
+                Assert.Equal(before.Diamond, Role.Diamond);
+                UnityEngine.Object.Destroy(view.gameObject);
+                ClosePayPanel();
+
+                int diamond = Int(f.State.Rows("pay").First(r => r.GetProperty("productId").GetString() == "diamond_300"), "diamond");
+                bool first = !Role.Vip.ProductIdsList.Contains("diamond_300");
+                long diamonds = Role.Diamond;
+                int paid = Role.Vip.Paid;
+                Paying(() =>
+                {
+                    Purchase(Product("diamond_300"), 0);
+                    f.Must(() => f.Game.Output.Any(l => l.StartsWith("text: NoticeTextView: " + TxtConst.Instance.DiamondPayArrive)), 20);
+                });
+                ClosePayPanel();
+                Assert.Equal((diamonds + diamond + (first ? diamond : 30), paid + 300), (Role.Diamond, Role.Vip.Paid));
+                Assert.Equal(Role.Diamond.ToString(), f.Texts(General + "topUiView/diamond"));
+                Assert.Equal(Role.Vip.Level, VipModel.Instance.Level);
+                f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
+                f.Shown(() => f.Click(Charge + "BtClose"), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // Job 32: the gift bags from the tables, a limited one bought (payments let through by the test: its rewards come by mail, the
+        // gift is told by GIFT_NOTICE) and then refused as sold out; the VIP pages, the gift of the role's VIP level bought with
+        // diamonds and the next level's gift not offered (its buy button off; the server refuses it too, see the rule tests).
+        [Fact]
+        public void GiftBagsAndTheVipGiftOfTheRolesLevel()
+        {
+            const string Bags = General + "GiftBagRoot(Clone)/", Dialog = Bags + "GiftBagBuyDialog(Clone)/", Vip = Charge + "_vipWindowGo/_vipChargeView/";
+            int mark = f.Mark;
+            try
+            {
+                Diamonds(f.State.Rows("vip").Max(r => Int(r, "giftPrice")));
+                f.Click(GameFixture.Tiles + "GiftBag");
+                Assert.Equal("Supply gift bag\nHero gift bag", string.Join("\n", f.Game.Texts(Bags + "_itemParent").Where(t => t.path.EndsWith("/_nameTxt")).Select(t => t.text)));
+                int mails = Role.Mails.MailsCount;
+                f.Click(Bags + "_itemParent/_itemPrefab(Clone)#2/_myBtn");
+                Paying(() =>
+                {
+                    f.Click(Dialog + "_buyBtn");
+                    f.Click(Bags + "BluePaySelectPanel(Clone)/_scrollVeiwParentTransform/_scrollViewGo(Clone)/_content/_itemGo(Clone)", 2);
+                    f.Must(() => Role.Mails.MailsCount > mails && GiftStoreModel.Instance.Gifts.First(g => g.Id == 2).BoughtTimes == 1, 20);
+                });
+                Assert.Contains(Role.Mails.MailsList.Last().AttachmentList, a => a.Type == TOArticles.CHEST);
+                Assert.Contains(Role.Vip.GiftsList, g => g.Id == 2);
+                f.Click(Bags + "BluePaySelectPanel(Clone)/_backBtn");
+                f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
+                f.Shown(() => f.Click(Dialog + "_buyBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.GiftBagDialogIsSellOutTips));
+                f.Click(Dialog + "_closeBtn");
+                f.Click(Bags + "_closeButton");
+
+                f.Click(GameFixture.Tiles + "Charge");
+                f.Click(Charge + "_toVipBtn");
+                int level = Role.Vip.Level;
+                Assert.Equal(level.ToString(), f.Texts(Vip + "_curLevelText"));
+                long diamonds = Role.Diamond;
+                int price = Int(f.State.Rows("vip").First(r => Int(r, "level") == level), "giftPrice");
+                f.Shown(() => f.Click(Vip + "pages/1/_rightBuyButton"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Equal((diamonds - price, 1 << level), (Role.Diamond, Role.Vip.GiftMask & (1 << level)));
+                f.Click(General + "RewardWindow(Clone)/CloseButton");
+                Assert.DoesNotContain(Vip + "pages/1/_rightBuyButton", f.Game.Buttons());
+                Assert.DoesNotContain(Vip + "pages/2/_rightBuyButton", f.Game.Buttons());
+                f.Shown(() => f.Click(Charge + "BtClose"), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // Job 34: the daily tasks from daily_task with their progress (a gold purchase counts), the done one claimed (its reward and exp),
+        // one not done offers no claim; the month card's daily diamonds once the role holds a month card (bought by the test's payment).
+        [Fact]
+        public void DailyTaskClaimedAndTheMonthCardsDailyDiamonds()
+        {
+            const string Tasks = General + "DailyTaskRoot(Clone)/", Rows = Tasks + "_LoppScrollRect/content";
+            int mark = f.Mark;
+            try
+            {
+                Diamonds(100);
+                if (Role.Gold.BuyTimes < PlayerModel.Instance.BuyGoldMaxTimes)
+                {
+                    f.Click(General + "topUiView/coinAddButton");
+                    f.Click(General + "topUiView/purchaseCoinPopcornView/OnceBuyButton", 2);
+                    f.Click(General + "topUiView/purchaseCoinPopcornView/CloseButton");
+                }
+                f.Click(GameFixture.Tiles + "Task", 2);
+                string gold = null, story = null;
+                f.Must(() => (gold = Holding(Rows, "Buy gold once", "_titleText")) != null && (story = Holding(Rows, "Play story stages 3 times", "_titleText")) != null, 10);
+                Assert.Equal("1/1", f.Texts(gold + "/_progressText"));
+                Assert.Contains(story + "/_goToButton", f.Game.Buttons());
+                Assert.DoesNotContain(story + "/_getButton", f.Game.Buttons());
+                long diamonds = Role.Diamond;
+                int exp = Role.Exp, level = Role.Level;
+                f.Shown(() => f.Click(gold + "/_getButton"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.True(f.Account.Tasks[0].Got);
+                Assert.Equal(diamonds + 10, Role.Diamond);
+                Assert.True(Role.Level > level || Role.Exp == exp + 10);
+                f.Click(General + "RewardWindow(Clone)/CloseButton");
+                Assert.Null(Holding(Rows, "Buy gold once", "_titleText"));
+                f.Click(Tasks + "BtClose", 2);
+
+                if (Role.Vip.MonthCardDate <= f.State.Time().Date)
+                {
+                    f.Click(GameFixture.Tiles + "Charge");
+                    Paying(() =>
+                    {
+                        Purchase(Product("month_card"), 0);
+                        f.Must(() => f.Game.Output.Contains("text: NoticeTextView: " + TxtConst.Instance.MonthCardPayArrive), 20);
+                    });
+                    ClosePayPanel();
+                    f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
+                    f.Click(Charge + "BtClose", 2);
+                }
+                Assert.True(Role.Vip.MonthCardDate > f.State.Time().Date);
+                f.Click(GameFixture.Tiles + "Task", 2);
+                string card = null;
+                f.Must(() => (card = Holding(Rows, TxtConst.Instance.DailyTaskMonthcardTitle, "_titleText")) != null, 10);
+                diamonds = Role.Diamond;
+                f.Shown(() => f.Click(card + "/_getButton"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Equal((diamonds + 100, true), (Role.Diamond, Role.Vip.GotMCReward));
+                f.Click(General + "RewardWindow(Clone)/CloseButton");
+                f.Shown(() => f.Click(Tasks + "BtClose"), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }

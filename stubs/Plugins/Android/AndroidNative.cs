@@ -1,4 +1,6 @@
-// Stand-in for the Android native plug-in (Google Play billing and sign-in, global namespace): billing is unavailable, so nothing is ever paid; sign-in is not connected.
+// Stand-in for the Android native plug-in (Google Play billing and sign-in, global namespace): the store connects and lists the products
+// added (no prices: the stand-in has none), but a purchase is declined, so nothing is ever paid, unless a test's own call sets
+// AndroidInAppPurchaseManager.PaidByTest; sign-in is not connected.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -35,7 +37,7 @@ public class GoogleProductTemplate
 
 public class BillingResult
 {
-    public const int BILLING_UNAVAILABLE = 3;
+    public const int BILLING_UNAVAILABLE = 3, BILLING_RESPONSE_RESULT_ERROR = 6;
 
     public BillingResult(int response, string message, GooglePurchaseTemplate purchase = null)
     {
@@ -60,13 +62,30 @@ public class AndroidInAppPurchaseManager : SA_Singleton<AndroidInAppPurchaseMana
 
     public AndroidInventory Inventory { get; } = new AndroidInventory();
 
-    static BillingResult Unavailable(string sku) => new BillingResult(BillingResult.BILLING_UNAVAILABLE, "Billing service unavailable", new GooglePurchaseTemplate { SKU = sku });
+    /// <summary>Set only by a test's own call: purchases then complete (the order is still validated by the pay server).</summary>
+    public static bool PaidByTest;
 
-    public void AddProduct(string SKU) { }
-    public void LoadStore() => ActionBillingSetupFinished?.Invoke(Unavailable(null));
-    public void RetrieveProducDetails() => ActionRetrieveProducsFinished?.Invoke(Unavailable(null));
-    public void Purchase(string SKU) => ActionProductPurchased?.Invoke(Unavailable(SKU));
-    public void Consume(string SKU) => ActionProductConsumed?.Invoke(Unavailable(SKU));
+    static BillingResult Ok(string sku, string json = "") => new BillingResult(0, "OK", new GooglePurchaseTemplate { SKU = sku, originalJson = json, signature = json == "" ? "" : "stand-in" });
+
+    public void AddProduct(string SKU)
+    {
+        if (!Inventory.Products.Exists(p => p.SKU == SKU)) Inventory.Products.Add(new GoogleProductTemplate { SKU = SKU, Title = SKU, LocalizedPrice = "", PriceCurrencyCode = "", OriginalJson = "" });
+    }
+    // As the device's billing service, each answer comes on a later frame.
+    public void LoadStore() => Later(() => ActionBillingSetupFinished?.Invoke(Ok(null)));
+    public void RetrieveProducDetails() => Later(() => ActionRetrieveProducsFinished?.Invoke(Ok(null)));
+    public void Purchase(string SKU) => Later(() => ActionProductPurchased?.Invoke(PaidByTest
+        ? Ok(SKU, "{\"orderId\":\"" + Guid.NewGuid().ToString("N") + "\",\"productId\":\"" + SKU + "\",\"purchaseState\":0}")
+        : new BillingResult(BillingResult.BILLING_RESPONSE_RESULT_ERROR, "Payment declined", new GooglePurchaseTemplate { SKU = SKU })));
+    public void Consume(string SKU) => Later(() => ActionProductConsumed?.Invoke(Ok(SKU)));
+
+    void Later(Action answer) => StartCoroutine(NextFrame(answer));
+
+    static System.Collections.IEnumerator NextFrame(Action answer)
+    {
+        yield return null;
+        answer();
+    }
 }
 
 public enum GP_ConnectionResultCode { CANCELED = 13 }
