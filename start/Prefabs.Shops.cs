@@ -64,6 +64,10 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("Home/DailyTaskItem", typeof(DailyTaskItemView));
             UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconLeft", typeof(ItemIcon));
             UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconRight", typeof(ItemIcon));
+            // The newbie tasks' window (Home's NewTask tile): a loop list of task rows, each with its reward icons (pooled ItemIcons).
+            UnityLoop.RegisterPrefab(Const.NewTaskRootPath, typeof(NewTaskView), typeof(Canvas));
+            UnityLoop.RegisterValue(typeof(NewTaskView), "_loopScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Activity/NewTaskItem" });
+            UnityLoop.RegisterPrefab("Activity/NewTaskItem", typeof(NewTaskItemView));
         }
 
         /// <summary>Tab buttons: open{i} is the chosen look of tab i, close{i} the one a player clicks to choose it (owner's method with i).</summary>

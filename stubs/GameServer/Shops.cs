@@ -431,3 +431,55 @@ namespace GameServer
         }
     }
 }
+
+namespace GameServer
+{
+    /// <summary>The newbie tasks (newbie_task rows, by the client's NewbieTaskEnum order): a task is claimed once, when the role's state
+    /// shows it done as the client counts it (a chapter's act rewards and star chests all got, a tech at level 5, a chapter's acts all
+    /// passed, a tutorial step of client record 2 set); its rewards given and its bit set in the got mask.</summary>
+    static class Newbie
+    {
+        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
+        {
+            rules[typeof(TONewbieTaskGetReq)] = c =>
+            {
+                int id = c.Req<TONewbieTaskGetReq>().Id;
+                JsonElement row = c.State.Rows("newbie_task").FirstOrDefault(r => State.Int(r, "id") == id && r.TryGetProperty("id", out _));
+                long mask = c.Role.NewbieTasks.GotMaskCount > 0 ? c.Role.NewbieTasks.GetGotMask(0) : 0;
+                if (row.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
+                if ((mask & (1L << id)) != 0 || !Done(c, id)) throw new Refusal(TOResults.FORBIDDEN);
+                Shop.Give(c, Shop.Articles(row, "rewards"));
+                c.Role = c.Role.ToBuilder().SetNewbieTasks(c.Role.NewbieTasks.ToBuilder().ClearGotMask().AddGotMask(mask | (1L << id))).Build();
+                return c.Reply();
+            };
+        }
+
+        static bool Done(Call c, int id)
+        {
+            TOStoryDungeon Chapter(int storyId) => c.Role.Storys.StoryList.FirstOrDefault(d => d.Id == storyId);
+            int Acts(int storyId) => Story.Ids(c.State.Rows("story").FirstOrDefault(r => State.Int(r, "id") == storyId), "subsidiaryIds").Length;
+            bool Passed(int storyId) => Acts(storyId) > 0 && (Chapter(storyId)?.ActsCount ?? 0) >= Acts(storyId);
+            bool Step(int step) => c.Role.ClientRecordCount > 2 && (c.Role.GetClientRecord(2) & (1 << step)) != 0;
+            switch (id)
+            {
+                case 0: case 1:
+                    TOStoryDungeon d = Chapter(id);
+                    int got = d == null ? 0 : d.ActsList.Count(a => a.GotReward) + Enumerable.Range(0, 3).Count(i => (d.RewardMask & (1 << i)) != 0);
+                    return got >= Acts(id) + 3;
+                case 2: return c.Role.Tech.TechList.Any(t => t.Two >= 5);
+                case 4:
+                    // The elite chapter paired with normal chapter 2 (the chapters of each difficulty in id order, paired by place).
+                    var chapters = c.State.Rows("story").OrderBy(r => State.Int(r, "id")).ToList();
+                    var normals = chapters.Where(r => State.Int(r, "hardId") >= 0).Select(r => State.Int(r, "id")).ToList();
+                    var elites = chapters.Where(r => State.Int(r, "hardId") < 0).Select(r => State.Int(r, "id")).ToList();
+                    int at = normals.IndexOf(2);
+                    return at >= 0 && at < elites.Count && Passed(elites[at]);
+                case 5: return Passed(4);
+                case 6: return Step(13);
+                case 7: return Step(7);
+                case 8: return Step(6);
+                default: return false;
+            }
+        }
+    }
+}
