@@ -14,8 +14,6 @@ namespace Px.Start
     {
         static partial void RegisterHeroes()
         {
-            // The top bar's clock sits in its own holder (TopUIView hides the holder away from Home; the bar itself holds the tips).
-            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "time/_timeText");
 
             // The office's hero list: the grid of hero cards, each card's shard bar; the type filter's button prefab (an asset, out of sight).
             // Set when a hero is opened (null in the prefab).
@@ -71,6 +69,7 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(EnhanceQualityLayerPanel), "medalImages", Enumerable.Range(0, 6).Select(i => "medals/medal" + i).ToArray());
             UnityLoop.RegisterPrefab("Office/CommonResultWindow", typeof(CommonResultWindow));
             UnityLoop.RegisterRef(typeof(CommonResultWindow), "commonResultItems", "before", "after");
+            UnityLoop.RegisterRef(typeof(CommonResultItemWindow), "propertyItem", attributes.Select(a => "properties/" + a).ToArray());
             // Star up: a star per star level.
             UnityLoop.RegisterRef(typeof(EnhanceStarLayerPanel), "starItem", Enumerable.Range(0, 5).Select(i => "stars/star" + i).ToArray());
             // The universal shard exchange, a popup of the star panel.
@@ -104,8 +103,30 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);
             UnityLoop.RegisterRef(typeof(RoleAttributeSkilItem), "costNumText", "cost/costNumText");
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "lockTips", typeof(Text));
+            foreach (string b in new[] { "upgradeButton", "oneKeyUpgradeButton" }) UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), b, typeof(Button), typeof(Image));
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "circle/lock");
             UnityLoop.RegisterInactive(typeof(SkillLayerPanel), "skilTipsWindow");
+
+            // The hero reset (the client's missing reset view): a hero's name and the button that picks another, the advanced
+            // option, the price, the three resets, close.
+            UnityLoop.RegisterPrefab("ResetHeroRoot", typeof(ResetHeroRootView));
+
+            // The tech tree: a tab per tree (hero_tech_tree; its button calls ChangeShowType with the tree's index, its highlight marks
+            // the chosen one), a slot per tech of the tree, each its own button; the tech's window and the reset window.
+            string[] trees = { "tabs/tree0", "tabs/tree1" };
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "NormalSpritesBts", trees);
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "SelectSpritesBts", trees.Select(t => t + "/selected").ToArray());
+            for (int i = 0; i < trees.Length; i++) UnityLoop.RegisterListener(typeof(TechnologyRootView), trees[i], nameof(TechnologyRootView.ChangeShowType), i);
+            string[] slots = Enumerable.Range(0, 3).Select(i => "slots/slot" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "_SlotViews", slots);
+            foreach (string slot in slots)
+            {
+                UnityLoop.RegisterPart(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), typeof(Button), typeof(Image));
+                UnityLoop.RegisterValue(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), "_Button", ".");
+            }
+            UnityLoop.RegisterPart(typeof(TechnologySlotView), "NormalNumFrame", typeof(Image));
+            UnityLoop.RegisterPrefab("Technology/TechnologySlotWindow", typeof(TechnologySlotWindowView));
+            UnityLoop.RegisterPrefab("Technology/TechnologyResetWindow", typeof(TechnologyResetWindowView));
         }
     }
 }

@@ -1,8 +1,8 @@
 // Stand-in for the game's servers: the activities. The list and its open days (activity_type_info: open/close days after the
 // server's start, or absolute days with abs), the general activities' items (activity_<type>: progress needed, reward, price),
 // and the other kinds kept in the role's activity data (wish pool, level gift, popcorn machine, progress reward, exchange,
-// lottery, time-limited pay, crowdfunding). What a general activity counts (read by the stand-in only) is its type row's
-// "count": "level" (the role's level), "login" (days played while it is open), "pay" (money paid), or Cmds names (requests
+// lottery, time-limited pay, crowdfunding). What a general activity's item counts (read by the stand-in only) is its row's,
+// else its type row's "count": "level" (the role's level), "login" (days played while it is open), "pay" (money paid), or Cmds names (requests
 // done); an item with "after" counts only once the item of that id is taken. A change of progress is told by ACTIVITY_CHANGED.
 using System;
 using System.Collections.Generic;
@@ -16,6 +16,8 @@ namespace GameServer
     public static class Activities
     {
         /// <summary>The table's kind of a type (its prefab): 0..100 general, else one of these.</summary>
+        /// <summary>The marks of the role itself: its diamonds after the last request and that day.</summary>
+        const int RoleMarks = -1;
         public const int WishPool = 101, LevelGift = 102, Popcorn = 103, Progress = 104, Exchange = 105, Lottery = 106, TimeLimitPay = 114;
         static readonly Random Random = new Random();
 
@@ -188,7 +190,7 @@ namespace GameServer
                 int type = c.Req<TOWishPoolGetReq>().ActId;
                 Open(c, type, WishPool);
                 TOWishPoolData data = Wishes(c, type);
-                if (!data.Reap) throw new Refusal(TOResults.FORBIDDEN);
+                if (!data.Reap && !(data.PoolsList.Any(p => p >= 0) && Marks(c, type).FirstOrDefault() < c.State.Time().Date)) throw new Refusal(TOResults.FORBIDDEN);
                 JsonElement[] rewards = c.State.Rows("activity_wish_pool_reward_" + type);
                 var got = data.PoolsList.Where(p => p >= 0).Select(p => rewards.First(r => State.Int(r, "id") == p)).Select(r =>
                 {
@@ -220,12 +222,17 @@ namespace GameServer
             };
         }
 
-        /// <summary>After each request: a new day (login days, wishes to reap, the day's pay), the requests counted, and the
-        /// general activities whose progress changed told by ACTIVITY_CHANGED.</summary>
-        public static void Count(Call c)
+        /// <summary>After each request and at login: a new day (login days, wishes to reap, the day's pay), the requests counted,
+        /// and the general activities whose progress changed told by ACTIVITY_CHANGED (not at login, the role carries them).</summary>
+        public static void Count(Call c, bool push = true)
         {
             var changed = new List<int>();
             int today = c.State.Time().Date;
+            // The diamonds spent since the last request (the new activities count them), and a new day.
+            int[] role = Marks(c, RoleMarks);
+            SetMarks(c, RoleMarks, c.Role.Diamond, today);
+            if (role.Length == 2 && role[1] != today) NewActivities.NewDay(c);
+            NewActivities.Count(c, role.Length == 2 ? Math.Max(0, role[0] - c.Role.Diamond) : 0);
             foreach (JsonElement info in c.State.Rows("activity_type_info").Where(i => IsOpen(c, i)))
             {
                 int type = State.Int(info, "typeId"), kind = Kind(info);
@@ -242,11 +249,13 @@ namespace GameServer
                 }
                 if (kind == TimeLimitPay) NewPayDay(c, type, info);
                 if (kind > 100) continue;
-                bool login = Json.Str(info, "count") == "login" && !Marks(c, type).Contains(today);
-                if (login) SetMarks(c, type, Marks(c, type).Append(today).ToArray());
-                bool request = info.TryGetProperty("count", out JsonElement count) && count.ValueKind == JsonValueKind.Array && count.EnumerateArray().Any(t => t.GetString() == c.Cmd.ToString());
-                foreach (JsonElement row in c.State.Rows("activity_" + type))
+                JsonElement[] rows = c.State.Rows("activity_" + type);
+                if (rows.Any(r => CountOf(info, r).ValueKind == JsonValueKind.String && CountOf(info, r).GetString() == "login") && !Marks(c, type).Contains(today))
+                    SetMarks(c, type, Marks(c, type).Append(today).ToArray());
+                foreach (JsonElement row in rows)
                 {
+                    JsonElement count = CountOf(info, row);
+                    bool request = count.ValueKind == JsonValueKind.Array && count.EnumerateArray().Any(t => t.GetString() == c.Cmd.ToString());
                     TOActivityItem item = Stored(c, type, State.Int(row, "id"));
                     int progress = item.Got ? item.Progress : Measure(c, info, row, item.Progress + (request ? 1 : 0));
                     if (progress == item.Progress) continue;
@@ -254,7 +263,7 @@ namespace GameServer
                     if (!changed.Contains(type)) changed.Add(type);
                 }
             }
-            if (changed.Count > 0) c.State.Push(c.Account, TOCmds.ACTIVITY_CHANGED, TOActivityChangedNotice.CreateBuilder().AddRangeTypes(changed).Build());
+            if (push && changed.Count > 0) c.State.Push(c.Account, TOCmds.ACTIVITY_CHANGED, TOActivityChangedNotice.CreateBuilder().AddRangeTypes(changed).Build());
         }
 
         /// <summary>The open general activities with each item's progress and whether it is taken.</summary>
@@ -278,7 +287,8 @@ namespace GameServer
         static int Measure(Call c, JsonElement info, JsonElement row, int counted)
         {
             if (row.TryGetProperty("after", out JsonElement after) && !Stored(c, State.Int(info, "typeId"), after.GetInt32()).Got) return 0;
-            switch (Json.Str(info, "count"))
+            JsonElement count = CountOf(info, row);
+            switch (count.ValueKind == JsonValueKind.String ? count.GetString() : null)
             {
                 case "level": return c.Role.Level;
                 case "pay": return c.Role.Vip.Paid;
@@ -286,6 +296,10 @@ namespace GameServer
                 default: return counted;
             }
         }
+
+        /// <summary>What an item counts: its own "count", else its type's.</summary>
+        static JsonElement CountOf(JsonElement info, JsonElement row) =>
+            row.TryGetProperty("count", out JsonElement own) ? own : info.TryGetProperty("count", out JsonElement type) ? type : default;
 
         /// <summary>The general activity's item, checked: the type open, the item there, not taken and its progress reached.</summary>
         static JsonElement Item(Call c, int type, int id)
@@ -417,7 +431,7 @@ namespace GameServer
             return items.Select(a => Store.Article((TOArticles)State.Int(a, "type"), Json.Int(a, "id", 0), State.Int(a, "count"))).ToList();
         }
 
-        static TOArticle Scaled(TOArticle a, int times)
+        internal static TOArticle Scaled(TOArticle a, int times)
         {
             Ext ext = Proto.Present(a);
             IMessageLite p = Proto.Get(a, ext);
@@ -427,12 +441,19 @@ namespace GameServer
             return (TOArticle)Proto.Build(b);
         }
 
+        /// <summary>An article's count (its payload's number).</summary>
+        internal static int Amount(TOArticle a)
+        {
+            IMessageLite p = Proto.Get(a, Proto.Present(a));
+            return (int)Proto.Get(p, Proto.Fields(p.GetType()).First(x => x.Type == typeof(int) && x.Name != "Id"));
+        }
+
         /// <summary>Takes the prices (gold, diamonds, popcorn) from the role; refused with FORBIDDEN when one is short.</summary>
-        static void Spend(Call c, IEnumerable<TOArticle> prices)
+        internal static void Spend(Call c, IEnumerable<TOArticle> prices)
         {
             foreach (TOArticle p in prices)
             {
-                int amount = (int)Proto.Get(Proto.Get(p, Proto.Present(p)), Proto.Fields(Proto.Get(p, Proto.Present(p)).GetType()).First(x => x.Type == typeof(int) && x.Name != "Id"));
+                int amount = Amount(p);
                 long have = p.Type switch
                 {
                     TOArticles.GOLD => c.Role.Gold.Gold,

@@ -68,11 +68,10 @@ namespace UnityEngine
         internal static readonly Dictionary<(Type, string), string[]> refs = new Dictionary<(Type, string), string[]>();
         // A prefab holding the owner has the child at path (below the owner's object; a field's placeholder is the child named after it) with these components.
         public static void RegisterPart(Type owner, string path, params Type[] components) => parts[(owner, path)] = components;
-        // The owner's field, or the elements of its list or array field, refers to the children at these paths (none: left empty;
-        // ".." climbs to the parent, for a part of the prefab beside the owner's object).
+        // The owner's field, or the elements of its list or array field, refers to the children at these paths (none: left empty).
         public static void RegisterRef(Type owner, string field, params string[] paths) => refs[(owner, field)] = paths;
         internal static readonly List<(Type owner, string path, Type component, string field, object value)> values = new List<(Type, string, Type, string, object)>();
-        internal static readonly List<(Type owner, string path, string method, int? argument)> listeners = new List<(Type, string, string, int?)>();
+        internal static readonly List<(Type owner, string path, string method, object argument)> listeners = new List<(Type, string, string, object)>();
         internal static readonly List<(Type owner, string path)> inactive = new List<(Type, string)>();
         // A value saved in the prefab: the component on the child at path gets the field set. For a field of an Object type, the
         // value is a path below that child ("." is the child itself) and the field refers to the object there.
@@ -82,10 +81,14 @@ namespace UnityEngine
         internal sealed class AssetPath { internal string path; }
         // A listener wired in the inspector: the click of the button at path (a toggle's value change) calls the owner's method.
         public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method, null));
-        // The same, calling a method that takes an int with the int saved for it (a tab's index).
-        public static void RegisterListener(Type owner, string path, string method, int argument) => listeners.Add((owner, path, method, argument));
+        // The same with an argument saved for the call (an int, float, string or bool, as the inspector offers them).
+        public static void RegisterListener(Type owner, string path, string method, object argument) => listeners.Add((owner, path, method, argument));
         // The children at these paths are saved inactive in the prefab.
         public static void RegisterInactive(Type owner, params string[] paths) { foreach (var p in paths) inactive.Add((owner, p)); }
+        internal static readonly List<(Type owner, string path, string target, Type component, string method)> targetListeners = new List<(Type, string, string, Type, string)>();
+        // A listener wired in the inspector to a component elsewhere in the prefab: the click of the button at path calls the method
+        // of the component of that type on the object at target (both paths below the owner's object).
+        public static void RegisterListener(Type owner, string path, string target, Type component, string method) => targetListeners.Add((owner, path, target, component, method));
         public static void SetResourcesRoot(string dir)
         {
             Resources.root = dir;
