@@ -115,6 +115,18 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(CombatView), "BattleSettingView", typeof(BattleSettingView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(CombatView), "uiViewComponent", typeof(CombatUIView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(CombatView), "cutscenesView", typeof(CutscenesView));
+            // The settings bar's pause window: the fight's star conditions, continue or give up (confirmed in a window of its own).
+            const string pause = "_windowsRoot/_missionDetailRootWindow/", confirm = "_windowsRoot/_confirmGiveUpWindow/";
+            UnityLoop.RegisterInactive(typeof(BattleSettingView), "_windowsRoot", pause.TrimEnd('/'), confirm.TrimEnd('/'));
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionDetailRootWindow", pause.TrimEnd('/'));
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_confirmGiveUpWindow", confirm.TrimEnd('/'));
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionsDetailWindow", pause + "_missionsDetailWindow");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionEmptyWindow", pause + "_missionEmptyWindow");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionDetails", Enumerable.Range(0, 3).Select(i => pause + "_missionsDetailWindow/Detail" + i + "/Text").ToArray());
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btGiveUpMission", pause + "_btGiveUpMission");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btContinueMission", pause + "_btContinueMission");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btConfirmGiveUpMission", confirm + "_btConfirmGiveUpMission");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btConfirmContinueMission", confirm + "_btConfirmContinueMission");
             UnityLoop.RegisterPart(typeof(CombatView), "CharBuffPrefab", typeof(BuffAbout));
             UnityLoop.RegisterPart(typeof(CombatUIView), "_headItemObj", typeof(CombatPlayerHeadItemView));
             UnityLoop.RegisterPart(typeof(CombatPlayerHeadItemView), "_HeadItemView", typeof(CombatHeroHeadItemView));

@@ -33,7 +33,7 @@ namespace GameServer
         /// <summary>PvP fights play without the player: both sides cast their knockouts, all events go at once.</summary>
         public bool Pvp => Kind == TOBattles.ARENA;
         /// <summary>The player's knockouts asked for: before the event of that index (counted in the round) of that round.</summary>
-        internal readonly List<(int round, int ev, int pos)> Casts = new List<(int, int, int)>();
+        public readonly List<(int round, int ev, int pos)> Casts = new List<(int, int, int)>();
         internal (int round, int offset) Chunk;
         internal bool Checked;
     }
@@ -80,6 +80,8 @@ namespace GameServer
                     .AddRangeHeros(b.Heroes.Select(Character)).AddRangeEnemys(b.Enemies.Select(Character)).Build()));
             events.Add(Event(TOBattleEvents.COMBAT_REPLAY, TOCombatReplay.Event, TOCombatReplay.CreateBuilder().SetRound(0).AddRangeRounds(rounds).Build()));
             if (b.Pvp) events.AddRange(new[] { Checkout(c, b), Done() });
+            // PvE: the checkout as it stands (an area's rule may add its rewards to it) and the end wait for the player's operations.
+            else c.Account.Pending = new List<TOBattleEvent> { Event(TOBattleEvents.CHECKOUT, TOCheckout.Event, Blank(b).Build()), Done() };
             return new[] { ("Events", (object)events), ("Win", b.Win) };
         }
 
@@ -99,14 +101,21 @@ namespace GameServer
             }
             if (!b.Checked) return new List<TOBattleEvent> { Checkout(c, b) };
             Fights.Remove(c.Account);
+            c.Account.Pending = new List<TOBattleEvent>();
             return new List<TOBattleEvent> { Done() };
         }
 
+        static TOCheckout.Builder Blank(Battle b) => TOCheckout.CreateBuilder().SetType(b.Kind).SetWin(b.Win).SetStar(b.Star).SetExp(0).SetHeroExp(0).SetGold(0);
+
+        /// <summary>The fight settled: its checkout (the pending one with what a rule added, else a blank one) with the final result,
+        /// filled by the battle's End.</summary>
         static TOBattleEvent Checkout(Call c, Battle b)
         {
             b.Checked = true;
-            var ck = TOCheckout.CreateBuilder().SetType(b.Kind).SetWin(b.Win).SetStar(b.Star).SetExp(0).SetHeroExp(0).SetGold(0);
+            TOBattleEvent pending = c.Account.Pending.FirstOrDefault(e => e.Type == TOBattleEvents.CHECKOUT && e.HasExtension(TOCheckout.Event));
+            var ck = pending != null ? pending.GetExtension(TOCheckout.Event).ToBuilder().SetWin(b.Win).SetStar(b.Star) : Blank(b);
             b.End?.Invoke(c, ck);
+            c.Account.Pending = new List<TOBattleEvent> { Done() };
             return Event(TOBattleEvents.CHECKOUT, TOCheckout.Event, ck.Build());
         }
 
@@ -121,7 +130,7 @@ namespace GameServer
         /// half the round limit. Sets b.Win and b.Star; returns the rounds from the given event on.</summary>
         public static List<TOCombatRound> Simulate(Battle b, (int round, int ev) from = default)
         {
-            Fighter[][] sides = { b.Heroes.Select(f => f?.Copy()).ToArray(), b.Enemies.Select(f => f?.Copy()).ToArray() };
+            Fighter[][] sides = { Places6(b.Heroes), Places6(b.Enemies) };
             var casts = b.Casts.ToList();
             var rounds = new List<TOCombatRound>();
             bool? won = null;
@@ -178,6 +187,8 @@ namespace GameServer
             }
             return rounds;
         }
+
+        static Fighter[] Places6(Fighter[] side) => Enumerable.Range(0, Places).Select(i => i < side.Length ? side[i]?.Copy() : null).ToArray();
 
         static bool? Over(Fighter[][] sides) =>
             sides[1].All(f => f == null || f.Hp <= 0) ? true : sides[0].All(f => f == null || f.Hp <= 0) ? false : (bool?)null;

@@ -20,7 +20,113 @@ namespace GameServer
         {
             rules[typeof(TOSweepStoryReq)] = Sweep;
             rules[typeof(TOAcceptStoryReq)] = Accept;
+            rules[typeof(TOGetStoryRewardReq)] = FirstReward;
+            rules[typeof(TOGetStoryStarRewardReq)] = StarReward;
+            rules[typeof(TOResetEliteStoryTimesReq)] = ResetElite;
+            rules[typeof(TOStoryTaskGetReq)] = TaskReward;
+            // A new day gives the elite acts their plays and resets again.
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                if (c.Role.Time.Date == c.State.Time().Date) return null;
+                var hard = c.State.Rows("story").Where(IsHard).Select(r => State.Int(r, "id")).ToHashSet();
+                c.Role = c.Role.ToBuilder().SetStorys(c.Role.Storys.ToBuilder().ClearStory().AddRangeStory(c.Role.Storys.StoryList.Select(d => !hard.Contains(d.Id) ? d
+                    : d.ToBuilder().ClearActs().AddRangeActs(d.ActsList.Select(a => a.ToBuilder().SetTimes(0).SetResetTimes(0).Build())).Build()))).Build();
+                return null;
+            };
         }
+
+        /// <summary>A passed act's first-clear reward (story_first_reward row of its "firstReward"), once.</summary>
+        static IMessageLite FirstReward(Call c)
+        {
+            var req = c.Req<TOGetStoryRewardReq>();
+            var (_, row) = Find(c.State, req.DungeonId, req.Act);
+            TOAct act = Act(c.Role, req.DungeonId, req.Act);
+            JsonElement reward = c.State.Rows("story_first_reward").FirstOrDefault(r => State.Int(r, "groupId") == State.Int(row, "firstReward"));
+            if (act == null || act.GotReward || State.Int(row, "firstReward") < 0 || reward.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.FORBIDDEN);
+            c.State.Give(c.Account, Articles(reward, "reward"));
+            SetAct(c, req.DungeonId, act.ToBuilder().SetGotReward(true).Build());
+            return c.Reply();
+        }
+
+        /// <summary>A chapter's star chest (0, 1, 2): its stars reach the acts' count times the chest's number; its reward
+        /// (story_star_reward row of the chapter's star10Reward, star20Reward, star30Reward), once (the chapter's reward mask).</summary>
+        static IMessageLite StarReward(Call c)
+        {
+            var req = c.Req<TOGetStoryStarRewardReq>();
+            JsonElement chapter = c.State.Rows("story").FirstOrDefault(r => State.Int(r, "id") == req.DungeonId);
+            if (chapter.ValueKind != JsonValueKind.Object || req.Index < 0 || req.Index > 2) throw new Refusal(TOResults.BAD_PARAM);
+            TOStoryDungeon dungeon = c.Role.Storys.StoryList.FirstOrDefault(d => d.Id == req.DungeonId);
+            int stars = dungeon?.ActsList.Sum(a => Enumerable.Range(0, 3).Count(i => (a.Star >> i & 1) == 1)) ?? 0;
+            if (stars < Ids(chapter, "subsidiaryIds").Length * (req.Index + 1) || (dungeon.RewardMask >> req.Index & 1) == 1) throw new Refusal(TOResults.FORBIDDEN);
+            JsonElement reward = c.State.Rows("story_star_reward").FirstOrDefault(r => State.Int(r, "id") == State.Int(chapter, "star" + (req.Index + 1) + "0Reward"));
+            var articles = new List<TOArticle>();
+            if (State.Int(reward, "diamond") > 0) articles.Add(Store.Article(TOArticles.DIAMOND, 0, State.Int(reward, "diamond")));
+            if (State.Int(reward, "gold") > 0) articles.Add(Store.Article(TOArticles.GOLD, 0, State.Int(reward, "gold")));
+            if (State.Int(reward, "shardAmount") > 0) articles.Add(Store.Article(TOArticles.HERO_SHARD, State.Int(reward, "shardId"), State.Int(reward, "shardAmount")));
+            if (State.Int(reward, "itemAmount") > 0) articles.Add(Store.Article(TOArticles.ITEM, State.Int(reward, "itemId"), State.Int(reward, "itemAmount")));
+            if (State.Int(reward, "materialAmount") > 0) articles.Add(Store.Article(TOArticles.MATERIAL, State.Int(reward, "materialId"), State.Int(reward, "materialAmount")));
+            c.State.Give(c.Account, articles);
+            var storys = c.Role.Storys.StoryList.ToList();
+            storys[storys.IndexOf(dungeon)] = dungeon.ToBuilder().SetRewardMask(dungeon.RewardMask | 1 << req.Index).Build();
+            c.Role = c.Role.ToBuilder().SetStorys(c.Role.Storys.ToBuilder().ClearStory().AddRangeStory(storys)).Build();
+            return c.Reply();
+        }
+
+        /// <summary>An elite act with no plays left today gets them back for diamonds: the resets a day are the limit
+        /// RESET_ELITE_STORY_TIMES_LMT (by VIP level), the price of the n-th the diamond_cost row RESET_ELITE_STORY's n-th step.</summary>
+        static IMessageLite ResetElite(Call c)
+        {
+            var req = c.Req<TOResetEliteStoryTimesReq>();
+            var (chapter, row) = Find(c.State, req.DungeonId, req.Act);
+            TOAct act = Act(c.Role, req.DungeonId, req.Act);
+            if (!IsHard(chapter) || act == null || act.Times < State.Int(row, "times") || act.ResetTimes >= Limit(c, TOLimits.RESET_ELITE_STORY_TIMES_LMT))
+                throw new Refusal(TOResults.FORBIDDEN);
+            int[] prices = Ids(c.State.Rows("diamond_cost").FirstOrDefault(r => State.Is(r, "id", TODiamondCosts.RESET_ELITE_STORY)), "times");
+            if (act.ResetTimes >= prices.Length) throw new Refusal(TOResults.FORBIDDEN);
+            Player.Spend(c, prices[act.ResetTimes]);
+            SetAct(c, req.DungeonId, act.ToBuilder().SetTimes(0).SetResetTimes(act.ResetTimes + 1).Build());
+            return c.Reply();
+        }
+
+        /// <summary>A story task's reward: the role's next task of that type (story_task rows of the type in order; the role's
+        /// StoryTasks holds how many of each type it has claimed) once reached: the team level, an act passed ("queryParam"
+        /// [_, act]), heroes of a quality ("queryParam" [quality]), heroes owned; its "progress" is the count needed.</summary>
+        static IMessageLite TaskReward(Call c)
+        {
+            TOStoryTasks type = c.Req<TOStoryTaskGetReq>().Type;
+            var got = c.Role.StoryTasks.GotList.ToList();
+            while (got.Count <= (int)type) got.Add(0);
+            JsonElement row = c.State.Rows("story_task").Where(r => State.Int(r, "type") == (int)type).ElementAtOrDefault(got[(int)type]);
+            if (row.ValueKind != JsonValueKind.Object || TaskProgress(c, type, row) < State.Int(row, "progress")) throw new Refusal(TOResults.FORBIDDEN);
+            c.State.Give(c.Account, Articles(row, "reward"));
+            got[(int)type]++;
+            c.Role = c.Role.ToBuilder().SetStoryTasks(c.Role.StoryTasks.ToBuilder().ClearGot().AddRangeGot(got)).Build();
+            return c.Reply();
+        }
+
+        static int TaskProgress(Call c, TOStoryTasks type, JsonElement row)
+        {
+            int[] query = Ids(row, "queryParam");
+            var heroes = c.Role.Heros.HerosList;
+            switch (type)
+            {
+                case TOStoryTasks.TEAM_LEVEL_TASK: return c.Role.Level;
+                case TOStoryTasks.STORY_ACT_TASK:
+                    int actId = query.Length > 1 ? query[1] : -1;
+                    JsonElement chapter = c.State.Rows("story").FirstOrDefault(r => Ids(r, "subsidiaryIds").Contains(actId));
+                    return chapter.ValueKind == JsonValueKind.Object && Act(c.Role, State.Int(chapter, "id"), actId) != null ? 1 : 0;
+                case TOStoryTasks.HERO_LEVEL_TASK: return heroes.Count(h => h.GetExtension(TOHero.Character).Quality >= (query.Length > 0 ? query[0] : 0));
+                default: return heroes.Count;
+            }
+        }
+
+        /// <summary>The articles of a table cell [{type, id, count}].</summary>
+        static List<TOArticle> Articles(JsonElement row, string key) =>
+            row.TryGetProperty(key, out JsonElement cell) && cell.ValueKind == JsonValueKind.Array
+                ? cell.EnumerateArray().Select(r => Store.Article((TOArticles)State.Int(r, "type"), State.Int(r, "id"), State.Int(r, "count"))).ToList()
+                : new List<TOArticle>();
 
         /// <summary>Fighting an open act (popcorn for one play, an elite act's plays left today) against its enemies
         /// (story_battle "enemies"); a win counts a play, adds its stars and gives the act's exp, hero exp and gold.</summary>
@@ -43,7 +149,9 @@ namespace GameServer
                 int exp = State.Int(row, "exp"), heroExp = State.Int(row, "heroExp"), gold = State.Int(row, "rewardGold");
                 Fight.GiveExp(e, exp, heroExp, team.Where(id => id >= 0));
                 e.Role = e.Role.ToBuilder().SetGold(e.Role.Gold.ToBuilder().SetGold(e.Role.Gold.Gold + gold)).Build();
-                ck.SetExp(exp).SetHeroExp(heroExp).SetGold(gold);
+                List<TOArticle> drops = Drops(e, row, 1);
+                e.State.Give(e.Account, drops);
+                ck.SetExp(exp).SetHeroExp(heroExp).SetGold(gold).AddRangeRewards(drops);
             };
             Fight.Prepare(c, b);
             return c.Reply();
@@ -86,7 +194,41 @@ namespace GameServer
             int exp = State.Int(row, "exp") * req.Times, heroExp = State.Int(row, "heroExp") * req.Times, gold = State.Int(row, "rewardGold") * req.Times;
             Fight.GiveExp(c, exp, heroExp, c.Role.Heros.TeamList);
             c.Role = c.Role.ToBuilder().SetGold(c.Role.Gold.ToBuilder().SetGold(c.Role.Gold.Gold + gold)).Build();
-            return c.Reply(("Exp", exp), ("HeroExp", heroExp), ("Gold", gold), ("Articles", new List<TOArticle>()), ("Date", c.State.Time().Date));
+            List<TOArticle> drops = Drops(c, row, req.Times);
+            c.State.Give(c.Account, drops);
+            return c.Reply(("Exp", exp), ("HeroExp", heroExp), ("Gold", gold), ("Articles", drops), ("Date", c.State.Time().Date));
+        }
+
+        static readonly Random Random = new Random();
+
+        /// <summary>What an act's plays drop: its chest (story_chest row of its "reward") gives each play one of its five slots, picked by
+        /// the slots' weights (0-2 materials, 3 hero shards, 4 items), one of the slot's ids ("7", "{7,8}" or the range "[7,9]") with
+        /// the amount at its place; the same article counted once.</summary>
+        static List<TOArticle> Drops(Call c, JsonElement act, int times)
+        {
+            JsonElement chest = c.State.Rows("story_chest").FirstOrDefault(r => State.Int(r, "id") == State.Int(act, "reward"));
+            var got = new Dictionary<(TOArticles, int), int>();
+            int[] weights = Enumerable.Range(0, 5).Select(i => chest.ValueKind == JsonValueKind.Object ? State.Int(chest, "weight" + i) : 0).ToArray();
+            string[] ids = { "material0", "material1", "material2", "shardId", "itemId" }, amounts = { "amount0", "amount1", "amount2", "shardAmount", "itemAmount" };
+            TOArticles[] types = { TOArticles.MATERIAL, TOArticles.MATERIAL, TOArticles.MATERIAL, TOArticles.HERO_SHARD, TOArticles.ITEM };
+            for (int n = 0; n < times && weights.Sum() > 0; n++)
+            {
+                int roll = Random.Next(weights.Sum()), slot = 0;
+                while (roll >= weights[slot]) roll -= weights[slot++];
+                int[] slotIds = IntArray(chest, ids[slot]), slotAmounts = IntArray(chest, amounts[slot]);
+                int k = Random.Next(slotIds.Length);
+                var key = (types[slot], slotIds[k]);
+                got[key] = got.GetValueOrDefault(key) + slotAmounts[Math.Min(k, slotAmounts.Length - 1)];
+            }
+            return got.Where(g => g.Value > 0).Select(g => Store.Article(g.Key.Item1, g.Key.Item2, g.Value)).ToList();
+        }
+
+        /// <summary>A table cell in the client's int-array form: "7", "{7,8}" (a list) or "[7,9]" (the range 7..9).</summary>
+        static int[] IntArray(JsonElement row, string key)
+        {
+            string v = row.TryGetProperty(key, out JsonElement e) ? (e.ValueKind == JsonValueKind.String ? e.GetString() : e.ToString()) : "0";
+            if (v.StartsWith("[")) { int[] r = v.Trim('[', ']').Split(',').Select(int.Parse).ToArray(); return Enumerable.Range(r[0], r[1] - r[0] + 1).ToArray(); }
+            return v.Trim('{', '}').Split(',').Select(int.Parse).ToArray();
         }
 
         /// <summary>Plays of an act: the popcorn they cost taken, and the times counted (an elite act's times are the day's plays).</summary>

@@ -1,0 +1,141 @@
+// Fights and the story (jobs 26, 18, 19), played from Home in the shared boot; and the server's fight and story rules they rest on.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using com.garratia.trash;
+using DalneLio.Px;
+using GameServer;
+using Google.ProtocolBuffers;
+using Xunit;
+
+namespace Px.Tests
+{
+    [Collection("Game")]
+    public class FightJobTests
+    {
+        const string Story = "GeneralRoot(Clone)/StoryMainCanvas(Clone)/", Acts = Story + "ForeGround/ListRoot/CurrentStoryPoint/ActList(Clone)/right/Scroll View/Viewport/Content/";
+        const string ActWindow = "GeneralRoot(Clone)/StoryActCanvas(Clone)/", Act = ActWindow + "RewardView/MiddleRect/", Theater = "GeneralRoot(Clone)/TheaterRoot(Clone)/";
+        const string Combat = "CombatRoot(Clone)/", Settings = Combat + "BattleSettingView/", Win = Combat + "WinRoot(Clone)/", Lose = Combat + "LoseRoot(Clone)/";
+        readonly GameFixture f;
+        public FightJobTests(GameFixture fixture) { f = fixture; }
+
+        TOAct Record(int dungeon, int act) => GameServer.Story.Act(f.Account.Role, dungeon, act);
+
+        /// <summary>Home's story tile (the map opens on the last chapter reached), then back a page until the act's item shows.</summary>
+        void OpenChapterOf(int act)
+        {
+            if (!(GeneralView.Instance.GetCurrentNodeView() is StoryMainView))
+                f.Shown(() => f.Click(GameFixture.Tiles + "Story"), o => o.Contains("view: " + Story.TrimEnd('/') + " (StoryMainView)"));
+            f.Game.Wait(1);
+            for (int i = 0; i < 6 && !f.Game.Buttons().Contains(Acts + "Act_item_" + act); i++) f.Click(Story + "LeftButton", 1.5f);
+        }
+
+        /// <summary>The act's window from its item on the chapter page.</summary>
+        void OpenAct(int act) => f.Shown(() => f.Click(Acts + "Act_item_" + act), o => o.Contains("view: " + ActWindow.TrimEnd('/') + " (StoryActView)"));
+
+        /// <summary>Play in the act's window: the Theater with the team, its start: the combat scene.</summary>
+        void StartFight()
+        {
+            f.Shown(() => f.Click(Act + "PlayButton"), o => o.Contains("view: " + Theater.TrimEnd('/') + " (TheaterView)"));
+            f.Game.Wait(1);
+            Assert.Equal(PlayerModel.Instance.PlayerCorps.Rating.ToString(), f.Texts(Theater + "HeroSideBar/TopView/CombatRating"));
+            f.Shown(() => f.Click(Theater + "StartButton"), o => o.Contains("scene: Combat"), 20);
+        }
+
+        // Job 26: a story act fought through the Theater and the combat scene: the win summary shows the act's exp, gold and drops, its
+        // close goes back to the story map, and the server kept the play, the stars, the gold and the popcorn spent. A second fight is
+        // given up from the pause window (open once the third act is passed): the lose summary, back to the story, nothing spent.
+        [Fact]
+        public void StoryFightGoesTheaterCombatSummaryAndBackAndAGivenUpFightIsLost()
+        {
+            int mark = f.Mark;
+            try
+            {
+                if (f.Account.Role.Popcorn.Popcorn < 30) f.Cheat("item popcorn 30");
+                if (Record(0, 3) == null) Assert.Equal("打不过了", f.Cheat("push easy"));
+                Assert.NotNull(Record(0, 3));
+                if (f.Account.Role.Popcorn.Popcorn < 12) f.Cheat("item popcorn 12");
+                OpenChapterOf(1);
+                TOAct before = Record(0, 1);
+                long gold = f.Account.Role.Gold.Gold;
+                int popcorn = f.Account.Role.Popcorn.Popcorn, materials = f.Account.Role.Bag.MaterialsList.Sum(m => m.Count);
+                OpenAct(1);
+                Assert.Equal("6", f.Texts(Act + "ActCostPopcornText"));
+                StartFight();
+                f.Must(() => f.Game.Output.Contains("view: " + Win.TrimEnd('/') + " (WinSummaryView)"), 60);
+                // The close answers once the summary's animations are over (the stars' conditions shown, the heroes in).
+                f.Must(() => f.Texts(Win + "Targets").Contains("BattleStar3Condition"), 10);
+                f.Game.Wait(1.5f);
+                Assert.Equal("+36", f.Texts(Win + "expText"));
+                Assert.Equal("+120", f.Texts(Win + "coinText"));
+                TOAct after = Record(0, 1);
+                Assert.Equal((before.Times + 1, 7), (after.Times, after.Star));
+                Assert.Equal((gold + 120, popcorn - 6, materials + 1), (f.Account.Role.Gold.Gold, f.Account.Role.Popcorn.Popcorn, f.Account.Role.Bag.MaterialsList.Sum(m => m.Count)));
+                f.Shown(() => f.Click(Win + "foreGround"), o => o.Contains("view: " + Story.TrimEnd('/') + " (StoryMainView)"), 30);
+
+                OpenChapterOf(1);
+                OpenAct(1);
+                StartFight();
+                f.Must(() => f.Game.Buttons().Contains(Settings + "_btPause"), 20);
+                f.Click(Settings + "_btPause", 0.5f);
+                f.Click(Settings + "_windowsRoot/_missionDetailRootWindow/_btGiveUpMission", 0.5f);
+                f.Shown(() => f.Click(Settings + "_windowsRoot/_confirmGiveUpWindow/_btConfirmGiveUpMission"), o => o.Contains("view: " + Lose.TrimEnd('/') + " (LoseSummaryView)"), 20);
+                f.Game.Wait(1);
+                f.Shown(() => f.Click(Lose + "closeButton"), o => o.Contains("view: " + Story.TrimEnd('/') + " (StoryMainView)"), 30);
+                Assert.Equal((after.Times, popcorn - 6), (Record(0, 1).Times, f.Account.Role.Popcorn.Popcorn));
+                f.Click(Story + "_btClose");
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // The fight's rule: both sides from the tables, strikes in speed order; the stronger side wins with the stars it earned, the
+        // weaker loses, a fight not over at the round limit is lost; the last event carries the result.
+        [Fact]
+        public void StrongerSideWinsWeakerLosesAndTheRoundLimitLoses()
+        {
+            var s = new State(System.IO.Path.Combine(Px.Start.Game.RepoRoot, "002_DalneLioPx", "res"), null);
+            var hero = Fight.Team(s, s.Create("k1", "Hero").Role, new[] { 1 });
+            Assert.Equal((30, 15, 300, 10), (hero[0].Atk, hero[0].Def, hero[0].Hp, hero[0].Spd));
+            var weak = new Battle { Heroes = hero, Enemies = Fight.Foes(s, new[] { 1001, 1001 }) };
+            List<TOCombatRound> rounds = Fight.Simulate(weak);
+            Assert.True(weak.Win);
+            Assert.Equal(7, weak.Star);
+            TOBattleAction end = rounds.Last().EventsList.Last().ActionsList.Last();
+            Assert.True(end.Type == TOBattleActions.COMBAT_RESULT && end.GetExtension(TOCombatResult.Action).Win);
+            // The first strike is the faster hero's on the first thug: 30²/(30+4) = 26 (rounded), and gives it rage.
+            var first = rounds[0].EventsList[0];
+            Assert.Equal((TOBattleActions.NORMAL_STRIKE, true, 0, -26), (first.ActionsList[0].Type, first.ActionsList[0].Offensive,
+                first.ActionsList[0].GetExtension(TONormalStrike.Action).Effect.Target, first.ActionsList[0].GetExtension(TONormalStrike.Action).Effect.Value));
+            Assert.Equal(Fight.StrikeRage, first.ActionsList[1].GetExtension(TOUpdateRage.Action).Rage);
+
+            var strong = new Battle { Heroes = hero, Enemies = Fight.Foes(s, new[] { 1003, 1002, 1002 }) };
+            Fight.Simulate(strong);
+            Assert.False(strong.Win);
+            Assert.Equal(0, strong.Star);
+
+            var tanks = new Battle { Heroes = hero, Enemies = new[] { new Fighter { Id = 1001, Atk = 1, Def = 1000, Hp = 100000, FullHp = 100000, Spd = 1 } }, RoundMax = 5 };
+            Assert.Equal(5, Fight.Simulate(tanks).Count);
+            Assert.False(tanks.Win);
+        }
+
+        // The player's knockout: asked for before an event of a round, it replays the fight from there with the hero's knockout
+        // (its table's percent of the attack) first; enemies cast theirs at full rage by themselves.
+        [Fact]
+        public void AKnockoutAskedForReplaysTheRestOfTheFightFromItsEvent()
+        {
+            var s = new State(System.IO.Path.Combine(Px.Start.Game.RepoRoot, "002_DalneLioPx", "res"), null);
+            var hero = Fight.Team(s, s.Create("k2", "Caster").Role, new[] { 1 });
+            var b = new Battle { Heroes = hero, Enemies = Fight.Foes(s, new[] { 1003, 1002 }) };
+            Fight.Simulate(b);
+            // The hero strikes first each round: after four rounds its rage is full; the cast goes before round 4's first event.
+            b.Casts.Add((4, 0, 0));
+            List<TOCombatRound> rest = Fight.Simulate(b, (4, 0));
+            TOBattleAction cast = rest[0].EventsList[0].ActionsList[0];
+            Assert.Equal((TOBattleActions.KNOCKOUT_STRIKE, 0), (cast.Type, cast.GetExtension(TOKnockoutStrike.Action).Shooter));
+            Assert.Equal(-(int)Math.Round(45.0 * 45 / (45 + 12)), cast.GetExtension(TOKnockoutStrike.Action).EffectsList[0].Value);
+            Assert.Single(rest[0].EventsList[0].ActionsList);
+            Assert.Equal(Fight.Simulate(b).Count - 4, rest.Count);
+        }
+    }
+}
