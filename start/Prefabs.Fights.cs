@@ -82,6 +82,12 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ActItemList), "PageSlip", typeof(EasyPageSlip));
             UnityLoop.RegisterPart(typeof(ResetAllowWindowView), "BtConfirm", typeof(Image), typeof(Button));
             UnityLoop.RegisterPart(typeof(ResetAllowWindowView), "BtCancel", typeof(Image), typeof(Button));
+            // The sweep's result: the times, exp and gold, the drops.
+            UnityLoop.RegisterPrefab("SweepRewardWindow", typeof(SweepRewardWindowView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "CloseButton/Text", typeof(Text));
+            UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "PlayerExpPanel", typeof(RewardPlayerExpGoldPanelView));
+            UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "ItemList", typeof(RewardItemList));
+            UnityLoop.RegisterPart(typeof(RewardItemList), "PageSlip", typeof(EasyPageSlip));
             // A reward's icon (the act window's drops).
             UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon), typeof(Image));
         }

@@ -89,6 +89,92 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        /// <summary>The debug console's pushes (story fights through the server) until the act is passed.</summary>
+        void Pushed(int dungeon, int act, string cheat)
+        {
+            if (Record(dungeon, act) != null) return;
+            if (f.Account.Role.Popcorn.Popcorn < 60) f.Cheat("item popcorn 60");
+            f.Cheat(cheat);
+            Assert.NotNull(Record(dungeon, act));
+        }
+
+        // Job 18: the story map: the intro act swept ten times (the exp, gold and drops in the sweep's window), an act's first-clear
+        // chest and the chapter's first star chest claimed; the elite page: an elite act swept until its plays are used up, its
+        // plays bought back for diamonds, used up again, and a sweep with neither plays nor resets left refused with the tip.
+        [Fact]
+        public void StorySweepsChestsAndEliteResetAndASweepWithoutPlaysIsRefused()
+        {
+            int mark = f.Mark;
+            const string sweep = "GeneralRoot(Clone)/SweepRewardWindow(Clone)/", reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
+            try
+            {
+                if (f.Account.Role.Level < 8) f.Cheat("levelup 8");
+                Pushed(0, 3, "push easy");
+                Pushed(100, 101, "push hard");
+                if (f.Account.Role.Popcorn.Popcorn < 80) f.Cheat("item popcorn 80");
+                OpenChapterOf(0);
+                int intro = Record(0, 0).Times;
+                long gold = f.Account.Role.Gold.Gold;
+                OpenAct(0);
+                f.Shown(() => f.Click(Act + "SweepButton_1"), o => o.Contains("view: " + sweep.TrimEnd('/') + " (SweepRewardWindowView)"));
+                Assert.Equal(("+200", "+200"), (f.Texts(sweep + "Exp"), f.Texts(sweep + "Gold")));
+                Assert.NotEmpty(f.Texts(sweep + "ItemList"));
+                Assert.Equal((intro + 10, gold + 200), (Record(0, 0).Times, f.Account.Role.Gold.Gold));
+                f.Click(sweep + "CloseButton");
+                f.Click(ActWindow + "CloseButton");
+
+                int diamonds = f.Account.Role.Diamond;
+                if (!Record(0, 1).GotReward)
+                {
+                    f.Shown(() => f.Click(Acts + "Act_item_1/btn_chest"), o => o.Contains("view: " + reward.TrimEnd('/') + " (RewardWindowView)"));
+                    Assert.True(Record(0, 1).GotReward);
+                    Assert.Equal(diamonds + 20, f.Account.Role.Diamond);
+                    f.Click(reward + "CloseButton");
+                }
+                TOStoryDungeon chapter = f.Account.Role.Storys.StoryList.First(d => d.Id == 0);
+                if ((chapter.RewardMask & 1) == 0)
+                {
+                    gold = f.Account.Role.Gold.Gold;
+                    f.Shown(() => f.Click(Story + "StoryStarInfoView/Chests/Chest0"), o => o.Contains("view: " + reward.TrimEnd('/') + " (RewardWindowView)"));
+                    Assert.Contains("500", f.Texts(reward + "ItemList"));
+                    f.Click(reward + "CloseButton", 2);
+                    Assert.Equal((1, gold + 500), (f.Account.Role.Storys.StoryList.First(d => d.Id == 0).RewardMask & 1, f.Account.Role.Gold.Gold));
+                }
+
+                f.Click(Story + "HardButton", 2);
+                OpenAct(101);
+                Func<TOAct> elite = () => Record(100, 101);
+                while (elite().Times < 3)
+                {
+                    f.Click(Act + "SweepButton", 0);
+                    f.Must(() => f.Game.Buttons().Contains(sweep + "CloseButton"), 10);
+                    f.Click(sweep + "CloseButton");
+                }
+                Assert.Equal("0/3", f.Texts(Act + "AllowCountText"));
+                if (elite().ResetTimes == 0)
+                {
+                    diamonds = f.Account.Role.Diamond;
+                    f.Click(Act + "AllowAdd");
+                    f.Click(Act + "Window/BtConfirm", 2);
+                    Assert.Equal((0, 1, diamonds - 20), (elite().Times, elite().ResetTimes, f.Account.Role.Diamond));
+                    Assert.Equal("3/3", f.Texts(Act + "AllowCountText"));
+                    for (int i = 0; i < 3; i++)
+                    {
+                        f.Click(Act + "SweepButton", 0);
+                        f.Must(() => f.Game.Buttons().Contains(sweep + "CloseButton"), 10);
+                        f.Click(sweep + "CloseButton");
+                    }
+                }
+                int popcorn = f.Account.Role.Popcorn.Popcorn;
+                f.Shown(() => f.Click(Act + "SweepButton"), o => o.Contains("text: NoticeTextView: " + ErrorConst.StoryActResetTimesNeedLevelUp));
+                Assert.Equal((3, popcorn), (elite().Times, f.Account.Role.Popcorn.Popcorn));
+                f.Click(ActWindow + "CloseButton");
+                f.Click(Story + "_btClose");
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         // The fight's rule: both sides from the tables, strikes in speed order; the stronger side wins with the stars it earned, the
         // weaker loses, a fight not over at the round limit is lost; the last event carries the result.
         [Fact]
