@@ -24,7 +24,7 @@ namespace UnityEngine
             if (type == typeof(Object) || type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
                 if (!cache.TryGetValue((path, typeof(GameObject)), out var p) || !p)
-                    cache[(path, typeof(GameObject))] = p = Serializer.Build(Path.GetFileName(path), prefabs.TryGetValue(path, out var ts) ? ts : Type.EmptyTypes, true);
+                    cache[(path, typeof(GameObject))] = p = Serializer.Build(Path.GetFileName(path), prefabs.TryGetValue(path, out var ts) ? ts : Type.EmptyTypes, true, path);
                 return type == typeof(Object) || type == typeof(GameObject) ? p : ((GameObject)p).GetComponent(type);
             }
             if (type.IsAbstract) return null;
@@ -200,14 +200,21 @@ namespace UnityEngine
             }
         }
 
-        internal static GameObject Build(string name, Type[] components, bool asset)
+        internal static GameObject Build(string name, Type[] components, bool asset, string prefab = null)
         {
             if (asset) UnityLoop.assetDepth++; else UnityLoop.buildDepth++;
             GameObject g;
             try
             {
                 g = new GameObject(name, components);
+                var parts = UnityLoop.prefabParts.Where(p => p.prefab == prefab).Select(p =>
+                {
+                    var child = Child(g, p.path, new Dictionary<GameObject, bool>(), true);
+                    foreach (var m in p.components) if (child.GetComponent(m) == null) child.AddComponent(m);
+                    return child;
+                }).ToList();
                 Fill(g, 0);
+                foreach (var child in parts) Fill(child, 1);
             }
             finally { if (asset) UnityLoop.assetDepth--; else UnityLoop.buildDepth--; }
             if (!asset) { Unbuild(g); g.Refresh(); }
@@ -270,6 +277,12 @@ namespace UnityEngine
                     (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method, l.argument);
                 }
                 foreach (var off in UnityLoop.inactive.Where(p => p.owner.IsInstanceOfType(c))) Child(g, off.path, made, true).self = false;
+                foreach (var l in UnityLoop.targetListeners.Where(p => p.owner.IsInstanceOfType(c)))
+                {
+                    var button = Child(g, l.path, made, true);
+                    var at = Child(g, l.target, made, true);
+                    ((button.GetComponent<UI.Selectable>() ?? button.AddComponent<UI.Button>()) as UI.Button)?.onClick.AddPersistent(at.GetComponent(l.component) ?? at.AddComponent(l.component), l.method);
+                }
             }
             foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
         }
@@ -280,6 +293,7 @@ namespace UnityEngine
             foreach (var name in path.Split('/'))
             {
                 if (name == ".") continue;
+                if (name == ".." && g.tr.pt != null) { g = g.tr.pt.go; continue; }
                 var next = g.tr.Find(name)?.go;
                 if (next == null) { next = new GameObject(name); next.tr.Attach(g.tr, -1); made[next] = false; }
                 if (made.ContainsKey(next)) made[next] |= declared;
