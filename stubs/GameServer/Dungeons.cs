@@ -9,40 +9,25 @@ using com.garratia.trash;
 
 namespace GameServer
 {
-    /// <summary>What the areas' fights share: a fight's checkout (still pending until the player's battle operation) and its rewards.</summary>
+    /// <summary>What the areas' fights share: a fight against foes, settled when the player approves its end, and its rewards.</summary>
     static class Fought
     {
-        /// <summary>The fight the request starts (Fight.Run through the reply): the reply and whether the player won.</summary>
-        public static IMessageLite Run(Call c, out bool win, params (string, object)[] fields)
+        /// <summary>The fight the request starts (Fight.Prepare, then the reply with its events): the heroes (null: the role's team)
+        /// against the foes. When it is settled, end gets the battle (won, stars) and the checkout, and gives what it returns: gold
+        /// in the checkout's Gold, the rest in its Rewards.</summary>
+        public static IMessageLite Start(Call c, TOBattles kind, Fighter[] foes, Func<Call, Battle, TOCheckout.Builder, List<TOArticle>> end, Fighter[] heroes = null)
         {
-            IMessageLite res = c.Reply(fields);
-            win = Checkout(c, res)?.Win ?? false;
-            return res;
-        }
-
-        static IEnumerable<TOBattleEvent> Events(Call c, IMessageLite res) =>
-            c.Account.Pending.Concat(Proto.Get(res, "Events") as IEnumerable<TOBattleEvent> ?? Enumerable.Empty<TOBattleEvent>());
-
-        public static TOCheckout Checkout(Call c, IMessageLite res) =>
-            Events(c, res).Where(e => e.Type == TOBattleEvents.CHECKOUT && e.HasExtension(TOCheckout.Event)).Select(e => e.GetExtension(TOCheckout.Event)).FirstOrDefault();
-
-        /// <summary>The articles given to the role and shown in the fight's checkout (gold in its Gold, the rest in its Rewards).</summary>
-        public static void Reward(Call c, IMessageLite res, List<TOArticle> articles)
-        {
-            c.State.Give(c.Account, articles);
-            int gold = articles.Where(a => a.Type == TOArticles.GOLD).Sum(a => a.GetExtension(TOGold.Atc).Gold);
-            Checkout(c, res, ck => ck.SetGold(ck.Gold + gold).AddRangeRewards(articles.Where(a => a.Type != TOArticles.GOLD)));
-        }
-
-        /// <summary>The fight's checkout, still to be sent, changed.</summary>
-        public static void Checkout(Call c, IMessageLite res, Action<TOCheckout.Builder> change)
-        {
-            List<TOBattleEvent> list = c.Account.Pending;
-            int i = list.FindIndex(e => e.Type == TOBattleEvents.CHECKOUT);
-            if (i < 0) return;
-            TOCheckout.Builder ck = list[i].GetExtension(TOCheckout.Event).ToBuilder();
-            change(ck);
-            list[i] = list[i].ToBuilder().SetExtension(TOCheckout.Event, ck.Build()).Build();
+            var b = new Battle { Kind = kind, Enemies = foes };
+            if (heroes != null) b.Heroes = heroes;
+            b.End = (e, ck) =>
+            {
+                List<TOArticle> got = end(e, b, ck) ?? new List<TOArticle>();
+                e.State.Give(e.Account, got);
+                ck.SetGold(ck.Gold + got.Where(a => a.Type == TOArticles.GOLD).Sum(a => a.GetExtension(TOGold.Atc).Gold))
+                    .AddRangeRewards(got.Where(a => a.Type != TOArticles.GOLD));
+            };
+            Fight.Prepare(c, b);
+            return c.Reply();
         }
 
         /// <summary>The articles of a table cell [{type, id, count}], each count times n.</summary>
@@ -86,14 +71,16 @@ namespace GameServer
             {
                 var req = c.Req<TOAcceptMissionReq>();
                 (TOMission mission, JsonElement row) = Check(c, req.Type, req.Difficulty);
-                IMessageLite res = Fought.Run(c, out bool win);
-                if (!win) return res;
-                Fought.Reward(c, res, Fought.Articles(row, "rewards"));
-                var stars = mission.StarsList.ToList();
-                while (stars.Count <= req.Difficulty) stars.Add(0);
-                stars[req.Difficulty] = Fought.Checkout(c, res).Star;
-                Used(c, mission.ToBuilder().ClearStars().AddRangeStars(stars).Build());
-                return res;
+                return Fought.Start(c, TOBattles.MISSION, Fight.Foes(c.State, new[] { State.Int(row, "bossId") }), (e, b, ck) =>
+                {
+                    if (!b.Win) return null;
+                    TOMission now = e.Role.Missions.MissionsList.First(m => m.Type == req.Type);
+                    var stars = now.StarsList.ToList();
+                    while (stars.Count <= req.Difficulty) stars.Add(0);
+                    stars[req.Difficulty] = b.Star;
+                    Used(e, now.ToBuilder().ClearStars().AddRangeStars(stars).Build());
+                    return Fought.Articles(row, "rewards");
+                });
             };
             rules[typeof(TOSweepMissionReq)] = c =>
             {
@@ -168,17 +155,20 @@ namespace GameServer
                 int tickets = State.Int(row, "reqTicket");
                 if (c.Role.Level < State.Int(row, "reqPlayerLevel")) throw new Refusal(TOResults.NEED_LEVEL);
                 if (act.Times >= State.Int(row, "times") || Tickets(c) < tickets) throw new Refusal(TOResults.FORBIDDEN);
-                IMessageLite res = Fought.Run(c, out bool win);
-                if (!win) return res;
-                act = act.ToBuilder().SetTimes(act.Times + 1).SetStar(act.Star | Fought.Checkout(c, res).Star).Build();
-                var acts = dungeon.ActsList.Where(a => a.Id != act.Id).Append(act).OrderBy(a => a.Id);
-                c.Role = c.Role.ToBuilder().SetDungeons(c.Role.Dungeons.ToBuilder().ClearDungeons().AddRangeDungeons(c.Role.Dungeons.DungeonsList
-                    .Select(d => d.Id == dungeon.Id ? dungeon.ToBuilder().ClearActs().AddRangeActs(acts).Build() : d))).Build();
-                if (tickets > 0) c.State.Give(c.Account, new[] { Store.Article(TOArticles.ITEM, (int)TOItems.TICKET, -tickets) });
-                JsonElement reward = c.State.Rows("dungeon_reward").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "reward"));
-                if (reward.ValueKind == JsonValueKind.Object)
-                    Fought.Reward(c, res, new List<TOArticle> { Store.Article(TOArticles.HERO_SHARD, State.Int(reward, "shardId"), State.Int(reward, "shardAmount")) });
-                return res;
+                return Fought.Start(c, TOBattles.DUNGEON, Fight.Foes(c.State, Story.Ids(row, "enemies")), (e, b, ck) =>
+                {
+                    if (!b.Win) return null;
+                    TODungeon now = e.Role.Dungeons.DungeonsList.First(d => d.Id == req.DungeonId);
+                    TOAct played = now.ActsList.FirstOrDefault(a => a.Id == req.Act) ?? act;
+                    played = played.ToBuilder().SetTimes(played.Times + 1).SetStar(played.Star | b.Star).Build();
+                    var acts = now.ActsList.Where(a => a.Id != played.Id).Append(played).OrderBy(a => a.Id);
+                    e.Role = e.Role.ToBuilder().SetDungeons(e.Role.Dungeons.ToBuilder().ClearDungeons().AddRangeDungeons(e.Role.Dungeons.DungeonsList
+                        .Select(d => d.Id == now.Id ? now.ToBuilder().ClearActs().AddRangeActs(acts).Build() : d))).Build();
+                    if (tickets > 0) e.State.Give(e.Account, new[] { Store.Article(TOArticles.ITEM, (int)TOItems.TICKET, -tickets) });
+                    JsonElement reward = e.State.Rows("dungeon_reward").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "reward"));
+                    return reward.ValueKind != JsonValueKind.Object ? null
+                        : new List<TOArticle> { Store.Article(TOArticles.HERO_SHARD, State.Int(reward, "shardId"), State.Int(reward, "shardAmount")) };
+                });
             };
         }
 
@@ -196,7 +186,7 @@ namespace GameServer
     /// floor sells attack, defence and healing for stars. A floor marked "save" that was passed may be skipped to the next day.</summary>
     static class Challenge
     {
-        public const int Difficulties = 3;
+        public const int Difficulties = 3, BossSpeed = 10;
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
@@ -228,27 +218,46 @@ namespace GameServer
                     stats.Add(TOIntPair.CreateBuilder().SetOne(0).SetTwo(0).Build());
                 }
                 List<int> pos = req.HeroPosList.ToList();
-                if (pos.Count(id => id >= 0) == 0 || pos.Any(id => id >= 0 && !heroes.Contains(id))) throw new Refusal(TOResults.FORBIDDEN);
+                if (pos.Count(id => id >= 0) == 0 || pos.Any(id => id >= 0 && (!heroes.Contains(id) || d.DeadHerosList.Contains(id)))) throw new Refusal(TOResults.FORBIDDEN);
                 d = d.ToBuilder().ClearHeros().AddRangeHeros(heroes).ClearHeroStats().AddRangeHeroStats(stats).ClearHeroPos().AddRangeHeroPos(pos).SetBossStar(req.Star).Build();
                 Set(c, d);
-                IMessageLite res = Fought.Run(c, out bool win);
-                d = Data(c);
-                int[] team = pos.Where(id => id >= 0).ToArray();
-                if (win)
+                // The team as it stands in the tower (hp 0: not hurt yet), with the day's boosts; the boss at the difficulty's rating.
+                var team = Enumerable.Range(0, Fight.Places).Select(i => i < pos.Count && pos[i] >= 0 ? pos[i] : -1).ToArray();
+                Fighter[] fighters = Fight.Team(c.State, c.Role, team);
+                foreach (Fighter h in fighters.Where(h => h != null))
                 {
+                    TOIntPair stat = d.GetHeroStats(d.HerosList.IndexOf(h.Id));
+                    h.Atk = h.Atk * (100 + d.HeroAtkGain) / 100;
+                    h.Def = h.Def * (100 + d.HeroDefGain) / 100;
+                    if (stat.One > 0) h.Hp = Math.Min(h.FullHp, stat.One);
+                    h.Rage = stat.Two;
+                }
+                int rating = State.Int(boss, "rating" + (req.Star - 1));
+                var foes = new Fighter[Fight.Places];
+                foes[0] = new Fighter { Id = State.Int(boss, "bossId"), Atk = rating, Def = rating / 2, Hp = rating * 10, FullHp = rating * 10, Spd = BossSpeed };
+                return Fought.Start(c, TOBattles.CHALLENGE, foes, (e, b, ck) =>
+                {
+                    TOChallengeData now = Data(e);
+                    Fighter[] left = b.Left ?? fighters;
+                    var heroStats = left.Where(h => h != null).Select(h => TOIntPair.CreateBuilder().SetOne(Math.Max(0, h.Hp)).SetTwo(h.Rage).Build()).ToList();
+                    ck.SetExtension(TOChallengeCheckout.Ckt, TOChallengeCheckout.CreateBuilder().AddRangeHeroStats(heroStats).Build());
+                    if (!b.Win)
+                    {
+                        Set(e, now.ToBuilder().AddRangeDeadHeros(team.Where(id => id >= 0)).ClearHeros().ClearHeroStats().ClearHeroPos().Build());
+                        return null;
+                    }
+                    var kept = now.ToBuilder();
+                    foreach (Fighter h in left.Where(h => h != null))
+                    {
+                        int i = now.HerosList.IndexOf(h.Id);
+                        if (h.Hp > 0) kept.SetHeroStats(i, TOIntPair.CreateBuilder().SetOne(h.Hp).SetTwo(h.Rage).Build());
+                        else kept.AddDeadHeros(h.Id);
+                    }
                     int score = State.Int(boss, "score" + (req.Star - 1));
-                    // The team's heroes leave the fight as they stand: the fight here keeps each one's hp and rage.
-                    var left = team.Select(id => d.GetHeroStats(d.HerosList.IndexOf(id))).ToList();
-                    Fought.Checkout(c, res, ck => ck.SetExtension(TOChallengeCheckout.Ckt, TOChallengeCheckout.CreateBuilder().AddRangeHeroStats(left).Build()));
-                    Set(c, d.ToBuilder().SetCurrentFloor(d.CurrentFloor + 1).SetStars(d.Stars + req.Star).SetScore(d.Score + score)
-                        .SetThroughFloor(Math.Max(d.ThroughFloor, SavedUpTo(c, d.CurrentFloor + 1))).Build());
-                }
-                else
-                {
-                    Fought.Checkout(c, res, ck => ck.SetExtension(TOChallengeCheckout.Ckt, TOChallengeCheckout.CreateBuilder().AddRangeHeroStats(team.Select(_ => TOIntPair.CreateBuilder().SetOne(0).SetTwo(0).Build())).Build()));
-                    Set(c, d.ToBuilder().AddRangeDeadHeros(team).ClearHeros().ClearHeroStats().ClearHeroPos().Build());
-                }
-                return res;
+                    Set(e, kept.SetCurrentFloor(now.CurrentFloor + 1).SetStars(now.Stars + req.Star).SetScore(now.Score + score)
+                        .SetThroughFloor(Math.Max(now.ThroughFloor, SavedUpTo(e, now.CurrentFloor + 1))).Build());
+                    return null;
+                }, fighters);
             };
             rules[typeof(TOGetChallengeRewardReq)] = c =>
             {
@@ -335,7 +344,7 @@ namespace GameServer
         }
 
         static int FullHp(Call c, int heroId) =>
-            c.Role.Heros.HerosList.Where(h => h.Id == heroId).Select(h => State.Int(c.State.Rows("hero_attribute").FirstOrDefault(r => State.Int(r, "quality") == h.GetExtension(TOHero.Character).Quality), "hp")).FirstOrDefault();
+            c.Role.Heros.HerosList.Where(h => h.Id == heroId).Select(h => Fight.Hero(c.State, h).FullHp).FirstOrDefault();
 
         static double Num(JsonElement row, string key) =>
             row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Number ? v.GetDouble() : 0;
@@ -373,11 +382,13 @@ namespace GameServer
                 JsonElement row = levels[req.Index];
                 if (c.Role.Level < State.Int(row, "levelRequired")) throw new Refusal(TOResults.NEED_LEVEL);
                 if ((req.Index >= half && !d.HardOpened) || d.Times >= State.Int(c.State.Rows("legend_challenge").FirstOrDefault(), "times")) throw new Refusal(TOResults.FORBIDDEN);
-                IMessageLite res = Fought.Run(c, out bool win);
-                if (!win) return res;
-                Fought.Reward(c, res, Fought.Articles(row, "rewards"));
-                Set(c, c.Role.LegendChallengeData.ToBuilder().SetTimes(d.Times + 1).SetHardOpened(d.HardOpened || req.Index == half - 1).Build());
-                return res;
+                return Fought.Start(c, TOBattles.LEGEND_CHALLENGE_BATTLE, Fight.Foes(c.State, Story.Ids(row, "enemies")), (e, b, ck) =>
+                {
+                    if (!b.Win) return null;
+                    TOLegendChallengeData now = e.Role.LegendChallengeData;
+                    Set(e, now.ToBuilder().SetTimes(now.Times + 1).SetHardOpened(now.HardOpened || req.Index == half - 1).Build());
+                    return Fought.Articles(row, "rewards");
+                });
             };
             rules[typeof(TOLegendChallengeBuyTimesReq)] = c =>
             {

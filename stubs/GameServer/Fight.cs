@@ -30,6 +30,8 @@ namespace GameServer
         public Action<Call, TOCheckout.Builder> End;
         public bool Win;
         public int Star;
+        /// <summary>The heroes as the fight left them (their hp and rage), set when it is played out.</summary>
+        public Fighter[] Left;
         /// <summary>PvP fights play without the player: both sides cast their knockouts, all events go at once.</summary>
         public bool Pvp => Kind == TOBattles.ARENA;
         /// <summary>The player's knockouts asked for: before the event of that index (counted in the round) of that round.</summary>
@@ -172,6 +174,7 @@ namespace GameServer
                 Cast(int.MaxValue);
                 if (r >= from.round) rounds.Add(round.Build());
             }
+            b.Left = sides[0];
             b.Win = won == true;
             int fallen = sides[0].Count(h => h != null && h.Hp <= 0);
             b.Star = !b.Win ? 0 : 1 | (fallen == 0 ? 2 : 0) | (played <= b.RoundMax / 2 ? 4 : 0);
