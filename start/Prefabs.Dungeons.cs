@@ -3,6 +3,7 @@ using System.Linq;
 using DalneLio.Px;
 using DalneLio.Px.Home;
 using DalneLio.Px.Item;
+using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -80,6 +81,9 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ChallengeView), "TopRankingWindow", typeof(ChallengeTopRankingWindow));
             UnityLoop.RegisterPart(typeof(ChallengeView), "AttributeWindow", typeof(ChallengeAttributeAddivesWindow));
             UnityLoop.RegisterInactive(typeof(ChallengeView), "HistoryWindow", "TopRankingWindow", "AttributeWindow");
+            // The won floor's summary: its floor, stars and score, closed by its button.
+            UnityLoop.RegisterPrefab(Const.ChallengeWinRoot, typeof(ChallengeWinSummaryView));
+            UnityLoop.RegisterPart(typeof(ChallengeWinSummaryView), "winSpine", typeof(SkeletonAnimation), typeof(MeshRenderer));
             UnityLoop.RegisterListener(typeof(ChallengeView), "HistoryButton", "HistoryWindow", typeof(ChallengeRewardHistory), nameof(ChallengeRewardHistory.OpenHistoryWindow));
             UnityLoop.RegisterListener(typeof(ChallengeView), "TopRankingButton", "TopRankingWindow", typeof(ChallengeTopRankingWindow), nameof(ChallengeTopRankingWindow.OpenWindow));
             UnityLoop.RegisterListener(typeof(ChallengeView), "AttributeButton", "AttributeWindow", typeof(ChallengeAttributeAddivesWindow), nameof(ChallengeAttributeAddivesWindow.OpenWindow));
