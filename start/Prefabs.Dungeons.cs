@@ -44,6 +44,7 @@ namespace Px.Start
         
             RegisterChallenge();
             RegisterLegend();
+            RegisterChallengeJoin();
             // The training room (Home's Training): the training view with its rooms of positions, as the guild's training room has it.
             UnityLoop.RegisterPrefab(Const.TrainRootName, typeof(GuildTrainingView), typeof(Canvas));
         }
@@ -128,6 +129,21 @@ namespace Px.Start
                 UnityLoop.RegisterPart(typeof(LegendaryChallengeLevelsView), degree, typeof(CommonTabButtonView), typeof(Image), typeof(Button));
                 UnityLoop.RegisterValue(typeof(LegendaryChallengeLevelsView), degree, typeof(CommonTabButtonView), "_myButton", ".");
             }
+        }
+
+        // The tower's hub (the challenge tower building, and the way back from a legendary fight): an entry a challenge, each with its
+        // title, description, the rewards it gives (the container's first child the template of a reward's place), its lock and join.
+        static void RegisterChallengeJoin()
+        {
+            foreach (var (field, item) in new[] { ("_noEndChallengeJoinButton", "NoEnd"), ("_cloneBattleJoinButton", "Clone"), ("_dungeonJoinButton", "Dungeon"),
+                ("_missionJoinButton", "Mission"), ("_legendaryChallengeJoinButton", "Legendary") })
+            {
+                UnityLoop.RegisterPart(typeof(ChallengeBattleJoinView), "ContentGameObject/" + item, typeof(ChallengeBattleJoinItemView));
+                UnityLoop.RegisterRef(typeof(ChallengeBattleJoinView), field, "ContentGameObject/" + item + "/_joinButton");
+            }
+            UnityLoop.RegisterPart(typeof(ChallengeBattleJoinItemView), "_rewardItemsContainer", typeof(RectTransform), typeof(HorizontalLayoutGroup));
+            UnityLoop.RegisterPart(typeof(ChallengeBattleJoinItemView), "_rewardItemsContainer/Item", typeof(LayoutElement));
+            UnityLoop.RegisterValue(typeof(ChallengeBattleJoinItemView), ".", typeof(ChallengeBattleJoinItemView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
         }
     }
 }
