@@ -1,5 +1,7 @@
 // The dungeons, the mission board, the challenge tower, the legendary challenge and the training room (jobs 20-23, 29), played
 // from Home in the shared boot; and the server's rules they rest on, asked by another role on its own connection.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using com.garratia.trash;
 using DalneLio.Px;
@@ -13,6 +15,74 @@ namespace Px.Tests
     {
         readonly GameFixture f;
         public DungeonJobTests(GameFixture fixture) { f = fixture; }
+
+        const string Mission = "GeneralRoot(Clone)/MissionRoot(Clone)/", Dungeon = "GeneralRoot(Clone)/DungeonRoot(Clone)/",
+            Tower = "GeneralRoot(Clone)/ChallengeRoot(Clone)/", Floor = Tower + "_floorRoot/EnemyArea/", Legend = "GeneralRoot(Clone)/LegendaryChallengeRoot(Clone)/",
+            Levels = "GeneralRoot(Clone)/LegendaryChallengeLevels(Clone)/", Win = "CombatRoot(Clone)/WinRoot(Clone)/foreGround";
+
+        /// <summary>A fight from the click that starts it to its summary, closed by the summary's button; the output up to the view
+        /// it goes back to.</summary>
+        List<string> Fight(Action start, string summaryButton, string backView)
+        {
+            f.Shown(start, o => o.Contains("scene: Combat"), 20);
+            int from = f.Game.Output.Count;
+            // The summary takes its close once its own animation has ended: it is tapped until it goes.
+            f.Must(() => (f.Game.Buttons().Contains(summaryButton) && f.Game.Click(summaryButton) && false)
+                || f.Game.Output.Skip(from).Any(l => l.StartsWith("view: ") && l.EndsWith(backView)), 90);
+            f.Must(() => GeneralView.Instance.GetCurrentNodeView().CurrentState == NodeView.State.Running, 10);
+            f.Game.Wait(1);
+            return f.Game.Output.Skip(from).ToList();
+        }
+
+        List<string> Tip(Action a, string text) => f.Shown(a, o => o.Contains("text: NoticeTextView: " + text));
+
+        T Server<T>(Func<TORole, T> read)
+        {
+            lock (f.State.Sync) return read(f.Account.Role);
+        }
+
+        static int Items(TORole r, TOItems id) => r.Bag.ItemsList.Where(i => i.Id == id).Sum(i => i.Count);
+
+        /// <summary>The level raised by the debug console; Home's tiles show what it opened once Home comes back (from the mission board).</summary>
+        void LevelUp(int level)
+        {
+            f.Cheat("levelup " + level);
+            f.Shown(() => f.Click(GameFixture.Tiles + "Mission"), o => o.Any(l => l.EndsWith("(MissionView)")));
+            f.Shown(() => f.Click(Mission + "ForceGround/closeButton"), o => o.Any(l => l.EndsWith("(HomeView)")));
+        }
+
+        [Fact]
+        public void Job21_MissionBoardFightsTwoMissionsAndCoolsDown()
+        {
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "Mission"), o => o.Any(l => l.EndsWith("(MissionView)")));
+                long gold = Server(r => r.Gold.Gold);
+                int potions = Server(r => Items(r, TOItems.EXP_I));
+                foreach (string board in new[] { "Quest0", "Quest1" })
+                {
+                    // The board opens its difficulties (the dialog a fight left open stays so).
+                    f.Click(Mission + "ForceGround/" + board + "/myItemButton");
+                    Fight(() => f.Click(Mission + "_detailsDialog/item0", 0), Win, "(MissionView)");
+                }
+                // Each mission won once: a time used, its difficulty's stars, the gold and the exp potions of the mission table.
+                var missions = Server(r => r.Missions.MissionsList.ToList());
+                foreach (var type in new[] { TOMissionTypes.GOLD_MISSION, TOMissionTypes.EXP_MISSION })
+                {
+                    Assert.Equal(1, missions.First(m => m.Type == type).Times);
+                    Assert.NotEqual(0, missions.First(m => m.Type == type).GetStars(0));
+                }
+                Assert.Equal(gold + 2000, Server(r => r.Gold.Gold));
+                Assert.Equal(potions + 3, Server(r => Items(r, TOItems.EXP_I)));
+                Assert.Equal((gold + 2000).ToString(), f.Texts("GeneralRoot(Clone)/topUiView/gold"));
+                // Both boards cool down now (limit MISSION_COOLDOWN_SECONDS_LMT): the board says so instead of opening.
+                Assert.StartsWith(TxtConst.Instance.MissionDisNextTime, f.Texts(Mission + "ForceGround/Quest0/TipsText"));
+                Tip(() => f.Click(Mission + "ForceGround/Quest0/myItemButton", 0), TxtConst.Instance.MissionCoolingStatusTips);
+                f.Shown(() => f.Click(Mission + "ForceGround/closeButton"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
 
         static TOResults Refused(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req) => conn.Answer<TOErrorRes>(cmd, req).Error;
 
