@@ -84,6 +84,51 @@ namespace Px.Tests
             finally { try { f.BackHome(); } catch (Exception) { } }
         }
 
+        /// <summary>A fight asked for on the connection, approved to its end; its checkout.</summary>
+        [Fact]
+        public void Job20_DungeonActsFoughtForShardsUntilTicketsLack()
+        {
+            const string Posters = Dungeon + "_dungeonsRoot/DungeonInfo(Clone)";
+            try
+            {
+                LevelUp(15);
+                f.Shown(() => f.Click(GameFixture.Tiles + "Dungeon"), o => o.Any(l => l.EndsWith("(DungeonView)")));
+                // The posters come last act first: #4 the first act, #3 the second (both free), #2 the third (a ticket).
+                Assert.Equal("Matinee", f.Texts(Posters + "#4/_dungeonTitle"));
+                int[] times = Server(r => new[] { 1, 2 }.Select(a => r.Dungeons.GetDungeons(0).ActsList.FirstOrDefault(x => x.Id == a)?.Times ?? 0).ToArray());
+                int[] shards = Server(r => new[] { 2, 3 }.Select(h => Shards(r, h)).ToArray());
+                foreach (string poster in new[] { "#4", "#3" })
+                    Fight(() => f.Click(Posters + poster + "/_cover", 0), Win, "(DungeonView)");
+                // Each act played once more today, its stars kept, its boss's shards (dungeon_reward) given; the poster counts down.
+                Server(r =>
+                {
+                    TODungeon d = r.Dungeons.GetDungeons(0);
+                    Assert.Equal(times[0] + 1, d.ActsList.First(a => a.Id == 1).Times);
+                    Assert.Equal(times[1] + 1, d.ActsList.First(a => a.Id == 2).Times);
+                    Assert.NotEqual(0, d.ActsList.First(a => a.Id == 1).Star);
+                    Assert.Equal(new[] { shards[0] + 3, shards[1] + 3 }, new[] { Shards(r, 2), Shards(r, 3) });
+                    return 0;
+                });
+                Assert.Equal((3 - times[0] - 1) + "/3", f.Texts(Posters + "#4/_challengeTimes"));
+                // The third act wants a ticket the role has not got.
+                Tip(() => f.Click(Posters + "#2/_cover", 0), TxtConst.Instance.DungeonStartError1);
+                f.Shown(() => f.Click(Dungeon + "BtClose"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        static int Shards(TORole r, int hero) => r.Bag.ShardsList.Where(s => s.Id == hero).Sum(s => s.Count);
+
+        static TOCheckout Fought(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req)
+        {
+            Assert.Equal(cmd, conn.Ask(cmd, req).Cmd);
+            var approve = TOBattleOperationReq.CreateBuilder().SetOperation(TOBattleOperation.CreateBuilder().SetType(TOBattleOperations.APPROVAL)).Build();
+            TOBattleEvent ck = conn.Answer<TOBattleOperationRes>(TOCmds.BATTLE_OPERATION, approve).EventsList.Single();
+            Assert.Equal(TOBattleEvents.DONE, conn.Answer<TOBattleOperationRes>(TOCmds.BATTLE_OPERATION, approve).GetEvents(0).Type);
+            return ck.GetExtension(TOCheckout.Event);
+        }
+
         static TOResults Refused(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req) => conn.Answer<TOErrorRes>(cmd, req).Error;
 
         [Fact]
@@ -95,6 +140,14 @@ namespace Px.Tests
             Assert.Equal(TOResults.NEED_LEVEL, Refused(conn, TOCmds.ACCEPT_MISSION, TOAcceptMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(1).Build()));
             Assert.Equal(TOResults.NEED_LEVEL, Refused(conn, TOCmds.ACCEPT_MISSION, TOAcceptMissionReq.CreateBuilder().SetType(TOMissionTypes.SHARD_MISSION).SetDifficulty(0).Build()));
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.SWEEP_MISSION, TOSweepMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(0).Build()));
+            // A won mission cools down (limit MISSION_COOLDOWN_SECONDS_LMT): no fight and no sweep of it until then.
+            var gold = TOAcceptMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(0).Build();
+            TOCheckout won = Fought(conn, TOCmds.ACCEPT_MISSION, gold);
+            Assert.True(won.Win);
+            Assert.Equal(2000, won.Gold);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.ACCEPT_MISSION, gold));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.SWEEP_MISSION, TOSweepMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(0).Build()));
+            lock (f.State.Sync) Assert.Equal(1, other.Role.Missions.MissionsList.First(m => m.Type == TOMissionTypes.GOLD_MISSION).Times);
             // The dungeon's acts below their level; the tower before it is unlocked; the legendary challenge's hard levels and other days.
             Assert.Equal(TOResults.NEED_LEVEL, Refused(conn, TOCmds.ACCEPT_DUNGEON, TOAcceptDungeonReq.CreateBuilder().SetDungeonId(0).SetAct(1).Build()));
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, TOChallengeBossReq.CreateBuilder().SetStar(1).SetDate(0).Build()));
