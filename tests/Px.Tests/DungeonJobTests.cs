@@ -118,6 +118,85 @@ namespace Px.Tests
             finally { try { f.BackHome(); } catch (Exception) { } }
         }
 
+        [Fact]
+        public void Job22_TowerClimbedPastTwoBossesAndAChestWithItsStarReward()
+        {
+            const string Summary = "CombatRoot(Clone)/ChallengeWinRoot(Clone)/uiButton", Start = Floor + "_difficultChoose/Difficulty";
+            try
+            {
+                LevelUp(12);
+                // The tower opens (unlocked on the server the first time) at the day's first floor.
+                f.Shown(() => f.Click(GameFixture.Tiles + "Challenge"), o => o.Any(l => l.EndsWith("(ChallengeView)")));
+                Assert.Equal("1", f.Texts(Tower + "_floorText"));
+                long gold = Server(r => r.Gold.Gold);
+                // The boss shows its difficulties and the team; the team is set; the second difficulty fought.
+                Assert.True(f.Game.Tap(Floor + "_enemyShowRoot"));
+                f.Click(Tower + "_teamCreateRoot/QuickSet");
+                Fight(() => f.Game.Tap(Start + "1/StartBtn1"), Summary, "(ChallengeView)");
+                // Back at the tower the beaten boss shows, then the tower climbs.
+                Assert.Equal("2", f.Texts(Tower + "_floorText"));
+                f.Game.Wait(2);
+                // The difficulty stays chosen up to the next chest: another one is refused before it is asked.
+                f.Game.Tap(Floor + "_enemyShowRoot");
+                f.Game.Wait(1);
+                Tip(() => f.Game.Tap(Start + "0/StartBtn0"), TxtConst.Instance.ChallengeStartBtnLockTip);
+                Fight(() => f.Game.Tap(Start + "1/StartBtn1"), Summary, "(ChallengeView)");
+                Assert.Equal("3", f.Texts(Tower + "_floorText"));
+                f.Game.Wait(2);
+                Assert.Equal("4", f.Texts(Tower + "_starText"));
+                // The chest's rewards (challenge "rewards"), then the next floor.
+                f.Shown(() => f.Game.Tap(Floor + "_awardShowRoot"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
+                f.Must(() => f.Texts(Tower + "_floorText") == "4", 5);
+                // The day's score (20 and 30, the bosses' scores at that difficulty) reaches the first star reward: claimed from the history.
+                f.Click(Tower + "HistoryButton");
+                f.Must(() => f.Texts(Tower + "HistoryWindow/_scrollRect/00/_progressStarText") == "30/30", 5);
+                f.Click(Tower + "HistoryWindow/_scrollRect/00/_getButton", 2);
+                f.Click(Tower + "HistoryWindow/_closeButton");
+                Server(r =>
+                {
+                    TOChallengeData d = r.Challenge;
+                    Assert.Equal((3, 4, 20 + 30, 0, 1L), (d.CurrentFloor, d.Stars, d.Score, d.BossStar, d.GetRewardMask(0)));
+                    Assert.Equal(gold + 3000 + 2000, r.Gold.Gold);
+                    return 0;
+                });
+                f.Shown(() => f.Click(Tower + "_closeButton"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        [Fact]
+        public void Job23_LegendaryChallengeFoughtTwiceOnTheDaysDungeon()
+        {
+            try
+            {
+                LevelUp(15);
+                f.Shown(() => f.Click(GameFixture.Tiles + "LegendaryChallenge"), o => o.Any(l => l.EndsWith("(LegendaryChallengeRootView)")));
+                // Today's dungeon (one a day, in table order) is the one button that opens the levels.
+                int dungeon = Server(r => r.LegendChallengeData.Dungeon), times = Server(r => r.LegendChallengeData.Times);
+                int today = Array.FindIndex(f.State.Rows("legend_challenge_dungeon"), r => GameServer.State.Int(r, "id") == dungeon);
+                Assert.Contains(Legend + "Dungeons/Dungeon" + today, f.Game.Buttons());
+                Assert.DoesNotContain(Legend + "Dungeons/Dungeon" + (today + 1) % 3, f.Game.Buttons());
+                f.Shown(() => f.Click(Legend + "Dungeons/Dungeon" + today), o => o.Any(l => l.EndsWith("(LegendaryChallengeLevelsView)")));
+                // The second level wants level 17.
+                Tip(() => f.Click(Levels + "_scrollRect/Levels/Level1", 0), TxtConst.Instance.LegendChallengeLevelLock);
+                long gold = Server(r => r.Gold.Gold);
+                for (int i = 1; i <= 2; i++)
+                {
+                    Fight(() => f.Click(Levels + "_challengeButton", 0), Win, "(LegendaryChallengeLevelsView)");
+                    Assert.EndsWith(" " + (3 - times - i) + "/3", f.Texts(Levels + "_challengeTimesText"));
+                }
+                Assert.Equal((times + 2, gold + 2 * 1500), Server(r => (r.LegendChallengeData.Times, r.Gold.Gold)));
+                // Back out through the views the fight came back by: the levels, the dungeons, the tower's hub.
+                f.Click(Levels + "_closeButton");
+                f.Click(Legend + "_closeButton");
+                f.Shown(() => f.Click("GeneralRoot(Clone)/ChallengeBattleJoinRoot(Clone)/BtClose"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
         static int Shards(TORole r, int hero) => r.Bag.ShardsList.Where(s => s.Id == hero).Sum(s => s.Count);
 
         static TOCheckout Fought(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req)
