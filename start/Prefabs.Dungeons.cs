@@ -3,6 +3,7 @@ using System.Linq;
 using DalneLio.Px;
 using DalneLio.Px.Home;
 using DalneLio.Px.Item;
+using Spine.Unity;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -43,6 +44,7 @@ namespace Px.Start
         
             RegisterChallenge();
             RegisterLegend();
+            RegisterChallengeJoin();
             // The training room (Home's Training): the training view with its rooms of positions, as the guild's training room has it.
             UnityLoop.RegisterPrefab(Const.TrainRootName, typeof(GuildTrainingView), typeof(Canvas));
         }
@@ -80,6 +82,9 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ChallengeView), "TopRankingWindow", typeof(ChallengeTopRankingWindow));
             UnityLoop.RegisterPart(typeof(ChallengeView), "AttributeWindow", typeof(ChallengeAttributeAddivesWindow));
             UnityLoop.RegisterInactive(typeof(ChallengeView), "HistoryWindow", "TopRankingWindow", "AttributeWindow");
+            // The won floor's summary: its floor, stars and score, closed by its button.
+            UnityLoop.RegisterPrefab(Const.ChallengeWinRoot, typeof(ChallengeWinSummaryView));
+            UnityLoop.RegisterPart(typeof(ChallengeWinSummaryView), "winSpine", typeof(SkeletonAnimation), typeof(MeshRenderer));
             UnityLoop.RegisterListener(typeof(ChallengeView), "HistoryButton", "HistoryWindow", typeof(ChallengeRewardHistory), nameof(ChallengeRewardHistory.OpenHistoryWindow));
             UnityLoop.RegisterListener(typeof(ChallengeView), "TopRankingButton", "TopRankingWindow", typeof(ChallengeTopRankingWindow), nameof(ChallengeTopRankingWindow.OpenWindow));
             UnityLoop.RegisterListener(typeof(ChallengeView), "AttributeButton", "AttributeWindow", typeof(ChallengeAttributeAddivesWindow), nameof(ChallengeAttributeAddivesWindow.OpenWindow));
@@ -124,6 +129,21 @@ namespace Px.Start
                 UnityLoop.RegisterPart(typeof(LegendaryChallengeLevelsView), degree, typeof(CommonTabButtonView), typeof(Image), typeof(Button));
                 UnityLoop.RegisterValue(typeof(LegendaryChallengeLevelsView), degree, typeof(CommonTabButtonView), "_myButton", ".");
             }
+        }
+
+        // The tower's hub (the challenge tower building, and the way back from a legendary fight): an entry a challenge, each with its
+        // title, description, the rewards it gives (the container's first child the template of a reward's place), its lock and join.
+        static void RegisterChallengeJoin()
+        {
+            foreach (var (field, item) in new[] { ("_noEndChallengeJoinButton", "NoEnd"), ("_cloneBattleJoinButton", "Clone"), ("_dungeonJoinButton", "Dungeon"),
+                ("_missionJoinButton", "Mission"), ("_legendaryChallengeJoinButton", "Legendary") })
+            {
+                UnityLoop.RegisterPart(typeof(ChallengeBattleJoinView), "ContentGameObject/" + item, typeof(ChallengeBattleJoinItemView));
+                UnityLoop.RegisterRef(typeof(ChallengeBattleJoinView), field, "ContentGameObject/" + item + "/_joinButton");
+            }
+            UnityLoop.RegisterPart(typeof(ChallengeBattleJoinItemView), "_rewardItemsContainer", typeof(RectTransform), typeof(HorizontalLayoutGroup));
+            UnityLoop.RegisterPart(typeof(ChallengeBattleJoinItemView), "_rewardItemsContainer/Item", typeof(LayoutElement));
+            UnityLoop.RegisterValue(typeof(ChallengeBattleJoinItemView), ".", typeof(ChallengeBattleJoinItemView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
         }
     }
 }

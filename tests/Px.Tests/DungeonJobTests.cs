@@ -1,5 +1,7 @@
 // The dungeons, the mission board, the challenge tower, the legendary challenge and the training room (jobs 20-23, 29), played
 // from Home in the shared boot; and the server's rules they rest on, asked by another role on its own connection.
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using com.garratia.trash;
 using DalneLio.Px;
@@ -14,6 +16,198 @@ namespace Px.Tests
         readonly GameFixture f;
         public DungeonJobTests(GameFixture fixture) { f = fixture; }
 
+        const string Mission = "GeneralRoot(Clone)/MissionRoot(Clone)/", Dungeon = "GeneralRoot(Clone)/DungeonRoot(Clone)/",
+            Tower = "GeneralRoot(Clone)/ChallengeRoot(Clone)/", Floor = Tower + "_floorRoot/EnemyArea/", Legend = "GeneralRoot(Clone)/LegendaryChallengeRoot(Clone)/",
+            Levels = "GeneralRoot(Clone)/LegendaryChallengeLevels(Clone)/", Win = "CombatRoot(Clone)/WinRoot(Clone)/foreGround";
+
+        /// <summary>A fight from the click that starts it to its summary, closed by the summary's button; the output up to the view
+        /// it goes back to.</summary>
+        List<string> Fight(Action start, string summaryButton, string backView)
+        {
+            f.Shown(start, o => o.Contains("scene: Combat"), 20);
+            int from = f.Game.Output.Count;
+            // The summary takes its close once its own animation has ended: it is tapped until it goes.
+            f.Must(() => (f.Game.Buttons().Contains(summaryButton) && f.Game.Click(summaryButton) && false)
+                || f.Game.Output.Skip(from).Any(l => l.StartsWith("view: ") && l.EndsWith(backView)), 90);
+            f.Must(() => GeneralView.Instance.GetCurrentNodeView().CurrentState == NodeView.State.Running, 10);
+            f.Game.Wait(1);
+            return f.Game.Output.Skip(from).ToList();
+        }
+
+        List<string> Tip(Action a, string text) => f.Shown(a, o => o.Contains("text: NoticeTextView: " + text));
+
+        T Server<T>(Func<TORole, T> read)
+        {
+            lock (f.State.Sync) return read(f.Account.Role);
+        }
+
+        static int Items(TORole r, TOItems id) => r.Bag.ItemsList.Where(i => i.Id == id).Sum(i => i.Count);
+
+        /// <summary>The level raised by the debug console; Home's tiles show what it opened once Home comes back (from the mission board).</summary>
+        void LevelUp(int level)
+        {
+            f.Cheat("levelup " + level);
+            f.Shown(() => f.Click(GameFixture.Tiles + "Mission"), o => o.Any(l => l.EndsWith("(MissionView)")));
+            f.Shown(() => f.Click(Mission + "ForceGround/closeButton"), o => o.Any(l => l.EndsWith("(HomeView)")));
+        }
+
+        [Fact]
+        public void Job21_MissionBoardFightsTwoMissionsAndCoolsDown()
+        {
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "Mission"), o => o.Any(l => l.EndsWith("(MissionView)")));
+                long gold = Server(r => r.Gold.Gold);
+                int potions = Server(r => Items(r, TOItems.EXP_I));
+                foreach (string board in new[] { "Quest0", "Quest1" })
+                {
+                    // The board opens its difficulties (the dialog a fight left open stays so).
+                    f.Click(Mission + "ForceGround/" + board + "/myItemButton");
+                    Fight(() => f.Click(Mission + "_detailsDialog/item0", 0), Win, "(MissionView)");
+                }
+                // Each mission won once: a time used, its difficulty's stars, the gold and the exp potions of the mission table.
+                var missions = Server(r => r.Missions.MissionsList.ToList());
+                foreach (var type in new[] { TOMissionTypes.GOLD_MISSION, TOMissionTypes.EXP_MISSION })
+                {
+                    Assert.Equal(1, missions.First(m => m.Type == type).Times);
+                    Assert.NotEqual(0, missions.First(m => m.Type == type).GetStars(0));
+                }
+                Assert.Equal(gold + 2000, Server(r => r.Gold.Gold));
+                Assert.Equal(potions + 3, Server(r => Items(r, TOItems.EXP_I)));
+                Assert.Equal((gold + 2000).ToString(), f.Texts("GeneralRoot(Clone)/topUiView/gold"));
+                // Both boards cool down now (limit MISSION_COOLDOWN_SECONDS_LMT): the board says so instead of opening.
+                Assert.StartsWith(TxtConst.Instance.MissionDisNextTime, f.Texts(Mission + "ForceGround/Quest0/TipsText"));
+                Tip(() => f.Click(Mission + "ForceGround/Quest0/myItemButton", 0), TxtConst.Instance.MissionCoolingStatusTips);
+                f.Shown(() => f.Click(Mission + "ForceGround/closeButton"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        /// <summary>A fight asked for on the connection, approved to its end; its checkout.</summary>
+        [Fact]
+        public void Job20_DungeonActsFoughtForShardsUntilTicketsLack()
+        {
+            const string Posters = Dungeon + "_dungeonsRoot/DungeonInfo(Clone)";
+            try
+            {
+                LevelUp(15);
+                f.Shown(() => f.Click(GameFixture.Tiles + "Dungeon"), o => o.Any(l => l.EndsWith("(DungeonView)")));
+                // The posters come last act first: #4 the first act, #3 the second (both free), #2 the third (a ticket).
+                Assert.Equal("Matinee", f.Texts(Posters + "#4/_dungeonTitle"));
+                int[] times = Server(r => new[] { 1, 2 }.Select(a => r.Dungeons.GetDungeons(0).ActsList.FirstOrDefault(x => x.Id == a)?.Times ?? 0).ToArray());
+                int[] shards = Server(r => new[] { 2, 3 }.Select(h => Shards(r, h)).ToArray());
+                foreach (string poster in new[] { "#4", "#3" })
+                    Fight(() => f.Click(Posters + poster + "/_cover", 0), Win, "(DungeonView)");
+                // Each act played once more today, its stars kept, its boss's shards (dungeon_reward) given; the poster counts down.
+                Server(r =>
+                {
+                    TODungeon d = r.Dungeons.GetDungeons(0);
+                    Assert.Equal(times[0] + 1, d.ActsList.First(a => a.Id == 1).Times);
+                    Assert.Equal(times[1] + 1, d.ActsList.First(a => a.Id == 2).Times);
+                    Assert.NotEqual(0, d.ActsList.First(a => a.Id == 1).Star);
+                    Assert.Equal(new[] { shards[0] + 3, shards[1] + 3 }, new[] { Shards(r, 2), Shards(r, 3) });
+                    return 0;
+                });
+                Assert.Equal((3 - times[0] - 1) + "/3", f.Texts(Posters + "#4/_challengeTimes"));
+                // The third act wants a ticket the role has not got.
+                Tip(() => f.Click(Posters + "#2/_cover", 0), TxtConst.Instance.DungeonStartError1);
+                f.Shown(() => f.Click(Dungeon + "BtClose"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        [Fact]
+        public void Job22_TowerClimbedPastTwoBossesAndAChestWithItsStarReward()
+        {
+            const string Summary = "CombatRoot(Clone)/ChallengeWinRoot(Clone)/uiButton", Start = Floor + "_difficultChoose/Difficulty";
+            try
+            {
+                LevelUp(12);
+                // The tower opens (unlocked on the server the first time) at the day's first floor.
+                f.Shown(() => f.Click(GameFixture.Tiles + "Challenge"), o => o.Any(l => l.EndsWith("(ChallengeView)")));
+                Assert.Equal("1", f.Texts(Tower + "_floorText"));
+                long gold = Server(r => r.Gold.Gold);
+                // The boss shows its difficulties and the team; the team is set; the second difficulty fought.
+                Assert.True(f.Game.Tap(Floor + "_enemyShowRoot"));
+                f.Click(Tower + "_teamCreateRoot/QuickSet");
+                Fight(() => f.Game.Tap(Start + "1/StartBtn1"), Summary, "(ChallengeView)");
+                // Back at the tower the beaten boss shows, then the tower climbs.
+                Assert.Equal("2", f.Texts(Tower + "_floorText"));
+                f.Game.Wait(2);
+                // The difficulty stays chosen up to the next chest: another one is refused before it is asked.
+                f.Game.Tap(Floor + "_enemyShowRoot");
+                f.Game.Wait(1);
+                Tip(() => f.Game.Tap(Start + "0/StartBtn0"), TxtConst.Instance.ChallengeStartBtnLockTip);
+                Fight(() => f.Game.Tap(Start + "1/StartBtn1"), Summary, "(ChallengeView)");
+                Assert.Equal("3", f.Texts(Tower + "_floorText"));
+                f.Game.Wait(2);
+                Assert.Equal("4", f.Texts(Tower + "_starText"));
+                // The chest's rewards (challenge "rewards"), then the next floor.
+                f.Shown(() => f.Game.Tap(Floor + "_awardShowRoot"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
+                f.Must(() => f.Texts(Tower + "_floorText") == "4", 5);
+                // The day's score (20 and 30, the bosses' scores at that difficulty) reaches the first star reward: claimed from the history.
+                f.Click(Tower + "HistoryButton");
+                f.Must(() => f.Texts(Tower + "HistoryWindow/_scrollRect/00/_progressStarText") == "30/30", 5);
+                f.Click(Tower + "HistoryWindow/_scrollRect/00/_getButton", 2);
+                f.Click(Tower + "HistoryWindow/_closeButton");
+                Server(r =>
+                {
+                    TOChallengeData d = r.Challenge;
+                    Assert.Equal((3, 4, 20 + 30, 0, 1L), (d.CurrentFloor, d.Stars, d.Score, d.BossStar, d.GetRewardMask(0)));
+                    Assert.Equal(gold + 3000 + 2000, r.Gold.Gold);
+                    return 0;
+                });
+                f.Shown(() => f.Click(Tower + "_closeButton"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        [Fact]
+        public void Job23_LegendaryChallengeFoughtTwiceOnTheDaysDungeon()
+        {
+            try
+            {
+                LevelUp(15);
+                f.Shown(() => f.Click(GameFixture.Tiles + "LegendaryChallenge"), o => o.Any(l => l.EndsWith("(LegendaryChallengeRootView)")));
+                // Today's dungeon (one a day, in table order) is the one button that opens the levels.
+                int dungeon = Server(r => r.LegendChallengeData.Dungeon), times = Server(r => r.LegendChallengeData.Times);
+                int today = Array.FindIndex(f.State.Rows("legend_challenge_dungeon"), r => GameServer.State.Int(r, "id") == dungeon);
+                Assert.Contains(Legend + "Dungeons/Dungeon" + today, f.Game.Buttons());
+                Assert.DoesNotContain(Legend + "Dungeons/Dungeon" + (today + 1) % 3, f.Game.Buttons());
+                f.Shown(() => f.Click(Legend + "Dungeons/Dungeon" + today), o => o.Any(l => l.EndsWith("(LegendaryChallengeLevelsView)")));
+                // The second level wants level 17.
+                Tip(() => f.Click(Levels + "_scrollRect/Levels/Level1", 0), TxtConst.Instance.LegendChallengeLevelLock);
+                long gold = Server(r => r.Gold.Gold);
+                for (int i = 1; i <= 2; i++)
+                {
+                    Fight(() => f.Click(Levels + "_challengeButton", 0), Win, "(LegendaryChallengeLevelsView)");
+                    Assert.EndsWith(" " + (3 - times - i) + "/3", f.Texts(Levels + "_challengeTimesText"));
+                }
+                Assert.Equal((times + 2, gold + 2 * 1500), Server(r => (r.LegendChallengeData.Times, r.Gold.Gold)));
+                // Back out through the views the fight came back by: the levels, the dungeons, the tower's hub.
+                f.Click(Levels + "_closeButton");
+                f.Click(Legend + "_closeButton");
+                f.Shown(() => f.Click("GeneralRoot(Clone)/ChallengeBattleJoinRoot(Clone)/BtClose"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        static int Shards(TORole r, int hero) => r.Bag.ShardsList.Where(s => s.Id == hero).Sum(s => s.Count);
+
+        static TOCheckout Fought(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req)
+        {
+            Assert.Equal(cmd, conn.Ask(cmd, req).Cmd);
+            var approve = TOBattleOperationReq.CreateBuilder().SetOperation(TOBattleOperation.CreateBuilder().SetType(TOBattleOperations.APPROVAL)).Build();
+            TOBattleEvent ck = conn.Answer<TOBattleOperationRes>(TOCmds.BATTLE_OPERATION, approve).EventsList.Single();
+            Assert.Equal(TOBattleEvents.DONE, conn.Answer<TOBattleOperationRes>(TOCmds.BATTLE_OPERATION, approve).GetEvents(0).Type);
+            return ck.GetExtension(TOCheckout.Event);
+        }
+
         static TOResults Refused(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req) => conn.Answer<TOErrorRes>(cmd, req).Error;
 
         [Fact]
@@ -25,6 +219,14 @@ namespace Px.Tests
             Assert.Equal(TOResults.NEED_LEVEL, Refused(conn, TOCmds.ACCEPT_MISSION, TOAcceptMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(1).Build()));
             Assert.Equal(TOResults.NEED_LEVEL, Refused(conn, TOCmds.ACCEPT_MISSION, TOAcceptMissionReq.CreateBuilder().SetType(TOMissionTypes.SHARD_MISSION).SetDifficulty(0).Build()));
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.SWEEP_MISSION, TOSweepMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(0).Build()));
+            // A won mission cools down (limit MISSION_COOLDOWN_SECONDS_LMT): no fight and no sweep of it until then.
+            var gold = TOAcceptMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(0).Build();
+            TOCheckout won = Fought(conn, TOCmds.ACCEPT_MISSION, gold);
+            Assert.True(won.Win);
+            Assert.Equal(2000, won.Gold);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.ACCEPT_MISSION, gold));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.SWEEP_MISSION, TOSweepMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(0).Build()));
+            lock (f.State.Sync) Assert.Equal(1, other.Role.Missions.MissionsList.First(m => m.Type == TOMissionTypes.GOLD_MISSION).Times);
             // The dungeon's acts below their level; the tower before it is unlocked; the legendary challenge's hard levels and other days.
             Assert.Equal(TOResults.NEED_LEVEL, Refused(conn, TOCmds.ACCEPT_DUNGEON, TOAcceptDungeonReq.CreateBuilder().SetDungeonId(0).SetAct(1).Build()));
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, TOChallengeBossReq.CreateBuilder().SetStar(1).SetDate(0).Build()));
