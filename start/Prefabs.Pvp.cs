@@ -68,6 +68,26 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(CloneBattleRoomView), "_rewardsRoot", Paths("rewards/Reward", 2));
             UnityLoop.RegisterValue(typeof(CloneBattleRoomView), ".", typeof(CloneBattleRoomView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
 
+            // The summaries after an arena fight (won, lost) and a won clone fight (three chests, the first free, each with its price
+            // tag and opening effect, and a root for each chest's reward).
+            UnityLoop.RegisterPrefab(Const.PVPSummaryWinRootPath, typeof(PVPWinSummaryView));
+            UnityLoop.RegisterPrefab(Const.PVPSummaryLoseRootPath, typeof(PVPLoseSummaryView));
+            UnityLoop.RegisterPrefab(Const.CloneBattleWinRoot, typeof(CloneBattleWinSummaryView));
+            UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), "canvas", typeof(Canvas));
+            foreach (string chest in Paths("_rewardButtonContainer/Chest", 3))
+            {
+                UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), chest, typeof(Image), typeof(Button));
+                UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), chest + "/NORENAME_Diamond_Image/Text", typeof(Text));
+                UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), chest + "/NORENAME_Chest_FX");
+            }
+            foreach (string root in Paths("_rewardsRootParentRT/Root", 3)) UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), root);
+            UnityLoop.RegisterValue(typeof(CloneBattleWinSummaryView), ".", typeof(CloneBattleWinSummaryView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
+
+            // The knockout's banner in the combat scene (both sides cast knockouts in an arena fight).
+            UnityLoop.RegisterPrefab("Combat/CombatKnockOutHint", typeof(CombatKnockOutHintView));
+            foreach (string image in new[] { "Image_Bg", "Image_Font", "Image_Font_2" })
+                UnityLoop.RegisterPart(typeof(CombatKnockOutHintView), image, typeof(Image));
+
             // A reward's icon (shared), as the pool spawns it.
             UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
 

@@ -119,7 +119,8 @@ namespace GameServer
             History(c.State, c.Account, other, true, win, mine, now - mine, key);
             History(c.State, other, c.Account, false, !win, theirs, otherNow - theirs, key);
             c.State.Push(other, TOCmds.ARENA_NOTICE, TOArenaNotice.DefaultInstance);
-            return Proto.With(res, ("Ranking", now), ("OpponentRanking", otherNow), ("Date", c.Role.Time.Date));
+            // The places before the fight: the client shows the old and the new (the better of the two after a win).
+            return Proto.With(res, ("Ranking", mine), ("OpponentRanking", theirs), ("Date", c.Role.Time.Date));
         }
 
         /// <summary>The roles from the first place down: the kept order, then the roles not in it yet in the order they were made.</summary>
@@ -151,11 +152,11 @@ namespace GameServer
             return offer.Select(a => TOArenaOpponent.CreateBuilder().SetRanking(all.IndexOf(a)).SetRank(Rank(c.State, a)).Build());
         }
 
-        /// <summary>A role's arena card; its head is its portrait hero, else its team's first hero.</summary>
+        /// <summary>A role's arena card; its head is its portrait hero, else its team's first hero, else its first hero.</summary>
         static TOArenaRank Rank(State s, Account a) => TOArenaRank.CreateBuilder().SetName(a.Name).SetHead(Head(a.Role))
             .SetRating(Ratings.Team(s, a.Role)).SetGuildName(a.Role.GuildData.GuildName).SetRoleId(a.EncRoleId).Build();
 
-        static int Head(TORole r) => r.Head != 0 ? r.Head : Ratings.TeamHeroes(r).Select(h => h.Id).FirstOrDefault();
+        static int Head(TORole r) => r.Head != 0 ? r.Head : Ratings.TeamHeroes(r).Concat(r.Heros.HerosList).Select(h => h.Id).FirstOrDefault();
 
         /// <summary>The role's arena data: refused while the arena is locked.</summary>
         static TOArenaData Data(Call c) =>

@@ -31,6 +31,12 @@ namespace GameServer
         static readonly ConditionalWeakTable<State, Rooms> All = new ConditionalWeakTable<State, Rooms>();
         static readonly Random Random = new Random();
 
+        /// <summary>The paid chests of a won clone fight: the room's reward again, for troop's chestDiamonds each, as many as the
+        /// summary's chests after the free one.</summary>
+        sealed class Chest { public List<TOArticle> Articles; public int Bought; }
+        const int PaidChests = 2;
+        static readonly ConditionalWeakTable<Account, Chest> Chests = new ConditionalWeakTable<Account, Chest>();
+
         public static Room Of(State s, Account a) => All.GetOrCreateValue(s).List.FirstOrDefault(r => r.Members.Any(m => m.Account == a));
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
@@ -96,6 +102,14 @@ namespace GameServer
                 Changed(c, room);
                 return c.Reply();
             };
+            rules[typeof(TOBuyChestReq)] = c =>
+            {
+                if (!Chests.TryGetValue(c.Account, out Chest chest) || chest.Bought >= PaidChests) throw new Refusal(TOResults.FORBIDDEN);
+                Player.Spend(c, State.Int(c.State.Rows("troop").FirstOrDefault(), "chestDiamonds"));
+                chest.Bought++;
+                c.State.Give(c.Account, chest.Articles);
+                return c.Reply();
+            };
             rules[typeof(TOTroopFightReq)] = c =>
             {
                 (Room room, Member me) = Mine(c);
@@ -108,6 +122,8 @@ namespace GameServer
                     me.Win++;
                     call.State.Give(call.Account, reward);
                     checkout.AddRangeRewards(reward);
+                    checkout.SetExtension(TOTroopCheckout.Ckt, TOTroopCheckout.CreateBuilder().AddRangeChargedChest(reward).Build());
+                    Chests.AddOrUpdate(call.Account, new Chest { Articles = reward });
                     Changed(call, room);
                 }});
                 return c.Reply();

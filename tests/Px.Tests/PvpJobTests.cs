@@ -201,7 +201,7 @@ namespace Px.Tests
             // b beats a, who is above: their places swap, a is told and both keep the fight.
             var won = cb.Answer<TOArenaFightRes>(TOCmds.ARENA_FIGHT, TOArenaFightReq.CreateBuilder().SetOpponentIndex(ia).Build());
             Assert.True(won.Win);
-            Assert.Equal((placeA, placeB), (won.Ranking, won.OpponentRanking));
+            Assert.Equal((placeB, placeA), (won.Ranking, won.OpponentRanking));
             lock (f.State.Sync)
             {
                 Assert.Equal((placeA, placeB), (Arena.Place(f.State, b), Arena.Place(f.State, a)));
@@ -288,6 +288,71 @@ namespace Px.Tests
                 foreach (var conn in conns) conn.Dispose();
                 f.BackHome();
             }
+        }
+    
+        [Fact]
+        public void ArenaFightsTheRoleAboveSwapsPlacesAndShowsRewardsHistoryAndReplay()
+        {
+            const string Pvp = "GeneralRoot(Clone)/PVPRoot(Clone)/", Cards = Pvp + "_loopScrollRect/content/";
+            f.Cheat("levelup 10");
+            Account above;
+            int mine;
+            lock (f.State.Sync)
+            {
+                mine = Arena.Place(f.State, f.Account);
+                above = Arena.Places(f.State)[mine - 1];
+            }
+            using var other = new RoleConnection(f, above);
+            string Card(string name) => f.Game.Texts(Cards.TrimEnd('/')).First(t => t.path.EndsWith("/topicName") && t.text == name).path.Split('/')[^2];
+            try
+            {
+                // The arena opens at level 10 from its building: the other roles around the role's place.
+                Assert.True(f.Game.Tap(GameFixture.Planet + "ARENA"));
+                f.Shown(() => f.Click(GameFixture.Option + "enterButton", 0), o => o.Any(l => l.EndsWith("(PVPView)")));
+                f.Must(() => f.Texts(Pvp + "rankText") == (mine + 1).ToString(), 10);
+                Assert.Equal((mine, mine), (f.Account.Role.Arena.BestRanking, ArenaModel.Instance.Opponents.Count(o => o.Ranking <= mine + 1) - 1));
+                // A free refresh, then the ranking list in the order of the places.
+                f.Click(Pvp + "refreshButton");
+                f.Must(() => f.Account.Role.Arena.RefreshTimes == 1, 5);
+                f.Click(Pvp + "RankingButton");
+                var names = f.Game.Texts(Pvp + "PVPTopRankingWindow(Clone)").Where(t => t.path.EndsWith("/TeamName")).Select(t => t.text).ToList();
+                Assert.True(names.IndexOf(above.Name) == mine - 1 && names.IndexOf(f.Name) == mine);
+                f.Click(Pvp + "PVPTopRankingWindow(Clone)/closeButton");
+
+                // The fight: combat, the summary with the places, back to the arena one place up; the other is told, both keep it.
+                f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Any(l => l.EndsWith("(PVPWinSummaryView)")), 60);
+                Assert.Equal(((mine + 1).ToString(), mine.ToString()), (f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/oldValueText"), f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/newValueText")));
+                f.Game.Wait(3);
+                f.Shown(() => f.Click("CombatRoot(Clone)/PVPWinRoot(Clone)/uiButton"), o => o.Any(l => l.EndsWith("(PVPView)")), 30);
+                f.Must(() => f.Texts(Pvp + "rankText") == mine.ToString() && f.Game.Texts(Cards.TrimEnd('/')).Any(t => t.text == above.Name), 10);
+                lock (f.State.Sync) Assert.Equal((mine - 1, mine), (Arena.Place(f.State, f.Account), Arena.Place(f.State, above)));
+                Assert.Equal((1, 2), (f.Account.Role.Arena.FightTimes, f.Account.Role.Arena.Score));
+                f.Must(() => other.Pushes.Any(m => m.Cmd == TOCmds.ARENA_NOTICE), 5);
+
+                // Again during the cool-down: refused with its tip; sped up for its diamonds, the refresh is back.
+                f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Contains("text: NoticeTextView: Model-ErrorConst/ArenaPvpCountDowning"));
+                int diamonds = f.Account.Role.Diamond;
+                f.Click(Pvp + "resettingCoolingButton");
+                f.Must(() => f.Game.Buttons().Contains(Pvp + "refreshButton"), 5);
+                Assert.Equal(diamonds - 10, f.Account.Role.Diamond);
+
+                // The day's score reward (2 points reached): its gold.
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(Pvp + "PointsButton");
+                f.Click(Pvp + "PVPRewardWindow(Clone)/_LoppScrollRect/content/RewardItem0/getButton");
+                f.Must(() => f.Account.Role.Gold.Gold == gold + 2000 && f.Account.Role.Arena.ScoreRewardMaskList.SequenceEqual(new[] { 1L }), 5);
+                f.Click(Pvp + "PVPRewardWindow(Clone)/closeButton");
+
+                // The history, and the fight's replay from it.
+                f.Click(Pvp + "BattleReportButton");
+                Assert.Equal(above.Name, f.Texts(Pvp + "PVPBattleReport(Clone)/_LoppScrollRect/content/Item_0/_playerNameText"));
+                f.Shown(() => f.Click(Pvp + "PVPBattleReport(Clone)/_LoppScrollRect/content/Item_0/_replayButton"), o => o.Any(l => l.EndsWith("(PVPWinSummaryView)")), 60);
+                f.Game.Wait(3);
+                f.Shown(() => f.Click("CombatRoot(Clone)/PVPWinRoot(Clone)/uiButton"), o => o.Any(l => l.EndsWith("(PVPView)")), 30);
+                f.Click(Pvp + "closeButton");
+                NoException();
+            }
+            finally { f.BackHome(); }
         }
     }
 }
