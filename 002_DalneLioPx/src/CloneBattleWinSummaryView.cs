@@ -289,7 +289,7 @@ namespace DalneLio.Px
                 if (pearentButton != button && pearentButton.interactable)
                 {
 
-                    var txt = diamondGo.GetComponentInChildren<Text>();
+                    var txt = diamondGo.GetComponentInChildren<Text>(true);
                     txt.text = BattleModel.Instance.BuyChestCost.ToString();
                     // Red means the player can't afford the next chest with the balance at this
                     // moment; the color isn't refreshed if the balance changes later.

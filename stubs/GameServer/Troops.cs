@@ -12,8 +12,8 @@ namespace GameServer
     /// <summary>The rooms live while the server runs. A room fights the clone of a hero of troop_config_file (its bossId); its
     /// creator, who must own that hero, leads it at seat 0; others join by the room's id and key (a chat invite carries them) or
     /// by fast join to a room of that boss that allows it (else TROOP_FAST_JOIN_FAILED: the client then creates one). Each
-    /// member brings one of its heroes; with four members each may fight the clone troop's fightTimes times; leaving passes the
-    /// lead on, the last one out closes the room. Every change is pushed to the other members (TROOP_CHANGED).</summary>
+    /// member brings one of its heroes; with four members each may fight the clone troop's fightTimes times (and may not leave between
+    /// its first fight and its last); leaving passes the lead on, the last one out closes the room. Every change is pushed to the other members (TROOP_CHANGED).</summary>
     public static class Troops
     {
         public const int Seats = 4;
@@ -78,7 +78,7 @@ namespace GameServer
             rules[typeof(TOTroopQuitReq)] = c =>
             {
                 (Room room, Member me) = Mine(c);
-                if (me.Win > 0) throw new Refusal(TOResults.FORBIDDEN);
+                if (me.Win > 0 && me.Win < FightTimes(c.State)) throw new Refusal(TOResults.FORBIDDEN);
                 room.Members.Remove(me);
                 if (room.Members.Count == 0) All.GetOrCreateValue(c.State).List.Remove(room);
                 else if (room.Leader == me.Seat) room.Leader = room.Members.Min(m => m.Seat);

@@ -221,9 +221,10 @@ namespace Px.Tests
         }
     
         [Fact]
-        public void TroopIsCreatedJoinedByFastJoinAndByInviteSetFoughtAndLeftWithEachChangeShown()
+        public void TroopIsCreatedJoinedByFastJoinAndByInviteSetAndFoughtWithEachChangeShown()
         {
             const string Join = "GeneralRoot(Clone)/CloneBattleJoinRoot(Clone)/", Room = "GeneralRoot(Clone)/CloneBattleRoomRoot(Clone)/";
+            f.Cheat("levelup 5");
             Account[] others = new[] { "Tb", "Tc", "Td" }.Select(n => f.NewRole("troop-" + n + f.Id, n + f.Id)).ToArray();
             RoleConnection[] conns = others.Select(a => new RoleConnection(f, a)).ToArray();
             var (b, c, d) = (conns[0], conns[1], conns[2]);
@@ -271,16 +272,28 @@ namespace Px.Tests
                 Assert.True(c.Answer<TOBattleOperationRes>(TOCmds.BATTLE_OPERATION, approval).EventsList.Single().GetExtension(TOCheckout.Event).Win);
                 f.Must(() => f.Texts(Room + "_playerListContainer/Seat2/_playerStateGO/_palyerProgressText").Contains("CloneBattleProgressFormatStr"), 10);
                 Assert.Equal(TOResults.FORBIDDEN, c.Answer<TOErrorRes>(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance).Error);
+
+                // The leader fights: combat, the summary's free chest (the room's reward) and a paid one, back to the room.
+                const string Summary = "CombatRoot(Clone)/CloneBattleWinRoot(Clone)/";
+                long gold = f.Account.Role.Gold.Gold;
+                int diamonds = f.Account.Role.Diamond;
+                f.Game.Wait(2);
+                f.Shown(() => f.Click(Room + "_startChallengeButton"), o => o.Any(l => l.EndsWith("(CloneBattleWinSummaryView)")), 60);
+                f.Game.Wait(3);
+                f.Click(Summary + "_rewardButtonContainer/Chest0");
+                f.Must(() => f.Account.Role.Gold.Gold == gold + 3000, 10);
+                f.Must(() => !f.Game.Buttons().Contains(Summary + "_rewardButtonContainer/Chest0"), 5);
+                f.Click(Summary + "_rewardButtonContainer/Chest1");
+                f.Must(() => f.Account.Role.Gold.Gold == gold + 6000 && f.Account.Role.Diamond == diamonds - 50, 10);
+                f.Shown(() => f.Click(Summary + "_closeButton"), o => o.Any(l => l.EndsWith("(CloneBattleRoomView)")), 30);
+                f.Must(() => f.Texts(Room + "_playerListContainer/Seat0/_playerStateGO/_palyerProgressText").Contains("CloneBattleProgressFormatStr"), 10);
+                Assert.Equal(1, room.Members.First(m => m.Account == f.Account).Win);
+
+                // A member who hasn't fought leaves: the others see the seat empty.
                 b.Ask(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance);
                 f.Must(() => Seat(1) == "", 10);
                 Assert.True(c.Pushes.Count(m => m.Cmd == TOCmds.TROOP_CHANGED) >= 3);
-
-                // The leader leaves (once the room has taken in the last change): back to the bosses, the lead passes on.
-                f.Game.Wait(2);
-                f.Shown(() => f.Click(Room + "_quitButton"), o => o.Any(l => l.EndsWith("(CloneBattleJoinView)")));
-                Assert.Null(Troops.Of(f.State, f.Account));
-                Assert.Equal(2, room.Leader);
-                f.Click(Join + "BtClose");
+                f.Click(Room + "BtClose");
                 NoException();
             }
             finally
