@@ -91,12 +91,13 @@ namespace Px.Start
             // position shows its opening/adding part (tapped) or its training hero.
             UnityLoop.RegisterPrefab(Const.TrainingRoomRootName, typeof(GuildTrainingView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(GuildTrainingView), "_front", typeof(RectTransform), typeof(CanvasGroup));
+            UnityLoop.RegisterListener(typeof(GuildTrainingView), "BtClose", nameof(GuildTrainingView.OnBtClose));
             UnityLoop.RegisterPart(typeof(GuildTrainingView), "_scrollSnap", typeof(GuildTrainingHorizontalScroll), typeof(ScrollRect));
             UnityLoop.RegisterRef(typeof(GuildTrainingView), "_roomAddRoot", "_scrollSnap/content");
             UnityLoop.RegisterPart(typeof(GuildTrainingView), "_roomPrefab", typeof(TrainingRoomView));
             foreach (var b in new[] { "NextButton", "PrevButton" }) UnityLoop.RegisterPart(typeof(GuildTrainingHorizontalScroll), b, typeof(Button));
             UnityLoop.RegisterRef(typeof(TrainingRoomView), "RoomSlots", "slot0", "slot1", "slot2", "slot3");
-            UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_training", typeof(TrainingRoomSlotTrainingView));
+            UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_training", typeof(TrainingRoomSlotTrainingView), typeof(BoxCollider));
             UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_add", typeof(TrainingRoomSlotAddView), typeof(BoxCollider));
             UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "aniScarecrow", typeof(SkeletonAnimation), typeof(MeshRenderer));
 

@@ -29,10 +29,11 @@ namespace DalneLio.Px
     /// <summary>Quality 1..6 from the tables is cast as quality - 1.</summary>
     public enum QualityType { White, Green, Blue, Purple, Orange, Red }
 
-    /// <summary>0 (Unlocked) is what an empty show-filter slot asks for.</summary>
+    /// <summary>0 (Unlocked) is what an empty show-filter slot asks for; Location (the training room's pickers: the heroes in
+    /// the player's hands) is the same status.</summary>
     public enum HeroGlobalStatus
     {
-        Unlocked, Locked, CanUnlock, Training, ExpMax, ChallengeDead, FieldWorking, Location, Peaceful, SlotsIndex, Team
+        Unlocked, Locked, CanUnlock, Training, ExpMax, ChallengeDead, FieldWorking, Peaceful, SlotsIndex, Team, Location = Unlocked
     }
 
     /// <summary>Ids of the UnlockFunction table.</summary>

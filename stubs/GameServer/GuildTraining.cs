@@ -18,7 +18,7 @@ namespace GameServer
             rules[typeof(TOGuildTrainOpenReq)] = c =>
             {
                 int position = c.Req<TOGuildTrainOpenReq>().Position;
-                Guilds.Mine(c);
+                Room(c);
                 JsonElement row = c.State.Rows("guild_train").FirstOrDefault(r => State.Int(r, "position") == position);
                 if (row.ValueKind != JsonValueKind.Object || c.Role.GuildData.TrainingList.Any(t => t.Position == position)) throw new Refusal(TOResults.DATA_ERROR);
                 if (c.Role.Level < State.Int(row, "roleLevel") || c.Role.Vip.Level < State.Int(row, "vipLevel")) throw new Refusal(TOResults.NEED_LEVEL);
@@ -29,7 +29,7 @@ namespace GameServer
             rules[typeof(TOGuildTrainStartReq)] = c =>
             {
                 var req = c.Req<TOGuildTrainStartReq>();
-                Guild g = Guilds.Mine(c);
+                Guild g = Room(c);
                 var training = c.Role.GuildData.TrainingList.ToList();
                 int i = training.FindIndex(t => t.Position == req.Position);
                 if (i < 0 || !c.Role.Heros.HerosList.Any(h => h.Id == req.Hero) || training.Any(t => t.Hero == req.Hero)) throw new Refusal(TOResults.DATA_ERROR);
@@ -37,7 +37,8 @@ namespace GameServer
                 training[i] = training[i].ToBuilder().SetHero(req.Hero).Build();
                 g.TrainSince[Key(c, req.Position)] = Now;
                 Guilds.SetGuild(c.Account, c.Role.GuildData.ToBuilder().ClearTraining().AddRangeTraining(training));
-                return exp > 0 ? c.Reply(("Exp", exp)) : c.Reply();
+                // No exp when the position held no hero (the generic reply would fill it from the role's own exp).
+                return exp > 0 ? c.Reply(("Exp", exp)) : TOGuildTrainStartRes.DefaultInstance;
             };
             rules[typeof(TOGuildTrainSettleReq)] = c =>
             {
@@ -46,6 +47,13 @@ namespace GameServer
                     .Select(t => TOIntPair.CreateBuilder().SetOne(t.Hero).SetTwo(Settle(c, g, t)).Build()).Where(p => p.Two > 0).ToList();
                 return c.Reply(("IdExps", pairs));
             };
+        }
+
+        /// <summary>The caller's guild, whose level opens the training room (guild: trainGuildLevel).</summary>
+        static Guild Room(Call c)
+        {
+            Guild g = Guilds.Mine(c);
+            return g.Level(TOGuildResearchTypes.GUILD_LEVEL) >= Guilds.Config(c, "trainGuildLevel") ? g : throw new Refusal(TOResults.FORBIDDEN);
         }
 
         static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();

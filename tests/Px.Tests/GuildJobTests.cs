@@ -113,12 +113,15 @@ namespace Px.Tests
         void Ensure()
         {
             if (founding != null) return;
+            if (f.Account.Role.Level < 15) f.Cheat("levelup 15");
             int from = f.Game.Output.Count;
             rival = new Member(f, "Rv" + Id, 300);
             rival.Ok(TOCmds.GUILD_CREATE, TOGuildCreateReq.CreateBuilder().SetName("Rivals" + Id).SetBadge(2).Build());
             rival.Ok(TOCmds.GUILD_SET, TOGuildSetReq.CreateBuilder().SetLevel(1).SetNeedApprove(true).Build());
             f.Cheat("item diamond 300");
-            f.Click(GameFixture.Tiles + "Guild");
+            // The planet's guild building (Home's tiles show the guild's once Home comes back on top).
+            f.Must(() => f.Game.Tap(GameFixture.Planet + "GUILD"), 5);
+            f.Click(GameFixture.Option + "enterButton");
             f.Must(() => f.Texts(List.TrimEnd('/')).Contains("Rivals" + Id), 10);
             f.Click(List + "searchButton");
             f.Game.Type(Dialogs + "SearchGuildDialog(Clone)/inputField", "Rivals" + Id);
@@ -139,7 +142,23 @@ namespace Px.Tests
             f.Click(create + "okButton", 0);
             f.Must(() => f.Texts(Home + "_nameText") == "Knights" + Id, 10);
             founding = f.Game.Output.Skip(from).ToList();
+            // Five members join and research the guild's level three times each (guild: maxResearchTimes) with diamonds: 15 x 20
+            // exp raise it to level 5 (guild_level), which opens training, field work, slots and red packets.
+            for (int i = 0; i < 5; i++)
+                using (var m = new Member(f, "B" + i + Id, 50))
+                {
+                    m.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build());
+                    for (int r = 0; r < 3; r++) m.Ok(TOCmds.GUILD_RESEARCH, TOGuildResearchReq.CreateBuilder().SetType(TOGuildResearchTypes.GUILD_LEVEL).SetUseDiamond(true).Build());
+                }
+            Assert.Equal(5, Mine.Level(TOGuildResearchTypes.GUILD_LEVEL));
             f.BackHome();
+        }
+
+        /// <summary>From Home to the guild's home and one of its functions.</summary>
+        void Open(string function)
+        {
+            f.Click(GameFixture.Tiles + "Guild");
+            f.Click(Home + "functions/" + function + "/_myButton", 2);
         }
 
         void Confirm(string dialog) => f.Click(dialog + "CommonWindowPrefab(Clone)/confirmButton", 2);
@@ -215,15 +234,60 @@ namespace Px.Tests
                 f.Game.Type("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_contentInputField", "At the hall");
                 Tip(() => f.Click("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_sendButton", 0), "Const/GuildEmailSendSuccessTips");
                 Assert.Contains(c.Account.Role.Mails.MailsList, m => m.Title == "Muster");
-                int diamonds = f.Account.Role.Diamond;
+                int diamonds = f.Account.Role.Diamond, exp = Mine.Exps.GetValueOrDefault(0);
                 f.Click(Home + "functions/Research/_myButton", 2);
                 f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/slots/slot0/_Button");
                 Tip(() => f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/diamondButton", 0), TxtConst.Instance.AddResearchSuccessTips);
                 Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
-                Assert.Equal(20, Mine.Exps[0]);
+                Assert.Equal(exp + 20, Mine.Exps[0]);
                 f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/closeButton");
                 f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/closeButton", 2);
                 f.Click(Node + "closeButton", 2);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // Job 41: the training room: two positions opened (the first free, the second for its diamonds), the hero trained in the
+        // first; the hero already training refused by the picker for the second; the exp of the time trained settled on reopening.
+        [Fact]
+        public void Job41GuildTraining()
+        {
+            const string Room = "GeneralRoot(Clone)/GuildTrainRoomRoot(Clone)/", Picker = "GeneralRoot(Clone)/SelectTeamRoot(Clone)/";
+            string Slot(int i) => Room + "_scrollSnap/content/_roomPrefab(Clone)/slot" + i + "/";
+            void OpenPosition(int i)
+            {
+                f.Must(() => f.Game.Tap(Slot(i) + "_add"), 5);
+                f.Game.Wait(0.5f); // the confirm window wires its buttons on its first frame
+                f.Click(Room + "CommonWindowPrefab(Clone)/confirmButton", 2);
+            }
+            void Pick(int i) => f.Shown(() => f.Must(() => f.Game.Tap(Slot(i) + "_add"), 5), o => o.Contains("view: " + Picker.TrimEnd('/') + " (SelectTeamRootView)"));
+            int mark = f.Mark;
+            try
+            {
+                Ensure();
+                f.Cheat("item diamond 100");
+                int diamonds = f.Account.Role.Diamond, hero = f.Account.Role.Heros.HerosList[0].Id;
+                Open("Training");
+                OpenPosition(0);
+                Pick(0);
+                f.Click(Picker + "charactersView/Character" + hero + "/itemButton", 2);
+                f.Must(() => f.Texts(Slot(0) + "_training/_expInfo") != "", 5);
+                OpenPosition(1);
+                Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
+                Assert.Equal(new[] { (0, hero), (1, -1) }, f.Account.Role.GuildData.TrainingList.Select(t => (t.Position, t.Hero)));
+                Pick(1);
+                Tip(() => f.Click(Picker + "charactersView/Character" + hero + "/itemButton", 0), I2.Loc.ScriptLocalization.Get("View-Office/SelectWarningTipsTraining"));
+                f.Click(Picker + "returnButton", 2);
+                Assert.Equal(-1, f.Account.Role.GuildData.TrainingList[1].Hero);
+                string before = f.Texts(Slot(0) + "_training/_expInfo");
+                f.Click(Room + "BtClose", 4);
+                // Reopened: the room settles its heroes' time (guild_train_exp_level: heroExp a minute) and shows the exp.
+                f.Click(Home + "functions/Training/_myButton");
+                TOHero trained() => f.Account.Role.Heros.HerosList.First(h => h.Id == hero).GetExtension(TOHero.Character);
+                f.Must(() => f.Texts(Slot(0) + "_training/_expInfo") is string shown && shown != before && shown.StartsWith(trained().Exp + "/"), 10);
+                f.Click(Room + "BtClose", 2);
+                f.Click(Node + "closeButton", 2);
+                f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
         }
