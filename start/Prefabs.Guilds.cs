@@ -101,6 +101,17 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_add", typeof(TrainingRoomSlotAddView), typeof(BoxCollider));
             UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "aniScarecrow", typeof(SkeletonAnimation), typeof(MeshRenderer));
 
+            // Field work: five places of the team, the scene (its own prefab, made by the view) with the heroes' places and the
+            // enemy's (the last), its ground's tiles.
+            UnityLoop.RegisterPrefab("GuildFieldWorkTeam", typeof(GuildFieldWorkTeamRootView), typeof(CanvasGroup));
+            UnityLoop.RegisterRef(typeof(GuildFieldWorkTeamRootView), "addButtonViews", Enumerable.Range(0, 5).Select(i => "team/add" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 5)) UnityLoop.RegisterPart(typeof(GuildFieldWorkTeamRootView), "team/add" + i, typeof(GuildFieldWorkTeamAddRoleView));
+            UnityLoop.RegisterValue(typeof(GuildFieldWorkTeamRootView), ".", typeof(GuildFieldWorkTeamRootView), "sceneViewPrefab", UnityLoop.Asset("Guild/GuildFieldWorkTeamScene"));
+            UnityLoop.RegisterPrefab("Guild/GuildFieldWorkTeamScene", typeof(GuildFieldWorkTeamSceneView));
+            UnityLoop.RegisterRef(typeof(GuildFieldWorkTeamSceneView), "rolePosition", Enumerable.Range(0, 6).Select(i => "roles/role" + i).ToArray());
+            UnityLoop.RegisterRef(typeof(ExploreDetailGroundView), "GroundGraphics", "ground0", "ground1", "ground2");
+            foreach (var g in new[] { "ground0", "ground1", "ground2" }) UnityLoop.RegisterPart(typeof(ExploreDetailGroundView), g, typeof(Image));
+
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());
             UnityLoop.RegisterPrefab("Guild/GuildResearchDialog", typeof(GuildResearchDialog));

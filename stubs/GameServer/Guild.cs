@@ -21,6 +21,8 @@ namespace GameServer
         public int Day;
         /// <summary>When each member's training position ("roleId:position") started counting its hero's exp (Unix seconds).</summary>
         public Dictionary<string, long> TrainSince = new Dictionary<string, long>();
+        /// <summary>When each member's field work ends (Unix seconds), by role id.</summary>
+        public Dictionary<int, long> FieldWorkEnd = new Dictionary<int, long>();
         public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 

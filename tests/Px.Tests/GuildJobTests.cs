@@ -291,5 +291,43 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+
+        // Job 42: field work: no team refused by the view; the quick team sent (a field work of the day); sped up for the diamonds of
+        // the time left; the task's reward and the hero's share taken, the next task given.
+        [Fact]
+        public void Job42GuildFieldWork()
+        {
+            const string View = "GeneralRoot(Clone)/GuildFieldWorkTeam(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
+            int mark = f.Mark;
+            try
+            {
+                Ensure();
+                f.Cheat("item diamond 200");
+                TORole before = f.Account.Role;
+                int Shards(TORole r) => r.Bag.ShardsList.Where(x => x.Id == 1).Sum(x => x.Count);
+                int Coins(TORole r) => r.Bag.ItemsList.Where(x => x.Id == TOItems.GUILD_COIN).Sum(x => x.Count);
+                Open("FieldWorkTeam");
+                Assert.Equal("3/3", f.Texts(View + "remainTimes"));
+                Tip(() => f.Click(View + "startButton", 0), TxtConst.Instance.fieldWorkTeamMumbersRequesTips);
+                f.Click(View + "matchButton");
+                f.Click(View + "startButton", 2);
+                Assert.Equal((1, 1), (f.Account.Role.GuildData.FieldWorkTimes, f.Account.Role.GuildData.FieldWorkHerosCount));
+                int cost = int.Parse(f.Texts(View + "complateDiamondText"));
+                Assert.InRange(cost, 129, 130); // an hour left (guild_field_work_time_level: 3600 s), by the client's prices
+                f.Click(View + "complateDiamondButton", 2);
+                Assert.InRange(before.Diamond - f.Account.Role.Diamond, cost - 1, cost);
+                f.Shown(() => f.Click(View + "getRewardButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Contains("5000", f.Texts(Reward + "ItemList"));
+                TORole after = f.Account.Role;
+                Assert.Equal((before.Gold.Gold + 5000, Coins(before) + 20, Shards(before) + 2), (after.Gold.Gold, Coins(after), Shards(after)));
+                Assert.Equal((1, 0), (after.GuildData.FieldWorkTaskId, after.GuildData.FieldWorkHerosCount));
+                f.Click(Reward + "CloseButton");
+                Assert.Equal("2/3", f.Texts(View + "remainTimes"));
+                f.Click(View + "closeButton", 2);
+                f.Click(Node + "closeButton", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
     }
 }
