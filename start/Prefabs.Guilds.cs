@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.UI.Extensions;
 using Spine.Unity;
+using Assets.Scripts.Guild.GuildSlots;
 
 namespace Px.Start
 {
@@ -111,6 +112,19 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(GuildFieldWorkTeamSceneView), "rolePosition", Enumerable.Range(0, 6).Select(i => "roles/role" + i).ToArray());
             UnityLoop.RegisterRef(typeof(ExploreDetailGroundView), "GroundGraphics", "ground0", "ground1", "ground2");
             foreach (var g in new[] { "ground0", "ground1", "ground2" }) UnityLoop.RegisterPart(typeof(ExploreDetailGroundView), g, typeof(Image));
+
+            // Slots: six reels made from the reel prefab, each with the five faces (the seven first) kept out of sight; the change
+            // button's image (greyed out); the rewards' dialog, a row for each number of sevens.
+            UnityLoop.RegisterPrefab("GuildSlotsRoot", typeof(GuildSlotsRootView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(GuildSlotsRootView), "_changeButton", typeof(Button), typeof(Image));
+            UnityLoop.RegisterPart(typeof(GuildSlotsRootView), "rewardInfoDialog", typeof(GuildSlotsRewardInfoDialog));
+            UnityLoop.RegisterInactive(typeof(GuildSlotsRootView), "rewardInfoDialog");
+            UnityLoop.RegisterRef(typeof(GuildSlotsRewardInfoDialog), "rewardsParents", Enumerable.Range(0, 7).Select(i => "rewards/row" + i).ToArray());
+            UnityLoop.RegisterValue(typeof(GuildSlotsView), ".", typeof(GuildSlotsView), "SlotsItemPrefab", UnityLoop.Asset("Guild/GuildSlotsItem"));
+            UnityLoop.RegisterPrefab("Guild/GuildSlotsItem", typeof(GuildSlotsItem), typeof(RectTransform));
+            UnityLoop.RegisterRef(typeof(GuildSlotsItem), "SlotsPrefabs", Enumerable.Range(0, 5).Select(i => "faces/" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 5)) UnityLoop.RegisterPart(typeof(GuildSlotsItem), "faces/" + i, typeof(RectTransform), typeof(Image));
+            UnityLoop.RegisterInactive(typeof(GuildSlotsItem), "faces");
 
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());

@@ -329,5 +329,47 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+
+        // Job 43: the slots, without the reels' spin: the day's three plays (guild_slots_play_level), the first one's reels without a
+        // seven changed for free (the sevens kept), each taken for the reward of its sevens (guild_slots_reward); a fourth refused.
+        [Fact]
+        public void Job43GuildSlots()
+        {
+            const string View = "GeneralRoot(Clone)/GuildSlotsRoot(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
+            int Sevens() => f.Account.Role.GuildData.SlotsList.Count(x => x == 0);
+            int mark = f.Mark;
+            try
+            {
+                Ensure();
+                Open("Slots");
+                Assert.Contains("3/3", f.Texts(View + "_remainTimesText"));
+                f.Click(View + "jumpAnimaToggle");
+                for (int play = 1; play <= 3; play++)
+                {
+                    f.Click(View + "StartButton");
+                    Assert.Equal((play, 6), (f.Account.Role.GuildData.SlotsTimes, f.Account.Role.GuildData.SlotsCount));
+                    if (play == 1 && Sevens() < 6)
+                    {
+                        var before = f.Account.Role.GuildData.SlotsList.Where(x => x == 0).ToList();
+                        f.Click(View + "_changeButton");
+                        Assert.Equal(1, f.Account.Role.GuildData.SlotsFreeChangeTimes);
+                        Assert.True(Sevens() >= before.Count);
+                    }
+                    var row = f.State.Rows("guild_slots_reward")[Sevens()];
+                    long gold = f.Account.Role.Gold.Gold;
+                    f.Shown(() => f.Click(View + "_directExchangeButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                    Assert.Equal(gold + GameServer.GuildFieldWork.Articles(row, "reward").Sum(a => a.Type == TOArticles.GOLD ? a.GetExtension(TOGold.Atc).Gold : 0), f.Account.Role.Gold.Gold);
+                    Assert.Equal(0, f.Account.Role.GuildData.SlotsCount);
+                    f.Click(Reward + "CloseButton");
+                }
+                Assert.Contains("0/3", f.Texts(View + "_remainTimesText"));
+                Tip(() => f.Click(View + "StartButton", 0), TxtConst.Instance.GuildSlotsTimesRunoutTips);
+                Assert.Equal(3, f.Account.Role.GuildData.SlotsTimes);
+                f.Click(View + "_closeButton", 2);
+                f.Click(Node + "closeButton", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
     }
 }
