@@ -126,6 +126,22 @@ namespace Px.Start
             foreach (var i in Enumerable.Range(0, 5)) UnityLoop.RegisterPart(typeof(GuildSlotsItem), "faces/" + i, typeof(RectTransform), typeof(Image));
             UnityLoop.RegisterInactive(typeof(GuildSlotsItem), "faces");
 
+            // Tasks: a row for each task of the guild_task table, the selected task's three rewards (their take buttons, and the ones
+            // shown while a reward can't be taken, which tell why), the leader's gift under its node.
+            UnityLoop.RegisterListener(typeof(GuildTaskView), "BtClose", nameof(GuildTaskView.OnBtClose));
+            UnityLoop.RegisterRef(typeof(GuildTaskView), "GuildTaskItemList", Enumerable.Range(0, 3).Select(i => "tasks/task" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 3)) UnityLoop.RegisterPart(typeof(GuildTaskView), "tasks/task" + i, typeof(GuildTaskItemView), typeof(BoxCollider));
+            foreach (var (field, type) in new[] { ("ActivateBtnGo", typeof(Button)), ("ActivatedBtnGo", typeof(Image)), ("ActivateRewardDiamondNumText", typeof(Text)) })
+            {
+                UnityLoop.RegisterPart(typeof(GuildTaskView), "ActivateRewardNode/" + field, type);
+                UnityLoop.RegisterRef(typeof(GuildTaskView), field, "ActivateRewardNode/" + field);
+            }
+            UnityLoop.RegisterListener(typeof(GuildTaskView), "ActivateRewardNode/ActivateBtnGo", nameof(GuildTaskView.OnClickLeaderActivate));
+            UnityLoop.RegisterRef(typeof(GuildTaskDetails), "GuildRewardItemList", Enumerable.Range(0, 3).Select(i => "rewards/reward" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 3)) UnityLoop.RegisterPart(typeof(GuildTaskDetails), "rewards/reward" + i, typeof(GuildRewardItem));
+            foreach (var b in new[] { "RecieveBtnGo", "CantRecieveBtnGo", "DiamondBtnGo", "CantDiamondBtnGo" })
+                UnityLoop.RegisterListener(typeof(GuildRewardItem), b, nameof(GuildRewardItem.OnClickRecieveBtn));
+
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());
             UnityLoop.RegisterPrefab("Guild/GuildResearchDialog", typeof(GuildResearchDialog));

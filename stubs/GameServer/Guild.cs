@@ -23,6 +23,10 @@ namespace GameServer
         public Dictionary<string, long> TrainSince = new Dictionary<string, long>();
         /// <summary>When each member's field work ends (Unix seconds), by role id.</summary>
         public Dictionary<int, long> FieldWorkEnd = new Dictionary<int, long>();
+        /// <summary>Today's progress of each guild task by id; each member's rewards taken ("roleId:task" -> bit per reward); the leader's gift given today.</summary>
+        public Dictionary<int, int> TaskProgress = new Dictionary<int, int>();
+        public Dictionary<string, long> TaskGot = new Dictionary<string, long>();
+        public bool LeaderGift;
         public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 
@@ -169,6 +173,7 @@ namespace GameServer
                 if (req.Type == TOGuildResearchTypes.GUILD_LEVEL) g.TodayExp[c.Account.RoleId] = Get(g.TodayExp, c.Account.RoleId) + Config(c, by + "ResearchExp");
                 SetGuild(c.Account, c.Role.GuildData.ToBuilder().SetResearchTimes(c.Role.GuildData.ResearchTimes + 1));
                 c.State.Give(c.Account, new[] { Store.Article(TOArticles.ITEM, (int)TOItems.GUILD_COIN, Config(c, by + "ResearchCoin")) });
+                GuildTasks.Count(c, g);
                 return c.Reply();
             };
             // A mail to every member from the leader (guild: leaderMails a day) or a vice-leader (viceLeaderMails).
@@ -241,6 +246,9 @@ namespace GameServer
             if (g.Day == today) return g;
             g.Day = today;
             g.TodayExp.Clear();
+            g.TaskProgress.Clear();
+            g.TaskGot.Clear();
+            g.LeaderGift = false;
             foreach (int id in g.Members)
             {
                 Account a = c.State.ById(id);

@@ -42,6 +42,7 @@ namespace GameServer
                 int time = State.Int(Guilds.LevelRow(c, g, TOGuildResearchTypes.FIELD_WORK_TIME), "time");
                 g.FieldWorkEnd[c.Account.RoleId] = Now + time;
                 Guilds.SetGuild(c.Account, d.ToBuilder().SetFieldWorkTimes(d.FieldWorkTimes + 1).ClearFieldWorkHeros().AddRangeFieldWorkHeros(heroes).SetFieldWorkCountdown(time));
+                GuildTasks.Count(c, g);
                 return c.Reply();
             };
             rules[typeof(TOGuildFieldWorkSpeedUpReq)] = c =>

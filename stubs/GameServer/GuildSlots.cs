@@ -30,6 +30,7 @@ namespace GameServer
                     throw new Refusal(TOResults.FORBIDDEN);
                 var reels = Enumerable.Range(0, Reels).Select(_ => Random.Next(Faces)).OrderBy(x => x).ToList();
                 Guilds.SetGuild(c.Account, d.ToBuilder().SetSlotsTimes(d.SlotsTimes + 1).SetSlotsPayChangeTimes(0).ClearSlots().AddRangeSlots(reels));
+                GuildTasks.Count(c, g);
                 return c.Reply(("Slots", reels));
             };
             rules[typeof(TOGuildSlotsChangeReq)] = c =>

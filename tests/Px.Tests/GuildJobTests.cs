@@ -98,7 +98,7 @@ namespace Px.Tests
         // The first guild steps, played once (the main role can found a guild only while it has none): the list, a search, a guild's
         // details, an application, a fast join with no open guild, the empty and the taken name, then its own guild. Their output.
         static List<string> founding;
-        static Member rival;
+        static Member rival, steward;
 
         string Id => f.Id;
         GameServer.Guild Mine => GameServer.Guilds.Of(f.State, f.Account);
@@ -144,12 +144,14 @@ namespace Px.Tests
             founding = f.Game.Output.Skip(from).ToList();
             // Five members join and research the guild's level three times each (guild: maxResearchTimes) with diamonds: 15 x 20
             // exp raise it to level 5 (guild_level), which opens training, field work, slots and red packets.
+            // The first stays on line (a member the later jobs' pushes reach).
             for (int i = 0; i < 5; i++)
-                using (var m = new Member(f, "B" + i + Id, 50))
-                {
-                    m.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build());
-                    for (int r = 0; r < 3; r++) m.Ok(TOCmds.GUILD_RESEARCH, TOGuildResearchReq.CreateBuilder().SetType(TOGuildResearchTypes.GUILD_LEVEL).SetUseDiamond(true).Build());
-                }
+            {
+                var m = new Member(f, "B" + i + Id, 50);
+                m.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build());
+                for (int r = 0; r < 3; r++) m.Ok(TOCmds.GUILD_RESEARCH, TOGuildResearchReq.CreateBuilder().SetType(TOGuildResearchTypes.GUILD_LEVEL).SetUseDiamond(true).Build());
+                if (i == 0) steward = m; else m.Dispose();
+            }
             Assert.Equal(5, Mine.Level(TOGuildResearchTypes.GUILD_LEVEL));
             f.BackHome();
         }
@@ -366,6 +368,45 @@ namespace Px.Tests
                 Tip(() => f.Click(View + "StartButton", 0), TxtConst.Instance.GuildSlotsTimesRunoutTips);
                 Assert.Equal(3, f.Account.Role.GuildData.SlotsTimes);
                 f.Click(View + "_closeButton", 2);
+                f.Click(Node + "closeButton", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // Job 44: the guild's tasks: the research task, done by the members' research of the founding, its base reward taken; the
+        // leader's reward refused by the view until the leader gives the day's gift (the members told), then taken; a member takes its
+        // base reward once.
+        [Fact]
+        public void Job44GuildTasks()
+        {
+            const string View = "GeneralRoot(Clone)/GuildTaskView(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
+            string Gift(int i, string button) => View + "guildTaskDetails/rewards/reward" + i + "/" + button;
+            int Coins() => f.Account.Role.Bag.ItemsList.Where(x => x.Id == TOItems.GUILD_COIN).Sum(x => x.Count);
+            int mark = f.Mark;
+            try
+            {
+                Ensure();
+                f.Cheat("item diamond 100");
+                Open("GuildTaskView");
+                f.Must(() => f.Texts(View + "tasks/task0/ProcessText") == "3/3", 5);
+                long gold = f.Account.Role.Gold.Gold;
+                int coins = Coins(), diamonds = f.Account.Role.Diamond;
+                f.Shown(() => f.Click(Gift(0, "RecieveBtnGo"), 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Equal((gold + 3000, coins + 10), (f.Account.Role.Gold.Gold, Coins()));
+                f.Click(Reward + "CloseButton");
+                Tip(() => f.Click(Gift(1, "CantRecieveBtnGo"), 0), ErrorConst.LeaderGiftNotActive);
+                Tip(() => f.Click(View + "ActivateRewardNode/ActivateBtnGo", 0), TxtConst.Instance.GuildTaskActivateLeaderGiftSuccess);
+                Assert.True(Mine.LeaderGift);
+                Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
+                f.Must(() => steward.Poll().Any(p => p.Cmd == TOCmds.GUILD_TASK_LEADER_GIFT_NOTICE), 5);
+                f.Shown(() => f.Click(Gift(1, "RecieveBtnGo"), 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Equal((gold + 5000, coins + 30), (f.Account.Role.Gold.Gold, Coins()));
+                f.Click(Reward + "CloseButton");
+                var take = TOGuildTaskGetReq.CreateBuilder().SetId(0).SetGift(0).Build();
+                steward.Ok(TOCmds.GUILD_TASK_GET, take);
+                Assert.Equal(TOResults.FORBIDDEN, steward.Refused(TOCmds.GUILD_TASK_GET, take));
+                f.Click(View + "BtClose", 2);
                 f.Click(Node + "closeButton", 2);
                 f.NoExceptionSince(mark);
             }
