@@ -142,6 +142,32 @@ namespace Px.Start
             foreach (var b in new[] { "RecieveBtnGo", "CantRecieveBtnGo", "DiamondBtnGo", "CantDiamondBtnGo" })
                 UnityLoop.RegisterListener(typeof(GuildRewardItem), b, nameof(GuildRewardItem.OnClickRecieveBtn));
 
+            // Red packets: the tabs of the guild's own packets, sending and grabbing (their panels shown by the tabs); the kinds to send
+            // (gold, diamonds, one locked); the rows made from the panels' item prefabs; the send dialog's two kinds, the ranking dialog.
+            GuildTabs(typeof(GuildGiftRootView), "Toggles", "tabs/guild", "tabs/send", "tabs/grab");
+            UnityLoop.RegisterRef(typeof(GuildGiftRootView), "ToggleNormals", "tabs/guild/normal", "tabs/send/normal", "tabs/grab/normal");
+            UnityLoop.RegisterRef(typeof(GuildGiftRootView), "Panels", "panels/guild", "panels/send", "panels/grab");
+            foreach (var (panel, view) in new[] { ("guild", typeof(GuildGiftPanelView)), ("send", typeof(GuildSendGiftPanelView)), ("grab", typeof(GuildGrabGiftPanelView)) })
+                UnityLoop.RegisterPart(typeof(GuildGiftRootView), "panels/" + panel, view);
+            UnityLoop.RegisterInactive(typeof(GuildGiftRootView), "panels/guild", "panels/send", "panels/grab");
+            foreach (var (item, kind) in new[] { ("gold", GuildSendRedPacketGroupType.GOLD), ("diamond", GuildSendRedPacketGroupType.DIAMOND), ("more", GuildSendRedPacketGroupType.None) })
+            {
+                UnityLoop.RegisterPart(typeof(GuildSendGiftPanelView), "items/" + item, typeof(GuildSendGiftPanelItemView));
+                UnityLoop.RegisterValue(typeof(GuildSendGiftPanelView), "items/" + item, typeof(GuildSendGiftPanelItemView), "_groupTyp", kind);
+            }
+            foreach (var (owner, field, prefab, view) in new[] { (typeof(GuildGiftPanelView), "guildGiftPanelItemPrefab", "Guild/GuildGiftPanelItem", typeof(GuildGiftPanelItemView)),
+                (typeof(GuildGrabGiftPanelView), "guildGrabGiftPanelGrabItemPrefab", "Guild/GuildGrabGiftPanelGrabItem", typeof(GuildGrabGiftPanelGrabItemView)),
+                (typeof(GuildGrabGiftPanelView), "guildGiftGrabPanelRPItemPrefab", "Guild/GuildGrabGiftPanelRPItem", typeof(GuildGrabGiftPanelRPItemView)),
+                (typeof(GuildGiftGiftRakingDialog), "GuildGiftGiftRakingDialogItemPrefab", "Guild/GuildGiftGiftRakingDialogItem", typeof(GuildGiftGiftRakingDialogItem)) })
+            {
+                UnityLoop.RegisterValue(owner, ".", owner, field, UnityLoop.Asset(prefab));
+                UnityLoop.RegisterPrefab(prefab, view);
+            }
+            UnityLoop.RegisterPrefab("Guild/GuildGiftSendGiftDialog", typeof(GuildGiftSendGiftDialog));
+            UnityLoop.RegisterRef(typeof(GuildGiftSendGiftDialog), "itemViews", "items/item0", "items/item1");
+            foreach (var i in new[] { "item0", "item1" }) UnityLoop.RegisterPart(typeof(GuildGiftSendGiftDialog), "items/" + i, typeof(GuildGiftSendGiftDialogItemView));
+            UnityLoop.RegisterPrefab("Guild/GuildGiftGiftRakingDialog", typeof(GuildGiftGiftRakingDialog));
+
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());
             UnityLoop.RegisterPrefab("Guild/GuildResearchDialog", typeof(GuildResearchDialog));

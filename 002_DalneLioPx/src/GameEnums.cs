@@ -174,7 +174,7 @@ namespace DalneLio.Px
     public enum ActionListType { Offensive, Defense }
 
     /// <summary>Numbered as Articles (the currency of the group); None is a locked slot.</summary>
-    public enum GuildSendRedPacketGroupType { None = -1, DIAMOND = 1 }
+    public enum GuildSendRedPacketGroupType { None = -1, GOLD = 0, DIAMOND = 1 }
 
     /// <summary>Misc item ids (Items).</summary>
     public enum MiscType { TechPoint = 14 }

@@ -36,6 +36,15 @@ namespace GameServer
         {
             this.state = state;
             state.SensitiveWords.UnionWith(SensitiveWords);
+            // The game server's messages to a guild's channel (its red packets): to the members' connections on that channel.
+            Guilds.Talked += (st, guild, cmd, payload) =>
+            {
+                if (st != state) return;
+                byte[] push = Talk(cmd, payload);
+                List<ChatSession> to;
+                lock (sessions) to = sessions.Where(o => o.Account != null && o.Guild == guild.Token).ToList();
+                to.ForEach(o => o.Send(push));
+            };
         }
 
         /// <summary>A scrolling notice (the GM tool's): pushed to every role on the chat server, lower order first.</summary>

@@ -27,6 +27,8 @@ namespace GameServer
         public Dictionary<int, int> TaskProgress = new Dictionary<int, int>();
         public Dictionary<string, long> TaskGot = new Dictionary<string, long>();
         public bool LeaderGift;
+        /// <summary>Today's red packets, the members' and the guild's own.</summary>
+        public List<RedPacket> RedPackets = new List<RedPacket>();
         public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 
@@ -249,6 +251,7 @@ namespace GameServer
             g.TaskProgress.Clear();
             g.TaskGot.Clear();
             g.LeaderGift = false;
+            g.RedPackets.Clear();
             foreach (int id in g.Members)
             {
                 Account a = c.State.ById(id);
@@ -325,6 +328,11 @@ namespace GameServer
             }
             SetGuild(a, a.Role.GuildData.ToBuilder().ClearGuildName().SetQuitDate(s.Time().Date));
         }
+
+        /// <summary>Raised for a message to the guild's chat channel (the chat server sends it to the members on it).</summary>
+        public static event Action<State, Guild, com.zenvovex.chat.protocol.protobuf.TKCmds, IMessageLite> Talked;
+
+        public static void Talk(State s, Guild g, com.zenvovex.chat.protocol.protobuf.TKCmds cmd, IMessageLite payload) => Talked?.Invoke(s, g, cmd, payload);
 
         public static void SetGuild(Account a, TOGuildData.Builder data) =>
             a.Role = a.Role.ToBuilder().SetGuildData((TOGuildData)Proto.Complete(data.BuildPartial())).Build();

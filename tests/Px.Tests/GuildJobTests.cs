@@ -10,6 +10,7 @@ using Google.ProtocolBuffers;
 using Xunit;
 using Account = GameServer.Account;
 using Proto = GameServer.Proto;
+using RedPacket = GameServer.RedPacket;
 
 namespace Px.Tests
 {
@@ -26,12 +27,16 @@ namespace Px.Tests
             Account = f.NewRole("dev-" + name, name);
             tcp.Connect("127.0.0.1", f.Game.Server.GamePort);
             Ok(TOCmds.LOGIN, TOLoginReq.CreateBuilder().SetToken(Account.Token).Build());
-            if (gmDiamonds == 0) return;
-            // The GM tool's mail, as the debug console sends it, read to take its diamonds.
+            if (gmDiamonds > 0) Diamonds(f, gmDiamonds);
+        }
+
+        /// <summary>The GM tool's mail, as the debug console sends it, read to take its diamonds.</summary>
+        public void Diamonds(GameFixture f, int diamonds)
+        {
             using var http = new HttpClient();
-            string data = "{\"roleId\":[\"" + Account.RoleId + "\"],\"mailTitle\":\"GM\",\"mailContent\":\"\",\"rewards\":[{\"type_id\":\"1\",\"item_id\":\"0\",\"item_count\":\"" + gmDiamonds + "\"}]}";
+            string data = "{\"roleId\":[\"" + Account.RoleId + "\"],\"mailTitle\":\"GM\",\"mailContent\":\"\",\"rewards\":[{\"type_id\":\"1\",\"item_id\":\"0\",\"item_count\":\"" + diamonds + "\"}]}";
             http.PostAsync("http://127.0.0.1:" + f.Game.Server.HttpPort + "/global_mail/send_mail", new FormUrlEncodedContent(new Dictionary<string, string> { ["data"] = data })).Result.EnsureSuccessStatusCode();
-            Ok(TOCmds.READ_MAIL, TOReadMailReq.CreateBuilder().AddRangeIds(Account.Role.Mails.MailsList.Select(m => m.Id)).Build());
+            Ok(TOCmds.READ_MAIL, TOReadMailReq.CreateBuilder().AddRangeIds(Account.Role.Mails.MailsList.Where(m => !m.ReadMarked).Select(m => m.Id)).Build());
         }
 
         /// <summary>The request sent; the answer on its command (ERROR for a refusal), the pushes before it kept.</summary>
@@ -411,6 +416,90 @@ namespace Px.Tests
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
+        }
+
+        // Job 45: red packets: a member's diamond packet told on the guild's chat; a gold packet sent from the view (its diamonds taken,
+        // its coins given); the member's packet grabbed (not offered twice), its ranking; the member grabs ours, and is refused twice.
+        [Fact]
+        public void Job45GuildRedPackets()
+        {
+            const string View = "GeneralRoot(Clone)/GuildGift(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/", Grab = View + "panels/grab/";
+            const string Dialog = View + "SecondaryParent/GuildGiftSendGiftDialog(Clone)/", Ranking = View + "SecondaryParent/GuildGiftGiftRakingDialog(Clone)/";
+            int Coins() => f.Account.Role.Bag.ItemsList.Where(x => x.Id == TOItems.GUILD_COIN).Sum(x => x.Count);
+            int mark = f.Mark;
+            try
+            {
+                Ensure();
+                f.Cheat("item diamond 100");
+                steward.Diamonds(f, 100);
+                // The day's first look at the packets makes the guild's own (its research's parts), told on the guild's chat.
+                Open("Gift");
+                f.Must(() => f.Texts(View + "panels/send/canSendCountText") == "1/1", 5);
+                f.Click(View + "tabs/guild", 2);
+                f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && r.IsSystemRedPacket), 5);
+                Assert.Equal(new[] { 5000, 50 }, Mine.RedPackets.Where(p => p.System).Select(p => p.Total));
+                steward.Ok(TOCmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendReq.CreateBuilder().SetType(3).Build());
+                f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && !r.IsSystemRedPacket), 5);
+                RedPacket theirs = Mine.RedPackets.Single(p => p.Sender == steward.Account.RoleId);
+                int diamonds = f.Account.Role.Diamond, coins = Coins();
+                f.Click(View + "panels/send/items/gold/myItemButton");
+                f.Click(Dialog + "items/item0/SendButton", 2);
+                Assert.Equal((diamonds - 50, coins + 50), (f.Account.Role.Diamond, Coins()));
+                RedPacket ours = Mine.RedPackets.Single(p => p.Sender == f.Account.RoleId);
+                Assert.Equal((1, 20000, 5), (ours.Type, ours.Total, ours.Left.Count));
+                // The grab tab: both packets; the member's grabbed (its button no more offered), then its ranking.
+                string Row() => f.Game.Texts(Grab + "grabContentRT").FirstOrDefault(t => t.text == steward.Account.Name).path?.Replace("/nameText", "/");
+                f.Must(() => Row() != null && f.Game.Texts(Grab + "grabContentRT").Count(t => t.path.EndsWith("/nameText")) == 2, 5);
+                string row = Row();
+                f.Shown(() => f.Click(row + "grabButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                int got = theirs.Shares.Single(x => x.RoleId == f.Account.RoleId).Amount;
+                Assert.Equal(diamonds - 50 + got, f.Account.Role.Diamond);
+                f.Click(Reward + "CloseButton");
+                f.Must(() => !f.Game.Buttons().Contains(Row() + "grabButton"), 5);
+                f.Click(Row() + "MyRankingButton", 2);
+                Assert.Contains(f.Name, f.Texts(Ranking.TrimEnd('/')));
+                Assert.Contains(got.ToString(), f.Texts(Ranking.TrimEnd('/')));
+                f.Click(Ranking + "closeButton");
+                var grab = TOGuildRedPacketCaptureReq.CreateBuilder().SetId(ours.Id).Build();
+                int share = ((GuildRedPacketCaptureRes)steward.Ok(TOCmds.GUILD_RED_PACKET_CAPTURE, grab)).Amount;
+                Assert.Equal(ours.Shares.Single().Amount, share);
+                Assert.Equal(TOResults.FORBIDDEN, steward.Refused(TOCmds.GUILD_RED_PACKET_CAPTURE, grab));
+                f.Click(View + "closeButton", 2);
+                f.Click(Node + "closeButton", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // The red packet's limits: a packet of five parts gives the sixth grabber nothing; nobody grabs one twice; a member grabs five of
+        // the members' packets a day (CAPTURE_GUILD_RED_PACKET_LMT), the sixth refused; one sent a day (SEND_GUILD_RED_PACKET_TIMES_LMT). A guild
+        // of seven members raised by their research.
+        [Fact]
+        public void RedPacketPartsAndDailyGrabsRunOut()
+        {
+            var m = Enumerable.Range(0, 7).Select(i => new Member(f, "R" + i + Id, i == 0 ? 400 : i < 5 ? 100 : 0)).ToList();
+            var send = GuildRedPacketSendReq.CreateBuilder().SetType(1).Build();
+            try
+            {
+                m[0].Ok(TOCmds.GUILD_CREATE, TOGuildCreateReq.CreateBuilder().SetName("Reds" + Id).SetBadge(1).Build());
+                int guild = GameServer.Guilds.Of(f.State, m[0].Account).Id;
+                foreach (var x in m.Skip(1)) x.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(guild).Build());
+                foreach (var x in m.Take(5))
+                    for (int r = 0; r < 3; r++) x.Ok(TOCmds.GUILD_RESEARCH, TOGuildResearchReq.CreateBuilder().SetType(TOGuildResearchTypes.GUILD_LEVEL).SetUseDiamond(true).Build());
+                foreach (var x in m) x.Ok(TOCmds.GUILD_RED_PACKET_SEND, send);
+                Assert.Equal(TOResults.FORBIDDEN, m[0].Refused(TOCmds.GUILD_RED_PACKET_SEND, send));
+                var packets = GameServer.Guilds.Of(f.State, m[0].Account).RedPackets.Where(p => !p.System).ToList();
+                IMessageLite Grab(RedPacket p) => TOGuildRedPacketCaptureReq.CreateBuilder().SetId(p.Id).Build();
+                int Amount(Member x, RedPacket p) => ((GuildRedPacketCaptureRes)x.Ok(TOCmds.GUILD_RED_PACKET_CAPTURE, Grab(p))).Amount;
+
+                Assert.Equal(20000, Enumerable.Range(1, 5).Sum(i => Amount(m[i], packets[0])));
+                Assert.Equal(0, Amount(m[6], packets[0]));
+                Assert.Equal(TOResults.FORBIDDEN, m[1].Refused(TOCmds.GUILD_RED_PACKET_CAPTURE, Grab(packets[0])));
+                Assert.All(packets.Skip(1).Take(5), p => Assert.True(Amount(m[6], p) > 0));
+                Assert.Equal(TOResults.FORBIDDEN, m[6].Refused(TOCmds.GUILD_RED_PACKET_CAPTURE, Grab(packets[6])));
+                Assert.True(Amount(m[5], packets[6]) > 0);
+            }
+            finally { m.ForEach(x => x.Dispose()); }
         }
     }
 }
