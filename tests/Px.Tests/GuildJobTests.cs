@@ -106,12 +106,16 @@ namespace Px.Tests
         static Member rival, steward;
 
         string Id => f.Id;
+
+        /// <summary>A click, and a few frames for what it opens to wire itself (the next click waits for its button).</summary>
+        void Click(string path, float wait = 0.4f) => f.Click(path, wait);
         GameServer.Guild Mine => GameServer.Guilds.Of(f.State, f.Account);
 
-        // A tip shows while no other one does (TipsUtility keeps one at a time).
+        // A tip shows while no other one does (TipsUtility keeps one at a time, until it is destroyed).
+        static readonly System.Reflection.FieldInfo ShownTip = typeof(TipsUtility).GetField("oldGameObject", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
         List<string> Tip(Action a, string text)
         {
-            f.Must(() => UnityEngine.Object.FindObjectOfType<NoticeTextView>() == null, 5);
+            f.Must(() => (UnityEngine.Object)ShownTip.GetValue(null) == null, 5);
             return f.Shown(a, o => o.Contains("text: NoticeTextView: " + text));
         }
 
@@ -126,25 +130,25 @@ namespace Px.Tests
             f.Cheat("item diamond 300");
             // The planet's guild building (Home's tiles show the guild's once Home comes back on top).
             f.Must(() => f.Game.Tap(GameFixture.Planet + "GUILD"), 5);
-            f.Click(GameFixture.Option + "enterButton");
+            Click(GameFixture.Option + "enterButton");
             f.Must(() => f.Texts(List.TrimEnd('/')).Contains("Rivals" + Id), 10);
-            f.Click(List + "searchButton");
+            Click(List + "searchButton");
             f.Game.Type(Dialogs + "SearchGuildDialog(Clone)/inputField", "Rivals" + Id);
-            f.Click(Dialogs + "SearchGuildDialog(Clone)/okButton", 2);
-            f.Click(List + "_loopScrollRect/content/Item_0/myButton", 2);
+            Click(Dialogs + "SearchGuildDialog(Clone)/okButton", 1);
+            Click(List + "_loopScrollRect/content/Item_0/myButton", 1);
             f.Must(() => f.Texts(Dialogs + "GuildDetailsDialog(Clone)").Contains("1/20"), 5);
-            f.Click(Dialogs + "GuildDetailsDialog(Clone)/closeButton");
-            Tip(() => f.Click(List + "_loopScrollRect/content/Item_0/button", 0), TxtConst.Instance.ApplySuccessTips);
-            Tip(() => f.Click(List + "quickJoinButton", 0), TxtConst.Instance.GguildFastJoinTips);
-            f.Click(List + "returnGuildListButton");
-            f.Click(List + "createButton");
+            Click(Dialogs + "GuildDetailsDialog(Clone)/closeButton");
+            Tip(() => Click(List + "_loopScrollRect/content/Item_0/button", 0), TxtConst.Instance.ApplySuccessTips);
+            Tip(() => Click(List + "quickJoinButton", 0), TxtConst.Instance.GguildFastJoinTips);
+            Click(List + "returnGuildListButton");
+            Click(List + "createButton");
             string create = Dialogs + "CreateGuildDialog(Clone)/";
-            Tip(() => f.Click(create + "okButton", 0), TxtConst.Instance.GuildNameNullTips);
+            Tip(() => Click(create + "okButton", 0), TxtConst.Instance.GuildNameNullTips);
             f.Game.Type(create + "inputField", "Rivals" + Id);
-            Tip(() => f.Click(create + "okButton", 0), TxtConst.Instance.GuildNameUsed);
-            f.Click(List + "createButton");
+            Tip(() => Click(create + "okButton", 0), TxtConst.Instance.GuildNameUsed);
+            Click(List + "createButton");
             f.Game.Type(create + "inputField", "Knights" + Id);
-            f.Click(create + "okButton", 0);
+            Click(create + "okButton", 0);
             f.Must(() => f.Texts(Home + "_nameText") == "Knights" + Id, 10);
             founding = f.Game.Output.Skip(from).ToList();
             // Five members join and research the guild's level three times each (guild: maxResearchTimes) with diamonds: 15 x 20
@@ -164,21 +168,29 @@ namespace Px.Tests
         /// <summary>From Home to the guild's home and one of its functions.</summary>
         void Open(string function)
         {
-            f.Click(GameFixture.Tiles + "Guild");
-            f.Click(Home + "functions/" + function + "/_myButton", 2);
+            EnterGuild();
+            Click(Home + "functions/" + function + "/_myButton", 1);
         }
 
-        void Confirm(string dialog) => f.Click(dialog + "CommonWindowPrefab(Clone)/confirmButton", 2);
+        /// <summary>Home's guild tile: the guild's home once its info (the members) has come.</summary>
+        void EnterGuild()
+        {
+            Click(GameFixture.Tiles + "Guild");
+            f.Must(() => GuildModel.Instance.MemberList.Count == Mine.Members.Count && f.Texts(Home + "_nameText") == Mine.Name, 10);
+            f.Game.Wait(1); // the home's announcement comes after its info
+        }
+
+        void Confirm(string dialog) => Click(dialog + "CommonWindowPrefab(Clone)/confirmButton", 1);
 
         /// <summary>The member's details from the hall's member list: its dialog, the button clicked and confirmed.</summary>
         void OnMember(Member m, string button)
         {
             string dialog = Hall + "SecondaryParent/GuildMemberDetailsDialog(Clone)/";
             var item = f.Game.Texts(Hall + "panels/details/scrollRect/content").First(t => t.text == m.Account.Name).path;
-            f.Click(item.Substring(0, item.LastIndexOf('/')) + "/myButton", 2);
-            f.Click(dialog + button + "Node/" + button);
+            Click(item.Substring(0, item.LastIndexOf('/')) + "/myButton", 1);
+            Click(dialog + button + "Node/" + button);
             Confirm(dialog);
-            if (f.Game.Buttons().Contains(dialog + "closeButton")) f.Click(dialog + "closeButton");
+            if (f.Game.Buttons().Contains(dialog + "closeButton")) Click(dialog + "closeButton");
         }
 
         [Fact]
@@ -197,20 +209,20 @@ namespace Px.Tests
                 Assert.True(((TOGuildApplyRes)c.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build())).Pass);
 
                 // The hall: the members; applications only by approval from now on; an application approved.
-                f.Click(GameFixture.Tiles + "Guild");
-                f.Click(Home + "functions/Hall/_myButton", 2);
+                EnterGuild();
+                Click(Home + "functions/Hall/_myButton", 1);
                 f.Must(() => f.Texts(Hall + "panels/details/scrollRect").Contains(c.Account.Name), 5);
-                f.Click(Hall + "tabs/applyList");
-                f.Click(Hall + "panels/applyList/setLimitButton");
-                f.Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/addMinButton");
-                f.Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/okButton");
+                Click(Hall + "tabs/applyList");
+                Click(Hall + "panels/applyList/setLimitButton");
+                Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/addMinButton");
+                Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/okButton");
                 Assert.True(Mine.NeedApprove);
                 Assert.False(((TOGuildApplyRes)d.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build())).Pass);
                 f.Must(() => GuildModel.Instance.HaveApply, 5);
-                f.Click(Hall + "tabs/applyList");
-                f.Click(Hall + "tabs/applyList", 2);
+                Click(Hall + "tabs/applyList");
+                Click(Hall + "tabs/applyList", 1);
                 f.Must(() => f.Texts(Hall + "panels/applyList").Contains(d.Account.Name), 5);
-                f.Click(Hall + "panels/applyList/scrollRect/content/Item_0/agreementButton", 2);
+                Click(Hall + "panels/applyList/scrollRect/content/Item_0/agreementButton", 1);
                 Assert.Contains(d.Account.RoleId, Mine.Members);
                 Assert.Contains(d.Poll(), p => p.Cmd == TOCmds.GUILD_JOIN_NOTICE);
 
@@ -223,33 +235,33 @@ namespace Px.Tests
                 OnMember(c, "transferButton");
                 Assert.Equal(c.Account.RoleId, Mine.Leader);
                 c.Ok(TOCmds.GUILD_DEMISE, TOGuildDemiseReq.CreateBuilder().SetRoleId(f.Account.RoleId).Build());
-                f.Click(Hall + "closeButton", 2);
-                f.Click(Home + "functions/Hall/_myButton", 2);
+                Click(Hall + "closeButton", 1);
+                Click(Home + "functions/Hall/_myButton", 1);
                 OnMember(d, "DismissalButton");
                 Assert.DoesNotContain(d.Account.RoleId, Mine.Members);
                 Assert.Contains(d.Poll(), p => p.Cmd == TOCmds.GUILD_QUIT_NOTICE);
-                Tip(() => { f.Click(Hall + "panels/details/dissolveGuildButton"); Confirm(Hall + "panels/details/"); }, ErrorConst.DissolveFailedByNotOnly);
-                f.Click(Hall + "closeButton", 2);
+                Tip(() => { Click(Hall + "panels/details/dissolveGuildButton"); Confirm(Hall + "panels/details/"); }, ErrorConst.DissolveFailedByNotOnly);
+                Click(Hall + "closeButton", 1);
 
                 // The announcement, a mail to all, a research.
-                f.Click(Home + "_editorAnnounceButton");
+                Click(Home + "_editorAnnounceButton");
                 f.Game.Type("GeneralRoot(Clone)/GuildAnnouncement(Clone)/inputField", "Train at dawn");
-                f.Click("GeneralRoot(Clone)/GuildAnnouncement(Clone)/_saveButton", 2);
+                Click("GeneralRoot(Clone)/GuildAnnouncement(Clone)/_saveButton", 1);
                 Assert.Equal("Train at dawn", f.Texts(Home + "_announceText"));
-                f.Click(Home + "_sendAllEmailBtn");
+                Click(Home + "_sendAllEmailBtn");
                 f.Game.Type("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_titleInputField", "Muster");
                 f.Game.Type("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_contentInputField", "At the hall");
-                Tip(() => f.Click("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_sendButton", 0), "Const/GuildEmailSendSuccessTips");
+                Tip(() => Click("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_sendButton", 0), "Const/GuildEmailSendSuccessTips");
                 Assert.Contains(c.Account.Role.Mails.MailsList, m => m.Title == "Muster");
                 int diamonds = f.Account.Role.Diamond, exp = Mine.Exps.GetValueOrDefault(0);
-                f.Click(Home + "functions/Research/_myButton", 2);
-                f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/slots/slot0/_Button");
-                Tip(() => f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/diamondButton", 0), TxtConst.Instance.AddResearchSuccessTips);
+                Click(Home + "functions/Research/_myButton", 1);
+                Click("GeneralRoot(Clone)/GuildResearch(Clone)/slots/slot0/_Button");
+                Tip(() => Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/diamondButton", 0), TxtConst.Instance.AddResearchSuccessTips);
                 Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
                 Assert.Equal(exp + 20, Mine.Exps[0]);
-                f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/closeButton");
-                f.Click("GeneralRoot(Clone)/GuildResearch(Clone)/closeButton", 2);
-                f.Click(Node + "closeButton", 2);
+                Click("GeneralRoot(Clone)/GuildResearch(Clone)/SecondaryParent/GuildResearchDialog(Clone)/closeButton");
+                Click("GeneralRoot(Clone)/GuildResearch(Clone)/closeButton", 1);
+                Click(Node + "closeButton", 1);
             }
             finally { f.BackHome(); }
         }
@@ -265,7 +277,7 @@ namespace Px.Tests
             {
                 f.Must(() => f.Game.Tap(Slot(i) + "_add"), 5);
                 f.Game.Wait(0.5f); // the confirm window wires its buttons on its first frame
-                f.Click(Room + "CommonWindowPrefab(Clone)/confirmButton", 2);
+                Click(Room + "CommonWindowPrefab(Clone)/confirmButton", 1);
             }
             void Pick(int i) => f.Shown(() => f.Must(() => f.Game.Tap(Slot(i) + "_add"), 5), o => o.Contains("view: " + Picker.TrimEnd('/') + " (SelectTeamRootView)"));
             int mark = f.Mark;
@@ -277,23 +289,23 @@ namespace Px.Tests
                 Open("Training");
                 OpenPosition(0);
                 Pick(0);
-                f.Click(Picker + "charactersView/Character" + hero + "/itemButton", 2);
+                Click(Picker + "charactersView/Character" + hero + "/itemButton", 1);
                 f.Must(() => f.Texts(Slot(0) + "_training/_expInfo") != "", 5);
                 OpenPosition(1);
                 Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
                 Assert.Equal(new[] { (0, hero), (1, -1) }, f.Account.Role.GuildData.TrainingList.Select(t => (t.Position, t.Hero)));
                 Pick(1);
-                Tip(() => f.Click(Picker + "charactersView/Character" + hero + "/itemButton", 0), I2.Loc.ScriptLocalization.Get("View-Office/SelectWarningTipsTraining"));
-                f.Click(Picker + "returnButton", 2);
+                Tip(() => Click(Picker + "charactersView/Character" + hero + "/itemButton", 0), I2.Loc.ScriptLocalization.Get("View-Office/SelectWarningTipsTraining"));
+                Click(Picker + "returnButton", 1);
                 Assert.Equal(-1, f.Account.Role.GuildData.TrainingList[1].Hero);
                 string before = f.Texts(Slot(0) + "_training/_expInfo");
-                f.Click(Room + "BtClose", 4);
+                Click(Room + "BtClose", 2);
                 // Reopened: the room settles its heroes' time (guild_train_exp_level: heroExp a minute) and shows the exp.
-                f.Click(Home + "functions/Training/_myButton");
+                Click(Home + "functions/Training/_myButton");
                 TOHero trained() => f.Account.Role.Heros.HerosList.First(h => h.Id == hero).GetExtension(TOHero.Character);
                 f.Must(() => f.Texts(Slot(0) + "_training/_expInfo") is string shown && shown != before && shown.StartsWith(trained().Exp + "/"), 10);
-                f.Click(Room + "BtClose", 2);
-                f.Click(Node + "closeButton", 2);
+                Click(Room + "BtClose", 1);
+                Click(Node + "closeButton", 1);
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
@@ -315,23 +327,23 @@ namespace Px.Tests
                 int Coins(TORole r) => r.Bag.ItemsList.Where(x => x.Id == TOItems.GUILD_COIN).Sum(x => x.Count);
                 Open("FieldWorkTeam");
                 Assert.Equal("3/3", f.Texts(View + "remainTimes"));
-                Tip(() => f.Click(View + "startButton", 0), TxtConst.Instance.fieldWorkTeamMumbersRequesTips);
-                f.Click(View + "matchButton");
-                f.Click(View + "startButton", 2);
+                Tip(() => Click(View + "startButton", 0), TxtConst.Instance.fieldWorkTeamMumbersRequesTips);
+                Click(View + "matchButton");
+                Click(View + "startButton", 1);
                 Assert.Equal((1, 1), (f.Account.Role.GuildData.FieldWorkTimes, f.Account.Role.GuildData.FieldWorkHerosCount));
                 int cost = int.Parse(f.Texts(View + "complateDiamondText"));
                 Assert.InRange(cost, 129, 130); // an hour left (guild_field_work_time_level: 3600 s), by the client's prices
-                f.Click(View + "complateDiamondButton", 2);
+                Click(View + "complateDiamondButton", 1);
                 Assert.InRange(before.Diamond - f.Account.Role.Diamond, cost - 1, cost);
-                f.Shown(() => f.Click(View + "getRewardButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                f.Shown(() => Click(View + "getRewardButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 Assert.Contains("5000", f.Texts(Reward + "ItemList"));
                 TORole after = f.Account.Role;
                 Assert.Equal((before.Gold.Gold + 5000, Coins(before) + 20, Shards(before) + 2), (after.Gold.Gold, Coins(after), Shards(after)));
                 Assert.Equal((1, 0), (after.GuildData.FieldWorkTaskId, after.GuildData.FieldWorkHerosCount));
-                f.Click(Reward + "CloseButton");
+                Click(Reward + "CloseButton");
                 Assert.Equal("2/3", f.Texts(View + "remainTimes"));
-                f.Click(View + "closeButton", 2);
-                f.Click(Node + "closeButton", 2);
+                Click(View + "closeButton", 1);
+                Click(Node + "closeButton", 1);
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
@@ -350,30 +362,30 @@ namespace Px.Tests
                 Ensure();
                 Open("Slots");
                 Assert.Contains("3/3", f.Texts(View + "_remainTimesText"));
-                f.Click(View + "jumpAnimaToggle");
+                Click(View + "jumpAnimaToggle");
                 for (int play = 1; play <= 3; play++)
                 {
-                    f.Click(View + "StartButton");
+                    Click(View + "StartButton");
                     Assert.Equal((play, 6), (f.Account.Role.GuildData.SlotsTimes, f.Account.Role.GuildData.SlotsCount));
                     if (play == 1 && Sevens() < 6)
                     {
                         var before = f.Account.Role.GuildData.SlotsList.Where(x => x == 0).ToList();
-                        f.Click(View + "_changeButton");
+                        Click(View + "_changeButton");
                         Assert.Equal(1, f.Account.Role.GuildData.SlotsFreeChangeTimes);
                         Assert.True(Sevens() >= before.Count);
                     }
                     var row = f.State.Rows("guild_slots_reward")[Sevens()];
                     long gold = f.Account.Role.Gold.Gold;
-                    f.Shown(() => f.Click(View + "_directExchangeButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                    f.Shown(() => Click(View + "_directExchangeButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                     Assert.Equal(gold + GameServer.GuildFieldWork.Articles(row, "reward").Sum(a => a.Type == TOArticles.GOLD ? a.GetExtension(TOGold.Atc).Gold : 0), f.Account.Role.Gold.Gold);
                     Assert.Equal(0, f.Account.Role.GuildData.SlotsCount);
-                    f.Click(Reward + "CloseButton");
+                    Click(Reward + "CloseButton");
                 }
                 Assert.Contains("0/3", f.Texts(View + "_remainTimesText"));
-                Tip(() => f.Click(View + "StartButton", 0), TxtConst.Instance.GuildSlotsTimesRunoutTips);
+                Tip(() => Click(View + "StartButton", 0), TxtConst.Instance.GuildSlotsTimesRunoutTips);
                 Assert.Equal(3, f.Account.Role.GuildData.SlotsTimes);
-                f.Click(View + "_closeButton", 2);
-                f.Click(Node + "closeButton", 2);
+                Click(View + "_closeButton", 1);
+                Click(Node + "closeButton", 1);
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
@@ -397,22 +409,22 @@ namespace Px.Tests
                 f.Must(() => f.Texts(View + "tasks/task0/ProcessText") == "3/3", 5);
                 long gold = f.Account.Role.Gold.Gold;
                 int coins = Coins(), diamonds = f.Account.Role.Diamond;
-                f.Shown(() => f.Click(Gift(0, "RecieveBtnGo"), 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                f.Shown(() => Click(Gift(0, "RecieveBtnGo"), 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 Assert.Equal((gold + 3000, coins + 10), (f.Account.Role.Gold.Gold, Coins()));
-                f.Click(Reward + "CloseButton");
-                Tip(() => f.Click(Gift(1, "CantRecieveBtnGo"), 0), ErrorConst.LeaderGiftNotActive);
-                Tip(() => f.Click(View + "ActivateRewardNode/ActivateBtnGo", 0), TxtConst.Instance.GuildTaskActivateLeaderGiftSuccess);
+                Click(Reward + "CloseButton");
+                Tip(() => Click(Gift(1, "CantRecieveBtnGo"), 0), ErrorConst.LeaderGiftNotActive);
+                Tip(() => Click(View + "ActivateRewardNode/ActivateBtnGo", 0), TxtConst.Instance.GuildTaskActivateLeaderGiftSuccess);
                 Assert.True(Mine.LeaderGift);
                 Assert.Equal(diamonds - 50, f.Account.Role.Diamond);
                 f.Must(() => steward.Poll().Any(p => p.Cmd == TOCmds.GUILD_TASK_LEADER_GIFT_NOTICE), 5);
-                f.Shown(() => f.Click(Gift(1, "RecieveBtnGo"), 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                f.Shown(() => Click(Gift(1, "RecieveBtnGo"), 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 Assert.Equal((gold + 5000, coins + 30), (f.Account.Role.Gold.Gold, Coins()));
-                f.Click(Reward + "CloseButton");
+                Click(Reward + "CloseButton");
                 var take = TOGuildTaskGetReq.CreateBuilder().SetId(0).SetGift(0).Build();
                 steward.Ok(TOCmds.GUILD_TASK_GET, take);
                 Assert.Equal(TOResults.FORBIDDEN, steward.Refused(TOCmds.GUILD_TASK_GET, take));
-                f.Click(View + "BtClose", 2);
-                f.Click(Node + "closeButton", 2);
+                Click(View + "BtClose", 1);
+                Click(Node + "closeButton", 1);
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
@@ -435,15 +447,15 @@ namespace Px.Tests
                 // The day's first look at the packets makes the guild's own (its research's parts), told on the guild's chat.
                 Open("Gift");
                 f.Must(() => f.Texts(View + "panels/send/canSendCountText") == "1/1", 5);
-                f.Click(View + "tabs/guild", 2);
+                Click(View + "tabs/guild", 1);
                 f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && r.IsSystemRedPacket), 5);
                 Assert.Equal(new[] { 5000, 50 }, Mine.RedPackets.Where(p => p.System).Select(p => p.Total));
                 steward.Ok(TOCmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendReq.CreateBuilder().SetType(3).Build());
                 f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && !r.IsSystemRedPacket), 5);
                 RedPacket theirs = Mine.RedPackets.Single(p => p.Sender == steward.Account.RoleId);
                 int diamonds = f.Account.Role.Diamond, coins = Coins();
-                f.Click(View + "panels/send/items/gold/myItemButton");
-                f.Click(Dialog + "items/item0/SendButton", 2);
+                Click(View + "panels/send/items/gold/myItemButton");
+                Click(Dialog + "items/item0/SendButton", 1);
                 Assert.Equal((diamonds - 50, coins + 50), (f.Account.Role.Diamond, Coins()));
                 RedPacket ours = Mine.RedPackets.Single(p => p.Sender == f.Account.RoleId);
                 Assert.Equal((1, 20000, 5), (ours.Type, ours.Total, ours.Left.Count));
@@ -451,21 +463,21 @@ namespace Px.Tests
                 string Row() => f.Game.Texts(Grab + "grabContentRT").FirstOrDefault(t => t.text == steward.Account.Name).path?.Replace("/nameText", "/");
                 f.Must(() => Row() != null && f.Game.Texts(Grab + "grabContentRT").Count(t => t.path.EndsWith("/nameText")) == 2, 5);
                 string row = Row();
-                f.Shown(() => f.Click(row + "grabButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                f.Shown(() => Click(row + "grabButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 int got = theirs.Shares.Single(x => x.RoleId == f.Account.RoleId).Amount;
                 Assert.Equal(diamonds - 50 + got, f.Account.Role.Diamond);
-                f.Click(Reward + "CloseButton");
+                Click(Reward + "CloseButton");
                 f.Must(() => !f.Game.Buttons().Contains(Row() + "grabButton"), 5);
-                f.Click(Row() + "MyRankingButton", 2);
+                Click(Row() + "MyRankingButton", 1);
                 Assert.Contains(f.Name, f.Texts(Ranking.TrimEnd('/')));
                 Assert.Contains(got.ToString(), f.Texts(Ranking.TrimEnd('/')));
-                f.Click(Ranking + "closeButton");
+                Click(Ranking + "closeButton");
                 var grab = TOGuildRedPacketCaptureReq.CreateBuilder().SetId(ours.Id).Build();
                 int share = ((GuildRedPacketCaptureRes)steward.Ok(TOCmds.GUILD_RED_PACKET_CAPTURE, grab)).Amount;
                 Assert.Equal(ours.Shares.Single().Amount, share);
                 Assert.Equal(TOResults.FORBIDDEN, steward.Refused(TOCmds.GUILD_RED_PACKET_CAPTURE, grab));
-                f.Click(View + "closeButton", 2);
-                f.Click(Node + "closeButton", 2);
+                Click(View + "closeButton", 1);
+                Click(Node + "closeButton", 1);
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
