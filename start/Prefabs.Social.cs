@@ -19,6 +19,22 @@ namespace Px.Start
             RegisterChat();
             RegisterPrivateChat();
             RegisterSocialActivities();
+            RegisterTutorial();
+        }
+
+        // The scene's event center runs the tutorial and tip event groups; the forced click's window (its hand, the info box with
+        // its text, the background that warns when pressed) on the UI and on a building; a building is tapped on its collider.
+        static void RegisterTutorial()
+        {
+            UnityLoop.RegisterValue(typeof(GameEventCenter), ".", typeof(GameEventCenter), nameof(GameEventCenter.TutorialOn), true);
+            UnityLoop.RegisterValue(typeof(GameEventCenter), ".", typeof(GameEventCenter), nameof(GameEventCenter.TipOn), true);
+            foreach (var name in new[] { "EventForceClick", "EventForceClickBuilding" }) UnityLoop.RegisterPrefab(name, typeof(UIEventForceClick));
+            UnityLoop.RegisterRef(typeof(UIEventForceClick), "_canvas", ".");
+            UnityLoop.RegisterRef(typeof(UIEventForceClick), "_text", "_info/_text");
+            UnityLoop.RegisterListener(typeof(UIEventForceClick), "bg", nameof(UIEventForceClick.OnClickBG));
+            UnityLoop.RegisterPrefab("GameEvent/EventCoverMask", typeof(UIEventCoverMask), typeof(Image));
+            UnityLoop.RegisterRef(typeof(UIEventCoverMask), "_image", ".");
+            foreach (var b in PlanetBuildings) UnityLoop.RegisterPart(typeof(PlanetView), b.ToString(), typeof(BoxCollider));
         }
 
         // The social activities' panels in the activity window (Activity_Group_<prefab id>, beside the activities' own): inviting

@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Threading;
 using com.garratia.trash;
 using com.zenvovex.chat.protocol.protobuf;
+using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Home;
 using DalneLio.Px.Item;
@@ -27,9 +28,12 @@ namespace Px.Tests
         public readonly ConcurrentQueue<TKMessage> Pushes = new ConcurrentQueue<TKMessage>();
         readonly TcpClient game = new TcpClient(), chat = new TcpClient();
 
-        public Talker(GameFixture f, string name)
+        public Talker(GameFixture f, string name) : this(f, f.NewRole("dev-" + name, name)) { }
+
+        /// <summary>The account logged in again from elsewhere (its other connections are told so).</summary>
+        public Talker(GameFixture f, Account account)
         {
-            Account = f.NewRole("dev-" + name, name);
+            Account = account;
             game.Connect("127.0.0.1", f.Game.Server.GamePort);
             var login = TOMessage.CreateBuilder().SetCmd(TOCmds.LOGIN).SetExtension(TOLoginReq.Msg, TOLoginReq.CreateBuilder().SetToken(Account.Token).BuildPartial()).BuildPartial();
             Write(game, Frame(login.WriteTo));
@@ -275,6 +279,40 @@ namespace Px.Tests
             var ofB = b.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
             Assert.Equal(b.Account.Name, ofA.FriendsList.Single().Name);
             Assert.Equal(a.Account.Name, ofB.FollowFriend.Name);
+        }
+
+        int TutorialRecord()
+        {
+            lock (f.State.Sync) return f.Account.Role.ClientRecordList[PlayerRecordKey.tutorial];
+        }
+
+        [Fact]
+        public void TutorialRanAtTheFirstHomeAndANewLoginGoesOnFromThere()
+        {
+            const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_startGameButton", Confirm = "GlobalDialogPannel/_confirmBtn";
+            // The shared boot's first Home was the new role's: the tutorial's group forced the tap on the arena (its option opened)
+            // and saved the step with SetClientRecordReq.
+            Assert.NotEmpty(f.FirstArenaOption);
+            Assert.Equal(2, TutorialRecord());
+            Assert.False(GameEventCenter.Instance.IsRunning());
+            try
+            {
+                // A new login: another device takes the role over, this one is sent back and logs in again.
+                using (new Talker(f, f.Account))
+                    f.Must(() => f.Game.Output.Contains("text: GlobalDialogPannel: " + TxtConst.Instance.AccountError), 10);
+                f.Must(() => f.Game.Scene == GameScene.Login && f.Game.Buttons().Contains(Start), 60);
+                f.Click(Confirm);
+                f.Shown(() => f.Click(Start), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(HomeView)")), 30);
+                // It goes on from the saved step: the tip group's forced click points at the mail tile; the background only warns.
+                f.Must(() => f.Texts(Force + "_info/_text") == 703.ToLocalizedString(), 10);
+                Tip(() => f.Click(Force + "bg"), TxtConst.Instance.WarningForceClick);
+                Assert.Equal(2, TutorialRecord());
+                ShownView(GameFixture.Tiles + "Mail", "MailView");
+                f.Must(() => TutorialRecord() == 6 && !GameEventCenter.Instance.IsRunning(), 10);
+                Assert.Equal("", f.Texts(Force + "_info/_text"));
+                f.Click(Mails + "BtClose");
+            }
+            finally { if (f.Game.Scene == GameScene.Main) f.BackHome(); }
         }
 
         [Fact]
