@@ -1,9 +1,7 @@
 // The heroes area's prefab data (Unity's part): the office's hero list and a hero's attribute window with its panels,
 // the hero reset, equipment, tech tree, skill equipment, gems, super weapon, artifact and hollywood views.
 using System;
-using System.IO;
 using System.Linq;
-using System.Text.Json;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Office;
@@ -16,10 +14,6 @@ namespace Px.Start
     {
         static partial void RegisterHeroes()
         {
-            // A hero's figure is a Spine skeleton loaded from the character bundle: its renderer, and the collider Home sets the level panel above.
-            foreach (JsonElement hero in JsonDocument.Parse(File.ReadAllText(Path.Combine(RepoRoot, "002_DalneLioPx", "res", "hero.ini"))).RootElement.EnumerateArray())
-                UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(),
-                    typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
 
             // The office's hero list: the grid of hero cards, each card's shard bar; the type filter's button prefab (an asset, out of sight).
             // Set when a hero is opened (null in the prefab).
@@ -75,12 +69,15 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(EnhanceQualityLayerPanel), "medalImages", Enumerable.Range(0, 6).Select(i => "medals/medal" + i).ToArray());
             UnityLoop.RegisterPrefab("Office/CommonResultWindow", typeof(CommonResultWindow));
             UnityLoop.RegisterRef(typeof(CommonResultWindow), "commonResultItems", "before", "after");
+            UnityLoop.RegisterRef(typeof(CommonResultItemWindow), "propertyItem", attributes.Select(a => "properties/" + a).ToArray());
             // Star up: a star per star level.
             UnityLoop.RegisterRef(typeof(EnhanceStarLayerPanel), "starItem", Enumerable.Range(0, 5).Select(i => "stars/star" + i).ToArray());
             // The universal shard exchange, a popup of the star panel.
             UnityLoop.RegisterPart(typeof(EnhanceStarLayerPanel), "universalShardWindow", typeof(UniversalShardWindow));
             UnityLoop.RegisterInactive(typeof(EnhanceStarLayerPanel), "universalShardWindow");
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(LongPress));
+            foreach (Type owner in new[] { typeof(RoleAttributeEquipItemButton), typeof(RoleAttributeNeedsMaterailButton) })
+                UnityLoop.RegisterPart(owner, "itemIconComponent", typeof(ItemIcon));
             // Equipment: the hero's four equips (TOEquips order), each its own button; the materials of a quality up; the level-up and
             // wake-up tabs (their labels), the wake-up view.
             string[] equips = Enumerable.Range(0, 4).Select(i => "equips/equip" + i).ToArray();
@@ -96,13 +93,40 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(EquipLayerPanel), "_redImageObj", "labels/upgradeRedDot", "labels/wakeupRedDot");
             UnityLoop.RegisterPart(typeof(EquipLayerPanel), "_equipWakeupView", typeof(EquipWakeupView));
             UnityLoop.RegisterRef(typeof(EquipWakeupView), "_needMiscItemViews", materials);
+            // An equip's quality-up result: before and after, each with its raised attribute.
+            UnityLoop.RegisterPrefab(Const.RoleItemUpgradeResultWindow, typeof(RoleEquipQualityResultWindow));
+            UnityLoop.RegisterRef(typeof(RoleEquipQualityResultWindow), "resultItems", "before", "after");
+            UnityLoop.RegisterRef(typeof(RoleEquipQualityResultItemWindow), "propertyItem", "property");
+            UnityLoop.RegisterPart(typeof(RoleEquipQualityResultItemWindow), "EquipItemIcon", typeof(ItemIcon));
             // Skills: one item per skill (SkillIndexEuum order), its cost under a price holder.
             string[] skills = Enum.GetNames<SkillIndexEuum>().Select(s => "skills/" + s).ToArray();
             UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);
             UnityLoop.RegisterRef(typeof(RoleAttributeSkilItem), "costNumText", "cost/costNumText");
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "lockTips", typeof(Text));
+            foreach (string b in new[] { "upgradeButton", "oneKeyUpgradeButton" }) UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), b, typeof(Button), typeof(Image));
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "circle/lock");
             UnityLoop.RegisterInactive(typeof(SkillLayerPanel), "skilTipsWindow");
+
+            // The hero reset (the client's missing reset view): a hero's name and the button that picks another, the advanced
+            // option, the price, the three resets, close.
+            UnityLoop.RegisterPrefab("ResetHeroRoot", typeof(ResetHeroRootView));
+
+            // The tech tree: a tab per tree (hero_tech_tree; its button calls ChangeShowType with the tree's index, its highlight marks
+            // the chosen one), a slot per tech of the tree, each its own button; the tech's window and the reset window.
+            string[] trees = { "tabs/tree0", "tabs/tree1" };
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "NormalSpritesBts", trees);
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "SelectSpritesBts", trees.Select(t => t + "/selected").ToArray());
+            for (int i = 0; i < trees.Length; i++) UnityLoop.RegisterListener(typeof(TechnologyRootView), trees[i], nameof(TechnologyRootView.ChangeShowType), i);
+            string[] slots = Enumerable.Range(0, 3).Select(i => "slots/slot" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "_SlotViews", slots);
+            foreach (string slot in slots)
+            {
+                UnityLoop.RegisterPart(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), typeof(Button), typeof(Image));
+                UnityLoop.RegisterValue(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), "_Button", ".");
+            }
+            UnityLoop.RegisterPart(typeof(TechnologySlotView), "NormalNumFrame", typeof(Image));
+            UnityLoop.RegisterPrefab("Technology/TechnologySlotWindow", typeof(TechnologySlotWindowView));
+            UnityLoop.RegisterPrefab("Technology/TechnologyResetWindow", typeof(TechnologyResetWindowView));
         }
     }
 }

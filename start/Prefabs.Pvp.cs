@@ -2,6 +2,8 @@
 using System;
 using System.Linq;
 using DalneLio.Px;
+using DalneLio.Px.Home;
+using DalneLio.Px.Item;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -25,6 +27,50 @@ namespace Px.Start
 
         static partial void RegisterPvp()
         {
+            // The arena: the opponents' cards in a horizontal list, the sub-windows (top ranking, rewards, battle report) as prefabs
+            // it instantiates, each with its own list of rows.
+            UnityLoop.RegisterPrefab("PVPRoot", typeof(PVPView), typeof(Canvas));
+            UnityLoop.RegisterValue(typeof(PVPView), "_loopScrollRect", typeof(LoopHorizontalScrollRect), "prefabSource",
+                new LoopScrollPrefabSource { prefabName = "Arena/PVPOtherTeamItem" });
+            UnityLoop.RegisterPrefab("Arena/PVPOtherTeamItem", typeof(PVPOtherTeamItem));
+            foreach (var (field, path, view) in new[] { ("TopRankingWinPrefab", "Arena/PVPTopRankingWindow", typeof(PVPTopRankingWindow)),
+                ("RewardWinPrefab", "Arena/PVPRewardWindow", typeof(PVPRewardWindow)), ("BattleReportPrefab", "Arena/PVPBattleReport", typeof(PVPBattleReportView)) })
+            {
+                UnityLoop.RegisterPrefab(path, view);
+                UnityLoop.RegisterValue(typeof(PVPView), ".", typeof(PVPView), field, UnityLoop.Asset(path));
+            }
+            foreach (var (owner, item) in new[] { (typeof(PVPTopRankingWindow), typeof(PVPRankingItem)), (typeof(PVPRewardWindow), typeof(PVPRewardItem)),
+                (typeof(PVPBattleReportView), typeof(PVPBattleReportItemView)) })
+            {
+                UnityLoop.RegisterPrefab("Arena/" + item.Name, item);
+                UnityLoop.RegisterValue(owner, "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Arena/" + item.Name });
+            }
+            UnityLoop.RegisterPart(typeof(PVPBattleReportItemView), "_isUpRankingObj", typeof(Image));
+            UnityLoop.RegisterInactive(typeof(PVPBattleReportView), "_NetWaitObj", "_nullObj");
+            // Troops (the clone battle): the join view's three bosses, each with its create and quick-join buttons in its act container;
+            // the room's four seats, its labelled buttons and the two reward roots holding reward icons.
+            UnityLoop.RegisterPrefab("CloneBattleJoinRoot", typeof(CloneBattleJoinView), typeof(Canvas));
+            foreach (string boss in Paths("_window/Boss", 3))
+                UnityLoop.RegisterPart(typeof(CloneBattleJoinView), boss, typeof(CloneBattleJoinItemView));
+            foreach (string b in new[] { "_creatRoomButton", "_quickJoinButton" })
+            {
+                UnityLoop.RegisterRef(typeof(CloneBattleJoinItemView), b, "_actContainerGO/" + b);
+                UnityLoop.RegisterPart(typeof(CloneBattleJoinItemView), "_actContainerGO/" + b + "/Text", typeof(Text));
+            }
+            UnityLoop.RegisterPrefab("CloneBattleRoomRoot", typeof(CloneBattleRoomView), typeof(Canvas));
+            foreach (string seat in Paths("_playerListContainer/Seat", 4))
+                UnityLoop.RegisterPart(typeof(CloneBattleRoomView), seat, typeof(CloneBattleRoomPlayerItemView));
+            UnityLoop.RegisterPart(typeof(CloneBattleRoomPlayerItemView), "_noPlayerStateTextGO/Text", typeof(Text));
+            foreach (string t in new[] { "_playerNameText", "_palyerProgressText" })
+                UnityLoop.RegisterRef(typeof(CloneBattleRoomPlayerItemView), t, "_playerStateGO/" + t);
+            foreach (string b in new[] { "_worldInvitationButton", "_guildInvitationButton", "_startChallengeButton", "_qickJoinAllowToggle", "_challengeCompleteTextGo" })
+                UnityLoop.RegisterPart(typeof(CloneBattleRoomView), b + "/Text", typeof(Text));
+            UnityLoop.RegisterRef(typeof(CloneBattleRoomView), "_rewardsRoot", Paths("rewards/Reward", 2));
+            UnityLoop.RegisterValue(typeof(CloneBattleRoomView), ".", typeof(CloneBattleRoomView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
+
+            // A reward's icon (shared), as the pool spawns it.
+            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
+
             // The strongest team: six team slots, the shown hero's six stars (Spine fires), its four equips with their red dots and
             // awakening effects, and the right panel's four attributes (rating, attack, hp, defence) and three karma names.
             UnityLoop.RegisterPrefab("StrongestTeamRoot", typeof(StrongestTeamRootView), typeof(Canvas));

@@ -92,6 +92,7 @@ namespace Px.Start
             RegisterHeroes();
             RegisterShops();
             RegisterFights();
+            RegisterDungeons();
             RegisterPvp();
             RegisterGuilds();
             RegisterActivities();
@@ -102,13 +103,16 @@ namespace Px.Start
         static partial void RegisterHeroes();
         static partial void RegisterShops();
         static partial void RegisterFights();
+        static partial void RegisterDungeons();
         static partial void RegisterPvp();
         static partial void RegisterGuilds();
         static partial void RegisterActivities();
         static partial void RegisterSocial();
 
         // Home: a tile (HomeNewItemView) for each view Home offers, the planet's buildings and their option panel, the debug console.
-        static readonly NodeViewEnum[] HomeTiles = Enum.GetValues<NodeViewEnum>().Where(v => v != NodeViewEnum.None && v != NodeViewEnum.Home).ToArray();
+        // Not the views that open only from another view with its parameter (their OnOpen reads it unchecked).
+        static readonly NodeViewEnum[] HomeTiles = Enum.GetValues<NodeViewEnum>().Except(new[] { NodeViewEnum.None, NodeViewEnum.Home, NodeViewEnum.SelectTeam,
+            NodeViewEnum.CharacterDetails, NodeViewEnum.DungeonAct, NodeViewEnum.Theater, NodeViewEnum.BattleArray, NodeViewEnum.GuildHall }).ToArray();
         static readonly Buildings[] PlanetBuildings = Enum.GetValues<Buildings>().Where(b => b != Buildings.DOCKYARD).ToArray();
 
         static void RegisterHome()
@@ -133,6 +137,8 @@ namespace Px.Start
             UnityLoop.RegisterListener(typeof(BuildingOptionView), "enterButton", nameof(BuildingOptionView.OnClickEnter));
             // The top bar's windows open on its buttons; the gold/popcorn purchase shows its success tip.
             UnityLoop.RegisterInactive(typeof(TopUIView), "_chaInfoAndSettingWindow", "purchaseCoinPopcornView");
+            // The clock has a holder of its own (Update hides the clock text's parent away from Home, not the whole bar).
+            UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "timeNode/_timeText");
             UnityLoop.RegisterPart(typeof(PurchaseCoinPopcornView), "SuccessTipsView", typeof(PurchaseCoinPopcornSuccessTips));
             // The portrait picker: one item (a button with the portrait) a hero, from its item prefab.
             UnityLoop.RegisterInactive(typeof(CharacterInfoView), "_choosePortraitView");

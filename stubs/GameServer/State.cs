@@ -44,6 +44,8 @@ namespace GameServer
         public readonly List<Announcement> Announcements = new List<Announcement>();
         public readonly HashSet<string> SensitiveWords = new HashSet<string>();
         public readonly List<Guild> Guilds = new List<Guild>();
+        /// <summary>The arena's places: role ids from the first place down (Arena.Places adds the roles not in it yet).</summary>
+        public readonly List<int> ArenaOrder = new List<int>();
         /// <summary>Changes whenever a guild is created or removed (the guild list's stamp).</summary>
         public int GuildStamp;
         /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
@@ -84,6 +86,7 @@ namespace GameServer
                         acc.Lists[l.Name] = l.Value.Deserialize<string[][]>().Select(m => Parse(typeof(TORole).Assembly.GetType(m[0]), Convert.FromBase64String(m[1]))).ToList();
                 Accounts.Add(acc);
             }
+            if (root.TryGetProperty("arena", out JsonElement arena)) ArenaOrder.AddRange(arena.Deserialize<List<int>>());
             if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
         }
 
@@ -99,6 +102,7 @@ namespace GameServer
                     taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }),
                     lists = a.Lists.ToDictionary(l => l.Key, l => l.Value.Select(m => new[] { m.GetType().FullName, Convert.ToBase64String(Frame.Bytes(m)) })) }),
                 guilds = Guilds,
+                arena = ArenaOrder,
             }, Fields));
         }
 

@@ -61,6 +61,9 @@ namespace UnityEngine
         }
 
         public static void RegisterPrefab(string path, params Type[] components) => Resources.prefabs[path] = components;
+        internal static readonly List<(string prefab, string path, Type[] components)> prefabParts = new List<(string, string, Type[])>();
+        // The prefab at that path holds the child at path below its root with these components (a view under the prefab's own canvas).
+        public static void RegisterPrefabPart(string prefab, string path, params Type[] components) => prefabParts.Add((prefab, path, components));
         internal static readonly Dictionary<(Type, string), Type[]> parts = new Dictionary<(Type, string), Type[]>();
         internal static readonly Dictionary<(Type, string), string[]> refs = new Dictionary<(Type, string), string[]>();
         // A prefab holding the owner has the child at path (below the owner's object; a field's placeholder is the child named after it) with these components.
@@ -68,7 +71,7 @@ namespace UnityEngine
         // The owner's field, or the elements of its list or array field, refers to the children at these paths (none: left empty).
         public static void RegisterRef(Type owner, string field, params string[] paths) => refs[(owner, field)] = paths;
         internal static readonly List<(Type owner, string path, Type component, string field, object value)> values = new List<(Type, string, Type, string, object)>();
-        internal static readonly List<(Type owner, string path, string method)> listeners = new List<(Type, string, string)>();
+        internal static readonly List<(Type owner, string path, string method, object argument)> listeners = new List<(Type, string, string, object)>();
         internal static readonly List<(Type owner, string path)> inactive = new List<(Type, string)>();
         // A value saved in the prefab: the component on the child at path gets the field set. For a field of an Object type, the
         // value is a path below that child ("." is the child itself) and the field refers to the object there.
@@ -77,9 +80,15 @@ namespace UnityEngine
         public static object Asset(string path) => new AssetPath { path = path };
         internal sealed class AssetPath { internal string path; }
         // A listener wired in the inspector: the click of the button at path (a toggle's value change) calls the owner's method.
-        public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method));
+        public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method, null));
+        // The same with an argument saved for the call (an int, float, string or bool, as the inspector offers them).
+        public static void RegisterListener(Type owner, string path, string method, object argument) => listeners.Add((owner, path, method, argument));
         // The children at these paths are saved inactive in the prefab.
         public static void RegisterInactive(Type owner, params string[] paths) { foreach (var p in paths) inactive.Add((owner, p)); }
+        internal static readonly List<(Type owner, string path, string target, Type component, string method)> targetListeners = new List<(Type, string, string, Type, string)>();
+        // A listener wired in the inspector to a component elsewhere in the prefab: the click of the button at path calls the method
+        // of the component of that type on the object at target (both paths below the owner's object).
+        public static void RegisterListener(Type owner, string path, string target, Type component, string method) => targetListeners.Add((owner, path, target, component, method));
         public static void SetResourcesRoot(string dir)
         {
             Resources.root = dir;
