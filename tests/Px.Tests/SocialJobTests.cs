@@ -289,7 +289,8 @@ namespace Px.Tests
         [Fact]
         public void TutorialRanAtTheFirstHomeAndANewLoginGoesOnFromThere()
         {
-            const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_startGameButton", Confirm = "GlobalDialogPannel/_confirmBtn";
+            const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_startGameButton", Confirm = "GlobalDialogPannel/_confirmBtn",
+                Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Settings = Root + "topUiView/_chaInfoAndSettingWindow/";
             // The shared boot's first Home was the new role's: the tutorial's group forced the tap on the arena (its option opened)
             // and saved the step with SetClientRecordReq.
             Assert.NotEmpty(f.FirstArenaOption);
@@ -297,11 +298,14 @@ namespace Px.Tests
             Assert.False(GameEventCenter.Instance.IsRunning());
             try
             {
-                // A new login: another device takes the role over, this one is sent back and logs in again.
-                using (new Talker(f, f.Account))
-                    f.Must(() => f.Game.Output.Contains("text: GlobalDialogPannel: " + TxtConst.Instance.AccountError), 10);
-                f.Must(() => f.Game.Scene == GameScene.Login && f.Game.Buttons().Contains(Start), 60);
+                // A new login: the settings' log out, then the guest login again.
+                f.Click(Root + "topUiView/_openInfoAndSettingButton");
+                f.Click(Settings + "NormalTab1");
+                f.Click(Settings + "setting/_logOutButton");
+                f.Must(() => f.Game.Scene == GameScene.Login && f.Game.Buttons().Contains(Guest), 60);
+                f.Click(Guest);
                 f.Click(Confirm);
+                f.Game.Wait(1);
                 f.Shown(() => f.Click(Start), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(HomeView)")), 30);
                 // It goes on from the saved step: the tip group's forced click points at the mail tile; the background only warns.
                 f.Must(() => f.Texts(Force + "_info/_text") == 703.ToLocalizedString(), 10);
