@@ -174,6 +174,21 @@ namespace Px.Tests
         }
 
         [Fact]
+        public void ChatGuildMessagesReachOnlyTheGuildsMembers()
+        {
+            using var a = new Talker(f, "Ga" + f.Id);
+            using var b = new Talker(f, "Gb" + f.Id);
+            using var c = new Talker(f, "Gc" + f.Id);
+            string text = "Guild " + Tag;
+            foreach (var t in new[] { a, b }) t.Ask(TKCmds.UpdateReq, TKUpdateReq.Msg, TKUpdateReq.CreateBuilder().SetToken("g" + f.Id).BuildPartial());
+            a.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_GUILD).SetText(text).SetPortrait(0).SetVip(0).BuildPartial());
+            f.Must(() => a.Heard().Contains(text) && b.Heard().Contains(text), 5);
+            f.Game.Wait(1);
+            Assert.DoesNotContain(text, c.Heard());
+            Assert.DoesNotContain(ChatModel.Instance.GuildTalks, t => t.Text == text);
+        }
+
+        [Fact]
         public void PrivateChatFindsARoleSendsToItAndItsAnswerLightsHome()
         {
             const string Priv = Root + "PrivateChatRoot(Clone)/", Rows = Priv + "_chatPannel/_loopScrollRect/content";
