@@ -32,7 +32,7 @@ namespace Px.Tests
 
         // Job 36: the activity window lists the open activities of its category (the festival opening on day 30 is not among
         // them); a gift code is refused when wrong, gives its rewards once, then is refused as used; the level reward counts
-        // the level (raised by a sweep, told by ACTIVITY_CHANGED) and gives its diamonds.
+        // the level (raised by a sweep, told by ACTIVITY_CHANGED) and gives its diamonds. (A tip shows while no other does.)
         [Fact]
         public void Job36_ActivitiesListOpenOnesAndGiveRewardsOnceTheirConditionIsMet()
         {
@@ -40,10 +40,12 @@ namespace Px.Tests
             try
             {
                 f.Shown(() => f.Click(GameFixture.Tiles + "Activity"), o => o.Contains("view: " + Window.TrimEnd('/') + " (ActivityView)"));
-                f.Must(() => f.Game.Texts(Window + "_listRoot").Count(t => t.path.EndsWith("/_buttonText")) == 10, 10);
-                string[] tabs = f.Game.Texts(Window + "_listRoot").Where(t => t.path.EndsWith("/_buttonText")).Select(t => t.text).ToArray();
-                Assert.Equal(new[] { "Level rewards", "Growth fund", "Gift code", "Wish pool", "Diamond benefits", "Popcorn machine", "Exchange",
-                    "Five-day recharge", "Diamond spending", "Daily diamond spending" }, tabs);
+                string[] Tabs() => f.Game.Texts(Window + "_listRoot").Where(t => t.path.EndsWith("/_buttonText")).Select(t => t.text).ToArray();
+                f.Must(() => Tabs().Contains("Daily diamond spending"), 10);
+                // The open activities by their order (the spending ones, new activities, last), not the festival of day 30.
+                string[] mine = { "Level rewards", "Growth fund", "Gift code", "Wish pool", "Diamond benefits", "Popcorn machine", "Exchange",
+                    "Five-day recharge", "Diamond spending", "Daily diamond spending", "Summer festival" };
+                Assert.Equal(mine.Take(10), Tabs().Where(mine.Contains));
 
                 // The gift code: a wrong one, the right one (its rewards kept by the server), the right one again.
                 string code = Window + "_detailAddRoot/Activity_Group_3(Clone)/";
@@ -82,6 +84,69 @@ namespace Px.Tests
         }
     }
 
+    [Collection("Game")]
+    public class NewActivityJobTests
+    {
+        const string Spy = "GeneralRoot(Clone)/SpyOnUICanvas(Clone)/", Buy = "GeneralRoot(Clone)/GroupBuyUICanvas(Clone)/";
+        readonly GameFixture f;
+        public NewActivityJobTests(GameFixture fixture) { f = fixture; }
+
+        T Data<T>(TONewActivitys type, GeneratedExtensionLite<TONewActivityData, T> ext) where T : class
+        {
+            lock (f.State.Sync) return f.Account.Lists.TryGetValue("NewActivities", out var list)
+                ? list.Cast<TONewActivityData>().FirstOrDefault(d => d.Type == type)?.GetExtension(ext) : null;
+        }
+
+        int Infos() => f.Game.Texts(Spy + "infos").Where(t => t.path.EndsWith("/_numText")).Sum(t => int.Parse(t.text));
+
+        // Job 37: the spy-on (entered with its event) draws a free info (kept with the score), resets its infos at their price
+        // (refused with the tip once they are full) and ranks the role by score; the group buy refuses a bundle above the role's
+        // VIP level, sells one, and the people who bought, pushed to the roles, unlock the next bundle. (A tip shows while no other does.)
+        [Fact]
+        public void Job37_SpyOnDrawsResetsAndRanksAndTheGroupBuySellsAndUnlocksByThePeoplePushed()
+        {
+            int mark = f.Mark;
+            try
+            {
+                f.Cheat("item diamond 200");
+                f.Shown(() => f.Click(GameFixture.Tiles + "SpyOn"), o => o.Contains("view: " + Spy.TrimEnd('/') + " (SpyOnActivityView)"));
+                f.Must(() => Infos() == 20, 5);
+                int diamonds = f.Account.Role.Diamond;
+                f.Shown(() => f.Click(Spy + "SingleButton"), o => o.Any(l => l.StartsWith("view: GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView ")));
+                Assert.Equal((1, 10, 19, diamonds), (Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).Times, Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).Score,
+                    Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).InfosList.Sum(), f.Account.Role.Diamond));
+                f.Must(() => Infos() == 19, 5);
+                f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/buttonNode/CloseButton");
+                f.Shown(() => f.Click(Spy + "ResetButton"), o => o.Contains("view: " + Spy + "_spyOnResetDialog (SpyOnResetDialog)"));
+                f.Click(Spy + "_spyOnResetDialog/ConfirmButton", 2);
+                Assert.Equal((diamonds - 50, 20), (f.Account.Role.Diamond, Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).InfosList.Sum()));
+                f.Must(() => Infos() == 20, 5);
+                f.Shown(() => f.Click(Spy + "ResetButton"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(TxtConst.Instance.SpyOnRewardFullTips)));
+                string rank = "GeneralRoot(Clone)/ActivityScoreRankUICanvas(Clone)/";
+                f.Click(Spy + "RankButton");
+                f.Must(() => f.Texts(rank + "_LoppScrollRect/content/Item_0/NameText") == f.Name, 5);
+                Assert.Equal("10", f.Texts(rank + "NumText"));
+                f.Click(rank + "CloseButton");
+                f.Click(Spy + "CloseBtn");
+
+                string third = Buy + "Content/OriContentItemGo(Clone)#3/", first = Buy + "Content/OriContentItemGo(Clone)/", second = Buy + "Content/OriContentItemGo(Clone)#2/";
+                f.Shown(() => f.Click(GameFixture.Tiles + "GroupBuy"), o => o.Contains("view: " + Buy.TrimEnd('/') + " (GroupBuyActivityView)"));
+                f.Must(() => f.Game.Buttons().Contains(third + "BuyButton"), 5);
+                Assert.NotEmpty(f.Texts(second + "LockNode"));
+                f.Shown(() => f.Click(third + "BuyButton"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(TxtConst.Instance.GroupPurchaseVipNeed)));
+                int popcorn = f.Account.Role.Popcorn.Popcorn;
+                f.Game.Wait(2.5f);
+                f.Shown(() => f.Click(first + "BuyButton"), o => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(TxtConst.Instance.ActivityBuySuccessTipTitle)));
+                Assert.Equal((diamonds - 100, popcorn + 200, 1), (f.Account.Role.Diamond, f.Account.Role.Popcorn.Popcorn, Data(TONewActivitys.NEW_ACT_0, NewActivity_0_Data.Data).GetTimes(0)));
+                f.Must(() => f.Texts(first + "BuyLimitText") == "0/1" && f.Texts(second + "LockNode") == "", 5);
+                Assert.True(ActivityGroupPurchaseModel.Instance.PayNum >= 1);
+                f.Click(Buy + "CloseBtn");
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+    }
+
     /// <summary>The server's activity rules, on a state of their own: a new role, the tables in res/.</summary>
     public class ActivityRuleTests
     {
@@ -91,6 +156,7 @@ namespace Px.Tests
         public ActivityRuleTests()
         {
             Activities.Register(rules);
+            NewActivities.Register(rules);
             acc = state.Create("key", "Ann");
             Activities.Count(new Call { Account = acc, State = state, Cmd = TOCmds.LOGIN }, false);
         }
@@ -223,6 +289,66 @@ namespace Px.Tests
             Assert.InRange(got, 10, 30);
             Assert.Equal(TOArticles.DIAMOND, res.RewardsList.Single().Type);
             Assert.False(acc.Role.ActivityData.WishPoolsList.Single().Reap);
+        }
+    
+        int Stamp() => ((TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL)).Stamp;
+
+        TONewActivityOperationReq Operation<T>(TONewActivitys type, GeneratedExtensionLite<TONewActivityMsg, T> ext, T req, int stamp) =>
+            TONewActivityOperationReq.CreateBuilder().SetStamp(stamp).SetReq(TONewActivityMsg.CreateBuilder().SetType(type).SetExtension(ext, req)).Build();
+
+        [Fact]
+        public void ANewActivityOperationIsRefusedWithAnOldStampOrItsConditionsUnmet()
+        {
+            Diamonds(300);
+            var pull = (TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL);
+            Assert.Contains(pull.ConfigsList, c => c.Type == TONewActivitys.NEW_ACT_1 && c.EndDate - c.StartDate == 14 * 86400);
+            Assert.DoesNotContain(pull.ConfigsList, c => c.Type == TONewActivitys.NEW_ACT_7);
+            int stamp = pull.Stamp;
+            TONewActivityOperationReq Bundle(int item, int s) => Operation(TONewActivitys.NEW_ACT_0, NewActivity_0_Req.Msg, NewActivity_0_Req.CreateBuilder().SetItem(item).Build(), s);
+            Assert.Equal(TOResults.EXPIRED, Refused(Bundle(0, stamp + 1)));
+            // The second bundle waits for a buyer, the third for VIP 3; the first is bought once, the second twice.
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(1, stamp)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(2, stamp)));
+            int popcorn = acc.Role.Popcorn.Popcorn;
+            Send(Bundle(0, stamp));
+            Assert.Equal((250, popcorn + 200), (acc.Role.Diamond, acc.Role.Popcorn.Popcorn));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(0, stamp)));
+            Send(Bundle(1, stamp));
+            Send(Bundle(1, stamp));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Bundle(1, stamp)));
+            // Converting needs the formula's gold; the diamonds spent count in the spending activity.
+            var convert = Operation(TONewActivitys.NEW_ACT_3, NewActivity_3_Req.Msg, NewActivity_3_Req.CreateBuilder().SetTrans(true).SetFormula(0).SetTimes(2).Build(), stamp);
+            acc.Role = acc.Role.ToBuilder().SetGold(acc.Role.Gold.ToBuilder().SetGold(9000)).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(convert));
+            acc.Role = acc.Role.ToBuilder().SetGold(acc.Role.Gold.ToBuilder().SetGold(10000)).Build();
+            popcorn = acc.Role.Popcorn.Popcorn;
+            Send(convert);
+            Assert.Equal((0L, popcorn + 100), (acc.Role.Gold.Gold, acc.Role.Popcorn.Popcorn));
+            var spent = (TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL);
+            Assert.Equal(170, spent.DatasList.First(d => d.Type == TONewActivitys.NEW_ACT_10).GetExtension(NewActivity_10_Data.Data).Progress);
+        }
+
+        [Fact]
+        public void AScoreRewardNeedsItsScoreOnceAndTheRankingFollowsTheScores()
+        {
+            int stamp = Stamp();
+            TONewActivityScoreRewardReq Reward(int index) => TONewActivityScoreRewardReq.CreateBuilder().SetStamp(stamp).SetType(TONewActivitys.NEW_ACT_5).SetIndex(index).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(0)));
+            var res = (TONewActivityOperationRes)Send(Operation(TONewActivitys.NEW_ACT_5, NewActivity_5_Req.Msg, NewActivity_5_Req.CreateBuilder().SetMulti(false).Build(), stamp));
+            Assert.Equal(9, res.Res.GetExtension(NewActivity_5_Res.Msg).NewRewardsCount);
+            Send(Reward(0));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(0)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(1)));
+            // A second role with more score ranks first; this one is second.
+            Account other = state.Create("other", "Bob");
+            var bob = new Call { Account = other, State = state, Cmd = TOCmds.NEW_ACTIVITY_OPERATION, Request = Operation(TONewActivitys.NEW_ACT_5, NewActivity_5_Req.Msg,
+                NewActivity_5_Req.CreateBuilder().SetMulti(true).Build(), stamp), Response = Proto.ResponseOf(Proto.ExtOf(typeof(TONewActivityOperationReq), typeof(TOMessage))) };
+            other.Role = other.Role.ToBuilder().SetDiamond(300).Build();
+            rules[typeof(TONewActivityOperationReq)](bob);
+            var ranking = (TONewActivityRankingListRes)Send(TONewActivityRankingListReq.CreateBuilder().SetStamp(stamp).SetType(TONewActivitys.NEW_ACT_5).Build());
+            Assert.Equal(1, ranking.MyRanking);
+            Assert.Equal(new[] { "Bob", "Ann" }, ranking.RankingsList.Select(r => r.Name));
+            Assert.Equal(new[] { 100, 10 }, ranking.RankingsList.Select(r => r.Score));
         }
     }
 }
