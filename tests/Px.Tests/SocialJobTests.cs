@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Threading;
 using com.garratia.trash;
 using com.zenvovex.chat.protocol.protobuf;
+using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Home;
 using DalneLio.Px.Item;
@@ -27,9 +28,12 @@ namespace Px.Tests
         public readonly ConcurrentQueue<TKMessage> Pushes = new ConcurrentQueue<TKMessage>();
         readonly TcpClient game = new TcpClient(), chat = new TcpClient();
 
-        public Talker(GameFixture f, string name)
+        public Talker(GameFixture f, string name) : this(f, f.NewRole("dev-" + name, name)) { }
+
+        /// <summary>The account logged in again from elsewhere (its other connections are told so).</summary>
+        public Talker(GameFixture f, Account account)
         {
-            Account = f.NewRole("dev-" + name, name);
+            Account = account;
             game.Connect("127.0.0.1", f.Game.Server.GamePort);
             var login = TOMessage.CreateBuilder().SetCmd(TOCmds.LOGIN).SetExtension(TOLoginReq.Msg, TOLoginReq.CreateBuilder().SetToken(Account.Token).BuildPartial()).BuildPartial();
             Write(game, Frame(login.WriteTo));
@@ -170,6 +174,21 @@ namespace Px.Tests
         }
 
         [Fact]
+        public void ChatGuildMessagesReachOnlyTheGuildsMembers()
+        {
+            using var a = new Talker(f, "Ga" + f.Id);
+            using var b = new Talker(f, "Gb" + f.Id);
+            using var c = new Talker(f, "Gc" + f.Id);
+            string text = "Guild " + Tag;
+            foreach (var t in new[] { a, b }) t.Ask(TKCmds.UpdateReq, TKUpdateReq.Msg, TKUpdateReq.CreateBuilder().SetToken("g" + f.Id).BuildPartial());
+            a.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_GUILD).SetText(text).SetPortrait(0).SetVip(0).BuildPartial());
+            f.Must(() => a.Heard().Contains(text) && b.Heard().Contains(text), 5);
+            f.Game.Wait(1);
+            Assert.DoesNotContain(text, c.Heard());
+            Assert.DoesNotContain(ChatModel.Instance.GuildTalks, t => t.Text == text);
+        }
+
+        [Fact]
         public void PrivateChatFindsARoleSendsToItAndItsAnswerLightsHome()
         {
             const string Priv = Root + "PrivateChatRoot(Clone)/", Rows = Priv + "_chatPannel/_loopScrollRect/content";
@@ -275,6 +294,44 @@ namespace Px.Tests
             var ofB = b.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
             Assert.Equal(b.Account.Name, ofA.FriendsList.Single().Name);
             Assert.Equal(a.Account.Name, ofB.FollowFriend.Name);
+        }
+
+        int TutorialRecord()
+        {
+            lock (f.State.Sync) return f.Account.Role.ClientRecordList[PlayerRecordKey.tutorial];
+        }
+
+        [Fact]
+        public void TutorialRanAtTheFirstHomeAndANewLoginGoesOnFromThere()
+        {
+            const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_startGameButton", Confirm = "GlobalDialogPannel/_confirmBtn",
+                Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Settings = Root + "topUiView/_chaInfoAndSettingWindow/";
+            // The shared boot's first Home was the new role's: the tutorial's group forced the tap on the arena (its option opened)
+            // and saved the step with SetClientRecordReq.
+            Assert.NotEmpty(f.FirstArenaOption);
+            Assert.Equal(2, TutorialRecord());
+            Assert.False(GameEventCenter.Instance.IsRunning());
+            try
+            {
+                // A new login: the settings' log out, then the guest login again.
+                f.Click(Root + "topUiView/_openInfoAndSettingButton");
+                f.Click(Settings + "NormalTab1");
+                f.Click(Settings + "setting/_logOutButton");
+                f.Must(() => f.Game.Scene == GameScene.Login && f.Game.Buttons().Contains(Guest), 60);
+                f.Click(Guest);
+                f.Click(Confirm);
+                f.Game.Wait(1);
+                f.Shown(() => f.Click(Start), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(HomeView)")), 30);
+                // It goes on from the saved step: the tip group's forced click points at the mail tile; the background only warns.
+                f.Must(() => f.Texts(Force + "_info/_text") == 703.ToLocalizedString(), 10);
+                Tip(() => f.Click(Force + "bg"), TxtConst.Instance.WarningForceClick);
+                Assert.Equal(2, TutorialRecord());
+                ShownView(GameFixture.Tiles + "Mail", "MailView");
+                f.Must(() => TutorialRecord() == 6 && !GameEventCenter.Instance.IsRunning(), 10);
+                Assert.Equal("", f.Texts(Force + "_info/_text"));
+                f.Click(Mails + "BtClose");
+            }
+            finally { if (f.Game.Scene == GameScene.Main) f.BackHome(); }
         }
 
         [Fact]
