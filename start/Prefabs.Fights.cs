@@ -82,6 +82,12 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(ActItemList), "PageSlip", typeof(EasyPageSlip));
             UnityLoop.RegisterPart(typeof(ResetAllowWindowView), "BtConfirm", typeof(Image), typeof(Button));
             UnityLoop.RegisterPart(typeof(ResetAllowWindowView), "BtCancel", typeof(Image), typeof(Button));
+            // The sweep's result: the times, exp and gold, the drops.
+            UnityLoop.RegisterPrefab("SweepRewardWindow", typeof(SweepRewardWindowView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "CloseButton/Text", typeof(Text));
+            UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "PlayerExpPanel", typeof(RewardPlayerExpGoldPanelView));
+            UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "ItemList", typeof(RewardItemList));
+            UnityLoop.RegisterPart(typeof(RewardItemList), "PageSlip", typeof(EasyPageSlip));
             // A reward's icon (the act window's drops).
             UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon), typeof(Image));
         }
@@ -115,6 +121,18 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(CombatView), "BattleSettingView", typeof(BattleSettingView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(CombatView), "uiViewComponent", typeof(CombatUIView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(CombatView), "cutscenesView", typeof(CutscenesView));
+            // The settings bar's pause window: the fight's star conditions, continue or give up (confirmed in a window of its own).
+            const string pause = "_windowsRoot/_missionDetailRootWindow/", confirm = "_windowsRoot/_confirmGiveUpWindow/";
+            UnityLoop.RegisterInactive(typeof(BattleSettingView), "_windowsRoot", pause.TrimEnd('/'), confirm.TrimEnd('/'));
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionDetailRootWindow", pause.TrimEnd('/'));
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_confirmGiveUpWindow", confirm.TrimEnd('/'));
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionsDetailWindow", pause + "_missionsDetailWindow");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionEmptyWindow", pause + "_missionEmptyWindow");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_missionDetails", Enumerable.Range(0, 3).Select(i => pause + "_missionsDetailWindow/Detail" + i + "/Text").ToArray());
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btGiveUpMission", pause + "_btGiveUpMission");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btContinueMission", pause + "_btContinueMission");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btConfirmGiveUpMission", confirm + "_btConfirmGiveUpMission");
+            UnityLoop.RegisterRef(typeof(BattleSettingView), "_btConfirmContinueMission", confirm + "_btConfirmContinueMission");
             UnityLoop.RegisterPart(typeof(CombatView), "CharBuffPrefab", typeof(BuffAbout));
             UnityLoop.RegisterPart(typeof(CombatUIView), "_headItemObj", typeof(CombatPlayerHeadItemView));
             UnityLoop.RegisterPart(typeof(CombatPlayerHeadItemView), "_HeadItemView", typeof(CombatHeroHeadItemView));

@@ -21,6 +21,14 @@ namespace GameServer
         public int Day;
         /// <summary>When each member's training position ("roleId:position") started counting its hero's exp (Unix seconds).</summary>
         public Dictionary<string, long> TrainSince = new Dictionary<string, long>();
+        /// <summary>When each member's field work ends (Unix seconds), by role id.</summary>
+        public Dictionary<int, long> FieldWorkEnd = new Dictionary<int, long>();
+        /// <summary>Today's progress of each guild task by id; each member's rewards taken ("roleId:task" -> bit per reward); the leader's gift given today.</summary>
+        public Dictionary<int, int> TaskProgress = new Dictionary<int, int>();
+        public Dictionary<string, long> TaskGot = new Dictionary<string, long>();
+        public bool LeaderGift;
+        /// <summary>Today's red packets, the members' and the guild's own.</summary>
+        public List<RedPacket> RedPackets = new List<RedPacket>();
         public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 
@@ -167,6 +175,7 @@ namespace GameServer
                 if (req.Type == TOGuildResearchTypes.GUILD_LEVEL) g.TodayExp[c.Account.RoleId] = Get(g.TodayExp, c.Account.RoleId) + Config(c, by + "ResearchExp");
                 SetGuild(c.Account, c.Role.GuildData.ToBuilder().SetResearchTimes(c.Role.GuildData.ResearchTimes + 1));
                 c.State.Give(c.Account, new[] { Store.Article(TOArticles.ITEM, (int)TOItems.GUILD_COIN, Config(c, by + "ResearchCoin")) });
+                GuildTasks.Count(c, g);
                 return c.Reply();
             };
             // A mail to every member from the leader (guild: leaderMails a day) or a vice-leader (viceLeaderMails).
@@ -239,6 +248,10 @@ namespace GameServer
             if (g.Day == today) return g;
             g.Day = today;
             g.TodayExp.Clear();
+            g.TaskProgress.Clear();
+            g.TaskGot.Clear();
+            g.LeaderGift = false;
+            g.RedPackets.Clear();
             foreach (int id in g.Members)
             {
                 Account a = c.State.ById(id);
@@ -315,6 +328,11 @@ namespace GameServer
             }
             SetGuild(a, a.Role.GuildData.ToBuilder().ClearGuildName().SetQuitDate(s.Time().Date));
         }
+
+        /// <summary>Raised for a message to the guild's chat channel (the chat server sends it to the members on it).</summary>
+        public static event Action<State, Guild, com.zenvovex.chat.protocol.protobuf.TKCmds, IMessageLite> Talked;
+
+        public static void Talk(State s, Guild g, com.zenvovex.chat.protocol.protobuf.TKCmds cmd, IMessageLite payload) => Talked?.Invoke(s, g, cmd, payload);
 
         public static void SetGuild(Account a, TOGuildData.Builder data) =>
             a.Role = a.Role.ToBuilder().SetGuildData((TOGuildData)Proto.Complete(data.BuildPartial())).Build();

@@ -12,8 +12,8 @@ namespace GameServer
     /// <summary>The rooms live while the server runs. A room fights the clone of a hero of troop_config_file (its bossId); its
     /// creator, who must own that hero, leads it at seat 0; others join by the room's id and key (a chat invite carries them) or
     /// by fast join to a room of that boss that allows it (else TROOP_FAST_JOIN_FAILED: the client then creates one). Each
-    /// member brings one of its heroes; with four members each may fight the clone troop's fightTimes times; leaving passes the
-    /// lead on, the last one out closes the room. Every change is pushed to the other members (TROOP_CHANGED).</summary>
+    /// member brings one of its heroes; with four members each may fight the clone troop's fightTimes times (and may not leave between
+    /// its first fight and its last); leaving passes the lead on, the last one out closes the room. Every change is pushed to the other members (TROOP_CHANGED).</summary>
     public static class Troops
     {
         public const int Seats = 4;
@@ -30,6 +30,12 @@ namespace GameServer
         sealed class Rooms { public readonly List<Room> List = new List<Room>(); public int Next = 1; }
         static readonly ConditionalWeakTable<State, Rooms> All = new ConditionalWeakTable<State, Rooms>();
         static readonly Random Random = new Random();
+
+        /// <summary>The paid chests of a won clone fight: the room's reward again, for troop's chestDiamonds each, as many as the
+        /// summary's chests after the free one.</summary>
+        sealed class Chest { public List<TOArticle> Articles; public int Bought; }
+        const int PaidChests = 2;
+        static readonly ConditionalWeakTable<Account, Chest> Chests = new ConditionalWeakTable<Account, Chest>();
 
         public static Room Of(State s, Account a) => All.GetOrCreateValue(s).List.FirstOrDefault(r => r.Members.Any(m => m.Account == a));
 
@@ -72,7 +78,7 @@ namespace GameServer
             rules[typeof(TOTroopQuitReq)] = c =>
             {
                 (Room room, Member me) = Mine(c);
-                if (me.Win > 0) throw new Refusal(TOResults.FORBIDDEN);
+                if (me.Win > 0 && me.Win < FightTimes(c.State)) throw new Refusal(TOResults.FORBIDDEN);
                 room.Members.Remove(me);
                 if (room.Members.Count == 0) All.GetOrCreateValue(c.State).List.Remove(room);
                 else if (room.Leader == me.Seat) room.Leader = room.Members.Min(m => m.Seat);
@@ -96,6 +102,14 @@ namespace GameServer
                 Changed(c, room);
                 return c.Reply();
             };
+            rules[typeof(TOBuyChestReq)] = c =>
+            {
+                if (!Chests.TryGetValue(c.Account, out Chest chest) || chest.Bought >= PaidChests) throw new Refusal(TOResults.FORBIDDEN);
+                Player.Spend(c, State.Int(c.State.Rows("troop").FirstOrDefault(), "chestDiamonds"));
+                chest.Bought++;
+                c.State.Give(c.Account, chest.Articles);
+                return c.Reply();
+            };
             rules[typeof(TOTroopFightReq)] = c =>
             {
                 (Room room, Member me) = Mine(c);
@@ -108,6 +122,8 @@ namespace GameServer
                     me.Win++;
                     call.State.Give(call.Account, reward);
                     checkout.AddRangeRewards(reward);
+                    checkout.SetExtension(TOTroopCheckout.Ckt, TOTroopCheckout.CreateBuilder().AddRangeChargedChest(reward).Build());
+                    Chests.AddOrUpdate(call.Account, new Chest { Articles = reward });
                     Changed(call, room);
                 }});
                 return c.Reply();
