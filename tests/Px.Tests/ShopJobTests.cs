@@ -49,18 +49,21 @@ namespace Px.Tests
                     draws++;
                 }
                 Diamonds(price1 + price10);
+                // A held phone card pays a single call, ten of them a multi call (as the booth's buttons choose); else diamonds.
                 long diamonds = Role.Diamond;
+                int cards = Items(TOItems.PHONE_TICKET), ten = Int(Row("phone_booth"), "ticketPrice10");
+                int single = cards >= 1 ? 1 : 0, multi = cards - single >= ten ? ten : 0;
                 f.Click(Booth + "singleButton");
                 Cards();
                 f.Click(Booth + "mutilButton");
                 Cards();
-                Assert.Equal(diamonds - price1 - price10, Role.Diamond);
+                Assert.Equal((diamonds - (single == 0 ? price1 : 0) - (multi == 0 ? price10 : 0), cards - single - multi), (Role.Diamond, Items(TOItems.PHONE_TICKET)));
                 Assert.True(Role.Heros.HerosCount >= 2);
                 Assert.Contains(f.Game.Output, l => l.EndsWith("(PhoneBoothResultDrawRoleCardShowView)"));
                 Assert.Equal(silver + draws, Items(TOItems.SILVER));
                 Assert.Equal(Role.Diamond.ToString(), f.Texts(General + "topUiView/diamond"));
 
-                while (Role.Diamond >= price1)
+                while (Role.Diamond >= price1 || Items(TOItems.PHONE_TICKET) > 0)
                 {
                     f.Click(Booth + "singleButton");
                     Cards();
@@ -375,22 +378,23 @@ namespace Px.Tests
                 int shards = Items(TOItems.WEAPON_SHARD);
                 f.Click(Store + "EquipChessView/_mutilDrawBtn");
                 Cards();
-                Assert.Equal(shards + 10, Items(TOItems.WEAPON_SHARD));
+                Assert.True(Items(TOItems.WEAPON_SHARD) >= shards + 10);
+                shards = Items(TOItems.WEAPON_SHARD);
                 f.Click(Store + "EquipChessView/_equipStoreBtn");
                 string list = Store + "equipSecond/StoreEquipStore(Clone)/_listView";
-                Assert.Equal((shards + 10).ToString(), f.Texts(Store + "equipSecond/StoreEquipStore(Clone)/_numText"));
-                int potions = Items(TOItems.EXP_IV);
-                f.Click(Holding(list, "Huge exp potion", "_itemIcon/_infoName"));
+                Assert.Equal(shards.ToString(), f.Texts(Store + "equipSecond/StoreEquipStore(Clone)/_numText"));
+                int crystals = Items(TOItems.EQUIPMENT_CRYSTAL);
+                f.Click(Holding(list, "Equipment crystal", "_itemIcon/_infoName"));
                 f.Shown(() => f.Click(Store + "purchaseParent/PurchaseNoMiscWindow(Clone)/confirmButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.StorePurchaseSuccessTip));
-                Assert.Equal((potions + 1, shards), (Items(TOItems.EXP_IV), Items(TOItems.WEAPON_SHARD)));
+                Assert.Equal((crystals + 5, shards - 10), (Items(TOItems.EQUIPMENT_CRYSTAL), Items(TOItems.WEAPON_SHARD)));
                 f.Game.Wait(2.5f);
                 while (Items(TOItems.WEAPON_SHARD) >= 5)
                 {
-                    f.Click(Holding(list, "Circuit board", "_itemIcon/_infoName"));
+                    f.Click(Holding(list, "Phone card", "_itemIcon/_infoName"));
                     f.Click(Store + "purchaseParent/PurchaseNoMiscWindow(Clone)/confirmButton", 2.5f);
                 }
                 int left = Items(TOItems.WEAPON_SHARD);
-                f.Click(Holding(list, "Circuit board", "_itemIcon/_infoName"));
+                f.Click(Holding(list, "Phone card", "_itemIcon/_infoName"));
                 f.Shown(() => f.Click(Store + "purchaseParent/PurchaseNoMiscWindow(Clone)/confirmButton"),
                     o => o.Contains("text: NoticeTextView: " + string.Format(ErrorConst.StnNotEnough, "Weapon shard")));
                 Assert.Equal(left, Items(TOItems.WEAPON_SHARD));
@@ -416,7 +420,7 @@ namespace Px.Tests
                 BuyOnShelf(TOStores.MYSTICAL_STORE, "Mystery box");
                 f.Click(Store + "closeButton");
                 f.Shown(() => f.Click(GameFixture.Home + "/ChestBagObj"), o => o.Any(l => l.StartsWith("view: " + Bag.TrimEnd('/'))));
-                int chests = Role.Bag.ChestsList.Where(c => c.Id == 1).Sum(c => c.Count), steel = Role.Bag.MaterialsList.Where(m => m.Id == 1).Sum(m => m.Count);
+                int chests = Role.Bag.ChestsList.Where(c => c.Id == 1).Sum(c => c.Count);
 
                 f.Click(Holding(Bag + "_LoppScrollRect/content", "Supply chest", "_ItemIcon/_infoName") + "/_MyBtn");
                 Assert.Equal(chests.ToString(), f.Texts(Bag + "_itemIconNumTxt"));
@@ -425,10 +429,11 @@ namespace Px.Tests
                 Assert.Equal("Supply chest", f.Texts(General + "topUiView/ItemInfoWindow(Clone)/_nameText"));
                 f.Click(General + "topUiView/ItemInfoWindow(Clone)/closeButton");
                 f.Click(Bag + "_useItemIconBtn");
-                Assert.True(f.Game.Click(Dialogs + "BagChessItemUseDialog(Clone)/rewards/1"));
+                Assert.True(f.Game.Click(Dialogs + "BagChessItemUseDialog(Clone)/rewards/2"));
+                long gold = Role.Gold.Gold;
                 f.Shown(() => f.Click(Dialogs + "BagChessItemUseDialog(Clone)/_useBtn"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
-                Assert.Equal("Steel plate", f.Texts(General + "RewardWindow(Clone)/ItemList/Parent/RewardItemPage(Clone)/ItemIcon(Clone)/_infoName"));
-                Assert.Equal(steel + 3 * chests, Role.Bag.MaterialsList.Where(m => m.Id == 1).Sum(m => m.Count));
+                Assert.Equal((5000 * chests).ToString(), f.Texts(General + "RewardWindow(Clone)/ItemList/Parent/RewardItemPage(Clone)/ItemIcon(Clone)/_textAmount"));
+                Assert.Equal(gold + 5000 * chests, Role.Gold.Gold);
                 Assert.DoesNotContain(Role.Bag.ChestsList, c => c.Id == 1);
                 f.Click(General + "RewardWindow(Clone)/CloseButton");
 

@@ -18,7 +18,7 @@ namespace Px.Tests
 
         (Account acc, RoleConnection conn) Role(string tag, int diamonds)
         {
-            Account acc = f.NewRole(tag + "-" + f.Id, tag + f.Id);
+            Account acc = f.NewRole("z" + tag + "-" + f.Id, tag + f.Id);
             lock (f.State.Sync) acc.Role = acc.Role.ToBuilder().SetDiamond(diamonds).Build();
             return (acc, new RoleConnection(f, acc));
         }
@@ -28,7 +28,7 @@ namespace Px.Tests
         [Fact]
         public void DrawsTakeTheirPriceOrTicketAndAMultiDrawHoldsAHero()
         {
-            var (acc, conn) = Role("Dr", 2520 + 100);
+            var (acc, conn) = Role("Zd", 2520 + 100);
             using (conn)
             {
                 var free = conn.Answer<TOFreeDrawRes>(TOCmds.FREE_DRAW, TOFreeDrawReq.CreateBuilder().SetType(TODrawTypes.DIAMOND_DRAW).Build());
@@ -54,7 +54,7 @@ namespace Px.Tests
         [Fact]
         public void ShelvesSellOnceRefreshUpToTheStepsAndChestsOpenOnlyWhatIsHeld()
         {
-            var (acc, conn) = Role("Sh", 1000);
+            var (acc, conn) = Role("Zs", 1000);
             using (conn)
             {
                 conn.Ask(TOCmds.UNLOCK_STORE, TOUnlockStoreReq.CreateBuilder().Build());
@@ -87,7 +87,7 @@ namespace Px.Tests
         [Fact]
         public void DailyLimitsVipGiftsMonthCardAndTasksRefuseWhatIsNotDue()
         {
-            var (acc, conn) = Role("Lm", 1000);
+            var (acc, conn) = Role("Zl", 1000);
             using (conn)
             {
                 for (int i = 0; i < 5; i++) Assert.Equal(TOCmds.BUY_POPCORN, conn.Ask(TOCmds.BUY_POPCORN, TOBuyPopcornReq.CreateBuilder().Build()).Cmd);
@@ -111,7 +111,7 @@ namespace Px.Tests
         [Fact]
         public void PayServerRefusesUnpaidOrdersAndCreditsAPaidOrderOnce()
         {
-            Account acc = f.NewRole("pay-" + f.Id, "Py" + f.Id);
+            Account acc = f.NewRole("zpay-" + f.Id, "Zp" + f.Id);
             using var http = new HttpClient();
             string Validate(string order) => ((int)http.PostAsync("http://127.0.0.1:" + f.Game.Server.HttpPort + "/paygoogle", new FormUrlEncodedContent(new Dictionary<string, string>
             {
