@@ -14,24 +14,41 @@ namespace Px.Tests
     public class FightJobTests
     {
         const string Story = "GeneralRoot(Clone)/StoryMainCanvas(Clone)/", Acts = Story + "ForeGround/ListRoot/CurrentStoryPoint/ActList(Clone)/right/Scroll View/Viewport/Content/";
-        const string ActWindow = "GeneralRoot(Clone)/StoryActCanvas(Clone)/", Act = ActWindow + "RewardView/MiddleRect/", Theater = "GeneralRoot(Clone)/TheaterRoot(Clone)/";
+        const string Theater = "GeneralRoot(Clone)/TheaterRoot(Clone)/";
         const string Combat = "CombatRoot(Clone)/", Settings = Combat + "BattleSettingView/", Win = Combat + "WinRoot(Clone)/", Lose = Combat + "LoseRoot(Clone)/";
         readonly GameFixture f;
+        /// <summary>The act window last opened (a pooled window may sit beside one left open).</summary>
+        string ActWindow = "GeneralRoot(Clone)/StoryActCanvas(Clone)/";
+        string Act => ActWindow + "RewardView/MiddleRect/";
         public FightJobTests(GameFixture fixture) { f = fixture; }
 
         TOAct Record(int dungeon, int act) => GameServer.Story.Act(f.Account.Role, dungeon, act);
 
-        /// <summary>Home's story tile (the map opens on the last chapter reached), then back a page until the act's item shows.</summary>
-        void OpenChapterOf(int act)
+        /// <summary>Home's story tile (the map opens on the last chapter reached), the act's difficulty, then back a page until the
+        /// act's item shows.</summary>
+        void OpenChapterOf(int act, bool elite = false)
         {
             if (!(GeneralView.Instance.GetCurrentNodeView() is StoryMainView))
                 f.Shown(() => f.Click(GameFixture.Tiles + "Story"), o => o.Contains("view: " + Story.TrimEnd('/') + " (StoryMainView)"));
-            f.Game.Wait(1);
+            StoryRunning();
+            // The map keeps the difficulty last shown.
+            string other = Story + (elite ? "HardButton" : "NormalButton");
+            if (f.Game.Buttons().Contains(other)) f.Click(other, 2);
             for (int i = 0; i < 6 && !f.Game.Buttons().Contains(Acts + "Act_item_" + act); i++) f.Click(Story + "LeftButton", 1.5f);
         }
 
+        /// <summary>The window of that type the action opens (a pooled one may sit beside an older one): its path, with a slash.</summary>
+        string Opens(Action action, string type)
+        {
+            string line = f.Shown(action, o => o.Any(l => l.StartsWith("view: ") && l.EndsWith(" (" + type + ")"))).First(l => l.StartsWith("view: ") && l.EndsWith(" (" + type + ")"));
+            return line.Substring(6, line.Length - 6 - type.Length - 3) + "/";
+        }
+
+        /// <summary>The story map has opened (its own animation over).</summary>
+        void StoryRunning() => f.Must(() => GeneralView.Instance.GetCurrentNodeView() is StoryMainView v && v.CurrentState == NodeView.State.Running, 10);
+
         /// <summary>The act's window from its item on the chapter page.</summary>
-        void OpenAct(int act) => f.Shown(() => f.Click(Acts + "Act_item_" + act), o => o.Contains("view: " + ActWindow.TrimEnd('/') + " (StoryActView)"));
+        void OpenAct(int act) => ActWindow = Opens(() => f.Click(Acts + "Act_item_" + act), "StoryActView");
 
         /// <summary>Play in the act's window: the Theater with the team, its start: the combat scene.</summary>
         void StartFight()
@@ -51,9 +68,7 @@ namespace Px.Tests
             int mark = f.Mark;
             try
             {
-                if (f.Account.Role.Popcorn.Popcorn < 30) f.Cheat("item popcorn 30");
-                if (Record(0, 3) == null) Assert.Equal("打不过了", f.Cheat("push easy"));
-                Assert.NotNull(Record(0, 3));
+                Pushed(0, 3, "push easy");
                 if (f.Account.Role.Popcorn.Popcorn < 12) f.Cheat("item popcorn 12");
                 OpenChapterOf(1);
                 TOAct before = Record(0, 1);
@@ -72,6 +87,7 @@ namespace Px.Tests
                 Assert.Equal((before.Times + 1, 7), (after.Times, after.Star));
                 Assert.Equal((gold + 120, popcorn - 6, materials + 1), (f.Account.Role.Gold.Gold, f.Account.Role.Popcorn.Popcorn, f.Account.Role.Bag.MaterialsList.Sum(m => m.Count)));
                 f.Shown(() => f.Click(Win + "foreGround"), o => o.Contains("view: " + Story.TrimEnd('/') + " (StoryMainView)"), 30);
+                StoryRunning();
 
                 OpenChapterOf(1);
                 OpenAct(1);
@@ -82,6 +98,7 @@ namespace Px.Tests
                 f.Shown(() => f.Click(Settings + "_windowsRoot/_confirmGiveUpWindow/_btConfirmGiveUpMission"), o => o.Contains("view: " + Lose.TrimEnd('/') + " (LoseSummaryView)"), 20);
                 f.Game.Wait(1);
                 f.Shown(() => f.Click(Lose + "closeButton"), o => o.Contains("view: " + Story.TrimEnd('/') + " (StoryMainView)"), 30);
+                StoryRunning();
                 Assert.Equal((after.Times, popcorn - 6), (Record(0, 1).Times, f.Account.Role.Popcorn.Popcorn));
                 f.Click(Story + "_btClose");
                 f.NoExceptionSince(mark);
@@ -89,13 +106,51 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        /// <summary>The debug console's pushes (story fights through the server) until the act is passed.</summary>
+        /// <summary>The debug console's pushes (story fights through the server) until the act is passed; a team too weak for it
+        /// first gets the exp of fifty sweeps of the intro act before it tries again.</summary>
         void Pushed(int dungeon, int act, string cheat)
         {
-            if (Record(dungeon, act) != null) return;
-            if (f.Account.Role.Popcorn.Popcorn < 60) f.Cheat("item popcorn 60");
-            f.Cheat(cheat);
+            for (int i = 0; i < 4 && Record(dungeon, act) == null; i++)
+            {
+                if (f.Account.Role.Popcorn.Popcorn < 60) f.Cheat("item popcorn 60");
+                if (i > 0) SweepIntro();
+                f.Cheat(cheat);
+            }
             Assert.NotNull(Record(dungeon, act));
+        }
+
+        /// <summary>Fifty sweeps of the intro act from its window (the team's exp).</summary>
+        void SweepIntro()
+        {
+            OpenChapterOf(0);
+            OpenAct(0);
+            string sweep = Opens(() => f.Click(Act + "SweepButton_2"), "SweepRewardWindowView");
+            f.Click(sweep + "CloseButton");
+            f.Click(ActWindow + "CloseButton");
+            f.BackHome();
+        }
+
+        /// <summary>An act of the elite chapter won with all stars (to be swept): one already, else the first fought again from its
+        /// window after the team's exp is raised.</summary>
+        int EliteAllStars()
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                int act = new[] { 101, 102, 103 }.FirstOrDefault(a => Record(100, a)?.Star == 7);
+                if (act > 0) return act;
+                SweepIntro();
+                SweepIntro();
+                if (f.Account.Role.Popcorn.Popcorn < 24) f.Cheat("item popcorn 24");
+                OpenChapterOf(101, true);
+                OpenAct(101);
+                StartFight();
+                f.Must(() => f.Game.Output.Any(l => l.StartsWith("view: " + Combat) && l.EndsWith("SummaryView)")), 60);
+                f.Game.Wait(4);
+                f.Click(f.Game.Buttons().First(b => b == Win + "foreGround" || b == Lose + "closeButton"));
+                f.Must(() => f.Game.Scene == GameScene.Main, 30);
+                StoryRunning();
+            }
+            throw new Xunit.Sdk.XunitException("no elite act won with all stars");
         }
 
         // Job 18: the story map: the intro act swept ten times (the exp, gold and drops in the sweep's window), an act's first-clear
@@ -105,18 +160,19 @@ namespace Px.Tests
         public void StorySweepsChestsAndEliteResetAndASweepWithoutPlaysIsRefused()
         {
             int mark = f.Mark;
-            const string sweep = "GeneralRoot(Clone)/SweepRewardWindow(Clone)/", reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
             try
             {
                 if (f.Account.Role.Level < 8) f.Cheat("levelup 8");
                 Pushed(0, 3, "push easy");
                 Pushed(100, 101, "push hard");
-                if (f.Account.Role.Popcorn.Popcorn < 80) f.Cheat("item popcorn 80");
+                // A reward window left open over Home holds back the map's chests (as it would a player's tap): closed first.
+                foreach (string close in f.Game.Buttons().Where(b => b.StartsWith("GeneralRoot(Clone)/RewardWindow(Clone)") && b.EndsWith("/CloseButton")).ToList())
+                    f.Click(close);
                 OpenChapterOf(0);
                 int intro = Record(0, 0).Times;
                 long gold = f.Account.Role.Gold.Gold;
                 OpenAct(0);
-                f.Shown(() => f.Click(Act + "SweepButton_1"), o => o.Contains("view: " + sweep.TrimEnd('/') + " (SweepRewardWindowView)"));
+                string sweep = Opens(() => f.Click(Act + "SweepButton_1"), "SweepRewardWindowView");
                 Assert.Equal(("+200", "+200"), (f.Texts(sweep + "Exp"), f.Texts(sweep + "Gold")));
                 Assert.NotEmpty(f.Texts(sweep + "ItemList"));
                 Assert.Equal((intro + 10, gold + 200), (Record(0, 0).Times, f.Account.Role.Gold.Gold));
@@ -126,30 +182,32 @@ namespace Px.Tests
                 int diamonds = f.Account.Role.Diamond;
                 if (!Record(0, 1).GotReward)
                 {
-                    f.Shown(() => f.Click(Acts + "Act_item_1/btn_chest"), o => o.Contains("view: " + reward.TrimEnd('/') + " (RewardWindowView)"));
+                    string first = Opens(() => f.Click(Acts + "Act_item_1/btn_chest"), "RewardWindowView");
                     Assert.True(Record(0, 1).GotReward);
                     Assert.Equal(diamonds + 20, f.Account.Role.Diamond);
-                    f.Click(reward + "CloseButton");
+                    f.Click(first + "CloseButton");
                 }
                 TOStoryDungeon chapter = f.Account.Role.Storys.StoryList.First(d => d.Id == 0);
                 if ((chapter.RewardMask & 1) == 0)
                 {
                     gold = f.Account.Role.Gold.Gold;
-                    f.Shown(() => f.Click(Story + "StoryStarInfoView/Chests/Chest0"), o => o.Contains("view: " + reward.TrimEnd('/') + " (RewardWindowView)"));
-                    Assert.Contains("500", f.Texts(reward + "ItemList"));
-                    f.Click(reward + "CloseButton", 2);
+                    string chest = Opens(() => f.Click(Story + "StoryStarInfoView/Chests/Chest0"), "RewardWindowView");
+                    Assert.Contains("500", f.Texts(chest + "ItemList"));
+                    f.Click(chest + "CloseButton", 2);
                     Assert.Equal((1, gold + 500), (f.Account.Role.Storys.StoryList.First(d => d.Id == 0).RewardMask & 1, f.Account.Role.Gold.Gold));
                 }
 
-                f.Click(Story + "HardButton", 2);
-                OpenAct(101);
-                Func<TOAct> elite = () => Record(100, 101);
-                while (elite().Times < 3)
+                int eliteAct = EliteAllStars();
+                if (f.Account.Role.Popcorn.Popcorn < 80) f.Cheat("item popcorn 80");
+                OpenChapterOf(eliteAct, true);
+                OpenAct(eliteAct);
+                Func<TOAct> elite = () => Record(100, eliteAct);
+                void SweepOnce()
                 {
-                    f.Click(Act + "SweepButton", 0);
-                    f.Must(() => f.Game.Buttons().Contains(sweep + "CloseButton"), 10);
-                    f.Click(sweep + "CloseButton");
+                    string window = Opens(() => f.Click(Act + "SweepButton", 0), "SweepRewardWindowView");
+                    f.Click(window + "CloseButton");
                 }
+                while (elite().Times < 3) SweepOnce();
                 Assert.Equal("0/3", f.Texts(Act + "AllowCountText"));
                 if (elite().ResetTimes == 0)
                 {
@@ -158,12 +216,7 @@ namespace Px.Tests
                     f.Click(Act + "Window/BtConfirm", 2);
                     Assert.Equal((0, 1, diamonds - 20), (elite().Times, elite().ResetTimes, f.Account.Role.Diamond));
                     Assert.Equal("3/3", f.Texts(Act + "AllowCountText"));
-                    for (int i = 0; i < 3; i++)
-                    {
-                        f.Click(Act + "SweepButton", 0);
-                        f.Must(() => f.Game.Buttons().Contains(sweep + "CloseButton"), 10);
-                        f.Click(sweep + "CloseButton");
-                    }
+                    for (int i = 0; i < 3; i++) SweepOnce();
                 }
                 int popcorn = f.Account.Role.Popcorn.Popcorn;
                 f.Shown(() => f.Click(Act + "SweepButton"), o => o.Contains("text: NoticeTextView: " + ErrorConst.StoryActResetTimesNeedLevelUp));
