@@ -19,6 +19,33 @@ namespace Px.Start
             RegisterStory();
             RegisterTheater();
             RegisterCombat();
+            RegisterStoryTasks();
+        }
+
+        // The task window (Home's task tile): two tabs (daily, story) as buttons wired to the tab they show, a list of task rows
+        // (DailyTaskItem: title, progress, two reward icons, claim and go buttons), the close button.
+        static void RegisterStoryTasks()
+        {
+            UnityLoop.RegisterPrefab("DailyTaskRoot", typeof(DailyTaskView), typeof(Canvas));
+            UnityLoop.RegisterListener(typeof(DailyTaskView), "BtClose", nameof(DailyTaskView.OnBtClose));
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "OpenLabelBts", "Tabs/Daily/Open", "Tabs/Story/Open");
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "CloseLabelBts", "Tabs/Daily/Closed", "Tabs/Story/Closed");
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "LockObjs", "Tabs/Daily/Lock", "Tabs/Story/Lock");
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "RedDotObjs", "Tabs/Daily/RedDot", "Tabs/Story/RedDot");
+            for (int i = 0; i < 2; i++)
+            {
+                string tab = "Tabs/" + (i == 0 ? "Daily" : "Story") + "/";
+                UnityLoop.RegisterPart(typeof(DailyTaskView), tab + "Open", typeof(Image), typeof(Button));
+                UnityLoop.RegisterPart(typeof(DailyTaskView), tab + "Closed", typeof(Image), typeof(Button));
+                UnityLoop.RegisterListener(typeof(DailyTaskView), tab + "Closed", nameof(DailyTaskView.ChangeShowType), i);
+            }
+            UnityLoop.RegisterPart(typeof(DailyTaskView), "_LoppScrollRect", typeof(LoopVerticalScrollRect));
+            UnityLoop.RegisterValue(typeof(DailyTaskView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "DailyTaskItem" });
+            UnityLoop.RegisterPrefab("DailyTaskItem", typeof(DailyTaskItemView), typeof(Image));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "_getButton", typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "_goToButton", typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconLeft", typeof(ItemIcon), typeof(Image));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconRight", typeof(ItemIcon), typeof(Image));
         }
 
         // The story map: chapter pages (Story/ActList/ActList) at five points, each with its act items (Story/Item/Act_Item); the act

@@ -228,6 +228,86 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // Job 19: the task window's story tab lists the story tasks with their progress; the reached ones are claimed (the reward
+        // window, the next task of that kind in the row's place), one not reached offers only its way there; the server counts the
+        // claims of each kind and gives the rewards.
+        [Fact]
+        public void StoryTasksAreClaimedOnceReachedAndOneNotReachedOffersOnlyItsWay()
+        {
+            int mark = f.Mark;
+            const string tasks = "GeneralRoot(Clone)/DailyTaskRoot(Clone)/", rows = tasks + "_LoppScrollRect/content/";
+            try
+            {
+                if (f.Account.Role.Level < 10) f.Cheat("levelup 10");
+                Pushed(0, 3, "push easy");
+                int[] got = Enumerable.Range(0, 4).Select(i => f.Account.Role.StoryTasks.GotList.ElementAtOrDefault(i)).ToArray();
+                int diamonds = f.Account.Role.Diamond;
+                f.Shown(() => f.Click(GameFixture.Tiles + "Task"), o => o.Contains("view: " + tasks.TrimEnd('/') + " (DailyTaskView)"));
+                f.Click(tasks + "Tabs/Story/Closed");
+                Assert.Contains("Reach team level", f.Texts(rows.TrimEnd('/')));
+                int claimed = 0;
+                for (string claim; (claim = f.Game.Buttons().FirstOrDefault(b => b.StartsWith(rows) && b.EndsWith("/_getButton"))) != null && claimed < 6; claimed++)
+                {
+                    string window = Opens(() => f.Click(claim, 0), "RewardWindowView");
+                    f.Click(window + "CloseButton");
+                }
+                Assert.True(claimed >= 2 - got[0] - got[1]);
+                int[] now = Enumerable.Range(0, 4).Select(i => f.Account.Role.StoryTasks.GotList.ElementAtOrDefault(i)).ToArray();
+                Assert.Equal(claimed, now.Sum() - got.Sum());
+                Assert.True(now[0] >= 2 && now[1] >= 1);
+                Assert.True(f.Account.Role.Diamond > diamonds || claimed == 0);
+                Assert.Contains(PlayerModel.Instance.Level >= 20 ? "Reach team level" : "/20", f.Texts(rows.TrimEnd('/')));
+                // The hero-count task needs heroes the role may not have: not reached, its row only goes to where they are got.
+                if (f.Account.Role.Heros.HerosCount < 3)
+                {
+                    string row = f.Game.Texts(rows.TrimEnd('/')).First(t => t.text.StartsWith("Have ")).path;
+                    row = row.Substring(0, row.LastIndexOf('/') + 1);
+                    Assert.Contains(row + "_goToButton", f.Game.Buttons());
+                    Assert.DoesNotContain(row + "_getButton", f.Game.Buttons());
+                }
+                f.Click(tasks + "BtClose");
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
+        // The story's server rules: an act not yet open is refused; a fight goes start and replay, then checkout (its stars, exp, gold)
+        // and end on the player's operations, and keeps the play; a sweep needs the popcorn; the first-clear reward comes once; a star
+        // chest needs its stars; only an elite act's plays are bought back; a story task not reached is refused; the sweep limits.
+        [Fact]
+        public void StoryRulesKeepTheActsOrderRewardsOnceAndTheirLimits()
+        {
+            var s = new State(System.IO.Path.Combine(Px.Start.Game.RepoRoot, "002_DalneLioPx", "res"), null);
+            Account acc = s.Create("k4", "Teller");
+            var rules = new Dictionary<Type, Func<Call, IMessageLite>>();
+            GameServer.Story.Register(rules);
+            Call C(IMessageLite req) => new Call { Account = acc, State = s, Request = req, Response = Proto.ResponseOf(Proto.ExtOf(req.GetType(), typeof(TOMessage))) };
+            IMessageLite Ask(IMessageLite req) => rules.TryGetValue(req.GetType(), out var rule) ? rule(C(req)) : C(req).Reply();
+            TOResults Refused(IMessageLite req) => Assert.Throws<Refusal>(() => Ask(req)).Result;
+            TOAcceptStoryReq Accept(int act) => TOAcceptStoryReq.CreateBuilder().SetDungeonId(0).SetAct(act).Build();
+            TOBattleOperationReq Approve = TOBattleOperationReq.CreateBuilder().SetOperation(TOBattleOperation.CreateBuilder().SetType(TOBattleOperations.APPROVAL)).Build();
+
+            Assert.Equal(TOResults.FORBIDDEN, Refused(Accept(2)));
+            var fight = (TOAcceptStoryRes)Ask(Accept(1));
+            Assert.Equal(new[] { TOBattleEvents.INIT_COMBAT, TOBattleEvents.COMBAT_REPLAY }, fight.EventsList.Select(e => e.Type));
+            Assert.Null(GameServer.Story.Act(acc.Role, 0, 1));
+            TOCheckout ck = ((TOBattleOperationRes)Ask(Approve)).EventsList.Single().GetExtension(TOCheckout.Event);
+            Assert.Equal((true, 7, 36, 120), (ck.Win, ck.Star, ck.Exp, ck.Gold));
+            Assert.Equal(TOBattleEvents.DONE, ((TOBattleOperationRes)Ask(Approve)).EventsList.Single().Type);
+            Assert.Equal((1, 7), (GameServer.Story.Act(acc.Role, 0, 1).Times, GameServer.Story.Act(acc.Role, 0, 1).Star));
+            Assert.Equal((10 - 6, 1000 + 120), (acc.Role.Popcorn.Popcorn, acc.Role.Gold.Gold));
+
+            Assert.Equal(TOResults.FORBIDDEN, Refused(TOSweepStoryReq.CreateBuilder().SetDungeonId(0).SetAct(1).SetTimes(1).Build()));
+            Ask(TOGetStoryRewardReq.CreateBuilder().SetDungeonId(0).SetAct(1).Build());
+            Assert.Equal(100 + 20, acc.Role.Diamond);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(TOGetStoryRewardReq.CreateBuilder().SetDungeonId(0).SetAct(1).Build()));
+            Ask(TOGetStoryStarRewardReq.CreateBuilder().SetDungeonId(0).SetIndex(0).Build());
+            Assert.Equal(TOResults.FORBIDDEN, Refused(TOGetStoryStarRewardReq.CreateBuilder().SetDungeonId(0).SetIndex(1).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(TOResetEliteStoryTimesReq.CreateBuilder().SetDungeonId(0).SetAct(1).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(TOStoryTaskGetReq.CreateBuilder().SetType(TOStoryTasks.TEAM_LEVEL_TASK).Build()));
+            Assert.Equal((50, 1), (GameServer.Story.Limit(C(Approve), TOLimits.SWEEP_STORY_TIMES_LMT), GameServer.Story.Limit(C(Approve), TOLimits.SWEEP_STORY_TIMES_LMT, 1)));
+        }
+
         // The fight's rule: both sides from the tables, strikes in speed order; the stronger side wins with the stars it earned, the
         // weaker loses, a fight not over at the round limit is lost; the last event carries the result.
         [Fact]
