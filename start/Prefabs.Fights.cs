@@ -166,6 +166,9 @@ namespace Px.Start
             // A head's three state effects: stunned, numbed, silenced.
             UnityLoop.RegisterRef(typeof(CombatPlayerHeadItemView), "BuffFxObjs", "Buffs/Faint", "Buffs/Discord", "Buffs/Silent");
             UnityLoop.RegisterPrefab("Common/Temporary_Camera", typeof(Camera));
+            // A knockout's banner: the caster's feature art and its name.
+            UnityLoop.RegisterPrefab("Combat/CombatKnockOutHint", typeof(CombatKnockOutHintView));
+            foreach (var image in new[] { "Image_Bg", "Image_Font", "Image_Font_2" }) UnityLoop.RegisterPart(typeof(CombatKnockOutHintView), image, typeof(Image));
             // The summaries: won (the stars' conditions met, the rewards, the exp) and lost; the close of each goes back.
             UnityLoop.RegisterPrefab(Const.SummaryWinRootPath, typeof(WinSummaryView));
             UnityLoop.RegisterPart(typeof(WinSummaryView), "uiRoot", typeof(Canvas));
@@ -179,6 +182,13 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(LoseSummaryView), "uiRoot", typeof(Canvas));
             UnityLoop.RegisterPart(typeof(LoseSummaryView), "loseSpine", typeof(SkeletonAnimation), typeof(MeshRenderer));
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(Image));
+            // The arena's summaries (a fight and its replay): the place before and after, the team's first hero; the close goes back.
+            foreach (var (path, view) in new[] { (Const.PVPSummaryWinRootPath, typeof(PVPWinSummaryView)), (Const.PVPSummaryLoseRootPath, typeof(PVPLoseSummaryView)) })
+            {
+                UnityLoop.RegisterPrefab(path, view);
+                UnityLoop.RegisterPart(view, "uiRoot", typeof(Canvas));
+                UnityLoop.RegisterPart(view, "uiButton", typeof(Image), typeof(Button));
+            }
             string res = Path.Combine(RepoRoot, "002_DalneLioPx", "res");
             foreach (string table in new[] { "hero", "enemy" })
                 foreach (JsonElement row in JsonDocument.Parse(File.ReadAllText(Path.Combine(res, table + ".ini"))).RootElement.EnumerateArray())
