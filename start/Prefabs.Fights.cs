@@ -19,6 +19,33 @@ namespace Px.Start
             RegisterStory();
             RegisterTheater();
             RegisterCombat();
+            RegisterStoryTasks();
+        }
+
+        // The task window (Home's task tile): two tabs (daily, story) as buttons wired to the tab they show, a list of task rows
+        // (DailyTaskItem: title, progress, two reward icons, claim and go buttons), the close button.
+        static void RegisterStoryTasks()
+        {
+            UnityLoop.RegisterPrefab("DailyTaskRoot", typeof(DailyTaskView), typeof(Canvas));
+            UnityLoop.RegisterListener(typeof(DailyTaskView), "BtClose", nameof(DailyTaskView.OnBtClose));
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "OpenLabelBts", "Tabs/Daily/Open", "Tabs/Story/Open");
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "CloseLabelBts", "Tabs/Daily/Closed", "Tabs/Story/Closed");
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "LockObjs", "Tabs/Daily/Lock", "Tabs/Story/Lock");
+            UnityLoop.RegisterRef(typeof(DailyTaskView), "RedDotObjs", "Tabs/Daily/RedDot", "Tabs/Story/RedDot");
+            for (int i = 0; i < 2; i++)
+            {
+                string tab = "Tabs/" + (i == 0 ? "Daily" : "Story") + "/";
+                UnityLoop.RegisterPart(typeof(DailyTaskView), tab + "Open", typeof(Image), typeof(Button));
+                UnityLoop.RegisterPart(typeof(DailyTaskView), tab + "Closed", typeof(Image), typeof(Button));
+                UnityLoop.RegisterListener(typeof(DailyTaskView), tab + "Closed", nameof(DailyTaskView.ChangeShowType), i);
+            }
+            UnityLoop.RegisterPart(typeof(DailyTaskView), "_LoppScrollRect", typeof(LoopVerticalScrollRect));
+            UnityLoop.RegisterValue(typeof(DailyTaskView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "DailyTaskItem" });
+            UnityLoop.RegisterPrefab("DailyTaskItem", typeof(DailyTaskItemView), typeof(Image));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "_getButton", typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "_goToButton", typeof(Image), typeof(Button));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconLeft", typeof(ItemIcon), typeof(Image));
+            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconRight", typeof(ItemIcon), typeof(Image));
         }
 
         // The story map: chapter pages (Story/ActList/ActList) at five points, each with its act items (Story/Item/Act_Item); the act
@@ -139,6 +166,9 @@ namespace Px.Start
             // A head's three state effects: stunned, numbed, silenced.
             UnityLoop.RegisterRef(typeof(CombatPlayerHeadItemView), "BuffFxObjs", "Buffs/Faint", "Buffs/Discord", "Buffs/Silent");
             UnityLoop.RegisterPrefab("Common/Temporary_Camera", typeof(Camera));
+            // A knockout's banner: the caster's feature art and its name.
+            UnityLoop.RegisterPrefab("Combat/CombatKnockOutHint", typeof(CombatKnockOutHintView));
+            foreach (var image in new[] { "Image_Bg", "Image_Font", "Image_Font_2" }) UnityLoop.RegisterPart(typeof(CombatKnockOutHintView), image, typeof(Image));
             // The summaries: won (the stars' conditions met, the rewards, the exp) and lost; the close of each goes back.
             UnityLoop.RegisterPrefab(Const.SummaryWinRootPath, typeof(WinSummaryView));
             UnityLoop.RegisterPart(typeof(WinSummaryView), "uiRoot", typeof(Canvas));
@@ -152,6 +182,13 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(LoseSummaryView), "uiRoot", typeof(Canvas));
             UnityLoop.RegisterPart(typeof(LoseSummaryView), "loseSpine", typeof(SkeletonAnimation), typeof(MeshRenderer));
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(Image));
+            // The arena's summaries (a fight and its replay): the place before and after, the team's first hero; the close goes back.
+            foreach (var (path, view) in new[] { (Const.PVPSummaryWinRootPath, typeof(PVPWinSummaryView)), (Const.PVPSummaryLoseRootPath, typeof(PVPLoseSummaryView)) })
+            {
+                UnityLoop.RegisterPrefab(path, view);
+                UnityLoop.RegisterPart(view, "uiRoot", typeof(Canvas));
+                UnityLoop.RegisterPart(view, "uiButton", typeof(Image), typeof(Button));
+            }
             string res = Path.Combine(RepoRoot, "002_DalneLioPx", "res");
             foreach (string table in new[] { "hero", "enemy" })
                 foreach (JsonElement row in JsonDocument.Parse(File.ReadAllText(Path.Combine(res, table + ".ini"))).RootElement.EnumerateArray())
