@@ -380,8 +380,9 @@ namespace GameServer
                 int half = (levels.Length + 1) / 2;
                 if (req.Dungeon != d.Dungeon || req.Index < 0 || req.Index >= levels.Length) throw new Refusal(TOResults.DATA_ERROR);
                 JsonElement row = levels[req.Index];
+                if (req.Index >= half && !d.HardOpened) throw new Refusal(TOResults.FORBIDDEN);
                 if (c.Role.Level < State.Int(row, "levelRequired")) throw new Refusal(TOResults.NEED_LEVEL);
-                if ((req.Index >= half && !d.HardOpened) || d.Times >= State.Int(c.State.Rows("legend_challenge").FirstOrDefault(), "times")) throw new Refusal(TOResults.FORBIDDEN);
+                if (d.Times >= State.Int(c.State.Rows("legend_challenge").FirstOrDefault(), "times")) throw new Refusal(TOResults.FORBIDDEN);
                 return Fought.Start(c, TOBattles.LEGEND_CHALLENGE_BATTLE, Fight.Foes(c.State, Story.Ids(row, "enemies")), (e, b, ck) =>
                 {
                     if (!b.Win) return null;

@@ -197,6 +197,53 @@ namespace Px.Tests
             finally { try { f.BackHome(); } catch (Exception) { } }
         }
 
+        [Fact]
+        public void RulesKeepTheDaysTimesAndTheTowersOrder()
+        {
+            Account other = f.NewRole("dglimit-" + f.Id, "Dl" + f.Id);
+            using var conn = new RoleConnection(f, other);
+            // Level 15 by the intro act's sweeps, as the debug console's levelup does it.
+            int chapter = GameServer.State.Int(f.State.Rows("story").First(r => Story.Ids(r, "subsidiaryIds").Contains(0)), "id");
+            while (Level(other) < 15)
+                Assert.Equal(TOCmds.SWEEP_STORY, conn.Ask(TOCmds.SWEEP_STORY, TOSweepStoryReq.CreateBuilder().SetDungeonId(chapter).SetAct(0).SetTimes(50).Build()).Cmd);
+            // A dungeon act: three plays a day (dungeon_battle "times"), the fourth refused.
+            var act = TOAcceptDungeonReq.CreateBuilder().SetDungeonId(0).SetAct(1).Build();
+            for (int i = 0; i < 3; i++) Assert.True(Fought(conn, TOCmds.ACCEPT_DUNGEON, act).Win);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.ACCEPT_DUNGEON, act));
+            // The legendary challenge: three wins a day, then refused until times are bought back (diamond_cost: 50, then 100 of 50 left).
+            int dungeon;
+            lock (f.State.Sync) dungeon = other.Role.LegendChallengeData.Dungeon;
+            var level = TOLegendChallengeReq.CreateBuilder().SetDungeon(dungeon).SetIndex(0).Build();
+            for (int i = 0; i < 3; i++) Assert.True(Fought(conn, TOCmds.LEGEND_CHALLENGE, level).Win);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.LEGEND_CHALLENGE, level));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.LEGEND_CHALLENGE, TOLegendChallengeReq.CreateBuilder().SetDungeon(dungeon).SetIndex(4).Build()));
+            Assert.Equal(TOCmds.LEGEND_CHALLENGE_BUY_TIMES, conn.Ask(TOCmds.LEGEND_CHALLENGE_BUY_TIMES, TOLegendChallengeBuyTimesReq.DefaultInstance).Cmd);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.LEGEND_CHALLENGE_BUY_TIMES, TOLegendChallengeBuyTimesReq.DefaultInstance));
+            Assert.True(Fought(conn, TOCmds.LEGEND_CHALLENGE, level).Win);
+            lock (f.State.Sync) Assert.Equal((1, 1, 50), (other.Role.LegendChallengeData.Times, other.Role.LegendChallengeData.BuyTimes, other.Role.Diamond));
+            // The tower, unlocked: a boss of no difficulty, a hero not owned; the floor's own request only (no chest, no boosts, nothing
+            // saved to skip, no score for a star reward); once a difficulty is fought, another is refused up to the next chest.
+            conn.Ask(TOCmds.UNLOCK_CHALLENGE, TOUnlockChallengeReq.DefaultInstance);
+            TOChallengeBossReq Boss(int star, params int[] heroes) =>
+                TOChallengeBossReq.CreateBuilder().AddRangeHeros(heroes).AddRangeHeroPos(heroes.Concat(Enumerable.Repeat(-1, 6 - heroes.Length))).SetStar(star).SetDate(0).Build();
+            int hero;
+            lock (f.State.Sync) hero = other.Role.Heros.GetHeros(0).Id;
+            Assert.Equal(TOResults.BAD_PARAM, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(4, hero)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(1, 9999)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.GET_CHALLENGE_REWARD, TOGetChallengeRewardReq.CreateBuilder().SetDate(0).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.STRENGTHEN_CHALLENGE_TEAM, TOStrengthenChallengeTeamReq.CreateBuilder().SetToNext(true).SetDate(0).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.THROUGH_CHALLENGE_FLOOR, TOThroughChallengeFloorReq.CreateBuilder().SetDate(0).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.GET_CHALLENGE_STAR_REWARD, TOGetChallengeStarRewardReq.CreateBuilder().SetId(1).Build()));
+            Assert.True(Fought(conn, TOCmds.CHALLENGE_BOSS, Boss(1, hero)).Win);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(2)));
+            lock (f.State.Sync) Assert.Equal((1, 1, 10), (other.Role.Challenge.CurrentFloor, other.Role.Challenge.Stars, other.Role.Challenge.Score));
+        }
+
+        int Level(Account a)
+        {
+            lock (f.State.Sync) return a.Role.Level;
+        }
+
         static int Shards(TORole r, int hero) => r.Bag.ShardsList.Where(s => s.Id == hero).Sum(s => s.Count);
 
         static TOCheckout Fought(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req)
