@@ -198,6 +198,46 @@ namespace Px.Tests
         }
 
         [Fact]
+        public void Job29_TrainingRoomShowsItsPositionsAndAsksBeforeOpeningOne()
+        {
+            const string Room = "GeneralRoot(Clone)/TrainRoot(Clone)/", Slots = Room + "_scrollSnap/content/_roomPrefab(Clone)";
+            string Slot(int position) => Slots + (position < 4 ? "" : "#2") + "/slot" + position % 4;
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "Training"), o => o.Any(l => l.EndsWith("(GuildTrainingView)")));
+                f.Game.Wait(1);
+                // Two rooms of four positions (guild_train): the ones the role's level and VIP reach show their price, the others their
+                // requirement, with nothing to tap.
+                var rows = f.State.Rows("guild_train");
+                var (level, vip) = Server(r => (r.Level, r.Vip.Level));
+                Assert.Equal(8, rows.Length);
+                foreach (var row in rows)
+                {
+                    int position = GameServer.State.Int(row, "position");
+                    bool open = level >= GameServer.State.Int(row, "roleLevel") && vip >= GameServer.State.Int(row, "vipLevel");
+                    if (open) Assert.Equal(GameServer.State.Int(row, "cost").ToString(), f.Texts(Slot(position) + "/_add/_price"));
+                    else
+                    {
+                        Assert.Equal(TxtConst.Instance.TrainPostionUnlockNeedLevel(GameServer.State.Int(row, "roleLevel")), f.Texts(Slot(position) + "/_unlockInfo"));
+                        Assert.False(f.Game.Tap(Slot(position) + "/_add"));
+                    }
+                }
+                // An open position asks before it is bought: the second one's price, cancelled, then the first (free) one confirmed; the
+                // training positions are the guild's (GuildData.Training): only a role in a guild gets it.
+                f.Shown(() => f.Game.Tap(Slot(1) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
+                f.Click(Room + "CommonWindowPrefab(Clone)/cancelButton");
+                bool inGuild;
+                lock (f.State.Sync) inGuild = GameServer.Guilds.Of(f.State, f.Account) != null;
+                f.Shown(() => f.Game.Tap(Slot(0) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
+                f.Click(Room + "CommonWindowPrefab(Clone)/confirmButton", 2);
+                Assert.Equal(inGuild, Server(r => r.GuildData.TrainingList.Any(t => t.Position == 0)));
+                f.Shown(() => f.Click(Room + "BtClose"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        [Fact]
         public void RulesKeepTheDaysTimesAndTheTowersOrder()
         {
             Account other = f.NewRole("dglimit-" + f.Id, "Dl" + f.Id);
