@@ -264,10 +264,11 @@ namespace Px.Tests
             // The tower, unlocked: a boss of no difficulty, a hero not owned; the floor's own request only (no chest, no boosts, nothing
             // saved to skip, no score for a star reward); once a difficulty is fought, another is refused up to the next chest.
             conn.Ask(TOCmds.UNLOCK_CHALLENGE, TOUnlockChallengeReq.DefaultInstance);
-            TOChallengeBossReq Boss(int star, params int[] heroes) =>
-                TOChallengeBossReq.CreateBuilder().AddRangeHeros(heroes).AddRangeHeroPos(heroes.Concat(Enumerable.Repeat(-1, 6 - heroes.Length))).SetStar(star).SetDate(0).Build();
             int hero;
             lock (f.State.Sync) hero = other.Role.Heros.GetHeros(0).Id;
+            // The team's new heroes, and the places of the whole team (the hero first).
+            TOChallengeBossReq Boss(int star, params int[] heroes) => TOChallengeBossReq.CreateBuilder().AddRangeHeros(heroes)
+                .AddRangeHeroPos(new[] { heroes.Length > 0 ? heroes[0] : hero }.Concat(Enumerable.Repeat(-1, 5))).SetStar(star).SetDate(0).Build();
             Assert.Equal(TOResults.BAD_PARAM, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(4, hero)));
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(1, 9999)));
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.GET_CHALLENGE_REWARD, TOGetChallengeRewardReq.CreateBuilder().SetDate(0).Build()));
@@ -276,7 +277,19 @@ namespace Px.Tests
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.GET_CHALLENGE_STAR_REWARD, TOGetChallengeStarRewardReq.CreateBuilder().SetId(1).Build()));
             Assert.True(Fought(conn, TOCmds.CHALLENGE_BOSS, Boss(1, hero)).Win);
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(2)));
-            lock (f.State.Sync) Assert.Equal((1, 1, 10), (other.Role.Challenge.CurrentFloor, other.Role.Challenge.Stars, other.Role.Challenge.Score));
+            // Up the tower: the next boss, the chest, a boss on a "save" floor (what the next day may skip to), the boosts bought with
+            // the stars (challenge_buff: attack for 3) and the floor left; a boost the stars no longer pay is refused.
+            Assert.True(Fought(conn, TOCmds.CHALLENGE_BOSS, Boss(1)).Win);
+            Assert.Equal(TOCmds.GET_CHALLENGE_REWARD, conn.Ask(TOCmds.GET_CHALLENGE_REWARD, TOGetChallengeRewardReq.CreateBuilder().SetDate(0).Build()).Cmd);
+            Assert.True(Fought(conn, TOCmds.CHALLENGE_BOSS, Boss(1)).Win);
+            var atk = TOStrengthenChallengeTeamReq.CreateBuilder().AddItems(TOIntPair.CreateBuilder().SetOne(0).SetTwo(1)).SetDate(0);
+            Assert.Equal(TOCmds.STRENGTHEN_CHALLENGE_TEAM, conn.Ask(TOCmds.STRENGTHEN_CHALLENGE_TEAM, atk.SetToNext(true).Build()).Cmd);
+            lock (f.State.Sync)
+            {
+                TOChallengeData d = other.Role.Challenge;
+                Assert.Equal((5, 0, 5, 4), (d.CurrentFloor, d.Stars, d.HeroAtkGain, d.ThroughFloor));
+            }
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.STRENGTHEN_CHALLENGE_TEAM, atk.SetToNext(false).Build()));
         }
 
         int Level(Account a)
