@@ -9,6 +9,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.UI.Extensions;
 using Spine.Unity;
+using Assets.Scripts.Guild.GuildSlots;
 
 namespace Px.Start
 {
@@ -91,14 +92,81 @@ namespace Px.Start
             // position shows its opening/adding part (tapped) or its training hero.
             UnityLoop.RegisterPrefab(Const.TrainingRoomRootName, typeof(GuildTrainingView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(GuildTrainingView), "_front", typeof(RectTransform), typeof(CanvasGroup));
+            UnityLoop.RegisterListener(typeof(GuildTrainingView), "BtClose", nameof(GuildTrainingView.OnBtClose));
             UnityLoop.RegisterPart(typeof(GuildTrainingView), "_scrollSnap", typeof(GuildTrainingHorizontalScroll), typeof(ScrollRect));
             UnityLoop.RegisterRef(typeof(GuildTrainingView), "_roomAddRoot", "_scrollSnap/content");
             UnityLoop.RegisterPart(typeof(GuildTrainingView), "_roomPrefab", typeof(TrainingRoomView));
             foreach (var b in new[] { "NextButton", "PrevButton" }) UnityLoop.RegisterPart(typeof(GuildTrainingHorizontalScroll), b, typeof(Button));
             UnityLoop.RegisterRef(typeof(TrainingRoomView), "RoomSlots", "slot0", "slot1", "slot2", "slot3");
-            UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_training", typeof(TrainingRoomSlotTrainingView));
+            UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_training", typeof(TrainingRoomSlotTrainingView), typeof(BoxCollider));
             UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "_add", typeof(TrainingRoomSlotAddView), typeof(BoxCollider));
             UnityLoop.RegisterPart(typeof(TrainingRoomSlotView), "aniScarecrow", typeof(SkeletonAnimation), typeof(MeshRenderer));
+
+            // Field work: five places of the team, the scene (its own prefab, made by the view) with the heroes' places and the
+            // enemy's (the last), its ground's tiles.
+            UnityLoop.RegisterPrefab("GuildFieldWorkTeam", typeof(GuildFieldWorkTeamRootView), typeof(CanvasGroup));
+            UnityLoop.RegisterRef(typeof(GuildFieldWorkTeamRootView), "addButtonViews", Enumerable.Range(0, 5).Select(i => "team/add" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 5)) UnityLoop.RegisterPart(typeof(GuildFieldWorkTeamRootView), "team/add" + i, typeof(GuildFieldWorkTeamAddRoleView));
+            UnityLoop.RegisterValue(typeof(GuildFieldWorkTeamRootView), ".", typeof(GuildFieldWorkTeamRootView), "sceneViewPrefab", UnityLoop.Asset("Guild/GuildFieldWorkTeamScene"));
+            UnityLoop.RegisterPrefab("Guild/GuildFieldWorkTeamScene", typeof(GuildFieldWorkTeamSceneView));
+            UnityLoop.RegisterRef(typeof(GuildFieldWorkTeamSceneView), "rolePosition", Enumerable.Range(0, 6).Select(i => "roles/role" + i).ToArray());
+            UnityLoop.RegisterRef(typeof(ExploreDetailGroundView), "GroundGraphics", "ground0", "ground1", "ground2");
+            foreach (var g in new[] { "ground0", "ground1", "ground2" }) UnityLoop.RegisterPart(typeof(ExploreDetailGroundView), g, typeof(Image));
+
+            // Slots: six reels made from the reel prefab, each with the five faces (the seven first) kept out of sight; the change
+            // button's image (greyed out); the rewards' dialog, a row for each number of sevens.
+            UnityLoop.RegisterPrefab("GuildSlotsRoot", typeof(GuildSlotsRootView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(GuildSlotsRootView), "_changeButton", typeof(Button), typeof(Image));
+            UnityLoop.RegisterPart(typeof(GuildSlotsRootView), "rewardInfoDialog", typeof(GuildSlotsRewardInfoDialog));
+            UnityLoop.RegisterInactive(typeof(GuildSlotsRootView), "rewardInfoDialog");
+            UnityLoop.RegisterRef(typeof(GuildSlotsRewardInfoDialog), "rewardsParents", Enumerable.Range(0, 7).Select(i => "rewards/row" + i).ToArray());
+            UnityLoop.RegisterValue(typeof(GuildSlotsView), ".", typeof(GuildSlotsView), "SlotsItemPrefab", UnityLoop.Asset("Guild/GuildSlotsItem"));
+            UnityLoop.RegisterPrefab("Guild/GuildSlotsItem", typeof(GuildSlotsItem), typeof(RectTransform));
+            UnityLoop.RegisterRef(typeof(GuildSlotsItem), "SlotsPrefabs", Enumerable.Range(0, 5).Select(i => "faces/" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 5)) UnityLoop.RegisterPart(typeof(GuildSlotsItem), "faces/" + i, typeof(RectTransform), typeof(Image));
+            UnityLoop.RegisterInactive(typeof(GuildSlotsItem), "faces");
+
+            // Tasks: a row for each task of the guild_task table, the selected task's three rewards (their take buttons, and the ones
+            // shown while a reward can't be taken, which tell why), the leader's gift under its node.
+            UnityLoop.RegisterListener(typeof(GuildTaskView), "BtClose", nameof(GuildTaskView.OnBtClose));
+            UnityLoop.RegisterRef(typeof(GuildTaskView), "GuildTaskItemList", Enumerable.Range(0, 3).Select(i => "tasks/task" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 3)) UnityLoop.RegisterPart(typeof(GuildTaskView), "tasks/task" + i, typeof(GuildTaskItemView), typeof(BoxCollider));
+            foreach (var (field, type) in new[] { ("ActivateBtnGo", typeof(Button)), ("ActivatedBtnGo", typeof(Image)), ("ActivateRewardDiamondNumText", typeof(Text)) })
+            {
+                UnityLoop.RegisterPart(typeof(GuildTaskView), "ActivateRewardNode/" + field, type);
+                UnityLoop.RegisterRef(typeof(GuildTaskView), field, "ActivateRewardNode/" + field);
+            }
+            UnityLoop.RegisterListener(typeof(GuildTaskView), "ActivateRewardNode/ActivateBtnGo", nameof(GuildTaskView.OnClickLeaderActivate));
+            UnityLoop.RegisterRef(typeof(GuildTaskDetails), "GuildRewardItemList", Enumerable.Range(0, 3).Select(i => "rewards/reward" + i).ToArray());
+            foreach (var i in Enumerable.Range(0, 3)) UnityLoop.RegisterPart(typeof(GuildTaskDetails), "rewards/reward" + i, typeof(GuildRewardItem));
+            foreach (var b in new[] { "RecieveBtnGo", "CantRecieveBtnGo", "DiamondBtnGo", "CantDiamondBtnGo" })
+                UnityLoop.RegisterListener(typeof(GuildRewardItem), b, nameof(GuildRewardItem.OnClickRecieveBtn));
+
+            // Red packets: the tabs of the guild's own packets, sending and grabbing (their panels shown by the tabs); the kinds to send
+            // (gold, diamonds, one locked); the rows made from the panels' item prefabs; the send dialog's two kinds, the ranking dialog.
+            GuildTabs(typeof(GuildGiftRootView), "Toggles", "tabs/guild", "tabs/send", "tabs/grab");
+            UnityLoop.RegisterRef(typeof(GuildGiftRootView), "ToggleNormals", "tabs/guild/normal", "tabs/send/normal", "tabs/grab/normal");
+            UnityLoop.RegisterRef(typeof(GuildGiftRootView), "Panels", "panels/guild", "panels/send", "panels/grab");
+            foreach (var (panel, view) in new[] { ("guild", typeof(GuildGiftPanelView)), ("send", typeof(GuildSendGiftPanelView)), ("grab", typeof(GuildGrabGiftPanelView)) })
+                UnityLoop.RegisterPart(typeof(GuildGiftRootView), "panels/" + panel, view);
+            UnityLoop.RegisterInactive(typeof(GuildGiftRootView), "panels/guild", "panels/send", "panels/grab");
+            foreach (var (item, kind) in new[] { ("gold", GuildSendRedPacketGroupType.GOLD), ("diamond", GuildSendRedPacketGroupType.DIAMOND), ("more", GuildSendRedPacketGroupType.None) })
+            {
+                UnityLoop.RegisterPart(typeof(GuildSendGiftPanelView), "items/" + item, typeof(GuildSendGiftPanelItemView));
+                UnityLoop.RegisterValue(typeof(GuildSendGiftPanelView), "items/" + item, typeof(GuildSendGiftPanelItemView), "_groupTyp", kind);
+            }
+            foreach (var (owner, field, prefab, view) in new[] { (typeof(GuildGiftPanelView), "guildGiftPanelItemPrefab", "Guild/GuildGiftPanelItem", typeof(GuildGiftPanelItemView)),
+                (typeof(GuildGrabGiftPanelView), "guildGrabGiftPanelGrabItemPrefab", "Guild/GuildGrabGiftPanelGrabItem", typeof(GuildGrabGiftPanelGrabItemView)),
+                (typeof(GuildGrabGiftPanelView), "guildGiftGrabPanelRPItemPrefab", "Guild/GuildGrabGiftPanelRPItem", typeof(GuildGrabGiftPanelRPItemView)),
+                (typeof(GuildGiftGiftRakingDialog), "GuildGiftGiftRakingDialogItemPrefab", "Guild/GuildGiftGiftRakingDialogItem", typeof(GuildGiftGiftRakingDialogItem)) })
+            {
+                UnityLoop.RegisterValue(owner, ".", owner, field, UnityLoop.Asset(prefab));
+                UnityLoop.RegisterPrefab(prefab, view);
+            }
+            UnityLoop.RegisterPrefab("Guild/GuildGiftSendGiftDialog", typeof(GuildGiftSendGiftDialog));
+            UnityLoop.RegisterRef(typeof(GuildGiftSendGiftDialog), "itemViews", "items/item0", "items/item1");
+            foreach (var i in new[] { "item0", "item1" }) UnityLoop.RegisterPart(typeof(GuildGiftSendGiftDialog), "items/" + i, typeof(GuildGiftSendGiftDialogItemView));
+            UnityLoop.RegisterPrefab("Guild/GuildGiftGiftRakingDialog", typeof(GuildGiftGiftRakingDialog));
 
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());
