@@ -197,6 +197,106 @@ namespace Px.Tests
             finally { try { f.BackHome(); } catch (Exception) { } }
         }
 
+        [Fact]
+        public void Job29_TrainingRoomShowsItsPositionsAndAsksBeforeOpeningOne()
+        {
+            const string Room = "GeneralRoot(Clone)/TrainRoot(Clone)/", Slots = Room + "_scrollSnap/content/_roomPrefab(Clone)";
+            string Slot(int position) => Slots + (position < 4 ? "" : "#2") + "/slot" + position % 4;
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "Training"), o => o.Any(l => l.EndsWith("(GuildTrainingView)")));
+                f.Game.Wait(1);
+                // Two rooms of four positions (guild_train): the ones the role's level and VIP reach show their price, the others their
+                // requirement, with nothing to tap.
+                var rows = f.State.Rows("guild_train");
+                var (level, vip) = Server(r => (r.Level, r.Vip.Level));
+                Assert.Equal(8, rows.Length);
+                foreach (var row in rows)
+                {
+                    int position = GameServer.State.Int(row, "position");
+                    bool open = level >= GameServer.State.Int(row, "roleLevel") && vip >= GameServer.State.Int(row, "vipLevel");
+                    if (open) Assert.Equal(GameServer.State.Int(row, "cost").ToString(), f.Texts(Slot(position) + "/_add/_price"));
+                    else
+                    {
+                        Assert.Equal(TxtConst.Instance.TrainPostionUnlockNeedLevel(GameServer.State.Int(row, "roleLevel")), f.Texts(Slot(position) + "/_unlockInfo"));
+                        Assert.False(f.Game.Tap(Slot(position) + "/_add"));
+                    }
+                }
+                // An open position asks before it is bought: the second one's price, cancelled, then the first (free) one confirmed; the
+                // training positions are the guild's (GuildData.Training): only a role in a guild gets it.
+                f.Shown(() => f.Game.Tap(Slot(1) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
+                f.Click(Room + "CommonWindowPrefab(Clone)/cancelButton");
+                bool inGuild;
+                lock (f.State.Sync) inGuild = GameServer.Guilds.Of(f.State, f.Account) != null;
+                f.Shown(() => f.Game.Tap(Slot(0) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
+                f.Click(Room + "CommonWindowPrefab(Clone)/confirmButton", 2);
+                Assert.Equal(inGuild, Server(r => r.GuildData.TrainingList.Any(t => t.Position == 0)));
+                f.Shown(() => f.Click(Room + "BtClose"), o => o.Any(l => l.EndsWith("(HomeView)")));
+            }
+            catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
+            finally { try { f.BackHome(); } catch (Exception) { } }
+        }
+
+        [Fact]
+        public void RulesKeepTheDaysTimesAndTheTowersOrder()
+        {
+            Account other = f.NewRole("dglimit-" + f.Id, "Dl" + f.Id);
+            using var conn = new RoleConnection(f, other);
+            // Level 15 by the intro act's sweeps, as the debug console's levelup does it.
+            int chapter = GameServer.State.Int(f.State.Rows("story").First(r => Story.Ids(r, "subsidiaryIds").Contains(0)), "id");
+            while (Level(other) < 15)
+                Assert.Equal(TOCmds.SWEEP_STORY, conn.Ask(TOCmds.SWEEP_STORY, TOSweepStoryReq.CreateBuilder().SetDungeonId(chapter).SetAct(0).SetTimes(50).Build()).Cmd);
+            // A dungeon act: three plays a day (dungeon_battle "times"), the fourth refused.
+            var act = TOAcceptDungeonReq.CreateBuilder().SetDungeonId(0).SetAct(1).Build();
+            for (int i = 0; i < 3; i++) Assert.True(Fought(conn, TOCmds.ACCEPT_DUNGEON, act).Win);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.ACCEPT_DUNGEON, act));
+            // The legendary challenge: three wins a day, then refused until times are bought back (diamond_cost: 50, then 100 of 50 left).
+            int dungeon;
+            lock (f.State.Sync) dungeon = other.Role.LegendChallengeData.Dungeon;
+            var level = TOLegendChallengeReq.CreateBuilder().SetDungeon(dungeon).SetIndex(0).Build();
+            for (int i = 0; i < 3; i++) Assert.True(Fought(conn, TOCmds.LEGEND_CHALLENGE, level).Win);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.LEGEND_CHALLENGE, level));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.LEGEND_CHALLENGE, TOLegendChallengeReq.CreateBuilder().SetDungeon(dungeon).SetIndex(4).Build()));
+            Assert.Equal(TOCmds.LEGEND_CHALLENGE_BUY_TIMES, conn.Ask(TOCmds.LEGEND_CHALLENGE_BUY_TIMES, TOLegendChallengeBuyTimesReq.DefaultInstance).Cmd);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.LEGEND_CHALLENGE_BUY_TIMES, TOLegendChallengeBuyTimesReq.DefaultInstance));
+            Assert.True(Fought(conn, TOCmds.LEGEND_CHALLENGE, level).Win);
+            lock (f.State.Sync) Assert.Equal((1, 1, 50), (other.Role.LegendChallengeData.Times, other.Role.LegendChallengeData.BuyTimes, other.Role.Diamond));
+            // The tower, unlocked: a boss of no difficulty, a hero not owned; the floor's own request only (no chest, no boosts, nothing
+            // saved to skip, no score for a star reward); once a difficulty is fought, another is refused up to the next chest.
+            conn.Ask(TOCmds.UNLOCK_CHALLENGE, TOUnlockChallengeReq.DefaultInstance);
+            int hero;
+            lock (f.State.Sync) hero = other.Role.Heros.GetHeros(0).Id;
+            // The team's new heroes, and the places of the whole team (the hero first).
+            TOChallengeBossReq Boss(int star, params int[] heroes) => TOChallengeBossReq.CreateBuilder().AddRangeHeros(heroes)
+                .AddRangeHeroPos(new[] { heroes.Length > 0 ? heroes[0] : hero }.Concat(Enumerable.Repeat(-1, 5))).SetStar(star).SetDate(0).Build();
+            Assert.Equal(TOResults.BAD_PARAM, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(4, hero)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(1, 9999)));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.GET_CHALLENGE_REWARD, TOGetChallengeRewardReq.CreateBuilder().SetDate(0).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.STRENGTHEN_CHALLENGE_TEAM, TOStrengthenChallengeTeamReq.CreateBuilder().SetToNext(true).SetDate(0).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.THROUGH_CHALLENGE_FLOOR, TOThroughChallengeFloorReq.CreateBuilder().SetDate(0).Build()));
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.GET_CHALLENGE_STAR_REWARD, TOGetChallengeStarRewardReq.CreateBuilder().SetId(1).Build()));
+            Assert.True(Fought(conn, TOCmds.CHALLENGE_BOSS, Boss(1, hero)).Win);
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.CHALLENGE_BOSS, Boss(2)));
+            // Up the tower: the next boss, the chest, a boss on a "save" floor (what the next day may skip to), the boosts bought with
+            // the stars (challenge_buff: attack for 3) and the floor left; a boost the stars no longer pay is refused.
+            Assert.True(Fought(conn, TOCmds.CHALLENGE_BOSS, Boss(1)).Win);
+            Assert.Equal(TOCmds.GET_CHALLENGE_REWARD, conn.Ask(TOCmds.GET_CHALLENGE_REWARD, TOGetChallengeRewardReq.CreateBuilder().SetDate(0).Build()).Cmd);
+            Assert.True(Fought(conn, TOCmds.CHALLENGE_BOSS, Boss(1)).Win);
+            var atk = TOStrengthenChallengeTeamReq.CreateBuilder().AddItems(TOIntPair.CreateBuilder().SetOne(0).SetTwo(1)).SetDate(0);
+            Assert.Equal(TOCmds.STRENGTHEN_CHALLENGE_TEAM, conn.Ask(TOCmds.STRENGTHEN_CHALLENGE_TEAM, atk.SetToNext(true).Build()).Cmd);
+            lock (f.State.Sync)
+            {
+                TOChallengeData d = other.Role.Challenge;
+                Assert.Equal((5, 0, 5, 4), (d.CurrentFloor, d.Stars, d.HeroAtkGain, d.ThroughFloor));
+            }
+            Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.STRENGTHEN_CHALLENGE_TEAM, atk.SetToNext(false).Build()));
+        }
+
+        int Level(Account a)
+        {
+            lock (f.State.Sync) return a.Role.Level;
+        }
+
         static int Shards(TORole r, int hero) => r.Bag.ShardsList.Where(s => s.Id == hero).Sum(s => s.Count);
 
         static TOCheckout Fought(RoleConnection conn, TOCmds cmd, Google.ProtocolBuffers.IMessageLite req)
