@@ -1,6 +1,7 @@
 // The start's prefab table, pvp's part: arena, troops (clone battle), starcraft, rankings and the strongest team.
 using System;
 using System.Linq;
+using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Home;
 using DalneLio.Px.Item;
@@ -82,6 +83,39 @@ namespace Px.Start
             }
             foreach (string root in Paths("_rewardsRootParentRT/Root", 3)) UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), root);
             UnityLoop.RegisterValue(typeof(CloneBattleWinSummaryView), ".", typeof(CloneBattleWinSummaryView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
+
+            // Starcraft: the scene list and the team's slots (each from its item prefab), the hero selection; the field (StarcraftRoot):
+            // its pooled chests, the hero figure it spawns for each role, and its panels, whose buttons call them (inspector listeners).
+            UnityLoop.RegisterValue(typeof(StarcraftSelectSenceView), ".", typeof(StarcraftSelectSenceView), "_oriStarcraftSenceItemGo", UnityLoop.Asset("Starcraft/SenceItem"));
+            UnityLoop.RegisterPrefab("Starcraft/SenceItem", typeof(StarcraftSenceItemView), typeof(LayoutElement));
+            UnityLoop.RegisterValue(typeof(StarcraftSelectSenceView), ".", typeof(StarcraftSelectSenceView), "_oriStarcraftHeroItemGo", UnityLoop.Asset("Starcraft/TeamItem"));
+            UnityLoop.RegisterPrefab("Starcraft/TeamItem", typeof(StarcraftTeamRoleHeadItemView), typeof(LayoutElement));
+            UnityLoop.RegisterPart(typeof(StarcraftSelectSenceView), "_heroScrollRect", typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
+            UnityLoop.RegisterPrefab("StarcraftRoot", typeof(StarcraftView));
+            UnityLoop.RegisterPart(typeof(StarcraftView), "GlobalWarningTipPanel", typeof(GlobalWarningTipPanel));
+            UnityLoop.RegisterPart(typeof(GlobalWarningTipPanel), "Tip", typeof(GlobalWarningTip), typeof(Image));
+            UnityLoop.RegisterInactive(typeof(GlobalWarningTipPanel), "Tip");
+            UnityLoop.RegisterRef(typeof(StarcraftView), "ChestList", Paths("World/ChestNode/Chest", 6));
+            foreach (string chest in Paths("World/ChestNode/Chest", 6)) UnityLoop.RegisterPart(typeof(StarcraftView), chest, typeof(StarcraftChest), typeof(BoxCollider));
+            UnityLoop.RegisterRef(typeof(StarcraftView), "ChestNode", "World/ChestNode");
+            UnityLoop.RegisterRef(typeof(StarcraftView), "MyheroNode", "World/MyheroNode");
+            UnityLoop.RegisterRef(typeof(StarcraftView), "OtherHerosNode", "World/OtherHerosNode");
+            UnityLoop.RegisterValue(typeof(StarcraftView), ".", typeof(StarcraftView), "_oriHeroGameObject", UnityLoop.Asset("Starcraft/Hero"));
+            UnityLoop.RegisterPrefab("Starcraft/Hero", typeof(StarcraftHero), typeof(BoxCollider));
+            UnityLoop.RegisterRef(typeof(StarcraftHero), "UpNodeCanvas", "_upNode");
+            UnityLoop.RegisterPart(typeof(StarcraftHero), "_upNode", typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(StarcraftHero), "Animation", typeof(Spine.Unity.SkeletonAnimation), typeof(MeshRenderer));
+            foreach (string b in new[] { "OnClickAddStrengthBtn", "OnClickSpeedUpBtn", "OnClickHealUpBtn", "OnClickReportBtn", "OnClickStoreBtn" })
+                UnityLoop.RegisterListener(typeof(StarcraftSurfaceUI), b.Substring(7), b);
+            UnityLoop.RegisterListener(typeof(StarcraftView), "CloseBtn", nameof(StarcraftView.OnClickCloseBtn));
+            UnityLoop.RegisterListener(typeof(StarcraftSwitchStore), "SwitchBtn", nameof(StarcraftSwitchStore.OnClickSwitchBtn));
+            UnityLoop.RegisterListener(typeof(StarcraftBuyStrength), "BuyBtn", nameof(StarcraftBuyStrength.OnClickBuyBtn));
+            UnityLoop.RegisterListener(typeof(StarcraftBuyStrength), "CloseBtn", nameof(StarcraftBuyStrength.OnClickCloseBtn));
+            UnityLoop.RegisterListener(typeof(RebornPanel), "RebornBtn", nameof(RebornPanel.OnClickRebornBtn));
+            UnityLoop.RegisterListener(typeof(HistoryReport), "CloseBtn", nameof(HistoryReport.OnClickCloseBtn));
+            UnityLoop.RegisterValue(typeof(HistoryReport), ".", typeof(HistoryReport), "OriHistoryReportItem", UnityLoop.Asset("Starcraft/HistoryReportItem"));
+            UnityLoop.RegisterPrefab("Starcraft/HistoryReportItem", typeof(HistoryReportItem));
+            UnityLoop.RegisterInactive(typeof(StarcraftView), "CombatReport", "RebornPanel", "HistoryReport", "SwitchStore", "BuyStrengthDialog", "_starcraftChooseEnemyPanel");
 
             // The knockout's banner in the combat scene (both sides cast knockouts in an arena fight).
             UnityLoop.RegisterPrefab("Combat/CombatKnockOutHint", typeof(CombatKnockOutHintView));

@@ -225,6 +225,7 @@ namespace Px.Tests
         {
             const string Join = "GeneralRoot(Clone)/CloneBattleJoinRoot(Clone)/", Room = "GeneralRoot(Clone)/CloneBattleRoomRoot(Clone)/";
             f.Cheat("levelup 5");
+            f.Cheat("item diamond 100");
             Account[] others = new[] { "Tb", "Tc", "Td" }.Select(n => f.NewRole("troop-" + n + f.Id, n + f.Id)).ToArray();
             RoleConnection[] conns = others.Select(a => new RoleConnection(f, a)).ToArray();
             var (b, c, d) = (conns[0], conns[1], conns[2]);
@@ -308,6 +309,7 @@ namespace Px.Tests
         {
             const string Pvp = "GeneralRoot(Clone)/PVPRoot(Clone)/", Cards = Pvp + "_loopScrollRect/content/";
             f.Cheat("levelup 10");
+            f.Cheat("item diamond 100");
             Account above;
             int mine;
             lock (f.State.Sync)
@@ -363,6 +365,61 @@ namespace Px.Tests
                 f.Game.Wait(3);
                 f.Shown(() => f.Click("CombatRoot(Clone)/PVPWinRoot(Clone)/uiButton"), o => o.Any(l => l.EndsWith("(PVPView)")), 30);
                 f.Click(Pvp + "closeButton");
+                NoException();
+            }
+            finally { f.BackHome(); }
+        }
+    
+        [Fact]
+        public void StarcraftFieldIsSharedWithAnotherRoleThatMovesCollectsAndFights()
+        {
+            const string Select = "GeneralRoot(Clone)/StarCraftSelectSenceRoot(Clone)/", Field = "StarcraftRoot(Clone)/";
+            f.Cheat("levelup 5");
+            f.Cheat("item diamond 100");
+            Account x = f.NewRole("sc-" + f.Id, "Sc" + f.Id);
+            using var cx = new RoleConnection(f, x);
+            cx.LevelUp(f, x, 5);
+            // The other role sets its team and waits in the battle field (open at level 5).
+            Assert.Equal(TOResults.FORBIDDEN, cx.Answer<TOErrorRes>(TOCmds.GARDEN_ENTER, TOGardenEnterReq.CreateBuilder().SetId(2).Build()).Error);
+            cx.Ask(TOCmds.GARDEN_TEAM, TOGardenTeamReq.CreateBuilder().AddHeros(1).Build());
+            cx.Ask(TOCmds.GARDEN_ENTER, TOGardenEnterReq.CreateBuilder().SetId(2).Build());
+            string Others() => f.Texts(Field + "World/OtherHerosNode");
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "StarcraftSence"), o => o.Any(l => l.EndsWith("(StarcraftSelectSenceView)")));
+                f.Click(Select + "_oneKeyToBattleBtn");
+                f.Must(() => f.Account.Role.GardenData.TeamCount > 0 && f.Texts(Select + "_battleNumText") != "0", 5);
+                f.Shown(() => f.Click(Select + "_centerStarcraftSelfContent/SenceItem(Clone)#2/_joinButton"), o => o.Any(l => l.EndsWith("(StarcraftView)")));
+                f.Must(() => Others().Contains(x.Name), 5);
+
+                // The other moves and collects a coin box (its gold after the collecting time), then fights the role: both keep it.
+                cx.Ask(TOCmds.GARDEN_MOVE, TOGardenMoveReq.CreateBuilder().SetX(120).SetY(40).Build());
+                long gold = x.Role.Gold.Gold;
+                Assert.Equal(TOCmds.GARDEN_COLLECT, cx.Ask(TOCmds.GARDEN_COLLECT, TOGardenCollectReq.CreateBuilder().SetBox(0).Build()).Cmd);
+                f.Must(() => x.Role.Gold.Gold == gold + 500, 10);
+                Assert.Equal(TOCmds.GARDEN_FIGHT, cx.Ask(TOCmds.GARDEN_FIGHT, TOGardenFightReq.CreateBuilder().SetPlayer(f.Name).Build()).Cmd);
+                Assert.Single(f.Account.Lists["Replays"]);
+                f.Click(Field + "SurfaceUI/ReportBtn");
+                f.Must(() => f.Texts(Field + "HistoryReport").Contains(x.Name), 5);
+                f.Click(Field + "HistoryReport/CloseBtn");
+
+                // The role's own: a speed-up (the free one once its cool-down since the login is over, else for diamonds), vitality
+                // bought, the shop without crystals.
+                int diamonds = f.Account.Role.Diamond, paid = StarCraftSceneModel.Instance.FreeSpeedUpCountDown > 0 ? 1 : 0;
+                f.Click(Field + "SurfaceUI/SpeedUpBtn");
+                f.Must(() => f.Account.Role.GardenData.SpeedUpTimes == paid && f.Account.Role.Diamond == diamonds - 10 * paid, 5);
+                f.Must(() => f.Texts(Field + "SurfaceUI/_speedUpDimondCostText") == (10 + 10 * paid).ToString(), 5);
+                f.Click(Field + "SurfaceUI/AddStrengthBtn");
+                f.Click(Field + "BuyStrengthDialog/BuyBtn");
+                f.Must(() => f.Account.Role.GardenData.VitalityTimes == 1 && f.Account.Role.Diamond == diamonds - 10 * paid - 20, 5);
+                f.Click(Field + "SurfaceUI/StoreBtn", 3);
+                f.Shown(() => f.Click(Field + "SwitchStore/SwitchBtn"), o => o.Any(l => l.Contains("MagicChangeNoEnoughTip")));
+
+                // Leaving, confirmed on the dialog's button labelled so (its second): the other is told.
+                f.Click(Field + "CloseBtn");
+                f.Click("GlobalDialogPannel/_cancelBtn");
+                f.Must(() => cx.Pushes.Any(m => m.Cmd == TOCmds.GARDEN_NOTICE && m.GetExtension(TOGardenNotice.Msg).EventsList.Any(e => e.Cmd == TOCmds.GARDEN_EXIT)), 5);
+                f.Click(Select + "_closeBtn");
                 NoException();
             }
             finally { f.BackHome(); }
