@@ -168,6 +168,45 @@ namespace Px.Start
             foreach (var i in new[] { "item0", "item1" }) UnityLoop.RegisterPart(typeof(GuildGiftSendGiftDialog), "items/" + i, typeof(GuildGiftSendGiftDialogItemView));
             UnityLoop.RegisterPrefab("Guild/GuildGiftGiftRakingDialog", typeof(GuildGiftGiftRakingDialog));
 
+            // The guild match: its tips' texts; the signed-up guilds' and members' lists (tabs); the rewards' dialog (its first row in the
+            // prefab, the rest copied); the teams' dialog (a row per kind of team, four places each: a hero's head or the empty place
+            // that picks one, and the remove button); the ranking dialog's phases, kinds and list.
+            UnityLoop.RegisterPrefab("GuildMatch", typeof(GuildMatchRootView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(GuildMatchRootView), "applyTipObj", typeof(Text));
+            UnityLoop.RegisterPart(typeof(GuildMatchRootView), "nextRaceTipsObj/text", typeof(Text));
+            GuildTabs(typeof(GuildMatchParticipationListView), "Toggles", "tabs/guild", "tabs/member");
+            UnityLoop.RegisterRef(typeof(GuildMatchParticipationListView), "ToggleNormals", "tabs/guild/normal", "tabs/member/normal");
+            UnityLoop.RegisterRef(typeof(GuildMatchParticipationListView), "Panels", "panels/guild", "panels/member");
+            foreach (var (panel, item, view) in new[] { ("guild", "Guild/GuildMatchParticipationGuildItem", typeof(GuildMatchParticipationGuildItemCallBack)),
+                ("member", "Guild/GuildMatchParticipationMemberItem", typeof(GuildMatchParticipationMemberItemCallBack)) })
+            {
+                UnityLoop.RegisterPart(typeof(GuildMatchParticipationListView), "panels/" + panel, typeof(LoopVerticalScrollRect));
+                UnityLoop.RegisterValue(typeof(GuildMatchParticipationListView), "panels/" + panel, typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = item });
+                UnityLoop.RegisterPrefab(item, view);
+            }
+            UnityLoop.RegisterInactive(typeof(GuildMatchParticipationListView), "panels/guild", "panels/member");
+            UnityLoop.RegisterPrefab("Guild/GuildMatchExchangeDialog", typeof(GuildMatchExchangeDialog));
+            UnityLoop.RegisterPart(typeof(GuildMatchExchangeDialog), "contentParent/itemObj", typeof(GuildMatchExchangeDialogItemView));
+            UnityLoop.RegisterRef(typeof(GuildMatchExchangeDialog), "itemObj", "contentParent/itemObj");
+            UnityLoop.RegisterPart(typeof(GuildMatchExchangeDialogItemView), "ExChangeButton", typeof(Button), typeof(Image));
+            UnityLoop.RegisterPrefab("Guild/GuildMatchAdjustTeamsDialog", typeof(GuildMatchAdjustTeamsDialog));
+            UnityLoop.RegisterPart(typeof(GuildMatchAdjustTeamsDialog), "itemParent/ItemView", typeof(GuildMatchAdjustTeamsDialogItemView));
+            UnityLoop.RegisterRef(typeof(GuildMatchAdjustTeamsDialog), "ItemView", "itemParent/ItemView");
+            foreach (var (field, part, type) in new[] { ("roleHeadItemViews", "head", typeof(RoleHeadItemView)), ("itemNullNode", "null", typeof(Image)), ("_removeBtns", "remove", typeof(Button)) })
+            {
+                UnityLoop.RegisterRef(typeof(GuildMatchAdjustTeamsDialogItemView), field, Enumerable.Range(0, 4).Select(i => "slots/slot" + i + "/" + part).ToArray());
+                foreach (var i in Enumerable.Range(0, 4)) UnityLoop.RegisterPart(typeof(GuildMatchAdjustTeamsDialogItemView), "slots/slot" + i + "/" + part, type);
+            }
+            foreach (var i in Enumerable.Range(0, 4)) UnityLoop.RegisterPart(typeof(GuildMatchAdjustTeamsDialogItemView), "slots/slot" + i, typeof(Button));
+            UnityLoop.RegisterPrefab("Guild/GuildMatchRankingDialog", typeof(GuildMatchRankingDialog));
+            string[] phases = Enumerable.Range(0, 7).Select(i => "phases/phase" + i).ToArray(), kinds = { "kinds/guild", "kinds/person" };
+            GuildTabs(typeof(GuildMatchRankingDialog), "matchPhaseToggles", phases);
+            UnityLoop.RegisterRef(typeof(GuildMatchRankingDialog), "matchPhaseToggleNormals", phases.Select(x => x + "/normal").ToArray());
+            GuildTabs(typeof(GuildMatchRankingDialog), "rankTypeToggles", kinds);
+            UnityLoop.RegisterRef(typeof(GuildMatchRankingDialog), "rankTypeToggleNormals", kinds.Select(x => x + "/normal").ToArray());
+            UnityLoop.RegisterValue(typeof(GuildMatchRankingDialog), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Guild/GuildMatchRankingItem" });
+            UnityLoop.RegisterPrefab("Guild/GuildMatchRankingItem", typeof(GuildMatchRankingItemView));
+
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());
             UnityLoop.RegisterPrefab("Guild/GuildResearchDialog", typeof(GuildResearchDialog));

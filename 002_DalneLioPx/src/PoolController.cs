@@ -7,7 +7,7 @@ namespace DalneLio
 {
     /// <summary>
     /// Keeps instances of the pooled prefabs for reuse. Spawn takes a despawned instance of the prefab, or makes one
-    /// from Resources (the prefab name is its path), and sends it OnSpawned; Despawn sends OnDespawned and parks the
+    /// from Resources (the prefab name is its path) as the pool preloads it (made, then parked inactive), and sends it OnSpawned; Despawn sends OnDespawned and parks the
     /// instance, inactive, under this object. Reset destroys every instance the pool made.
     /// </summary>
     [AddComponentMenu("DalneLio/Px/ PoolController ")]
@@ -70,6 +70,9 @@ namespace DalneLio
             {
                 instance = Instantiate(Resources.Load<GameObject>(prefabName), pool.transform, false).transform;
                 pool._prefabNames[instance] = prefabName;
+                // Made as the pool preloads it: parked inactive first, so the views that skip their first OnEnable (the preload's) see
+                // the spawn's.
+                instance.gameObject.SetActive(false);
             }
             instance.gameObject.SetActive(true);
             instance.BroadcastMessage("OnSpawned");

@@ -29,6 +29,9 @@ namespace GameServer
         public bool LeaderGift;
         /// <summary>Today's red packets, the members' and the guild's own.</summary>
         public List<RedPacket> RedPackets = new List<RedPacket>();
+        /// <summary>The guild match: the day its members signed up, their teams' heroes by role id; its score.</summary>
+        public int MatchDay, MatchScore;
+        public Dictionary<string, List<List<int>>> MatchTeams = new Dictionary<string, List<List<int>>>();
         public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 

@@ -513,5 +513,41 @@ namespace Px.Tests
             }
             finally { m.ForEach(x => x.Dispose()); }
         }
+
+        // Job 46: the guild match, at ten of the match's clock (its sign-up phase, guild: matchSignUpEnd): the rewards (no coins: nothing to
+        // buy); the status: signing up with the default teams (the heroes of each kind), another member too, the teams' dialog; the
+        // ranking with no match yet; yesterday's results refused (no match); after the sign-up phase a member is refused.
+        [Fact]
+        public void Job46GuildMatch()
+        {
+            const string View = "GeneralRoot(Clone)/GuildMatch(Clone)/", Dialogs = View + "SecondaryParent/";
+            var signUp = TOGuildMatchSignUpReq.CreateBuilder().AddTeams(TOGuildMatchTeam.CreateBuilder().SetType(TOCharacterTypes.ATK_CHARACTER).AddHeros(1)).Build();
+            int mark = f.Mark;
+            try
+            {
+                Ensure();
+                GameServer.GuildMatch.Clock = DateTime.UtcNow.Date.AddHours(10) - DateTime.UtcNow;
+                Open("Match");
+                f.Shown(() => Click(View + "_StoreButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchExchangeDialog)")));
+                Assert.Equal("0", f.Texts(Dialogs + "GuildMatchExchangeDialog(Clone)/PropsRemainNumText"));
+                Assert.Equal(TOResults.FORBIDDEN, steward.Refused(TOCmds.GUILD_MATCH_BUY, TOGuildMatchBuyReq.CreateBuilder().SetId(1).Build()));
+                Click(Dialogs + "GuildMatchExchangeDialog(Clone)/CloseButton");
+                steward.Ok(TOCmds.GUILD_MATCH_SIGN_UP, signUp);
+                f.Shown(() => Click(View + "_ApplyButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchAdjustTeamsDialog)")));
+                Assert.Contains(f.Account.RoleId.ToString(), Mine.MatchTeams.Keys);
+                Assert.Equal(new[] { 1 }, f.Account.Role.GuildData.MatchTeamsList.Single(t => t.Type == TOCharacterTypes.ATK_CHARACTER).HerosList);
+                Click(Dialogs + "GuildMatchAdjustTeamsDialog(Clone)/closeButton", 1);
+                f.Must(() => f.Texts(View + "participationListView/memberText").StartsWith("2/"), 5);
+                f.Shown(() => Click(View + "_RankingButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchRankingDialog)")));
+                Click(Dialogs + "GuildMatchRankingDialog(Clone)/CloseButton", 1);
+                Tip(() => Click(View + "_RecallingYesterdayButton", 0), TxtConst.Instance.GuildNoMatchTips);
+                GameServer.GuildMatch.Clock = DateTime.UtcNow.Date.AddHours(20).AddMinutes(10) - DateTime.UtcNow;
+                Assert.Equal(TOResults.MATCH_NOT_START, steward.Refused(TOCmds.GUILD_MATCH_SIGN_UP, signUp));
+                Click(View + "_closeButton", 1);
+                Click(Node + "closeButton", 1);
+                f.NoExceptionSince(mark);
+            }
+            finally { GameServer.GuildMatch.Clock = TimeSpan.Zero; f.BackHome(); }
+        }
     }
 }
