@@ -5,6 +5,7 @@ using System.Linq;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Office;
+using DalneLio.Px.PhoneBoothView;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -69,11 +70,13 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(EnhanceQualityLayerPanel), "medalImages", Enumerable.Range(0, 6).Select(i => "medals/medal" + i).ToArray());
             UnityLoop.RegisterPrefab("Office/CommonResultWindow", typeof(CommonResultWindow));
             UnityLoop.RegisterRef(typeof(CommonResultWindow), "commonResultItems", "before", "after");
+            UnityLoop.RegisterRef(typeof(CommonResultItemWindow), "propertyItem", attributes.Select(a => "properties/" + a).ToArray());
             // Star up: a star per star level.
             UnityLoop.RegisterRef(typeof(EnhanceStarLayerPanel), "starItem", Enumerable.Range(0, 5).Select(i => "stars/star" + i).ToArray());
             // The universal shard exchange, a popup of the star panel.
             UnityLoop.RegisterPart(typeof(EnhanceStarLayerPanel), "universalShardWindow", typeof(UniversalShardWindow));
             UnityLoop.RegisterInactive(typeof(EnhanceStarLayerPanel), "universalShardWindow");
+            foreach (string icon in new[] { "ItemIconLeft", "ItemIconRight" }) UnityLoop.RegisterPart(typeof(UniversalShardWindow), icon, typeof(ItemIcon));
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(LongPress));
             foreach (Type owner in new[] { typeof(RoleAttributeEquipItemButton), typeof(RoleAttributeNeedsMaterailButton) })
                 UnityLoop.RegisterPart(owner, "itemIconComponent", typeof(ItemIcon));
@@ -102,8 +105,57 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);
             UnityLoop.RegisterRef(typeof(RoleAttributeSkilItem), "costNumText", "cost/costNumText");
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "lockTips", typeof(Text));
+            foreach (string b in new[] { "upgradeButton", "oneKeyUpgradeButton" }) UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), b, typeof(Button), typeof(Image));
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "circle/lock");
             UnityLoop.RegisterInactive(typeof(SkillLayerPanel), "skilTipsWindow");
+
+            // The hero reset (the client's missing reset view): a hero's name and the button that picks another, the advanced
+            // option, the price, the three resets, close.
+            UnityLoop.RegisterPrefab("ResetHeroRoot", typeof(ResetHeroRootView));
+
+            // The tech tree: a tab per tree (hero_tech_tree; its button calls ChangeShowType with the tree's index, its highlight marks
+            // the chosen one), a slot per tech of the tree, each its own button; the tech's window and the reset window.
+            string[] trees = { "tabs/tree0", "tabs/tree1" };
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "NormalSpritesBts", trees);
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "SelectSpritesBts", trees.Select(t => t + "/selected").ToArray());
+            for (int i = 0; i < trees.Length; i++) UnityLoop.RegisterListener(typeof(TechnologyRootView), trees[i], nameof(TechnologyRootView.ChangeShowType), i);
+            string[] slots = Enumerable.Range(0, 3).Select(i => "slots/slot" + i).ToArray();
+            UnityLoop.RegisterRef(typeof(TechnologyRootView), "_SlotViews", slots);
+            foreach (string slot in slots)
+            {
+                UnityLoop.RegisterPart(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), typeof(Button), typeof(Image));
+                UnityLoop.RegisterValue(typeof(TechnologyRootView), slot, typeof(TechnologySlotView), "_Button", ".");
+            }
+            UnityLoop.RegisterPart(typeof(TechnologySlotView), "NormalNumFrame", typeof(Image));
+            UnityLoop.RegisterPrefab("Technology/TechnologySlotWindow", typeof(TechnologySlotWindowView));
+            UnityLoop.RegisterPrefab("Technology/TechnologyResetWindow", typeof(TechnologyResetWindowView));
+
+            // Gems: the three tabs (JewelFuntionType: buy, fuse, reform), each with its chosen and its clickable look; the three
+            // panels and the gem list are templates the view instantiates on its right side. A button the view greys has its label
+            // with an outline; a gem's icon holds an ItemIcon.
+            string[] gemTabs = Enum.GetNames<JewelFuntionType>();
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemSyssOpenBtn", gemTabs.Select(t => "tabs/" + t + "/open").ToArray());
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemSyssCloseBtn", gemTabs.Select(t => "tabs/" + t + "/closed").ToArray());
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemItemsPrefab", gemTabs.Select(t => "Templates/" + t).ToArray());
+            foreach (var (tab, panel) in new[] { ("BUY_GEM", typeof(GemBuyPanelView)), ("FIX_GEM", typeof(GemFixPanelView)), ("REFORM_GEM", typeof(GemReformPanelView)) })
+                UnityLoop.RegisterPart(typeof(GemSynthesisRootView), "Templates/" + tab, panel);
+            UnityLoop.RegisterRef(typeof(GemSynthesisRootView), "_gemItemPrefab", "Templates/gems");
+            UnityLoop.RegisterPart(typeof(GemSynthesisRootView), "Templates/gems", typeof(GemItemsPanelView));
+            UnityLoop.RegisterInactive(typeof(GemSynthesisRootView), "Templates");
+            foreach (var (owner, button) in new[] { (typeof(GemBuyPanelView), "_oneGoldBuyBtn"), (typeof(GemBuyPanelView), "_tenGoldBuyBtn"), (typeof(GemFixPanelView), "_fixBtn"),
+                (typeof(GemFixPanelView), "_fixAllBtn"), (typeof(GemReformPanelView), "_reformBtn") })
+                UnityLoop.RegisterPart(owner, button + "/Text", typeof(Text), typeof(Outline));
+            foreach (var (owner, icon) in new[] { (typeof(GemFixPanelView), "_haveGemIcon"), (typeof(GemFixPanelView), "_toGemIcon"), (typeof(GemReformPanelView), "_haveGemIcon"),
+                (typeof(GemItemsLoopItemIconView), "_ItemIcon") })
+                UnityLoop.RegisterPart(owner, icon, typeof(ItemIcon));
+            UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_scrollViewObj", typeof(RectTransform));
+            UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_scrollContentObj", typeof(RectTransform), typeof(GridLayoutGroup), typeof(ContentSizeFitter));
+            UnityLoop.RegisterPart(typeof(GemItemsPanelView), "_gemItemPre", typeof(GemItemsLoopItemIconView));
+            UnityLoop.RegisterInactive(typeof(GemItemsPanelView), "_gemItemPre");
+            // The bought gems show in the draw result, whose do-again label sits on its button (the gem buy's handler greys the
+            // button it finds as the label's parent).
+            UnityLoop.RegisterRef(typeof(PhoneBoothResultedView), "doAgainButtonText", "buttonNode/DoAgainButton/doAgainButtonText");
+            UnityLoop.RegisterPart(typeof(PhoneBoothResultedView), "buttonNode/DoAgainButton/doAgainButtonText/outline", typeof(Outline));
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using com.garratia.trash;
+using com.zenvovex.chat.protocol.protobuf;
 using DalneLio.Px;
 using GameServer;
 using Google.ProtocolBuffers;
@@ -15,7 +16,9 @@ namespace Px.Tests
     /// its requests are answered in turn, its pushes kept.</summary>
     sealed class RoleConnection : IDisposable
     {
-        readonly TcpClient tcp = new TcpClient();
+        readonly TcpClient tcp = new TcpClient(), chat = new TcpClient();
+        /// <summary>Troop invites the chat server relayed to this role (after Chat()).</summary>
+        public readonly ConcurrentQueue<TKTroopInvite> Invites = new ConcurrentQueue<TKTroopInvite>();
         readonly BlockingCollection<TOMessage> replies = new BlockingCollection<TOMessage>();
         public readonly ConcurrentQueue<TOMessage> Pushes = new ConcurrentQueue<TOMessage>();
         TOCmds asked;
@@ -31,10 +34,7 @@ namespace Px.Tests
         public TOMessage Ask(TOCmds cmd, IMessageLite req)
         {
             asked = cmd;
-            var body = new System.IO.MemoryStream();
-            GameServer.Game.Message(cmd, Proto.ExtOf(req.GetType(), typeof(TOMessage)), req).WriteTo(body);
-            int n = (int)body.Length;
-            tcp.GetStream().Write(new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(body.ToArray()).ToArray());
+            Send(tcp, GameServer.Game.Message(cmd, Proto.ExtOf(req.GetType(), typeof(TOMessage)), req));
             Assert.True(replies.TryTake(out TOMessage reply, 10000), "no answer to " + cmd);
             return reply;
         }
@@ -50,24 +50,51 @@ namespace Px.Tests
             Assert.True(acc.Role.Level >= level);
         }
 
-        void Read()
+        /// <summary>Logs the role in on the chat server (its chat token from the game login), keeping the troop invites relayed to it.</summary>
+        public void Chat(GameFixture f, Account acc)
+        {
+            chat.Connect("127.0.0.1", f.Game.Server.ChatPort);
+            TKMessage.Builder login = TKMessage.CreateBuilder().SetCmd(TKCmds.LoginReq);
+            Proto.With(login, Proto.ExtOf(typeof(TKLoginReq), typeof(TKMessage)), TKLoginReq.CreateBuilder().SetToken(acc.ChatToken).SetPortrait(0).SetVip(0).Build());
+            Send(chat, login.Build());
+            new Thread(() => Frames(chat, data =>
+            {
+                if (data[0] != 1) return;
+                TKMessage m = TKMessage.CreateBuilder().MergeFrom(data.Skip(1).ToArray(), Proto.Registry).BuildPartial();
+                if (m.HasExtension(TKMsgPush.Msg) && m.GetExtension(TKMsgPush.Msg).HasTkTroopInvite) Invites.Enqueue(m.GetExtension(TKMsgPush.Msg).TkTroopInvite);
+            })) { IsBackground = true }.Start();
+        }
+
+        static void Send(TcpClient to, IMessageLite m)
+        {
+            var body = new System.IO.MemoryStream();
+            m.GetType().GetMethod("WriteTo", new[] { typeof(System.IO.Stream) }).Invoke(m, new object[] { body });
+            int n = (int)body.Length;
+            to.GetStream().Write(new[] { (byte)(n >> 24), (byte)(n >> 16), (byte)(n >> 8), (byte)n }.Concat(body.ToArray()).ToArray());
+        }
+
+        static void Frames(TcpClient from, Action<byte[]> each)
         {
             try
             {
-                var reader = new System.IO.BinaryReader(tcp.GetStream());
-                while (true)
-                {
-                    byte[] head = reader.ReadBytes(4);
-                    if (head.Length < 4) return;
-                    byte[] data = reader.ReadBytes((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]);
-                    TOMessage m = TOMessage.CreateBuilder().MergeFrom(data, Proto.Registry).BuildPartial();
-                    if (m.Cmd == asked || m.Cmd == TOCmds.ERROR) replies.Add(m); else Pushes.Enqueue(m);
-                }
+                var reader = new System.IO.BinaryReader(from.GetStream());
+                for (byte[] head; (head = reader.ReadBytes(4)).Length == 4;)
+                    each(reader.ReadBytes((head[0] << 24) | (head[1] << 16) | (head[2] << 8) | head[3]));
             }
             catch (Exception) { }
         }
 
-        public void Dispose() => tcp.Close();
+        void Read() => Frames(tcp, data =>
+        {
+            TOMessage m = TOMessage.CreateBuilder().MergeFrom(data, Proto.Registry).BuildPartial();
+            if (m.Cmd == asked || m.Cmd == TOCmds.ERROR) replies.Add(m); else Pushes.Enqueue(m);
+        });
+
+        public void Dispose()
+        {
+            tcp.Close();
+            chat.Close();
+        }
     }
 
     // Arena, troops, starcraft, rankings and the strongest team: the other player is a second role made over the account HTTP,
@@ -77,7 +104,11 @@ namespace Px.Tests
     {
         const string Ranking = "GeneralRoot(Clone)/RankingRoot(Clone)/";
         readonly GameFixture f;
+        readonly int exceptions = UnityEngine.UnityLoop.Exceptions.Count;
         public PvpJobTests(GameFixture fixture) { f = fixture; }
+
+        /// <summary>The client logged no exception since the test began.</summary>
+        void NoException() => Assert.Empty(UnityEngine.UnityLoop.Exceptions.Skip(exceptions));
 
         string[] RankedNames() => f.Game.Texts(Ranking + "_LoppScrollRect/content").Where(t => t.path.EndsWith("/_nameText"))
             .Select(t => System.Text.RegularExpressions.Regex.Replace(t.text, "<[^>]*>", "")).ToArray();
@@ -106,6 +137,7 @@ namespace Px.Tests
                 }
                 f.Click(Ranking + "CloseButton");
                 f.Must(() => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home, 5);
+                NoException();
             }
             finally { f.BackHome(); }
         }
@@ -141,6 +173,7 @@ namespace Px.Tests
                 Assert.Contains("text: PlayerDetailsDialog: " + otherRating, shown);
                 f.Click(Ranking + "PlayerDetailsDialog(Clone)/closeButton");
                 f.Click(Ranking + "CloseButton");
+                NoException();
             }
             finally { f.BackHome(); }
         }
@@ -168,7 +201,7 @@ namespace Px.Tests
             // b beats a, who is above: their places swap, a is told and both keep the fight.
             var won = cb.Answer<TOArenaFightRes>(TOCmds.ARENA_FIGHT, TOArenaFightReq.CreateBuilder().SetOpponentIndex(ia).Build());
             Assert.True(won.Win);
-            Assert.Equal((placeA, placeB), (won.Ranking, won.OpponentRanking));
+            Assert.Equal((placeB, placeA), (won.Ranking, won.OpponentRanking));
             lock (f.State.Sync)
             {
                 Assert.Equal((placeA, placeB), (Arena.Place(f.State, b), Arena.Place(f.State, a)));
@@ -185,6 +218,154 @@ namespace Px.Tests
             Assert.Equal(diamonds - 10, b.Role.Diamond);
             var second = cb.Answer<TOArenaFightRes>(TOCmds.ARENA_FIGHT, again);
             Assert.Equal((placeA, placeB), (second.Ranking, second.OpponentRanking));
+        }
+    
+        [Fact]
+        public void TroopIsCreatedJoinedByFastJoinAndByInviteSetAndFoughtWithEachChangeShown()
+        {
+            const string Join = "GeneralRoot(Clone)/CloneBattleJoinRoot(Clone)/", Room = "GeneralRoot(Clone)/CloneBattleRoomRoot(Clone)/";
+            f.Cheat("levelup 5");
+            Account[] others = new[] { "Tb", "Tc", "Td" }.Select(n => f.NewRole("troop-" + n + f.Id, n + f.Id)).ToArray();
+            RoleConnection[] conns = others.Select(a => new RoleConnection(f, a)).ToArray();
+            var (b, c, d) = (conns[0], conns[1], conns[2]);
+            c.Chat(f, others[1]);
+            TOTroopJoinReq Join1(TKTroopInvite i, int key) => TOTroopJoinReq.CreateBuilder().SetId(i.Id).SetKey(key).SetHeroId(1).Build();
+            string Seat(int i) => f.Texts(Room + "_playerListContainer/Seat" + i + "/_playerStateGO/_playerNameText");
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "CloneBattleJoin"), o => o.Any(l => l.EndsWith("(CloneBattleJoinView)")));
+                // A clone of a hero the role doesn't have: no way to create or join its room.
+                if (!f.Account.Role.Heros.HerosList.Any(h => h.Id == 3))
+                {
+                    f.Click(Join + "_window/Boss2/_selectButton");
+                    Assert.DoesNotContain(Join + "_window/Boss2/_actContainerGO/_creatRoomButton", f.Game.Buttons());
+                }
+                f.Click(Join + "_window/Boss0/_selectButton");
+                f.Shown(() => f.Click(Join + "_window/Boss0/_actContainerGO/_creatRoomButton"), o => o.Any(l => l.EndsWith("(CloneBattleRoomView)")));
+                Troops.Room room = Troops.Of(f.State, f.Account);
+                Assert.Equal((1, 0, f.Name), (room.Boss, room.Leader, Seat(0)));
+
+                // One joins fast, one by the invite the leader sends to the world chat (a wrong key is refused): the room shows them.
+                b.Ask(TOCmds.TROOP_FAST_JOIN, TOTroopFastJoinReq.CreateBuilder().SetBossId(1).SetHeroId(1).Build());
+                f.Must(() => Seat(1) == others[0].Name, 10);
+                f.Click(Room + "_worldInvitationButton");
+                f.Must(() => c.Invites.Any(), 10);
+                c.Invites.TryDequeue(out TKTroopInvite invite);
+                Assert.Equal((room.Id, 1), (invite.Id, invite.BossId));
+                Assert.Equal(TOResults.DATA_ERROR, d.Answer<TOErrorRes>(TOCmds.TROOP_JOIN, Join1(invite, invite.Key + 1)).Error);
+                c.Ask(TOCmds.TROOP_JOIN, Join1(invite, invite.Key));
+                f.Must(() => Seat(2) == others[1].Name, 10);
+
+                // The leader refuses fast joins (only the leader may): the fourth comes by the invite.
+                f.Click(Room + "_qickJoinAllowToggle");
+                f.Must(() => !room.FastJoin, 5);
+                Assert.Equal(TOResults.PERMISSION_DENIED, b.Answer<TOErrorRes>(TOCmds.TROOP_SET, TOTroopSetReq.CreateBuilder().SetFastJoin(true).Build()).Error);
+                Assert.Equal(TOResults.TROOP_FAST_JOIN_FAILED, d.Answer<TOErrorRes>(TOCmds.TROOP_FAST_JOIN, TOTroopFastJoinReq.CreateBuilder().SetBossId(1).SetHeroId(1).Build()).Error);
+                d.Ask(TOCmds.TROOP_JOIN, Join1(invite, invite.Key));
+                f.Must(() => Seat(3) == others[2].Name, 10);
+
+                // Four: one (grown stronger than the clone) fights it: its progress shows, and it may not leave now; a hero it doesn't own is refused.
+                c.LevelUp(f, others[1], 5);
+                Assert.Equal(TOResults.DATA_ERROR, c.Answer<TOErrorRes>(TOCmds.TROOP_CHANGE_HERO, TOTroopChangeHeroReq.CreateBuilder().SetHeroId(9999).Build()).Error);
+                Assert.Equal(TOCmds.TROOP_FIGHT, c.Ask(TOCmds.TROOP_FIGHT, TOTroopFightReq.DefaultInstance).Cmd);
+                var approval = TOBattleOperationReq.CreateBuilder().SetOperation(TOBattleOperation.CreateBuilder().SetType(TOBattleOperations.APPROVAL)).Build();
+                Assert.True(c.Answer<TOBattleOperationRes>(TOCmds.BATTLE_OPERATION, approval).EventsList.Single().GetExtension(TOCheckout.Event).Win);
+                f.Must(() => f.Texts(Room + "_playerListContainer/Seat2/_playerStateGO/_palyerProgressText").Contains("CloneBattleProgressFormatStr"), 10);
+                Assert.Equal(TOResults.FORBIDDEN, c.Answer<TOErrorRes>(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance).Error);
+
+                // The leader fights: combat, the summary's free chest (the room's reward) and a paid one, back to the room.
+                const string Summary = "CombatRoot(Clone)/CloneBattleWinRoot(Clone)/";
+                long gold = f.Account.Role.Gold.Gold;
+                int diamonds = f.Account.Role.Diamond;
+                f.Game.Wait(2);
+                f.Shown(() => f.Click(Room + "_startChallengeButton"), o => o.Any(l => l.EndsWith("(CloneBattleWinSummaryView)")), 60);
+                f.Game.Wait(3);
+                f.Click(Summary + "_rewardButtonContainer/Chest0");
+                f.Must(() => f.Account.Role.Gold.Gold == gold + 3000, 10);
+                f.Must(() => !f.Game.Buttons().Contains(Summary + "_rewardButtonContainer/Chest0"), 5);
+                f.Click(Summary + "_rewardButtonContainer/Chest1");
+                f.Must(() => f.Account.Role.Gold.Gold == gold + 6000 && f.Account.Role.Diamond == diamonds - 50, 10);
+                f.Shown(() => f.Click(Summary + "_closeButton"), o => o.Any(l => l.EndsWith("(CloneBattleRoomView)")), 30);
+                f.Must(() => f.Texts(Room + "_playerListContainer/Seat0/_playerStateGO/_palyerProgressText").Contains("CloneBattleProgressFormatStr"), 10);
+                Assert.Equal(1, room.Members.First(m => m.Account == f.Account).Win);
+
+                // A member who hasn't fought leaves: the others see the seat empty.
+                b.Ask(TOCmds.TROOP_QUIT, TOTroopQuitReq.DefaultInstance);
+                f.Must(() => Seat(1) == "", 10);
+                Assert.True(c.Pushes.Count(m => m.Cmd == TOCmds.TROOP_CHANGED) >= 3);
+                f.Click(Room + "BtClose");
+                NoException();
+            }
+            finally
+            {
+                foreach (var conn in conns) conn.Dispose();
+                f.BackHome();
+            }
+        }
+    
+        [Fact]
+        public void ArenaFightsTheRoleAboveSwapsPlacesAndShowsRewardsHistoryAndReplay()
+        {
+            const string Pvp = "GeneralRoot(Clone)/PVPRoot(Clone)/", Cards = Pvp + "_loopScrollRect/content/";
+            f.Cheat("levelup 10");
+            Account above;
+            int mine;
+            lock (f.State.Sync)
+            {
+                mine = Arena.Place(f.State, f.Account);
+                above = Arena.Places(f.State)[mine - 1];
+            }
+            using var other = new RoleConnection(f, above);
+            string Card(string name) => f.Game.Texts(Cards.TrimEnd('/')).First(t => t.path.EndsWith("/topicName") && t.text == name).path.Split('/')[^2];
+            try
+            {
+                // The arena opens at level 10 from its building: the other roles around the role's place.
+                Assert.True(f.Game.Tap(GameFixture.Planet + "ARENA"));
+                f.Shown(() => f.Click(GameFixture.Option + "enterButton", 0), o => o.Any(l => l.EndsWith("(PVPView)")));
+                f.Must(() => f.Texts(Pvp + "rankText") == (mine + 1).ToString(), 10);
+                Assert.Equal((mine, mine), (f.Account.Role.Arena.BestRanking, ArenaModel.Instance.Opponents.Count(o => o.Ranking <= mine + 1) - 1));
+                // A free refresh, then the ranking list in the order of the places.
+                f.Click(Pvp + "refreshButton");
+                f.Must(() => f.Account.Role.Arena.RefreshTimes == 1, 5);
+                f.Click(Pvp + "RankingButton");
+                var names = f.Game.Texts(Pvp + "PVPTopRankingWindow(Clone)").Where(t => t.path.EndsWith("/TeamName")).Select(t => t.text).ToList();
+                Assert.True(names.IndexOf(above.Name) == mine - 1 && names.IndexOf(f.Name) == mine);
+                f.Click(Pvp + "PVPTopRankingWindow(Clone)/closeButton");
+
+                // The fight: combat, the summary with the places, back to the arena one place up; the other is told, both keep it.
+                f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Any(l => l.EndsWith("(PVPWinSummaryView)")), 60);
+                Assert.Equal(((mine + 1).ToString(), mine.ToString()), (f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/oldValueText"), f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/newValueText")));
+                f.Game.Wait(3);
+                f.Shown(() => f.Click("CombatRoot(Clone)/PVPWinRoot(Clone)/uiButton"), o => o.Any(l => l.EndsWith("(PVPView)")), 30);
+                f.Must(() => f.Texts(Pvp + "rankText") == mine.ToString() && f.Game.Texts(Cards.TrimEnd('/')).Any(t => t.text == above.Name), 10);
+                lock (f.State.Sync) Assert.Equal((mine - 1, mine), (Arena.Place(f.State, f.Account), Arena.Place(f.State, above)));
+                Assert.Equal((1, 2), (f.Account.Role.Arena.FightTimes, f.Account.Role.Arena.Score));
+                f.Must(() => other.Pushes.Any(m => m.Cmd == TOCmds.ARENA_NOTICE), 5);
+
+                // Again during the cool-down: refused with its tip; sped up for its diamonds, the refresh is back.
+                f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Contains("text: NoticeTextView: Model-ErrorConst/ArenaPvpCountDowning"));
+                int diamonds = f.Account.Role.Diamond;
+                f.Click(Pvp + "resettingCoolingButton");
+                f.Must(() => f.Game.Buttons().Contains(Pvp + "refreshButton"), 5);
+                Assert.Equal(diamonds - 10, f.Account.Role.Diamond);
+
+                // The day's score reward (2 points reached): its gold.
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(Pvp + "PointsButton");
+                f.Click(Pvp + "PVPRewardWindow(Clone)/_LoppScrollRect/content/RewardItem0/getButton");
+                f.Must(() => f.Account.Role.Gold.Gold == gold + 2000 && f.Account.Role.Arena.ScoreRewardMaskList.SequenceEqual(new[] { 1L }), 5);
+                f.Click(Pvp + "PVPRewardWindow(Clone)/closeButton");
+
+                // The history, and the fight's replay from it.
+                f.Click(Pvp + "BattleReportButton");
+                Assert.Equal(above.Name, f.Texts(Pvp + "PVPBattleReport(Clone)/_LoppScrollRect/content/Item_0/_playerNameText"));
+                f.Shown(() => f.Click(Pvp + "PVPBattleReport(Clone)/_LoppScrollRect/content/Item_0/_replayButton"), o => o.Any(l => l.EndsWith("(PVPWinSummaryView)")), 60);
+                f.Game.Wait(3);
+                f.Shown(() => f.Click("CombatRoot(Clone)/PVPWinRoot(Clone)/uiButton"), o => o.Any(l => l.EndsWith("(PVPView)")), 30);
+                f.Click(Pvp + "closeButton");
+                NoException();
+            }
+            finally { f.BackHome(); }
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Threading;
 using com.garratia.trash;
 using com.zenvovex.chat.protocol.protobuf;
+using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Home;
 using DalneLio.Px.Item;
@@ -27,9 +28,12 @@ namespace Px.Tests
         public readonly ConcurrentQueue<TKMessage> Pushes = new ConcurrentQueue<TKMessage>();
         readonly TcpClient game = new TcpClient(), chat = new TcpClient();
 
-        public Talker(GameFixture f, string name)
+        public Talker(GameFixture f, string name) : this(f, f.NewRole("dev-" + name, name)) { }
+
+        /// <summary>The account logged in again from elsewhere (its other connections are told so).</summary>
+        public Talker(GameFixture f, Account account)
         {
-            Account = f.NewRole("dev-" + name, name);
+            Account = account;
             game.Connect("127.0.0.1", f.Game.Server.GamePort);
             var login = TOMessage.CreateBuilder().SetCmd(TOCmds.LOGIN).SetExtension(TOLoginReq.Msg, TOLoginReq.CreateBuilder().SetToken(Account.Token).BuildPartial()).BuildPartial();
             Write(game, Frame(login.WriteTo));
@@ -45,6 +49,24 @@ namespace Px.Tests
 
         public void Send<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite =>
             Write(chat, Frame(TKMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
+
+        /// <summary>A chat request and its answer (the next message on its command, or an error).</summary>
+        public TKMessage Ask<T>(TKCmds cmd, GeneratedExtensionLite<TKMessage, T> ext, T req) where T : IMessageLite
+        {
+            int from = Pushes.Count;
+            Send(cmd, ext, req);
+            TKMessage answer = null;
+            Assert.True(SpinWait.SpinUntil(() => (answer = Pushes.Skip(from).FirstOrDefault(p => p.Cmd == cmd || p.Cmd == TKCmds.ERROR_RESPONSE)) != null, 5000));
+            return answer;
+        }
+
+        /// <summary>A game request and its answer (the pushes before it are passed over).</summary>
+        public TOMessage Ask<T>(TOCmds cmd, GeneratedExtensionLite<TOMessage, T> ext, T req) where T : IMessageLite
+        {
+            Write(game, Frame(TOMessage.CreateBuilder().SetCmd(cmd).SetExtension(ext, req).BuildPartial().WriteTo));
+            for (TOMessage m; ;)
+                if ((m = TOMessage.CreateBuilder().MergeFrom(Read(game), Proto.Registry).BuildPartial()).Cmd == cmd || m.Cmd == TOCmds.ERROR) return m;
+        }
 
         /// <summary>The texts of the channel messages pushed to this role so far.</summary>
         public List<string> Heard() => Pushes.Where(p => p.Cmd == TKCmds.TK_Msg_Push && p.GetExtension(TKMsgPush.Msg).HasTkTalk).Select(p => p.GetExtension(TKMsgPush.Msg).TkTalk.Msg).ToList();
@@ -102,6 +124,13 @@ namespace Px.Tests
             lock (f.State.Sync) return f.Account.Role.Mails.MailsList.Single(m => m.Title == title).ReadMarked;
         }
 
+        /// <summary>The action shows the tip (once the tip before it has gone: the client shows one at a time).</summary>
+        void Tip(Action action, string tip)
+        {
+            f.Must(() => UnityEngine.Object.FindObjectOfType<NoticeTextView>() == null, 5);
+            f.Shown(action, o => o.Contains("text: NoticeTextView: " + tip));
+        }
+
         List<string> ShownView(string click, string view) => f.Shown(() => f.Click(click), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(" + view + ")")));
 
         const string Chat = GameFixture.Home + "/ChatCanvas(Clone)/", Full = Chat + "chatFullWindow/";
@@ -119,7 +148,7 @@ namespace Px.Tests
                 f.Shown(() => f.Game.Tap(Chat + "WorldMiniWindowPanel/openFullChatButton"), o => o.Contains("view: " + Full.TrimEnd('/') + " (ChatFullView)"));
                 f.Game.Wait(1);
                 // An empty message is not sent.
-                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.TipContentEmpty));
+                Tip(() => f.Click(Full + "sendMessageButton"), TxtConst.Instance.TipContentEmpty);
                 f.Game.Type(Full + "messageInput", "Hello " + tag + ", what a shit day");
                 f.Click(Full + "sendMessageButton");
                 string masked = "Hello " + tag + ", what a **** day";
@@ -130,7 +159,7 @@ namespace Px.Tests
                 other.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_WOLRD).SetText("Hi " + tag).SetPortrait(0).SetVip(0).BuildPartial());
                 f.Must(() => f.Game.Texts(Full + "containerRT").Any(t => t.path.Contains("MsgItemFullOther(Clone)") && t.text == "Hi " + tag), 10);
                 f.Game.Type(Full + "messageInput", "Again " + tag);
-                f.Shown(() => f.Click(Full + "sendMessageButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.SendTooFast));
+                Tip(() => f.Click(Full + "sendMessageButton"), TxtConst.Instance.SendTooFast);
                 Assert.DoesNotContain("Again " + tag, other.Heard());
                 f.Click(Full + "closeButton", 2);
                 Assert.Contains("Hi " + tag, f.Texts(Chat + "WorldMiniWindowPanel"));
@@ -145,6 +174,21 @@ namespace Px.Tests
         }
 
         [Fact]
+        public void ChatGuildMessagesReachOnlyTheGuildsMembers()
+        {
+            using var a = new Talker(f, "Ga" + f.Id);
+            using var b = new Talker(f, "Gb" + f.Id);
+            using var c = new Talker(f, "Gc" + f.Id);
+            string text = "Guild " + Tag;
+            foreach (var t in new[] { a, b }) t.Ask(TKCmds.UpdateReq, TKUpdateReq.Msg, TKUpdateReq.CreateBuilder().SetToken("g" + f.Id).BuildPartial());
+            a.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_GUILD).SetText(text).SetPortrait(0).SetVip(0).BuildPartial());
+            f.Must(() => a.Heard().Contains(text) && b.Heard().Contains(text), 5);
+            f.Game.Wait(1);
+            Assert.DoesNotContain(text, c.Heard());
+            Assert.DoesNotContain(ChatModel.Instance.GuildTalks, t => t.Text == text);
+        }
+
+        [Fact]
         public void PrivateChatFindsARoleSendsToItAndItsAnswerLightsHome()
         {
             const string Priv = Root + "PrivateChatRoot(Clone)/", Rows = Priv + "_chatPannel/_loopScrollRect/content";
@@ -156,7 +200,7 @@ namespace Px.Tests
                 ShownView(GameFixture.Tiles + "PrivateChat", "PrivateChatRootView");
                 // An unknown name shows its tip; the other role's name opens a chat with it.
                 f.Game.Type(Priv + "_searchPannel/_playerNameInputField", "No" + tag);
-                f.Shown(() => f.Click(Priv + "_searchPannel/_searchPlayerBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatSearchNoExistTip));
+                Tip(() => f.Click(Priv + "_searchPannel/_searchPlayerBtn"), TxtConst.Instance.PriChatSearchNoExistTip);
                 f.Game.Type(Priv + "_searchPannel/_playerNameInputField", other.Account.Name);
                 f.Click(Priv + "_searchPannel/_searchPlayerBtn");
                 Assert.Equal(other.Account.Name, f.Texts(Priv + "_headScrollRect/content/itemView_0/_nameText"));
@@ -173,7 +217,7 @@ namespace Px.Tests
                 var kept = PrivateChatModel.Instance.Channels.Single(c => c.RoleId == other.Account.RoleId);
                 Assert.Equal(new[] { "Hello " + tag, "Reply " + tag }, kept.MsgList.Select(m => m.Text));
                 Assert.Equal(0, kept.UnReadMsgCount);
-                f.Shown(() => f.Click(Priv + "_chatPannel/_removeChatBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.PriChatRemoveSuccessTip));
+                Tip(() => f.Click(Priv + "_chatPannel/_removeChatBtn"), TxtConst.Instance.PriChatRemoveSuccessTip);
                 Assert.DoesNotContain(PrivateChatModel.Instance.Channels, c => c.RoleId == other.Account.RoleId);
                 f.Click(Priv + "_closeBtn");
                 Assert.False(tile.transform.Find("red_dot").gameObject.activeSelf);
@@ -183,6 +227,111 @@ namespace Px.Tests
                 if (UnityEngine.Object.FindObjectOfType<PrivateChatRootView>() != null) f.Game.Click(Priv + "_closeBtn");
                 f.BackHome();
             }
+        }
+
+        [Fact]
+        public void SocialActivitiesShowTheSignInFailureAndRefuseARetainingRewardNotReached()
+        {
+            const string Act = Root + "ActivityRoot(Clone)/", Invite = Act + "_detailAddRoot/Activity_Group_501(Clone)/", Link = Act + "_detailAddRoot/Activity_Group_502(Clone)/";
+            string fail = ErrorConst.ScoialAccountBindFailed;
+            string Tab(string label)
+            {
+                string path = f.Game.Texts(Act + "_listRoot").First(t => t.text == label).path;
+                int end = path.IndexOf('/', path.IndexOf("_activityGroupPrefab(Clone)"));
+                return end < 0 ? path : path.Substring(0, end);
+            }
+            var before = Purse();
+            try
+            {
+                ShownView(GameFixture.Tiles + "Activity", "ActivityView");
+                f.Must(() => f.Game.Texts(Act + "_listRoot").Any(t => t.text == "Invite friends"), 10);
+                ShownView(Tab("Invite friends"), "InviteFriendsActivityView");
+                Assert.Equal("0/3", f.Texts(Invite + "_successTxt"));
+                Assert.Equal(new[] { "50", "100", "200" }, Enumerable.Range(0, 3).Select(i => f.Texts(Invite + "items/" + i + "/_ItemIcon/_textAmount")));
+                // No retaining friend yet: the first tier is refused; inviting needs the social sign-in, which is not signed in.
+                Tip(() => f.Click(Invite + "items/0/ItemButton"), ErrorConst.ServerGeneralError);
+                Tip(() => f.Click(Invite + "_inviteBtn"), fail);
+                ShownView(Invite + "_friendBtn", "InviteFriendsInfoStateDialogView");
+                Tip(() => f.Click(Act + "InviteFriendsInfoStateDialog(Clone)/BindStateObj/BindBtn"), fail);
+                ShownView(Tab("Link account"), "BindFacebookActivityView");
+                Tip(() => f.Click(Link + "_bindFBBtnobj"), fail);
+                f.Click(Act + "BtClose");
+                Assert.Equal(before, Purse());
+                lock (f.State.Sync) Assert.Equal(0, f.Account.Role.Social.RetainingRewardGotMaskCount);
+            }
+            finally { f.BackHome(); }
+        }
+
+        [Fact]
+        public void SocialBindInviteAndFriendsGiveTheirRewardsOnce()
+        {
+            // Two other roles on the mock handler's path: the first invites the second's social id, the second binds it.
+            using var a = new Talker(f, "Sa" + f.Id);
+            using var b = new Talker(f, "Sb" + f.Id);
+            TKMessage Bind(Talker t, string id) => t.Ask(TKCmds.FacebookBind, TKFacebookBind.Msg, TKFacebookBind.CreateBuilder().SetFacebookid(id).SetFacebookName(id).SetFacebookIconUrl("").BuildPartial());
+            TOMessage Retaining(int tier) => a.Ask(TOCmds.SOCIAL_GET_RETAINING_REWARD, SocialGetRetainingRewardReq.Msg, SocialGetRetainingRewardReq.CreateBuilder().SetFriends(tier).BuildPartial());
+            TOMessage BindReward(Talker t) => t.Ask(TOCmds.SOCIAL_GET_BIND_ACCOUNT_REWARD, SocialGetBindAccountRewardReq.Msg, SocialGetBindAccountRewardReq.CreateBuilder().BuildPartial());
+            string fa = "fa" + f.Id, fb = "fb" + f.Id;
+            Assert.Equal(TOCmds.ERROR, BindReward(a).Cmd);
+            Assert.Equal(TKCmds.FacebookBind, Bind(a, fa).Cmd);
+            Assert.Equal(TKCmds.ERROR_RESPONSE, Bind(b, fa).Cmd);
+            a.Ask(TKCmds.FacebookBroad, TKFacebookBroad.Msg, TKFacebookBroad.CreateBuilder().AddFacebookids(fb).BuildPartial());
+            Assert.Equal(TOCmds.ERROR, Retaining(1).Cmd);
+            Bind(b, fb);
+            Assert.Equal(1, a.Account.Role.Social.RetainingFriends);
+            int diamond = a.Account.Role.Diamond;
+            Assert.Equal(TOCmds.SOCIAL_GET_RETAINING_REWARD, Retaining(1).Cmd);
+            Assert.Equal(TOCmds.ERROR, Retaining(1).Cmd);
+            Assert.Equal(TOCmds.ERROR, Retaining(2).Cmd);
+            Assert.Equal(TOCmds.SOCIAL_GET_BIND_ACCOUNT_REWARD, BindReward(a).Cmd);
+            Assert.Equal(TOCmds.ERROR, BindReward(a).Cmd);
+            Assert.Equal(TOCmds.SOCIAL_GET_SHARE_REWARD, a.Ask(TOCmds.SOCIAL_GET_SHARE_REWARD, TOSocialGetShareRewardReq.Msg, TOSocialGetShareRewardReq.CreateBuilder().BuildPartial()).Cmd);
+            Assert.Equal(TOCmds.ERROR, b.Ask(TOCmds.SOCIAL_GET_SHARE_REWARD, TOSocialGetShareRewardReq.Msg, TOSocialGetShareRewardReq.CreateBuilder().BuildPartial()).Cmd);
+            Assert.Equal(diamond + 50 + 50 + 20, a.Account.Role.Diamond);
+            Assert.Equal(1L, a.Account.Role.Social.RetainingRewardGotMaskList.Single());
+            // Each sees the other: the inviter its friend, the invited one the friend it followed.
+            var ofA = a.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
+            var ofB = b.Ask(TKCmds.TKFacebookFriendList, TKFacebookFriendList.Msg, TKFacebookFriendList.DefaultInstance).GetExtension(TKFacebookFriendListRes.Msg);
+            Assert.Equal(b.Account.Name, ofA.FriendsList.Single().Name);
+            Assert.Equal(a.Account.Name, ofB.FollowFriend.Name);
+        }
+
+        int TutorialRecord()
+        {
+            lock (f.State.Sync) return f.Account.Role.ClientRecordList[PlayerRecordKey.tutorial];
+        }
+
+        [Fact]
+        public void TutorialRanAtTheFirstHomeAndANewLoginGoesOnFromThere()
+        {
+            const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_startGameButton", Confirm = "GlobalDialogPannel/_confirmBtn",
+                Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Settings = Root + "topUiView/_chaInfoAndSettingWindow/";
+            // The shared boot's first Home was the new role's: the tutorial's group forced the tap on the arena (its option opened)
+            // and saved the step with SetClientRecordReq.
+            Assert.NotEmpty(f.FirstArenaOption);
+            Assert.Equal(2, TutorialRecord());
+            Assert.False(GameEventCenter.Instance.IsRunning());
+            try
+            {
+                // A new login: the settings' log out, then the guest login again.
+                f.Click(Root + "topUiView/_openInfoAndSettingButton");
+                f.Click(Settings + "NormalTab1");
+                f.Click(Settings + "setting/_logOutButton");
+                f.Must(() => f.Game.Scene == GameScene.Login && f.Game.Buttons().Contains(Guest), 60);
+                f.Click(Guest);
+                f.Click(Confirm);
+                f.Game.Wait(1);
+                f.Shown(() => f.Click(Start), o => o.Any(l => l.StartsWith("view: ") && l.EndsWith("(HomeView)")), 30);
+                // It goes on from the saved step: the tip group's forced click points at the mail tile; the background only warns.
+                f.Must(() => f.Texts(Force + "_info/_text") == 703.ToLocalizedString(), 10);
+                Tip(() => f.Click(Force + "bg"), TxtConst.Instance.WarningForceClick);
+                Assert.Equal(2, TutorialRecord());
+                ShownView(GameFixture.Tiles + "Mail", "MailView");
+                f.Must(() => TutorialRecord() == 6 && !GameEventCenter.Instance.IsRunning(), 10);
+                Assert.Equal("", f.Texts(Force + "_info/_text"));
+                f.Click(Mails + "BtClose");
+            }
+            finally { if (f.Game.Scene == GameScene.Main) f.BackHome(); }
         }
 
         [Fact]
