@@ -45,12 +45,8 @@ namespace Px.Start
             RegisterChallenge();
             RegisterLegend();
             RegisterChallengeJoin();
-            // The training room (Home's Training): the training view with its rooms of positions, as the guild's training room has it, and its
-            // close button wired in the inspector.
+            // The training room (Home's Training): the training view with its rooms of positions, as the guild's training room has it.
             UnityLoop.RegisterPrefab(Const.TrainRootName, typeof(GuildTrainingView), typeof(Canvas));
-            UnityLoop.RegisterListener(typeof(GuildTrainingView), "BtClose", nameof(GuildTrainingView.OnBtClose));
-            // A position's adding and training parts are saved hidden: Init shows the one its state needs (a locked one shows neither).
-            UnityLoop.RegisterInactive(typeof(TrainingRoomSlotView), "_add", "_training");
         }
 
         // The challenge tower: the floor (ChallengeEnemyAreaView, under the floor root that slides on climbing) shows a boss to tap (then

@@ -166,9 +166,6 @@ namespace Px.Start
             // A head's three state effects: stunned, numbed, silenced.
             UnityLoop.RegisterRef(typeof(CombatPlayerHeadItemView), "BuffFxObjs", "Buffs/Faint", "Buffs/Discord", "Buffs/Silent");
             UnityLoop.RegisterPrefab("Common/Temporary_Camera", typeof(Camera));
-            // A knockout's banner: the caster's feature art and its name.
-            UnityLoop.RegisterPrefab("Combat/CombatKnockOutHint", typeof(CombatKnockOutHintView));
-            foreach (var image in new[] { "Image_Bg", "Image_Font", "Image_Font_2" }) UnityLoop.RegisterPart(typeof(CombatKnockOutHintView), image, typeof(Image));
             // The summaries: won (the stars' conditions met, the rewards, the exp) and lost; the close of each goes back.
             UnityLoop.RegisterPrefab(Const.SummaryWinRootPath, typeof(WinSummaryView));
             UnityLoop.RegisterPart(typeof(WinSummaryView), "uiRoot", typeof(Canvas));

@@ -69,10 +69,8 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(CloneBattleRoomView), "_rewardsRoot", Paths("rewards/Reward", 2));
             UnityLoop.RegisterValue(typeof(CloneBattleRoomView), ".", typeof(CloneBattleRoomView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
 
-            // The summaries after an arena fight (won, lost) and a won clone fight (three chests, the first free, each with its price
-            // tag and opening effect, and a root for each chest's reward).
-            UnityLoop.RegisterPrefab(Const.PVPSummaryWinRootPath, typeof(PVPWinSummaryView));
-            UnityLoop.RegisterPrefab(Const.PVPSummaryLoseRootPath, typeof(PVPLoseSummaryView));
+            // The summary after a won clone fight (three chests, the first free, each with its price tag and opening effect, and a root
+            // for each chest's reward); the arena's summaries are the fights' (Prefabs.Fights).
             UnityLoop.RegisterPrefab(Const.CloneBattleWinRoot, typeof(CloneBattleWinSummaryView));
             UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), "canvas", typeof(Canvas));
             foreach (string chest in Paths("_rewardButtonContainer/Chest", 3))
