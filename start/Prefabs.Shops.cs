@@ -53,17 +53,9 @@ namespace Px.Start
             Template(typeof(GiftBagBuyDialogView), "_itemPrefab", typeof(GiftBagBuyDialogContainItemView));
         }
 
-        // The daily tasks (tab 0; tab 1 the story tasks): a loop list of task rows, each with its get and go buttons and two reward icons.
+        // The daily tasks' window is the story tasks' (Prefabs.Fights: its tab 0 lists the daily tasks).
         static void RegisterTasks()
         {
-            Tabs(typeof(DailyTaskView), nameof(DailyTaskView.ChangeShowType), 2);
-            UnityLoop.RegisterRef(typeof(DailyTaskView), "LockObjs", "tabs/lock0", "tabs/lock1");
-            UnityLoop.RegisterRef(typeof(DailyTaskView), "RedDotObjs", "tabs/dot0", "tabs/dot1");
-            UnityLoop.RegisterListener(typeof(DailyTaskView), "BtClose", nameof(DailyTaskView.OnBtClose));
-            UnityLoop.RegisterValue(typeof(DailyTaskView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Home/DailyTaskItem" });
-            UnityLoop.RegisterPrefab("Home/DailyTaskItem", typeof(DailyTaskItemView));
-            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconLeft", typeof(ItemIcon));
-            UnityLoop.RegisterPart(typeof(DailyTaskItemView), "rewardIconRight", typeof(ItemIcon));
             // The newbie tasks' window (Home's NewTask tile): a loop list of task rows, each with its reward icons (pooled ItemIcons).
             UnityLoop.RegisterPrefab(Const.NewTaskRootPath, typeof(NewTaskView), typeof(Canvas));
             UnityLoop.RegisterValue(typeof(NewTaskView), "_loopScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Activity/NewTaskItem" });

@@ -35,8 +35,6 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("GameEvent/EventCoverMask", typeof(UIEventCoverMask), typeof(Image));
             UnityLoop.RegisterRef(typeof(UIEventCoverMask), "_image", ".");
             foreach (var b in PlanetBuildings) UnityLoop.RegisterPart(typeof(PlanetView), b.ToString(), typeof(BoxCollider));
-            // A new login: the info and settings window's tabs (its character and settings tabs) lead to the settings' log out.
-            for (int i = 0; i < 2; i++) UnityLoop.RegisterListener(typeof(ChaInfoAndSettingWindowView), "NormalTab" + i, nameof(ChaInfoAndSettingWindowView.ChangeShowType), i);
         }
 
         // The social activities' panels in the activity window (Activity_Group_<prefab id>, beside the activities' own): inviting
