@@ -36,6 +36,8 @@ namespace DalneLio.Px.Net
         /// </summary>
         public void RegisterAllPushReceviers()
         {
+            // A new login's models replace those the logout disposed: drop the old ones, or each push is handled twice.
+            _pushRecevierDic.Clear();
             RegisterPushReceviers(Cmds.ACTIVITY_CHANGED, ActivityModel.Instance, DailyTaskModel.Instance,GuildTaskModel.Instance);
             RegisterPushReceviers(Cmds.ARENA_NOTICE, ArenaModel.Instance);
             RegisterPushReceviers(Cmds.PAY_NOTICE, PayModel.Instance, ActivityPayGoldRankingModel.Instance);
