@@ -395,10 +395,11 @@ namespace Px.Tests
                 // The other moves and collects a coin box (its gold after the collecting time), then fights the role: both keep it.
                 cx.Ask(TOCmds.GARDEN_MOVE, TOGardenMoveReq.CreateBuilder().SetX(120).SetY(40).Build());
                 long gold = x.Role.Gold.Gold;
+                int replays = f.Account.Lists.TryGetValue("Replays", out var before) ? before.Count : 0;
                 Assert.Equal(TOCmds.GARDEN_COLLECT, cx.Ask(TOCmds.GARDEN_COLLECT, TOGardenCollectReq.CreateBuilder().SetBox(0).Build()).Cmd);
                 f.Must(() => x.Role.Gold.Gold == gold + 500, 10);
                 Assert.Equal(TOCmds.GARDEN_FIGHT, cx.Ask(TOCmds.GARDEN_FIGHT, TOGardenFightReq.CreateBuilder().SetPlayer(f.Name).Build()).Cmd);
-                Assert.Single(f.Account.Lists["Replays"]);
+                Assert.Equal(replays + 1, f.Account.Lists["Replays"].Count);
                 f.Click(Field + "SurfaceUI/ReportBtn");
                 f.Must(() => f.Texts(Field + "HistoryReport").Contains(x.Name), 5);
                 f.Click(Field + "HistoryReport/CloseBtn");

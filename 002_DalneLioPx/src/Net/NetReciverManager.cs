@@ -36,6 +36,8 @@ namespace DalneLio.Px.Net
         /// </summary>
         public void RegisterAllPushReceviers()
         {
+            // A login after a logout registers the new models: the disposed ones are dropped.
+            _pushRecevierDic.Clear();
             RegisterPushReceviers(Cmds.ACTIVITY_CHANGED, ActivityModel.Instance, DailyTaskModel.Instance,GuildTaskModel.Instance);
             RegisterPushReceviers(Cmds.ARENA_NOTICE, ArenaModel.Instance);
             RegisterPushReceviers(Cmds.PAY_NOTICE, PayModel.Instance, ActivityPayGoldRankingModel.Instance);
