@@ -150,9 +150,9 @@ namespace DalneLio.Px
             Team.MaxHeroNum = 5;
             for (int i = 0; i < heros.Count; i++)
             {
-                if (heros[i].UnlockStatus == GeneralUnlockStatus.Unlocked)
+                // A hero the task names twice is placed once (the second Remove finds it gone).
+                if (heros[i].UnlockStatus == GeneralUnlockStatus.Unlocked && usableHero.Remove(heros[i]))
                 {
-                    usableHero.Remove(heros[i]);
                     Team.AddHeroById(heros[i].Id);
                 }
             }

@@ -330,7 +330,9 @@ namespace Px.Tests
                 Tip(() => Click(View + "startButton", 0), TxtConst.Instance.fieldWorkTeamMumbersRequesTips);
                 Click(View + "matchButton");
                 Click(View + "startButton", 1);
-                Assert.Equal((1, 1), (f.Account.Role.GuildData.FieldWorkTimes, f.Account.Role.GuildData.FieldWorkHerosCount));
+                // The quick team: the task's heroes the role has, each once, then the others, five at most.
+                var team = f.Account.Role.GuildData.FieldWorkHerosList;
+                Assert.Equal((1, Math.Min(5, before.Heros.HerosCount)), (f.Account.Role.GuildData.FieldWorkTimes, team.Count));
                 int cost = int.Parse(f.Texts(View + "complateDiamondText"));
                 Assert.InRange(cost, 129, 130); // an hour left (guild_field_work_time_level: 3600 s), by the client's prices
                 Click(View + "complateDiamondButton", 1);
@@ -338,7 +340,8 @@ namespace Px.Tests
                 f.Shown(() => Click(View + "getRewardButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 Assert.Contains("5000", f.Texts(Reward + "ItemList"));
                 TORole after = f.Account.Role;
-                Assert.Equal((before.Gold.Gold + 5000, Coins(before) + 20, Shards(before) + 2), (after.Gold.Gold, Coins(after), Shards(after)));
+                // Task 0's reward, hero 1's shards (hero0), 1000 gold for each of heroes 2 and 3 in the team (hero3, hero4).
+                Assert.Equal((before.Gold.Gold + 5000 + 1000 * new[] { 2, 3 }.Count(team.Contains), Coins(before) + 20, Shards(before) + 2), (after.Gold.Gold, Coins(after), Shards(after)));
                 Assert.Equal((1, 0), (after.GuildData.FieldWorkTaskId, after.GuildData.FieldWorkHerosCount));
                 Click(Reward + "CloseButton");
                 Assert.Equal("2/3", f.Texts(View + "remainTimes"));
@@ -535,7 +538,10 @@ namespace Px.Tests
                 steward.Ok(TOCmds.GUILD_MATCH_SIGN_UP, signUp);
                 f.Shown(() => Click(View + "_ApplyButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchAdjustTeamsDialog)")));
                 Assert.Contains(f.Account.RoleId.ToString(), Mine.MatchTeams.Keys);
-                Assert.Equal(new[] { 1 }, f.Account.Role.GuildData.MatchTeamsList.Single(t => t.Type == TOCharacterTypes.ATK_CHARACTER).HerosList);
+                // The attackers' default team: the role's heroes of that kind (hero: type).
+                var attackers = f.State.Rows("hero").Where(r => GameServer.State.Int(r, "type") == (int)TOCharacterTypes.ATK_CHARACTER).Select(r => GameServer.State.Int(r, "id"));
+                Assert.Equal(f.Account.Role.Heros.HerosList.Select(h => h.Id).Where(attackers.Contains).OrderBy(id => id),
+                    f.Account.Role.GuildData.MatchTeamsList.Single(t => t.Type == TOCharacterTypes.ATK_CHARACTER).HerosList.OrderBy(id => id));
                 Click(Dialogs + "GuildMatchAdjustTeamsDialog(Clone)/closeButton", 1);
                 f.Must(() => f.Texts(View + "participationListView/memberText").StartsWith("2/"), 5);
                 f.Shown(() => Click(View + "_RankingButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchRankingDialog)")));

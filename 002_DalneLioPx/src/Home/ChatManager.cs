@@ -10,7 +10,8 @@ namespace DalneLio.Px.Home
 	public class ChatManager : IChatListener
 	{
 		private static ChatManager instance;
-		private bool _isIninted = false;
+		// The ChatModel the listeners were registered with: a logout's DisposeAll makes a new ChatModel and GlobalMessage.
+		private ChatModel _isIninted;
 
 		private ChatManager()
 		{
@@ -34,13 +35,13 @@ namespace DalneLio.Px.Home
 		{
 			// Guards against registering the listener twice when several ChatView instances call
 			// Init.
-			if (_isIninted)
+			if (_isIninted == SingletonBase<ChatModel>.Instance)
 			{
 				return;
 			}
 			SingletonBase<ChatModel>.Instance.RegistChatListener(this);
 			SingletonBase<GlobalMessage>.Instance.GuildChange.AddListener(OnGuildChange);
-			_isIninted = true;
+			_isIninted = SingletonBase<ChatModel>.Instance;
 		}
 
 		#region IChatListener
