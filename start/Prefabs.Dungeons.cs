@@ -47,6 +47,9 @@ namespace Px.Start
             RegisterChallengeJoin();
             // The training room (Home's Training): the training view with its rooms of positions, as the guild's training room has it.
             UnityLoop.RegisterPrefab(Const.TrainRootName, typeof(GuildTrainingView), typeof(Canvas));
+            // A position's adding part is saved hidden (here and in the guild's room): Init shows it for a position open or to open, a
+            // locked one not. The training part stays saved active: its Init (while the room's positions are hidden) uses what its Awake set.
+            UnityLoop.RegisterInactive(typeof(TrainingRoomSlotView), "_add");
         }
 
         // The challenge tower: the floor (ChallengeEnemyAreaView, under the floor root that slides on climbing) shows a boss to tap (then

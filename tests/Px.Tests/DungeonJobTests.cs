@@ -202,36 +202,56 @@ namespace Px.Tests
         {
             const string Room = "GeneralRoot(Clone)/TrainRoot(Clone)/", Slots = Room + "_scrollSnap/content/_roomPrefab(Clone)";
             string Slot(int position) => Slots + (position < 4 ? "" : "#2") + "/slot" + position % 4;
+            static int Col(System.Text.Json.JsonElement row, string column) => GameServer.State.Int(row, column);
+            // The positions (guild_train) are the guild's (GuildData.Training): a role in a guild may have opened some already.
+            var rows = f.State.Rows("guild_train");
+            Assert.Equal(8, rows.Length);
+            bool Opened(TORole r, int position) => r.GuildData.TrainingList.Any(t => t.Position == position);
+            bool Reached(TORole r, System.Text.Json.JsonElement row) => r.Level >= Col(row, "roleLevel") && r.Vip.Level >= Col(row, "vipLevel");
+            int mark = f.Mark;
             try
             {
+                // One position at least to open: the level of the first one not opened yet, if the role's level doesn't reach it.
+                var next = rows.First(row => !Server(r => Opened(r, Col(row, "position"))));
+                if (!Server(r => Reached(r, next))) f.Cheat("levelup " + Col(next, "roleLevel"));
+                // A position opens only in the role's guild once its level opens the room (guild: trainGuildLevel), for its cost in diamonds.
+                bool room;
+                lock (f.State.Sync) room = GameServer.Guilds.Of(f.State, f.Account) is { } g
+                    && g.Level(TOGuildResearchTypes.GUILD_LEVEL) >= Col(f.State.Rows("guild")[0], "trainGuildLevel");
+                int buy = Col(rows.First(row => Server(r => Reached(r, row) && !Opened(r, Col(row, "position")))), "position");
+                int cost = Col(rows[buy], "cost");
+                if (room && Server(r => r.Diamond) < cost) f.Cheat("item diamond " + cost);
                 f.Shown(() => f.Click(GameFixture.Tiles + "Training"), o => o.Any(l => l.EndsWith("(GuildTrainingView)")));
                 f.Game.Wait(1);
-                // Two rooms of four positions (guild_train): the ones the role's level and VIP reach show their price, the others their
-                // requirement, with nothing to tap.
-                var rows = f.State.Rows("guild_train");
-                var (level, vip) = Server(r => (r.Level, r.Vip.Level));
-                Assert.Equal(8, rows.Length);
+                // Each position as the server holds it: a hero training there shows its level; an opened one or one the role's level and
+                // VIP reach shows its price; the others their requirement, with nothing to tap.
+                var (level, training) = Server(r => (r.Level, r.GuildData.TrainingList.ToList()));
+                var closed = new List<int>();
                 foreach (var row in rows)
                 {
-                    int position = GameServer.State.Int(row, "position");
-                    bool open = level >= GameServer.State.Int(row, "roleLevel") && vip >= GameServer.State.Int(row, "vipLevel");
-                    if (open) Assert.Equal(GameServer.State.Int(row, "cost").ToString(), f.Texts(Slot(position) + "/_add/_price"));
+                    int position = Col(row, "position");
+                    var held = training.FirstOrDefault(t => t.Position == position);
+                    if (held != null && held.Hero >= 0)
+                        Assert.Equal(Server(r => r.Heros.HerosList.First(h => h.Id == held.Hero).GetExtension(TOHero.Character).Level).ToString(), f.Texts(Slot(position) + "/_training/_level"));
+                    else if (held != null || Server(r => Reached(r, row))) Assert.Equal(Col(row, "cost").ToString(), f.Texts(Slot(position) + "/_add/_price"));
                     else
                     {
-                        Assert.Equal(TxtConst.Instance.TrainPostionUnlockNeedLevel(GameServer.State.Int(row, "roleLevel")), f.Texts(Slot(position) + "/_unlockInfo"));
+                        Assert.Equal(level < Col(row, "roleLevel") ? TxtConst.Instance.TrainPostionUnlockNeedLevel(Col(row, "roleLevel"))
+                            : TxtConst.Instance.TrainPostionUnlockNeedVipLevel(Col(row, "vipLevel")), f.Texts(Slot(position) + "/_unlockInfo"));
                         Assert.False(f.Game.Tap(Slot(position) + "/_add"));
                     }
+                    if (held == null && Server(r => Reached(r, row))) closed.Add(position);
                 }
-                // An open position asks before it is bought: the second one's price, cancelled, then the first (free) one confirmed; the
-                // training positions are the guild's (GuildData.Training): only a role in a guild gets it.
-                f.Shown(() => f.Game.Tap(Slot(1) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
+                // A position not opened asks before it is bought: the last one's price, cancelled, then the first one's confirmed; it is
+                // opened (and paid) only in a guild whose room is open.
+                f.Shown(() => f.Game.Tap(Slot(closed[^1]) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
                 f.Click(Room + "CommonWindowPrefab(Clone)/cancelButton");
-                bool inGuild;
-                lock (f.State.Sync) inGuild = GameServer.Guilds.Of(f.State, f.Account) != null;
-                f.Shown(() => f.Game.Tap(Slot(0) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
+                var diamonds = Server(r => r.Diamond);
+                f.Shown(() => f.Game.Tap(Slot(buy) + "/_add"), o => o.Any(l => l.EndsWith("(ConfirmWindowView)")));
                 f.Click(Room + "CommonWindowPrefab(Clone)/confirmButton", 2);
-                Assert.Equal(inGuild, Server(r => r.GuildData.TrainingList.Any(t => t.Position == 0)));
+                Assert.Equal((room, diamonds - (room ? cost : 0)), Server(r => (Opened(r, buy), r.Diamond)));
                 f.Shown(() => f.Click(Room + "BtClose"), o => o.Any(l => l.EndsWith("(HomeView)")));
+                f.NoExceptionSince(mark);
             }
             catch (Exception e) { throw new Exception(string.Join("\n", f.Game.Output.TakeLast(40)), e); }
             finally { try { f.BackHome(); } catch (Exception) { } }
