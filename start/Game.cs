@@ -54,7 +54,7 @@ namespace Px.Start
             UnityLoop.Build("MainCamera", typeof(Camera), typeof(AudioListener), typeof(CameraEffect), typeof(CreaseShading), typeof(Blur)).tag = "MainCamera";
             UnityLoop.Build("EventSystem", typeof(EventSystem));
             foreach (var t in new[] { typeof(GameEventCenter), typeof(PoolController), typeof(CoroutineUtil), typeof(AssetBundleLoader),
-                typeof(GlobalDialogPannel), typeof(GlobalNetStateTipPanel), typeof(GlobalLevelUpPanel), typeof(GlobalTimer),
+                typeof(GlobalDialogPannel), typeof(GlobalNetStateTipPanel), typeof(GlobalLevelUpPanel), typeof(GlobalTimer), typeof(GlobalWarningTipPanel),
                 typeof(GlobalLoadingDelayPannel), typeof(CommonLoadingView), typeof(UIEventCoverMask), typeof(SoundManager),
                 typeof(MusicManager), typeof(MusicMnager), typeof(CameraManager), typeof(SpinesLayerManager), typeof(AndroidManager), typeof(GameAnalytics) })
                 UnityLoop.Build(t.Name, t == typeof(GameEventCenter) ? new[] { t, typeof(Canvas) } : new[] { t });

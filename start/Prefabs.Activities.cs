@@ -35,7 +35,6 @@ namespace Px.Start
         {
             UnityLoop.RegisterPrefab("ActivityRoot", typeof(ActivityView), typeof(Canvas));
             UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon));
             UnityLoop.RegisterPart(typeof(RewardWindowView), "CloseButton/Text", typeof(Text));
             // An item's details (a reward not yet to be had, clicked).
             UnityLoop.RegisterPrefab(Const.RewardItemInfoWindow, typeof(ItemInfoWindow), typeof(Canvas));

@@ -178,7 +178,6 @@ namespace Px.Start
             UnityLoop.RegisterPrefab(Const.SummaryLoseRootPath, typeof(LoseSummaryView));
             UnityLoop.RegisterPart(typeof(LoseSummaryView), "uiRoot", typeof(Canvas));
             UnityLoop.RegisterPart(typeof(LoseSummaryView), "loseSpine", typeof(SkeletonAnimation), typeof(MeshRenderer));
-            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(Image));
             // The arena's summaries (a fight and its replay): the place before and after, the team's first hero; the close goes back.
             foreach (var (path, view) in new[] { (Const.PVPSummaryWinRootPath, typeof(PVPWinSummaryView)), (Const.PVPSummaryLoseRootPath, typeof(PVPLoseSummaryView)) })
             {

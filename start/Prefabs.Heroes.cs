@@ -76,7 +76,8 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(EnhanceStarLayerPanel), "universalShardWindow", typeof(UniversalShardWindow));
             UnityLoop.RegisterInactive(typeof(EnhanceStarLayerPanel), "universalShardWindow");
             foreach (string icon in new[] { "ItemIconLeft", "ItemIconRight" }) UnityLoop.RegisterPart(typeof(UniversalShardWindow), icon, typeof(ItemIcon));
-            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(LongPress));
+            // The item icon every list spawns (one registration for all areas): its image, and the long press its clicks come through.
+            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(Image), typeof(LongPress));
             foreach (Type owner in new[] { typeof(RoleAttributeEquipItemButton), typeof(RoleAttributeNeedsMaterailButton) })
                 UnityLoop.RegisterPart(owner, "itemIconComponent", typeof(ItemIcon));
             // Equipment: the hero's four equips (TOEquips order), each its own button; the materials of a quality up; the level-up and
@@ -195,6 +196,53 @@ namespace Px.Start
                 UnityLoop.RegisterRef(typeof(ArtifactRootView), field, path);
             UnityLoop.RegisterPart(typeof(ArtifactRootView), "_unlockNode/_unlockBtn", typeof(Button), typeof(Image));
             foreach (string button in new[] { "_tenthBtn", "_onceBtn" }) UnityLoop.RegisterPart(typeof(ArtifactRootView), "_attributeNode/_strengthenBtns/" + button + "/Text", typeof(Text));
+
+            // Super weapons: a card per weapon (a template), locked (its parts, the build button, the parts' source) or built (its
+            // hero, stars, gem slots, the way in); the weapon's view with its three nodes: strengthen (the attribute rows, the
+            // strengthen and keep-or-drop buttons), upgrade (stars, rows, conditions, the result window), gems (the slots, the bag's
+            // gems, mount and unmount).
+            UnityLoop.RegisterRef(typeof(SuperWeaponSelectView), "_oriSuperWeaponSelectItemGo", "Templates/weapon");
+            UnityLoop.RegisterPart(typeof(SuperWeaponSelectView), "Templates/weapon", typeof(SuperWeaponSelectItem));
+            UnityLoop.RegisterInactive(typeof(SuperWeaponSelectView), "Templates");
+            string[] threeStars = Enumerable.Range(0, 3).Select(i => "star" + i).ToArray(), threeSlots = Enumerable.Range(0, 3).Select(i => "slot" + i).ToArray();
+            foreach (var (field, path) in new[] { ("_compoundBtn", "_lockNode/_compoundBtn"), ("_fragItemIcon", "_lockNode/_fragItemIcon"), ("_processText", "_lockNode/_processText"),
+                ("_heroHeadIcon", "_normalNode/_heroHeadIcon"), ("_starsContent", "_normalNode/_starsContent"), ("_slotContent", "_normalNode/_slotContent") })
+                UnityLoop.RegisterRef(typeof(SuperWeaponSelectItem), field, path);
+            foreach (string part in threeStars.Select(x => "_normalNode/_starsContent/" + x).Concat(threeSlots.Select(x => "_normalNode/_slotContent/" + x)))
+                UnityLoop.RegisterPart(typeof(SuperWeaponSelectItem), part);
+            UnityLoop.RegisterPart(typeof(SuperWeaponSelectItem), "_lockNode/_fragItemIcon", typeof(ItemIcon));
+            UnityLoop.RegisterPart(typeof(SuperWeaponSelectItem), "_oriJewelIconGo", typeof(Image));
+            UnityLoop.RegisterInactive(typeof(SuperWeaponSelectItem), "_oriJewelIconGo");
+            foreach (var (path, method) in new[] { ("_lockNode/_compoundBtn", nameof(SuperWeaponSelectItem.OnClickCompoundBtn)), ("_lockNode/addButton", nameof(SuperWeaponSelectItem.OnClickAddFragBtn)),
+                ("_normalNode/_heroHeadIcon", nameof(SuperWeaponSelectItem.OnClickChangeHeroBtn)), ("_normalNode/strengthButton", nameof(SuperWeaponSelectItem.OnClickStrengthBtn)) })
+                UnityLoop.RegisterListener(typeof(SuperWeaponSelectItem), path, method);
+            foreach (var (node, type) in new[] { ("StrengthNode", typeof(SuperWeaponStrengthNode)), ("QualityNode", typeof(SuperWeaponQualityNode)), ("JewelNode", typeof(SuperWeaponJewelNode)) })
+                UnityLoop.RegisterPart(typeof(SuperWeaponView), node, type);
+            foreach (Type owner in new[] { typeof(SuperWeaponStrengthNode), typeof(SuperWeaponQualityNode) })
+            {
+                UnityLoop.RegisterRef(owner, "_oriAttributeItemGo", "Templates/attribute");
+                UnityLoop.RegisterPart(owner, "Templates/attribute", typeof(AttributeItemView));
+                UnityLoop.RegisterInactive(owner, "Templates");
+            }
+            foreach (var (path, method) in new[] { ("_strengthBtns/once", nameof(SuperWeaponStrengthNode.OnClickStrengthOnceBtn)), ("_strengthBtns/ten", nameof(SuperWeaponStrengthNode.OnClickStrengthTenthBtn)),
+                ("_saveCancelBtns/save", nameof(SuperWeaponStrengthNode.OnClickSaveBtn)), ("_saveCancelBtns/cancel", nameof(SuperWeaponStrengthNode.OnClickCancelbtn)) })
+                UnityLoop.RegisterListener(typeof(SuperWeaponStrengthNode), path, method);
+            foreach (string stars in new[] { "_leftStars", "_currentStars", "_resultStars" })
+                foreach (string star in threeStars) UnityLoop.RegisterPart(typeof(SuperWeaponQualityNode), stars + "/" + star);
+            UnityLoop.RegisterRef(typeof(SuperWeaponQualityNode), "QualityUpBtn", "_conditionNode/QualityUpBtn");
+            UnityLoop.RegisterListener(typeof(SuperWeaponQualityNode), "_conditionNode/QualityUpBtn", nameof(SuperWeaponQualityNode.OnClickQualityBtn));
+            UnityLoop.RegisterInactive(typeof(SuperWeaponQualityNode), "ResultWindow");
+            foreach (string list in new[] { "NameTextList", "CurrentTextList", "LimitTextList" })
+                UnityLoop.RegisterRef(typeof(SuperWeaponQualityUpResultWindow), list, Enumerable.Range(0, 3).Select(i => "rows/row" + i + "/" + list).ToArray());
+            UnityLoop.RegisterListener(typeof(SuperWeaponQualityUpResultWindow), "closeButton", nameof(SuperWeaponQualityUpResultWindow.OnClickCloseBtn));
+            UnityLoop.RegisterRef(typeof(SuperWeaponJewelNode), "_slotTransforms", threeSlots.Select(x => "slots/" + x).ToArray());
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterListener(typeof(SuperWeaponJewelNode), "slots/slot" + i, nameof(SuperWeaponJewelNode.OnClickSlot), i);
+            UnityLoop.RegisterPart(typeof(SuperWeaponJewelNode), "_selectedItemIcon", typeof(ItemIcon));
+            UnityLoop.RegisterPart(typeof(SuperWeaponJewelNode), "_oriTextItem", typeof(Text));
+            UnityLoop.RegisterInactive(typeof(SuperWeaponJewelNode), "_oriTextItem");
+            foreach (var (path, method) in new[] { ("mountButton", nameof(SuperWeaponJewelNode.OnClickMountBtn)), ("_demountBtn", nameof(SuperWeaponJewelNode.OnClickDemountBtn)),
+                ("oneKeyMountButton", nameof(SuperWeaponJewelNode.OnClickOnekeyMountBtn)) })
+                UnityLoop.RegisterListener(typeof(SuperWeaponJewelNode), path, method);
         }
     }
 }

@@ -123,7 +123,6 @@ namespace Px.Start
             for (int i = 0; i < 4; i++) UnityLoop.RegisterPart(typeof(MailDetailView), "_rewardsRootParentRT/slot" + i);
             // The reward window the taken attachments show in (shared by every reward), its title and close button's label.
             UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon));
             UnityLoop.RegisterRef(typeof(RewardTitle), "TitleTexts", "title");
             UnityLoop.RegisterPart(typeof(RewardWindowView), "CloseButton/Text", typeof(Text));
             // The item icon (rewards everywhere): five gem marks and six stars.

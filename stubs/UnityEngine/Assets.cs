@@ -246,7 +246,8 @@ namespace UnityEngine
                     for (Transform p = g.tr; !declared && up == null && p != null && k.Assembly == c.GetType().Assembly; p = p.pt) up = p.go.GetComponents(k).FirstOrDefault(x => x != c);
                     if (up != null) { f.SetValue(c, up); continue; }
                     if (k.IsAbstract) continue;
-                    var objs = (paths ?? new[] { f.Name }).Select(p => Child(g, p, made, declared)).Select(x => k == typeof(GameObject) ? x : (object)(x.GetComponent(k) ?? x.AddComponent(k))).ToArray();
+                    var objs = (paths ?? new[] { f.Name }).Select(p => (p, x: Child(g, p, made, declared)))
+                        .Select(px => k == typeof(GameObject) ? px.x : (object)(px.x.GetComponent(k) ?? px.x.AddComponent(Declared(f.DeclaringType, px.p, k)))).ToArray();
                     var arr = Array.CreateInstance(k, objs.Length);
                     objs.CopyTo(arr, 0);
                     f.SetValue(c, e == null ? objs.FirstOrDefault() : t.IsArray ? arr : Activator.CreateInstance(t, arr));
@@ -288,6 +289,10 @@ namespace UnityEngine
         }
 
         // The child at path below g, made blank where missing ("." is g itself).
+        // The component a field's child gets: the part the prefab table declares there when it is of the field's type (a subclass
+        // of it, as a field of a base type refers to the derived component the prefab holds), else the field's type.
+        static Type Declared(Type owner, string path, Type k) => UnityLoop.parts.TryGetValue((owner, path), out var types) ? types.FirstOrDefault(k.IsAssignableFrom) ?? k : k;
+
         static GameObject Child(GameObject g, string path, Dictionary<GameObject, bool> made, bool declared)
         {
             foreach (var name in path.Split('/'))
