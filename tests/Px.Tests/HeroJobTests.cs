@@ -449,22 +449,18 @@ namespace Px.Tests
         }
 
         // Job 13: super weapons (Home's tile): the second weapon, without its parts, shows no build button; the first is built for
-        // railgun parts bought in the store; without gold bars its strengthen is refused with the tip; with bars bought it is
-        // strengthened (a result dropped, then results of ten kept) until each attribute is at 80% of its max, raised a star for
-        // gold and parts (the result window), and a gem is set at one touch and taken out again; the server keeps it all.
+        // railgun parts bought in the store, offers no star up before its attributes are at 80% of their max, is strengthened for
+        // gold bars (a result dropped, then results of ten kept) until they are, raised a star for gold and parts (the result
+        // window), and a gem is set at one touch and taken out again; the server keeps the weapon, parts, bars, gold and gems.
         [Fact]
         public void SuperWeaponIsBuiltStrengthenedRaisedAStarAndTakesGems()
         {
             const string Select = "GeneralRoot(Clone)/SuperWeaponSelectRoot(Clone)/", Card = Select + "_content/weapon(Clone)/", Root = "GeneralRoot(Clone)/SuperWeaponRoot(Clone)/",
-                Strength = Root + "StrengthNode/", Jewel = Root + "JewelNode/";
+                Strength = Root + "StrengthNode/", Up = Root + "QualityNode/_conditionNode/QualityUpBtn", Jewel = Root + "JewelNode/";
             TOSuperWeapon Weapon() => f.Account.Role.SuperWeapons.WeaponsList.FirstOrDefault(w => w.Id == 0);
             int Gems() => f.Account.Role.Bag.GemsList.Sum(g => g.Count);
             int Bars() => Items(TOItems.GOLD_ITEM);
-            void Open()
-            {
-                f.Shown(() => f.Click(GameFixture.Tiles + "SuperWeaponSelect"), o => o.Contains("view: " + Select.TrimEnd('/') + " (SuperWeaponSelectView)"));
-                if (Weapon() != null) f.Shown(() => f.Click(Card + "_normalNode/strengthButton"), o => o.Contains("view: " + Root.TrimEnd('/') + " (SuperWeaponView)"));
-            }
+            void Step(string button, System.Func<bool> done) { f.Click(button, 0); f.Must(done, 5); }
             int mark = f.Mark;
             try
             {
@@ -476,62 +472,57 @@ namespace Px.Tests
                     f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/buttonNode/CloseButton");
                     f.Click("GeneralRoot(Clone)/GemSynthesisRoot(Clone)/_closeBtn", 2);
                 }
-                Buy((ItemType.Misc, (int)TOItems.WEAPON_SHARD_12));
-                Open();
+                Buy((ItemType.Misc, (int)TOItems.WEAPON_SHARD_12), (ItemType.Misc, (int)TOItems.GOLD_ITEM));
+                f.Shown(() => f.Click(GameFixture.Tiles + "SuperWeaponSelect", 0), o => o.Contains("view: " + Select.TrimEnd('/') + " (SuperWeaponSelectView)"));
                 Assert.Equal("0/30", f.Texts(Select + "_content/weapon(Clone)#2/_lockNode/_processText"));
                 Assert.DoesNotContain(Select + "_content/weapon(Clone)#2/_lockNode/_compoundBtn", f.Game.Buttons());
                 int parts = Items(TOItems.WEAPON_SHARD_12);
                 if (Weapon() == null)
                 {
-                    f.Click(Card + "_lockNode/_compoundBtn", 2);
+                    Step(Card + "_lockNode/_compoundBtn", () => Weapon() != null);
                     Assert.Equal((parts - 30, 0), (Items(TOItems.WEAPON_SHARD_12), Weapon().Star));
                     parts -= 30;
-                    f.Shown(() => f.Click(Card + "_normalNode/strengthButton"), o => o.Contains("view: " + Root.TrimEnd('/') + " (SuperWeaponView)"));
                 }
-                if (Bars() < 10)
+                f.Shown(() => f.Click(Card + "_normalNode/strengthButton", 0), o => o.Contains("view: " + Root.TrimEnd('/') + " (SuperWeaponView)"));
+                SuperWeaponModel model = SuperWeaponManagerModel.Instance.SuperWeapons[0];
+                if (!model.CanUpgrade)
                 {
-                    f.Shown(() => f.Click(Strength + "_strengthBtns/ten"), o => o.Any(l => l.StartsWith("text: ") && l.EndsWith(string.Format(ErrorConst.StnNotEnough, "Gold bar"))));
-                    Assert.Equal(0, Weapon().PropertyChangesCount);
-                    f.Click(Root + "_closeBtn", 2);
-                    f.Click(Select + "_closeBtn", 2);
-                    Buy((ItemType.Misc, (int)TOItems.GOLD_ITEM));
-                    Open();
+                    f.Click(Root + "_qualityBtn");
+                    Assert.DoesNotContain(Up, f.Game.Buttons());
+                    f.Click(Root + "_strengthBtn");
                 }
                 TOSuperWeapon before = Weapon();
                 int bars = Bars();
-                f.Click(Strength + "_strengthBtns/once");
-                Assert.Equal((bars - 1, 3), (Bars(), Weapon().PropertyChangesCount));
-                f.Click(Strength + "_saveCancelBtns/cancel");
+                Step(Strength + "_strengthBtns/once", () => Weapon().PropertyChangesCount == 3);
+                Assert.Equal(bars - 1, Bars());
+                Step(Strength + "_saveCancelBtns/cancel", () => Weapon().PropertyChangesCount == 0);
                 Assert.Equal(before.PropertiesList, Weapon().PropertiesList);
-                Assert.Equal(0, Weapon().PropertyChangesCount);
-                SuperWeaponModel model = SuperWeaponManagerModel.Instance.SuperWeapons[0];
                 for (int i = 0; i < 6 && !model.Attributes.All(a => a.IsReachTarget); i++)
                 {
                     var kept = Weapon().PropertiesList.ToArray();
-                    f.Click(Strength + "_strengthBtns/ten");
+                    Step(Strength + "_strengthBtns/ten", () => Weapon().PropertyChangesCount == 3);
                     var change = Weapon().PropertyChangesList.Select(p => p.D).ToArray();
-                    f.Click(Strength + "_saveCancelBtns/save");
+                    Step(Strength + "_saveCancelBtns/save", () => Weapon().PropertyChangesCount == 0);
                     Assert.Equal(kept.Zip(change, (b, d) => b + d), Weapon().PropertiesList);
                 }
                 Assert.All(model.Attributes.Zip(Weapon().PropertiesList), x => Assert.True(x.First.IsReachTarget && System.Math.Abs(x.First.RCurrentValue - x.Second) < 1e-9));
 
                 long gold = f.Account.Role.Gold.Gold;
                 f.Click(Root + "_qualityBtn");
-                f.Click(Root + "QualityNode/_conditionNode/QualityUpBtn");
-                Assert.Equal((before.Star + 1, parts - 10, gold - 5000), (Weapon().Star, Items(TOItems.WEAPON_SHARD_12), f.Account.Role.Gold.Gold));
-                f.Click(Root + "QualityNode/ResultWindow/closeButton");
+                Step(Up, () => Weapon().Star == before.Star + 1);
+                Assert.Equal((parts - 10, gold - 5000), (Items(TOItems.WEAPON_SHARD_12), f.Account.Role.Gold.Gold));
+                f.Click(Root + "QualityNode/ResultWindow/closeButton", 0.5f);
 
                 f.Click(Root + "_jewelBtn");
                 int gems = Gems(), set = Weapon().GemsList.Count(g => g >= 0);
-                f.Click(Jewel + "oneKeyMountButton");
+                Step(Jewel + "oneKeyMountButton", () => Weapon().GemsList.Count(g => g >= 0) > set);
                 int slot = Weapon().GemsList.ToList().FindIndex(g => g >= 0), now = Weapon().GemsList.Count(g => g >= 0);
-                Assert.True(now > set && slot >= 0);
                 Assert.Equal(gems - (now - set), Gems());
-                f.Click(Jewel + "slots/slot" + slot);
-                f.Click(Jewel + "_demountBtn");
-                Assert.Equal((-1, gems - (now - set) + 1), (Weapon().GemsList[slot], Gems()));
-                f.Click(Root + "_closeBtn", 2);
-                f.Click(Select + "_closeBtn", 2);
+                f.Click(Jewel + "slots/slot" + slot, 0.2f);
+                Step(Jewel + "_demountBtn", () => Weapon().GemsList[slot] == -1);
+                Assert.Equal(gems - (now - set) + 1, Gems());
+                f.Click(Root + "_closeBtn");
+                f.Click(Select + "_closeBtn");
                 f.NoExceptionSince(mark);
             }
             finally { f.BackHome(); }
