@@ -448,6 +448,86 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // Job 13: super weapons (Home's tile): the second weapon, without its parts, shows no build button; the first is built for
+        // railgun parts bought in the store, offers no star up before its attributes are at 80% of their max, is strengthened for
+        // gold bars (a result dropped, then results of ten kept) until they are, raised a star for gold and parts (the result
+        // window), and a gem is set at one touch and taken out again; the server keeps the weapon, parts, bars, gold and gems.
+        [Fact]
+        public void SuperWeaponIsBuiltStrengthenedRaisedAStarAndTakesGems()
+        {
+            const string Select = "GeneralRoot(Clone)/SuperWeaponSelectRoot(Clone)/", Card = Select + "_content/weapon(Clone)/", Root = "GeneralRoot(Clone)/SuperWeaponRoot(Clone)/",
+                Strength = Root + "StrengthNode/", Up = Root + "QualityNode/_conditionNode/QualityUpBtn", Jewel = Root + "JewelNode/";
+            TOSuperWeapon Weapon() => f.Account.Role.SuperWeapons.WeaponsList.FirstOrDefault(w => w.Id == 0);
+            int Gems() => f.Account.Role.Bag.GemsList.Sum(g => g.Count);
+            int Bars() => Items(TOItems.GOLD_ITEM);
+            void Step(string button, System.Func<bool> done) { f.Click(button, 0); f.Must(done, 5); }
+            int mark = f.Mark;
+            try
+            {
+                f.Cheat("item gold 10000");
+                if (Gems() == 0)
+                {
+                    f.Click(GameFixture.Tiles + "GemSynthesis", 2);
+                    f.Click("GeneralRoot(Clone)/GemSynthesisRoot(Clone)/_rightP/BUY_GEM/_oneGoldBuyBtn");
+                    f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/buttonNode/CloseButton");
+                    f.Click("GeneralRoot(Clone)/GemSynthesisRoot(Clone)/_closeBtn", 2);
+                }
+                Buy((ItemType.Misc, (int)TOItems.WEAPON_SHARD_12), (ItemType.Misc, (int)TOItems.GOLD_ITEM));
+                f.Shown(() => f.Click(GameFixture.Tiles + "SuperWeaponSelect", 0), o => o.Contains("view: " + Select.TrimEnd('/') + " (SuperWeaponSelectView)"));
+                Assert.Equal("0/30", f.Texts(Select + "_content/weapon(Clone)#2/_lockNode/_processText"));
+                Assert.DoesNotContain(Select + "_content/weapon(Clone)#2/_lockNode/_compoundBtn", f.Game.Buttons());
+                int parts = Items(TOItems.WEAPON_SHARD_12);
+                if (Weapon() == null)
+                {
+                    Step(Card + "_lockNode/_compoundBtn", () => Weapon() != null);
+                    Assert.Equal((parts - 30, 0), (Items(TOItems.WEAPON_SHARD_12), Weapon().Star));
+                    parts -= 30;
+                }
+                f.Shown(() => f.Click(Card + "_normalNode/strengthButton", 0), o => o.Contains("view: " + Root.TrimEnd('/') + " (SuperWeaponView)"));
+                SuperWeaponModel model = SuperWeaponManagerModel.Instance.SuperWeapons[0];
+                if (!model.CanUpgrade)
+                {
+                    f.Click(Root + "_qualityBtn");
+                    Assert.DoesNotContain(Up, f.Game.Buttons());
+                    f.Click(Root + "_strengthBtn");
+                }
+                TOSuperWeapon before = Weapon();
+                int bars = Bars();
+                Step(Strength + "_strengthBtns/once", () => Weapon().PropertyChangesCount == 3);
+                Assert.Equal(bars - 1, Bars());
+                Step(Strength + "_saveCancelBtns/cancel", () => Weapon().PropertyChangesCount == 0);
+                Assert.Equal(before.PropertiesList, Weapon().PropertiesList);
+                for (int i = 0; i < 6 && !model.Attributes.All(a => a.IsReachTarget); i++)
+                {
+                    var kept = Weapon().PropertiesList.ToArray();
+                    Step(Strength + "_strengthBtns/ten", () => Weapon().PropertyChangesCount == 3);
+                    var change = Weapon().PropertyChangesList.Select(p => p.D).ToArray();
+                    Step(Strength + "_saveCancelBtns/save", () => Weapon().PropertyChangesCount == 0);
+                    Assert.Equal(kept.Zip(change, (b, d) => b + d), Weapon().PropertiesList);
+                }
+                Assert.All(model.Attributes.Zip(Weapon().PropertiesList), x => Assert.True(x.First.IsReachTarget && System.Math.Abs(x.First.RCurrentValue - x.Second) < 1e-9));
+
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(Root + "_qualityBtn");
+                Step(Up, () => Weapon().Star == before.Star + 1);
+                Assert.Equal((parts - 10, gold - 5000), (Items(TOItems.WEAPON_SHARD_12), f.Account.Role.Gold.Gold));
+                f.Click(Root + "QualityNode/ResultWindow/closeButton", 0.5f);
+
+                f.Click(Root + "_jewelBtn");
+                int gems = Gems(), set = Weapon().GemsList.Count(g => g >= 0);
+                Step(Jewel + "oneKeyMountButton", () => Weapon().GemsList.Count(g => g >= 0) > set);
+                int slot = Weapon().GemsList.ToList().FindIndex(g => g >= 0), now = Weapon().GemsList.Count(g => g >= 0);
+                Assert.Equal(gems - (now - set), Gems());
+                f.Click(Jewel + "slots/slot" + slot, 0.2f);
+                Step(Jewel + "_demountBtn", () => Weapon().GemsList[slot] == -1);
+                Assert.Equal(gems - (now - set) + 1, Gems());
+                f.Click(Root + "_closeBtn");
+                f.Click(Select + "_closeBtn");
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         /// <summary>The exp of the role's exp potions (exp_item).</summary>
         int PotionExp() => f.State.Rows("exp_item").Sum(r => GameServer.State.Int(r, "exp") * Items((TOItems)GameServer.State.Int(r, "itemId")));
 
