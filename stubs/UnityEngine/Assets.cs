@@ -288,11 +288,11 @@ namespace UnityEngine
             foreach (var m in made) if (depth < (m.Value ? 8 : 2)) Fill(m.Key, depth + 1);
         }
 
-        // The child at path below g, made blank where missing ("." is g itself).
         // The component a field's child gets: the part the prefab table declares there when it is of the field's type (a subclass
         // of it, as a field of a base type refers to the derived component the prefab holds), else the field's type.
         static Type Declared(Type owner, string path, Type k) => UnityLoop.parts.TryGetValue((owner, path), out var types) ? types.FirstOrDefault(k.IsAssignableFrom) ?? k : k;
 
+        // The child at path below g, made blank where missing ("." is g itself).
         static GameObject Child(GameObject g, string path, Dictionary<GameObject, bool> made, bool declared)
         {
             foreach (var name in path.Split('/'))
