@@ -113,8 +113,15 @@ namespace Px.Tests
                 f.Must(() => Infos() == 20, 5);
                 int diamonds = f.Account.Role.Diamond;
                 f.Shown(() => f.Click(Spy + "SingleButton"), o => o.Any(l => l.StartsWith("view: GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView ")));
+                // The free draw costs nothing; the info drawn (the one of its kind fewer) gives its rewards, diamonds among them.
+                var config = f.State.Rows("activity_new_config").First(r => State.Int(r, "type") == (int)TONewActivitys.NEW_ACT_1).GetProperty("config");
+                var full = config.GetProperty("Infos").EnumerateArray().Select(i => i.GetInt32()).ToList();
+                var left = Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).InfosList;
+                int drawn = Enumerable.Range(0, full.Count).Single(i => left[i] < full[i]);
+                int won = config.GetProperty("InfoRewards")[drawn].GetProperty("Rewards").EnumerateArray().Where(r => State.Int(r, "type") == (int)TOArticles.DIAMOND).Sum(r => State.Int(r, "count"));
+                diamonds += won;
                 Assert.Equal((1, 10, 19, diamonds), (Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).Times, Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).Score,
-                    Data(TONewActivitys.NEW_ACT_1, NewActivity_1_Data.Data).InfosList.Sum(), f.Account.Role.Diamond));
+                    left.Sum(), f.Account.Role.Diamond));
                 f.Must(() => Infos() == 19, 5);
                 f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/buttonNode/CloseButton");
                 f.Shown(() => f.Click(Spy + "ResetButton"), o => o.Contains("view: " + Spy + "_spyOnResetDialog (SpyOnResetDialog)"));
