@@ -1,5 +1,5 @@
 // The prefab table of the activities: the activity window with its tabs and one detail panel per table kind (prefab id),
-// the lucky draw, and the shared reward window and icons they open.
+// and the lucky draw.
 using System;
 using DalneLio;
 using DalneLio.Px;
@@ -34,13 +34,6 @@ namespace Px.Start
         static partial void RegisterActivities()
         {
             UnityLoop.RegisterPrefab("ActivityRoot", typeof(ActivityView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
-            UnityLoop.RegisterPart(typeof(RewardWindowView), "CloseButton/Text", typeof(Text));
-            // An item's details (a reward not yet to be had, clicked).
-            UnityLoop.RegisterPrefab(Const.RewardItemInfoWindow, typeof(ItemInfoWindow), typeof(Canvas));
-            UnityLoop.RegisterPart(typeof(ItemInfoWindow), "_rewatdIcon", typeof(ItemIcon), typeof(LongPress));
-            // The tip window carries its own canvas (a view may lift it to the error layer).
-            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image), typeof(Canvas));
             UnityLoop.RegisterListener(typeof(ActivityView), "BtClose", nameof(ActivityView.OnBtClose));
             // A tab: its button is the tab itself.
             Template(typeof(ActivityView), "_activityGroupPrefab", typeof(ActivityGroupBt), typeof(Button), typeof(Image));
@@ -108,7 +101,6 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(LoginGiftItemView), "_getButton/Text", typeof(Text));
             Template(typeof(LoginGiftItemView), "_rewardItemPrefab", typeof(RewardIcon));
             UnityLoop.RegisterPrefab("FirestChargeUICanvas", typeof(FirstChargeActivityView), typeof(Canvas));
-            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
             foreach (string part in new[] { "starNode", "Frame", "IconImage" }) UnityLoop.RegisterPart(typeof(RewardIcon), part);
             // The carnival day's labels, wired to its label switch with their number.
             for (int l = 0; l < 4; l++) UnityLoop.RegisterListener(typeof(CarnivalActivityView), "labels/" + l, nameof(CarnivalActivityView.OnBtClick), l);

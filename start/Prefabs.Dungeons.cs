@@ -34,7 +34,6 @@ namespace Px.Start
 
             // The dungeon (the cinema): a poster (DungeonInfoView, its own prefab) an act of the first dungeon in the grid, each showing
             // the boss's shard (the pooled RewardIcon); the close button is shown once the view is open, wired in the inspector.
-            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
             UnityLoop.RegisterPrefab("Dungeon/DungeonInfo", typeof(DungeonInfoView));
             UnityLoop.RegisterValue(typeof(DungeonView), ".", typeof(DungeonView), "_dungeonInfoPrefab", UnityLoop.Asset("Dungeon/DungeonInfo"));
             UnityLoop.RegisterValue(typeof(DungeonInfoView), ".", typeof(DungeonInfoView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));

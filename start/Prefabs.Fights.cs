@@ -115,8 +115,6 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "PlayerExpPanel", typeof(RewardPlayerExpGoldPanelView));
             UnityLoop.RegisterPart(typeof(SweepRewardWindowView), "ItemList", typeof(RewardItemList));
             UnityLoop.RegisterPart(typeof(RewardItemList), "PageSlip", typeof(EasyPageSlip));
-            // A reward's icon (the act window's drops).
-            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon), typeof(Image));
         }
 
         // The Theater: the team's seats (a screen of seats, each seat a column of places for a hero figure) and its side bar of
@@ -142,7 +140,6 @@ namespace Px.Start
         // gets, the heads of the team; and the figures of the characters (heroes and enemies of the tables): a Spine skeleton.
         static void RegisterCombat()
         {
-            UnityLoop.RegisterPrefab("Combat/CombatRoot", typeof(CombatView));
             UnityLoop.RegisterPart(typeof(CombatView), "UIRoot", typeof(Canvas));
             UnityLoop.RegisterPart(typeof(CombatView), "TopUIRoot");
             UnityLoop.RegisterPart(typeof(CombatView), "BattleSettingView", typeof(BattleSettingView), typeof(Canvas));

@@ -120,9 +120,6 @@ namespace Px.Start
             foreach (string image in new[] { "Image_Bg", "Image_Font", "Image_Font_2" })
                 UnityLoop.RegisterPart(typeof(CombatKnockOutHintView), image, typeof(Image));
 
-            // A reward's icon (shared), as the pool spawns it.
-            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
-
             // The strongest team: six team slots, the shown hero's six stars (Spine fires), its four equips with their red dots and
             // awakening effects, and the right panel's four attributes (rating, attack, hp, defence) and three karma names.
             UnityLoop.RegisterPrefab("StrongestTeamRoot", typeof(StrongestTeamRootView), typeof(Canvas));

@@ -77,8 +77,6 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(BagRootView), "_nullObj", typeof(Image));
             // The chosen item's icon: a touch opens the item's info window.
             UnityLoop.RegisterPart(typeof(BagRootView), "_itemIcon", typeof(ItemIcon), typeof(LongPress));
-            UnityLoop.RegisterPrefab(Const.RewardItemInfoWindow, typeof(ItemInfoWindow), typeof(Canvas));
-            UnityLoop.RegisterPart(typeof(ItemInfoWindow), "_rewatdIcon", typeof(ItemIcon), typeof(LongPress));
             UnityLoop.RegisterValue(typeof(BagRootView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Bag/BagItemsLoopItem" });
             UnityLoop.RegisterPrefab("Bag/BagItemsLoopItem", typeof(BagItemsLoopItemView));
             UnityLoop.RegisterRef(typeof(BagItemsLoopItemView), "_loopItemIconViews", Enumerable.Range(0, 4).Select(i => "icon" + i).ToArray());

@@ -121,10 +121,8 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(MailItemView), "_rewardItemPrefab", typeof(ItemIcon));
             UnityLoop.RegisterPart(typeof(MailDetailView), "_rewardItemPrefab", typeof(ItemIcon));
             for (int i = 0; i < 4; i++) UnityLoop.RegisterPart(typeof(MailDetailView), "_rewardsRootParentRT/slot" + i);
-            // The reward window the taken attachments show in (shared by every reward), its title and close button's label.
-            UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
+            // The reward window the taken attachments show in (Prefabs.cs): its title.
             UnityLoop.RegisterRef(typeof(RewardTitle), "TitleTexts", "title");
-            UnityLoop.RegisterPart(typeof(RewardWindowView), "CloseButton/Text", typeof(Text));
             // The item icon (rewards everywhere): five gem marks and six stars.
             UnityLoop.RegisterRef(typeof(ItemIcon), "_goGems", "gems/0", "gems/1", "gems/2", "gems/3", "gems/4");
             for (int i = 0; i < 5; i++) UnityLoop.RegisterPart(typeof(ItemIcon), "gems/" + i, typeof(Image));

@@ -28,7 +28,14 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("Transition/Transition", typeof(TransitionView), typeof(Canvas));
             UnityLoop.RegisterPrefab("Combat/CombatRoot", typeof(CombatView));
             UnityLoop.RegisterPrefab("Common/ExploreRoot", typeof(ExploreView));
-            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image));
+            // The prefabs every area shows: the tip window (with its own canvas: a view may lift it to the error layer), the reward
+            // window with its close button's label, a reward's icon, and an item's details window with its icon.
+            UnityLoop.RegisterPrefab("CommonPrefab/noticeWindow", typeof(NoticeTextView), typeof(Image), typeof(Canvas));
+            UnityLoop.RegisterPrefab("RewardWindow", typeof(RewardWindowView), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(RewardWindowView), "CloseButton/Text", typeof(Text));
+            UnityLoop.RegisterPrefab("RewardIcon", typeof(RewardIcon));
+            UnityLoop.RegisterPrefab(Const.RewardItemInfoWindow, typeof(ItemInfoWindow), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(ItemInfoWindow), "_rewatdIcon", typeof(ItemIcon), typeof(LongPress));
             UnityLoop.RegisterPrefab("ChatCanvas", typeof(ChatView), typeof(Canvas));
             UnityLoop.RegisterPrefab("Home/BuildOption", typeof(BuildingOptionView));
             foreach (var (name, view) in new (string, Type)[] {
