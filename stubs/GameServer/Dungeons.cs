@@ -10,7 +10,7 @@ using com.garratia.trash;
 namespace GameServer
 {
     /// <summary>What the areas' fights share: a fight against foes, settled when the player approves its end, and its rewards.</summary>
-    static class Fought
+    public static class Fought
     {
         /// <summary>The fight the request starts (Fight.Prepare, then the reply with its events): the heroes (null: the role's team)
         /// against the foes. When it is settled, end gets the battle (won, stars) and the checkout, and gives what it returns: gold
@@ -30,7 +30,7 @@ namespace GameServer
             return c.Reply();
         }
 
-        /// <summary>The articles of a table cell [{type, id, count}], each count times n.</summary>
+        /// <summary>The articles of a table cell [{type, id, count}], each count times n (the stand-in's rewards and costs from the tables).</summary>
         public static List<TOArticle> Articles(JsonElement row, string key, int n = 1) =>
             row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement cell) && cell.ValueKind == JsonValueKind.Array
                 ? cell.EnumerateArray().Select(r => Store.Article((TOArticles)State.Int(r, "type"), State.Int(r, "id"), State.Int(r, "count") * n)).ToList()
@@ -277,13 +277,13 @@ namespace GameServer
                 var b = d.ToBuilder().SetStars(d.Stars - cost).SetBossStar(0);
                 foreach (TOIntPair p in req.ItemsList)
                 {
-                    if (p.One == 0) b.SetHeroAtkGain(b.HeroAtkGain + (int)(Num(buff, "buffAtk") * 100) * p.Two);
-                    if (p.One == 1) b.SetHeroDefGain(b.HeroDefGain + (int)(Num(buff, "buffDef") * 100) * p.Two);
+                    if (p.One == 0) b.SetHeroAtkGain(b.HeroAtkGain + (int)(Fight.Num(buff, "buffAtk", 0) * 100) * p.Two);
+                    if (p.One == 1) b.SetHeroDefGain(b.HeroDefGain + (int)(Fight.Num(buff, "buffDef", 0) * 100) * p.Two);
                     if (p.One == 2)
                         for (int i = 0; i < b.HerosCount; i++)
                         {
                             int full = FullHp(c, b.GetHeros(i)), hp = b.GetHeroStats(i).One == 0 ? full : b.GetHeroStats(i).One;
-                            b.SetHeroStats(i, b.GetHeroStats(i).ToBuilder().SetOne(Math.Min(full, hp + (int)(Num(buff, "heal") * full) * p.Two)).Build());
+                            b.SetHeroStats(i, b.GetHeroStats(i).ToBuilder().SetOne(Math.Min(full, hp + (int)(Fight.Num(buff, "heal", 0) * full) * p.Two)).Build());
                         }
                 }
                 if (req.ToNext) b.SetCurrentFloor(d.CurrentFloor + 1);
@@ -314,7 +314,7 @@ namespace GameServer
                 int i = Array.FindIndex(rows, r => State.Int(r, "id") == id);
                 if (i < 0) throw new Refusal(TOResults.DATA_ERROR);
                 long mask = d.RewardMaskCount > 0 ? d.GetRewardMask(0) : 0;
-                double ratio = Num(c.State.Rows("config").FirstOrDefault(), "challengeRatio");
+                double ratio = Fight.Num(c.State.Rows("config").FirstOrDefault(), "challengeRatio", 0);
                 if ((mask & (1L << i)) != 0 || (int)(d.HistoryScore * ratio) + d.Score < State.Int(rows[i], "score")) throw new Refusal(TOResults.FORBIDDEN);
                 c.State.Give(c.Account, Fought.Articles(rows[i], "reward"));
                 Set(c, d.ToBuilder().ClearRewardMask().AddRewardMask(mask | (1L << i)).Build());
@@ -345,9 +345,6 @@ namespace GameServer
 
         static int FullHp(Call c, int heroId) =>
             c.Role.Heros.HerosList.Where(h => h.Id == heroId).Select(h => Fight.Hero(c.State, h).FullHp).FirstOrDefault();
-
-        static double Num(JsonElement row, string key) =>
-            row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Number ? v.GetDouble() : 0;
     }
 }
 

@@ -287,7 +287,7 @@ namespace GameServer
             return f;
         }
 
-        static double Num(JsonElement row, string key, double otherwise) =>
+        internal static double Num(JsonElement row, string key, double otherwise) =>
             row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Number ? v.GetDouble() : otherwise;
 
         /// <summary>Experience from a fight or a sweep: the role's (Player.AddExp), then each hero's of the team as the client adds it:

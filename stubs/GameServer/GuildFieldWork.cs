@@ -62,9 +62,9 @@ namespace GameServer
                 JsonElement[] tasks = c.State.Rows("guild_field_work");
                 int i = Array.FindIndex(tasks, r => State.Int(r, "task") == d.FieldWorkTaskId);
                 if (i < 0) throw new Refusal(TOResults.DATA_ERROR);
-                var rewards = Articles(tasks[i], "reward").ToList();
+                var rewards = Fought.Articles(tasks[i], "reward").ToList();
                 for (int h = 0; h < TeamSize; h++)
-                    if (d.FieldWorkHerosList.Contains(State.Int(tasks[i], "hero" + h))) rewards.AddRange(Articles(tasks[i], "reward" + h));
+                    if (d.FieldWorkHerosList.Contains(State.Int(tasks[i], "hero" + h))) rewards.AddRange(Fought.Articles(tasks[i], "reward" + h));
                 c.State.Give(c.Account, rewards);
                 g.FieldWorkEnd.Remove(c.Account.RoleId);
                 int next = State.Int(tasks[(i + 1) % tasks.Length], "task");
@@ -85,12 +85,6 @@ namespace GameServer
         /// <summary>When the caller's field work ends; refused when none is out.</summary>
         static long Working(Call c, Guild g) =>
             c.Role.GuildData.FieldWorkHerosCount > 0 && g.FieldWorkEnd.TryGetValue(c.Account.RoleId, out long end) ? end : throw new Refusal(TOResults.FORBIDDEN);
-
-        /// <summary>The articles of a table cell: [{type, id, count}].</summary>
-        public static IEnumerable<TOArticle> Articles(JsonElement row, string key) =>
-            row.TryGetProperty(key, out JsonElement list) && list.ValueKind == JsonValueKind.Array
-                ? list.EnumerateArray().Select(a => Store.Article((TOArticles)State.Int(a, "type"), State.Int(a, "id"), State.Int(a, "count"))).ToList()
-                : new List<TOArticle>();
 
         /// <summary>The diamonds for the seconds left: within a span of the steps, the span's share of its diamonds (rounded up) on
         /// top of the step before it.</summary>

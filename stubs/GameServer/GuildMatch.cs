@@ -72,7 +72,7 @@ namespace GameServer
                 int price = State.Int(row, "price");
                 if (c.Role.Bag.ItemsList.Where(i => i.Id == TOItems.GUILD_MATCH_COIN).Sum(i => i.Count) < price) throw new Refusal(TOResults.FORBIDDEN);
                 c.State.Give(c.Account, new[] { Store.Article(TOArticles.ITEM, (int)TOItems.GUILD_MATCH_COIN, -price) });
-                c.State.Give(c.Account, GuildFieldWork.Articles(row, "articles"));
+                c.State.Give(c.Account, Fought.Articles(row, "articles"));
                 return c.Reply();
             };
         }

@@ -46,12 +46,12 @@ namespace GameServer
                 JsonElement row = c.State.Rows("guild_red_packet").FirstOrDefault(r => State.Int(r, "type") == type);
                 if (row.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
                 if (d.SendRedPackets >= Story.Limit(c, TOLimits.SEND_GUILD_RED_PACKET_TIMES_LMT)) throw new Refusal(TOResults.FORBIDDEN);
-                foreach (TOArticle cost in GuildFieldWork.Articles(row, "cost"))
+                foreach (TOArticle cost in Fought.Articles(row, "cost"))
                     if (cost.Type == TOArticles.DIAMOND) Player.Spend(c, cost.GetExtension(TODiamond.Atc).Diamond);
                     else if (cost.Type == TOArticles.GOLD && c.Role.Gold.Gold >= cost.GetExtension(TOGold.Atc).Gold)
                         c.Role = c.Role.ToBuilder().SetGold(c.Role.Gold.ToBuilder().SetGold(c.Role.Gold.Gold - cost.GetExtension(TOGold.Atc).Gold)).Build();
                     else throw new Refusal(TOResults.FORBIDDEN);
-                c.State.Give(c.Account, GuildFieldWork.Articles(row, "reward"));
+                c.State.Give(c.Account, Fought.Articles(row, "reward"));
                 int[] parts = row.GetProperty("parts").EnumerateArray().Select(p => p.GetInt32()).OrderBy(_ => Random.Next()).ToArray();
                 g.RedPackets.Add(new RedPacket { Id = NextId(g), Type = type, Sender = c.Account.RoleId, Total = parts.Sum(), Parts = parts.Length, Time = Now, Left = parts.ToList() });
                 Guilds.SetGuild(c.Account, c.Role.GuildData.ToBuilder().SetSendRedPackets(d.SendRedPackets + 1));

@@ -64,7 +64,7 @@ namespace GameServer
                 int sevens = d.SlotsList.Count(x => x == 0);
                 JsonElement row = c.State.Rows("guild_slots_reward").FirstOrDefault(r => State.Int(r, "sevens") == sevens);
                 if (row.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.DATA_ERROR);
-                c.State.Give(c.Account, GuildFieldWork.Articles(row, "reward"));
+                c.State.Give(c.Account, Fought.Articles(row, "reward"));
                 Guilds.SetGuild(c.Account, c.Role.GuildData.ToBuilder().ClearSlots().SetSlotsPayChangeTimes(0));
                 return c.Reply();
             };

@@ -40,7 +40,7 @@ namespace GameServer
                     if (c.Role.Vip.MonthCardDate <= c.State.Time().Date) throw new Refusal(TOResults.FORBIDDEN);
                     Player.Spend(c, Guilds.Config(c, "mcGiftDiamond"));
                 }
-                c.State.Give(c.Account, GuildFieldWork.Articles(row, req.Gift == Base ? "reward" : "reward" + (req.Gift + 1)));
+                c.State.Give(c.Account, Fought.Articles(row, req.Gift == Base ? "reward" : "reward" + (req.Gift + 1)));
                 g.TaskGot[Key(c, req.Id)] = item.Mask | (1L << req.Gift);
                 return c.Reply();
             };

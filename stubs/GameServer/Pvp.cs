@@ -14,8 +14,7 @@ namespace GameServer
     /// is the sum of its heroes'.</summary>
     public static class Ratings
     {
-        static double D(JsonElement row, string key) =>
-            row.ValueKind == JsonValueKind.Object && row.TryGetProperty(key, out JsonElement v) && v.ValueKind == JsonValueKind.Number ? v.GetDouble() : 0;
+        static double D(JsonElement row, string key) => Fight.Num(row, key, 0);
 
         static JsonElement Row(State s, string table, string key, int value) => s.Rows(table).FirstOrDefault(r => State.Int(r, key) == value);
 

@@ -45,7 +45,7 @@ namespace GameServer
             TOAct act = Act(c.Role, req.DungeonId, req.Act);
             JsonElement reward = c.State.Rows("story_first_reward").FirstOrDefault(r => State.Int(r, "groupId") == State.Int(row, "firstReward"));
             if (act == null || act.GotReward || State.Int(row, "firstReward") < 0 || reward.ValueKind != JsonValueKind.Object) throw new Refusal(TOResults.FORBIDDEN);
-            c.State.Give(c.Account, Articles(reward, "reward"));
+            c.State.Give(c.Account, Fought.Articles(reward, "reward"));
             SetAct(c, req.DungeonId, act.ToBuilder().SetGotReward(true).Build());
             return c.Reply();
         }
@@ -100,7 +100,7 @@ namespace GameServer
             while (got.Count <= (int)type) got.Add(0);
             JsonElement row = c.State.Rows("story_task").Where(r => State.Int(r, "type") == (int)type).ElementAtOrDefault(got[(int)type]);
             if (row.ValueKind != JsonValueKind.Object || TaskProgress(c, type, row) < State.Int(row, "progress")) throw new Refusal(TOResults.FORBIDDEN);
-            c.State.Give(c.Account, Articles(row, "reward"));
+            c.State.Give(c.Account, Fought.Articles(row, "reward"));
             got[(int)type]++;
             c.Role = c.Role.ToBuilder().SetStoryTasks(c.Role.StoryTasks.ToBuilder().ClearGot().AddRangeGot(got)).Build();
             return c.Reply();
@@ -121,12 +121,6 @@ namespace GameServer
                 default: return heroes.Count;
             }
         }
-
-        /// <summary>The articles of a table cell [{type, id, count}].</summary>
-        static List<TOArticle> Articles(JsonElement row, string key) =>
-            row.TryGetProperty(key, out JsonElement cell) && cell.ValueKind == JsonValueKind.Array
-                ? cell.EnumerateArray().Select(r => Store.Article((TOArticles)State.Int(r, "type"), State.Int(r, "id"), State.Int(r, "count"))).ToList()
-                : new List<TOArticle>();
 
         /// <summary>Fighting an open act (popcorn for one play, an elite act's plays left today) against its enemies
         /// (story_battle "enemies"); a win counts a play, adds its stars and gives the act's exp, hero exp and gold.</summary>

@@ -380,7 +380,7 @@ namespace Px.Tests
                     var row = f.State.Rows("guild_slots_reward")[Sevens()];
                     long gold = f.Account.Role.Gold.Gold;
                     f.Shown(() => Click(View + "_directExchangeButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
-                    Assert.Equal(gold + GameServer.GuildFieldWork.Articles(row, "reward").Sum(a => a.Type == TOArticles.GOLD ? a.GetExtension(TOGold.Atc).Gold : 0), f.Account.Role.Gold.Gold);
+                    Assert.Equal(gold + GameServer.Fought.Articles(row, "reward").Sum(a => a.Type == TOArticles.GOLD ? a.GetExtension(TOGold.Atc).Gold : 0), f.Account.Role.Gold.Gold);
                     Assert.Equal(0, f.Account.Role.GuildData.SlotsCount);
                     Click(Reward + "CloseButton");
                 }
