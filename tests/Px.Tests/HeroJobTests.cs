@@ -495,14 +495,14 @@ namespace Px.Tests
                 int bars = Bars();
                 Step(Strength + "_strengthBtns/once", () => Weapon().PropertyChangesCount == 3);
                 Assert.Equal(bars - 1, Bars());
-                Step(Strength + "_saveCancelBtns/cancel", () => Weapon().PropertyChangesCount == 0);
+                Step(Strength + "_saveCancelBtns/cancel", () => Weapon().PropertyChangesCount == 0 && !model.HasWaitValue);
                 Assert.Equal(before.PropertiesList, Weapon().PropertiesList);
                 for (int i = 0; i < 6 && !model.Attributes.All(a => a.IsReachTarget); i++)
                 {
                     var kept = Weapon().PropertiesList.ToArray();
                     Step(Strength + "_strengthBtns/ten", () => Weapon().PropertyChangesCount == 3);
                     var change = Weapon().PropertyChangesList.Select(p => p.D).ToArray();
-                    Step(Strength + "_saveCancelBtns/save", () => Weapon().PropertyChangesCount == 0);
+                    Step(Strength + "_saveCancelBtns/save", () => Weapon().PropertyChangesCount == 0 && !model.HasWaitValue);
                     Assert.Equal(kept.Zip(change, (b, d) => b + d), Weapon().PropertiesList);
                 }
                 Assert.All(model.Attributes.Zip(Weapon().PropertiesList), x => Assert.True(x.First.IsReachTarget && System.Math.Abs(x.First.RCurrentValue - x.Second) < 1e-9));
