@@ -206,6 +206,30 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(GuildMatchRankingDialog), "rankTypeToggleNormals", kinds.Select(x => x + "/normal").ToArray());
             UnityLoop.RegisterValue(typeof(GuildMatchRankingDialog), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Guild/GuildMatchRankingItem" });
             UnityLoop.RegisterPrefab("Guild/GuildMatchRankingItem", typeof(GuildMatchRankingItemView));
+            UnityLoop.RegisterPart(typeof(GuildMatchRankingItemView), "normalNode/vip/vipText", typeof(Text));
+            UnityLoop.RegisterRef(typeof(GuildMatchRankingItemView), "vipText", "normalNode/vip/vipText");
+            // The results' dialog: the guild's and the member's tabs, the rounds' list (a round's title or a fight: both sides, the replay).
+            UnityLoop.RegisterPrefab("Guild/GuildMatchScheduleDialog", typeof(GuildMatchScheduleDialog));
+            string[] schedules = { "tabs/guild", "tabs/person" };
+            GuildTabs(typeof(GuildMatchScheduleDialog), "Toggles", schedules);
+            UnityLoop.RegisterRef(typeof(GuildMatchScheduleDialog), "ToggleNormals", schedules.Select(x => x + "/normal").ToArray());
+            UnityLoop.RegisterPart(typeof(GuildMatchScheduleDialog), "nextStart/NextStartTimeText", typeof(Text));
+            UnityLoop.RegisterRef(typeof(GuildMatchScheduleDialog), "NextStartTimeText", "nextStart/NextStartTimeText");
+            UnityLoop.RegisterPart(typeof(GuildMatchScheduleDialog), "_LoopScrollRect", typeof(LoopVerticalScrollRect));
+            UnityLoop.RegisterRef(typeof(GuildMatchScheduleDialog), "_LoopScrollRect", "_LoopScrollRect");
+            UnityLoop.RegisterValue(typeof(GuildMatchScheduleDialog), "_LoopScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Guild/GuildMatchScheduleItem" });
+            UnityLoop.RegisterPrefab("Guild/GuildMatchScheduleItem", typeof(GuildMatchScheduleItemView), typeof(LayoutElement));
+            UnityLoop.RegisterRef(typeof(GuildMatchScheduleItemView), "_layoutElement", ".");
+            UnityLoop.RegisterPart(typeof(GuildMatchScheduleItemView), "_RoundNode/_RoundTipText", typeof(Text));
+            UnityLoop.RegisterRef(typeof(GuildMatchScheduleItemView), "_RoundTipText", "_RoundNode/_RoundTipText");
+            foreach (var (field, type) in new[] { ("leftParty", typeof(GuildMatchScheduleItemPartyView)), ("rightParty", typeof(GuildMatchScheduleItemPartyView)),
+                ("SeeButton", typeof(Button)), ("myLabelObj", typeof(Image)), ("roundNullObj", typeof(Image)) })
+            {
+                UnityLoop.RegisterPart(typeof(GuildMatchScheduleItemView), "_ItemNode/" + field, type);
+                UnityLoop.RegisterRef(typeof(GuildMatchScheduleItemView), field, "_ItemNode/" + field);
+            }
+            UnityLoop.RegisterPart(typeof(GuildMatchScheduleItemPartyView), "vip/VipText", typeof(Text));
+            UnityLoop.RegisterRef(typeof(GuildMatchScheduleItemPartyView), "VipText", "vip/VipText");
 
             // Research: a slot for each research node.
             UnityLoop.RegisterRef(typeof(GuildResearchRootView), "_SlotsItemViews", Enumerable.Range(0, 9).Select(i => "slots/slot" + i).ToArray());

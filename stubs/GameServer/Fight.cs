@@ -30,8 +30,8 @@ namespace GameServer
         public Action<Call, TOCheckout.Builder> End;
         public bool Win;
         public int Star;
-        /// <summary>The heroes as the fight left them (their hp and rage), set when it is played out.</summary>
-        public Fighter[] Left;
+        /// <summary>The heroes (and the enemies) as the fight left them (their hp and rage), set when it is played out.</summary>
+        public Fighter[] Left, EnemiesLeft;
         /// <summary>PvP fights play without the player: both sides cast their knockouts, all events go at once.</summary>
         public bool Pvp => Kind == TOBattles.ARENA;
         /// <summary>The player's knockouts asked for: before the event of that index (counted in the round) of that round.</summary>
@@ -175,6 +175,7 @@ namespace GameServer
                 if (r >= from.round) rounds.Add(round.Build());
             }
             b.Left = sides[0];
+            b.EnemiesLeft = sides[1];
             b.Win = won == true;
             int fallen = sides[0].Count(h => h != null && h.Hp <= 0);
             b.Star = !b.Win ? 0 : 1 | (fallen == 0 ? 2 : 0) | (played <= b.RoundMax / 2 ? 4 : 0);

@@ -32,6 +32,8 @@ namespace GameServer
         /// <summary>The guild match: the day its members signed up, their teams' heroes by role id; its score.</summary>
         public int MatchDay, MatchScore;
         public Dictionary<string, List<List<int>>> MatchTeams = new Dictionary<string, List<List<int>>>();
+        /// <summary>The matches it played (the last ones, newest last).</summary>
+        public List<MatchRecord> MatchRecords = new List<MatchRecord>();
         public int Level(TOGuildResearchTypes t) => Levels.TryGetValue((int)t, out int l) ? l : 1;
     }
 

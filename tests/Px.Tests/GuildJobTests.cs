@@ -523,6 +523,7 @@ namespace Px.Tests
         [Fact]
         public void Job46GuildMatch()
         {
+            static int Coins(TORole r) => r.Bag.ItemsList.Where(x => x.Id == TOItems.GUILD_MATCH_COIN).Sum(x => x.Count);
             const string View = "GeneralRoot(Clone)/GuildMatch(Clone)/", Dialogs = View + "SecondaryParent/";
             var signUp = TOGuildMatchSignUpReq.CreateBuilder().AddTeams(TOGuildMatchTeam.CreateBuilder().SetType(TOCharacterTypes.ATK_CHARACTER).AddHeros(1)).Build();
             int mark = f.Mark;
@@ -547,8 +548,51 @@ namespace Px.Tests
                 f.Shown(() => Click(View + "_RankingButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchRankingDialog)")));
                 Click(Dialogs + "GuildMatchRankingDialog(Clone)/CloseButton", 1);
                 Tip(() => Click(View + "_RecallingYesterdayButton", 0), TxtConst.Instance.GuildNoMatchTips);
+                // The rival's guild signs up too. Once the combat phase has come the two guilds' match is played (here by a late sign-up, refused).
+                rival.Ok(TOCmds.GUILD_MATCH_SIGN_UP, signUp);
                 GameServer.GuildMatch.Clock = DateTime.UtcNow.Date.AddHours(20).AddMinutes(10) - DateTime.UtcNow;
                 Assert.Equal(TOResults.MATCH_NOT_START, steward.Refused(TOCmds.GUILD_MATCH_SIGN_UP, signUp));
+                GameServer.Guild rivals = GameServer.Guilds.Of(f.State, rival.Account);
+                GameServer.MatchRecord ours = Mine.MatchRecords.Last(), theirs = rivals.MatchRecords.Last();
+                Assert.Equal((rivals.Name, Mine.Name, 2, 1), (ours.Opponent, theirs.Opponent, ours.Roles.Count, theirs.Roles.Count));
+                Assert.True(ours.Won != theirs.Won && ours.Points + theirs.Points > 0);
+                // The day's match over: the ranking shows both guilds with their points, the results dialog the rounds' fights.
+                GameServer.GuildMatch.Clock = DateTime.UtcNow.Date.AddHours(21) - DateTime.UtcNow;
+                f.Shown(() => Click(View + "_RankingButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchRankingDialog)")));
+                f.Must(() => f.Texts(Dialogs + "GuildMatchRankingDialog(Clone)").Contains(rivals.Name), 5);
+                var ranking = f.Texts(Dialogs + "GuildMatchRankingDialog(Clone)").Split('\n');
+                Assert.True(new[] { Mine.Name, Mine.MatchScore.ToString(), rivals.MatchScore.ToString() }.All(ranking.Contains), string.Join("|", ranking));
+                Click(Dialogs + "GuildMatchRankingDialog(Clone)/CloseButton", 1);
+                f.Must(() => GuildMatchModel.Instance.Status == TOGuildMatchStatuses.WAIT_STATUS, 5);
+                f.Shown(() => Click(View + "_RecallingYesterdayButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchScheduleDialog)")));
+                string results = f.Texts(Dialogs + "GuildMatchScheduleDialog(Clone)");
+                Assert.True(results.Contains(rival.Account.Name) && results.Contains(f.Account.Name) && results.Contains(ours.Roles.Count(r => r.Lost < r.Teams) + "/2"), results);
+                Click(Dialogs + "GuildMatchScheduleDialog(Clone)/CloseButton", 1);
+                Click(View + "_closeButton", 1);
+                Click(Node + "closeButton", 1);
+                // The match coins come by mail: taken, they buy in the exchange dialog (the rival's with its own).
+                f.BackHome();
+                int coins = Coins(f.Account.Role);
+                f.Click(GameFixture.Tiles + "Mail", 1);
+                f.Shown(() => Click("GeneralRoot(Clone)/MailRoot(Clone)/_oneKeyGetButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                int won = Coins(f.Account.Role) - coins;
+                Assert.True(won >= 50, "coins " + won);
+                f.BackHome();
+                Open("Match");
+                f.Shown(() => Click(View + "_StoreButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchExchangeDialog)")));
+                Assert.Equal((coins + won).ToString(), f.Texts(Dialogs + "GuildMatchExchangeDialog(Clone)/PropsRemainNumText"));
+                Click(Dialogs + "GuildMatchExchangeDialog(Clone)/contentParent/itemObj/ExChangeButton", 1);
+                Confirm(Dialogs + "GuildMatchExchangeDialog(Clone)/");
+                f.Must(() => f.Texts(Dialogs + "GuildMatchExchangeDialog(Clone)/PropsRemainNumText") == (coins + won - 50).ToString(), 5);
+                Assert.Equal(coins + won - 50, Coins(f.Account.Role));
+                Click(Dialogs + "GuildMatchExchangeDialog(Clone)/CloseButton");
+                var data = f.State.Results[((TOGuildMatchResultsRes)rival.Ok(TOCmds.GUILD_MATCH_RESULTS, TOGuildMatchResultsReq.DefaultInstance)).ResultsKey]
+                    .GetExtension(TOGuildMatchResultsDataRes.Msg).Results.GetExtension(TOPointsGuildMatchResults.Results);
+                Assert.Equal((rival.Account.RoleId, 2, true), (data.RolesList.Single().RoleId, data.OppRolesCount, data.RoundsCount > 0));
+                rival.Ok(TOCmds.READ_MAIL, TOReadMailReq.CreateBuilder().AddRangeIds(rival.Account.Role.Mails.MailsList.Where(m => !m.ReadMarked).Select(m => m.Id)).Build());
+                int rivalCoins = Coins(rival.Account.Role);
+                rival.Ok(TOCmds.GUILD_MATCH_BUY, TOGuildMatchBuyReq.CreateBuilder().SetId(1).Build());
+                Assert.Equal(rivalCoins - 50, Coins(rival.Account.Role));
                 Click(View + "_closeButton", 1);
                 Click(Node + "closeButton", 1);
                 f.NoExceptionSince(mark);
