@@ -216,7 +216,7 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(GuildMatchScheduleDialog), "nextStart/NextStartTimeText", typeof(Text));
             UnityLoop.RegisterRef(typeof(GuildMatchScheduleDialog), "NextStartTimeText", "nextStart/NextStartTimeText");
             UnityLoop.RegisterPart(typeof(GuildMatchScheduleDialog), "_LoopScrollRect", typeof(LoopVerticalScrollRect));
-            UnityLoop.RegisterRef(typeof(GuildMatchScheduleDialog), "_LoopScrollRect", "_LoopScrollRect");
+            UnityLoop.RegisterValue(typeof(GuildMatchScheduleDialog), ".", typeof(GuildMatchScheduleDialog), "_LoopScrollRect", "_LoopScrollRect");
             UnityLoop.RegisterValue(typeof(GuildMatchScheduleDialog), "_LoopScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Guild/GuildMatchScheduleItem" });
             UnityLoop.RegisterPrefab("Guild/GuildMatchScheduleItem", typeof(GuildMatchScheduleItemView), typeof(LayoutElement));
             UnityLoop.RegisterRef(typeof(GuildMatchScheduleItemView), "_layoutElement", ".");
