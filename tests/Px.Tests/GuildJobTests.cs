@@ -577,7 +577,8 @@ namespace Px.Tests
                 f.Shown(() => Click("GeneralRoot(Clone)/MailRoot(Clone)/_oneKeyGetButton", 0), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 int won = Coins(f.Account.Role) - coins;
                 Assert.True(won >= 50, "coins " + won);
-                f.BackHome();
+                Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
+                f.Shown(() => Click("GeneralRoot(Clone)/MailRoot(Clone)/BtClose", 0), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);
                 Open("Match");
                 f.Shown(() => Click(View + "_StoreButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchExchangeDialog)")));
                 Assert.Equal((coins + won).ToString(), f.Texts(Dialogs + "GuildMatchExchangeDialog(Clone)/PropsRemainNumText"));
