@@ -243,6 +243,55 @@ namespace Px.Start
             foreach (var (path, method) in new[] { ("mountButton", nameof(SuperWeaponJewelNode.OnClickMountBtn)), ("_demountBtn", nameof(SuperWeaponJewelNode.OnClickDemountBtn)),
                 ("oneKeyMountButton", nameof(SuperWeaponJewelNode.OnClickOnekeyMountBtn)) })
                 UnityLoop.RegisterListener(typeof(SuperWeaponJewelNode), path, method);
+
+            // Skill equipment: the root (the heroes' heads, the replace panel from its prefab), the replace panel (six slots, the totals
+            // of eight attributes, two suits), the bag (its rows of four pieces, the replace and strengthen panels from their prefabs), a
+            // piece's info dialog, the strengthen panel (level up, quality up), the quality-up result, the sell dialog (rows of seven).
+            UnityLoop.RegisterPart(typeof(SkillEquipRootView), "roleHeadItemListView", typeof(SkillEquipRootHeroHeadListView), typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
+            UnityLoop.RegisterRef(typeof(SkillEquipRootView), "ReplacePanelPrefab", "prefabs/replacePanel");
+            UnityLoop.RegisterPart(typeof(SkillEquipRootView), "prefabs/replacePanel", typeof(SkillEquipReplacePanelView));
+            UnityLoop.RegisterInactive(typeof(SkillEquipRootView), "prefabs");
+            UnityLoop.RegisterPrefab(Const.SkillEquipBagPrefabName, typeof(SkillEquipBagView), typeof(Canvas));
+            UnityLoop.RegisterRef(typeof(SkillEquipBagView), "_replacePanelViewPrefab", "prefabs/replacePanel");
+            UnityLoop.RegisterPart(typeof(SkillEquipBagView), "prefabs/replacePanel", typeof(SkillEquipReplacePanelView));
+            UnityLoop.RegisterRef(typeof(SkillEquipBagView), "_strengthenPanelViewPrefab", "prefabs/strengthenPanel");
+            UnityLoop.RegisterPart(typeof(SkillEquipBagView), "prefabs/strengthenPanel", typeof(SkillEquipStrengthenPanelView));
+            UnityLoop.RegisterInactive(typeof(SkillEquipBagView), "prefabs");
+            UnityLoop.RegisterPart(typeof(SkillEquipBagView), "_LoppScrollRect", typeof(LoopVerticalScrollRect));
+            UnityLoop.RegisterValue(typeof(SkillEquipBagView), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "SkillEquip/SkillEquipBagItemsRow" });
+            UnityLoop.RegisterPrefab("SkillEquip/SkillEquipBagItemsRow", typeof(SkillEquipBagItemsLoopItemView));
+            UnityLoop.RegisterRef(typeof(SkillEquipBagItemsLoopItemView), "_loopItemIconViews", Enumerable.Range(0, 4).Select(i => "icons/" + i).ToArray());
+            for (int i = 0; i < 4; i++) UnityLoop.RegisterPart(typeof(SkillEquipBagItemsLoopItemView), "icons/" + i, typeof(SkillEquipBagItemsLoopItemIconView));
+            UnityLoop.RegisterPart(typeof(SkillEquipReplacePanelView), "_RoleHeadItemView", typeof(RoleHeadItemView), typeof(Image), typeof(Button));
+            foreach (var (field, prefix, count, type) in new[] { ("OpenLabelBts", "labels/open", 2, typeof(Button)), ("CloseLabelBts", "labels/close", 2, typeof(Button)),
+                ("PositionItemIconViews", "slots/", 6, typeof(SkillEquipReplacePanelPositionItemIconView)), ("AttributeItemViews", "attributes/", 8, typeof(SkillEquipAttributeItemView)),
+                ("SleevedItemViews", "suits/", 2, typeof(SkillEquipReplacePanelSleevedItemView)) })
+            {
+                UnityLoop.RegisterRef(typeof(SkillEquipReplacePanelView), field, Enumerable.Range(0, count).Select(i => prefix + i).ToArray());
+                for (int i = 0; i < count; i++) UnityLoop.RegisterPart(typeof(SkillEquipReplacePanelView), prefix + i, type, typeof(Image));
+            }
+            for (int i = 0; i < 2; i++) UnityLoop.RegisterListener(typeof(SkillEquipReplacePanelView), "labels/close" + i, nameof(SkillEquipReplacePanelView.ChangeShowType), i);
+            foreach (var (owner, icon) in new[] { (typeof(SkillEquipReplacePanelPositionItemIconView), "_MyItemIcon"), (typeof(SkillEquipBagItemsLoopItemIconView), "_ItemIcon"),
+                (typeof(SkillEquipItemInfoDialog), "_rewatdIcon"), (typeof(SkillEquipStrengthenPanelView), "_currentSkillEquipIcon"), (typeof(SkillEquipStrengthenPanelView), "_UpQualityNeedResItemIcon"),
+                (typeof(SkillEquipResSoldoutItemIconView), "_ItemIcon"), (typeof(SkillEquipReplacePanelSleevedItemView), "SleevedItemIcon"), (typeof(SKillEquipQualityResultWindow), "leftEquipItemIcon"), (typeof(SKillEquipQualityResultWindow), "rightEquipItemIcon") })
+                UnityLoop.RegisterPart(owner, icon, typeof(ItemIcon), typeof(Image), typeof(LongPress));
+            UnityLoop.RegisterPrefab(Const.SkillEquipItemInfoDialogPath, typeof(SkillEquipItemInfoDialog), typeof(Canvas));
+            UnityLoop.RegisterRef(typeof(SkillEquipItemInfoDialog), "AttributeItemViews", Enumerable.Range(0, 3).Select(i => "attributes/" + i).ToArray());
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterPart(typeof(SkillEquipItemInfoDialog), "attributes/" + i, typeof(SkillEquipAttributeItemView));
+            UnityLoop.RegisterPart(typeof(SkillEquipStrengthenPanelView), "_UpQualityButton", typeof(CommonCostButton), typeof(Button));
+            UnityLoop.RegisterValue(typeof(SkillEquipStrengthenPanelView), "_UpQualityButton", typeof(CommonCostButton), "CostButton", ".");
+            UnityLoop.RegisterRef(typeof(SkillEquipStrengthenPanelView), "AttributeItemViews", Enumerable.Range(0, 3).Select(i => "attributes/" + i).ToArray());
+            for (int i = 0; i < 3; i++) UnityLoop.RegisterPart(typeof(SkillEquipStrengthenPanelView), "attributes/" + i, typeof(SkillEquipStrengthenPanelAttributeItemView));
+            UnityLoop.RegisterPrefab(Const.SkillEquipUpQualityResultWindow, typeof(SKillEquipQualityResultWindow));
+            UnityLoop.RegisterPrefab(Const.SkillEquipResSoldoutDialogPath, typeof(SkillEquipResSoldoutDialog), typeof(Canvas), typeof(CanvasScaler), typeof(GraphicRaycaster));
+            UnityLoop.RegisterPart(typeof(SkillEquipResSoldoutDialog), "TipsText", typeof(Text), typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(SkillEquipResSoldoutDialog), "_waitTipObj", typeof(Canvas));
+            UnityLoop.RegisterPart(typeof(SkillEquipResSoldoutDialog), "NullNode", typeof(Image));
+            UnityLoop.RegisterPart(typeof(SkillEquipResSoldoutDialog), "_LoppScrollRect", typeof(LoopVerticalScrollRect));
+            UnityLoop.RegisterValue(typeof(SkillEquipResSoldoutDialog), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "SkillEquip/SkillEquipResSoldoutRow" });
+            UnityLoop.RegisterPrefab("SkillEquip/SkillEquipResSoldoutRow", typeof(SkillEquipResSoldoutLoopItemView));
+            UnityLoop.RegisterRef(typeof(SkillEquipResSoldoutLoopItemView), "_loopItemIconViews", Enumerable.Range(0, 7).Select(i => "icons/" + i).ToArray());
+            for (int i = 0; i < 7; i++) UnityLoop.RegisterPart(typeof(SkillEquipResSoldoutLoopItemView), "icons/" + i, typeof(SkillEquipResSoldoutItemIconView));
         }
     }
 }

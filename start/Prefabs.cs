@@ -52,7 +52,7 @@ namespace Px.Start
                 ("CharacterDetailsWindow", typeof(CharacterDetailsWindow)), ("RankingRoot", typeof(RankingRootView)), ("TechnologyRoot", typeof(TechnologyRootView)),
                 ("TeamStrRoot", typeof(TeamStrRootView)), ("HollywoodRoot", typeof(HollywoodRootView)), ("PrivateChatRoot", typeof(PrivateChatRootView)),
                 ("GiftBagRoot", typeof(GiftBagRootView)), ("GuildTaskView", typeof(GuildTaskView)), ("SkillEquipRoot", typeof(SkillEquipRootView)),
-                ("SkillEquipBagRoot", typeof(SkillEquipBagView)), ("BattleArrayRoot", typeof(BattleArrayRootView)),
+                ("BattleArrayRoot", typeof(BattleArrayRootView)),
                 ("LegendaryChallengeRoot", typeof(LegendaryChallengeRootView)), ("LegendaryChallengeLevels", typeof(LegendaryChallengeLevelsView)),
                 (Const.ChallengeRootName, typeof(ChallengeView)), ("ArtifactRoot", typeof(ArtifactRootView)), ("StarCraftSelectSenceRoot", typeof(StarcraftSelectSenceView)),
                 ("StarCraftSelectHeroRoot", typeof(StarcraftSelectHeroView)), ("GemSynthesisRoot", typeof(GemSynthesisRootView)),
