@@ -547,5 +547,88 @@ namespace Px.Tests
             var rookie = new HeroModel(1, 1, 1, 1);
             Assert.Equal((20, 1000), (rookie.StarUpReqShard, rookie.QualityUpCost));
         }
+
+        // Job 11: a skill gear chest bought on the mystical shelf opens into the skill gear bag (two pieces); one piece is sold for gear
+        // exp, the other put on the first hero, levelled up, raised a quality for gold, levelled again and taken off; with no gear exp
+        // left a level up is refused with the tip; the bag's new marks are cleared when it closes.
+        [Fact]
+        public void SkillEquipmentFromAChestIsSoldWornLevelledRaisedAndTakenOff()
+        {
+            const string G = "GeneralRoot(Clone)/", Store = G + "StoreRoot(Clone)/", Bag = G + "BagRoot(Clone)/", Root = G + "SkillEquipRoot(Clone)/", SBag = G + "SkillEquipBagRoot(Clone)/",
+                Sell = G + "SkillEquipResSoldoutDialog(Clone)/", Panel = SBag + "_panelParen/", Strengthen = Panel + "strengthenPanel(Clone)/";
+            string Holding(string under, string text, string child) =>
+                f.Game.Texts(under).Where(t => t.text == text && t.path.EndsWith("/" + child)).Select(t => t.path.Substring(0, t.path.Length - child.Length - 1)).FirstOrDefault();
+            TOTechEquip Worn(int hero, int pos) => Hero(hero).TechEquipsList.FirstOrDefault(e => e.Pos == pos);
+            int mark = f.Mark;
+            try
+            {
+                if (f.Account.Role.Diamond < 120) f.Cheat("item diamond 120");
+                f.Cheat("item gold 3000");
+                f.Click(GameFixture.Tiles + "Store");
+                string item = null;
+                f.Must(() => (item = Holding(Store + "NormalNode/ItemDetailList", "Skill gear chest", "_itemIcon/_infoName")) != null, 10);
+                if (f.Account.Role.Store.StoresList[0].Shelf.ItemsList.Last(i => i.Item.Item.Type == TOArticles.TECH_EQUIP_CHEST).Bought) f.Click(Store + "NormalNode/RefreshButton", 2);
+                f.Click(item);
+                f.Shown(() => f.Click(Store + "purchaseParent/PurchaseNoMiscWindow(Clone)/confirmButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.StorePurchaseSuccessTip));
+                f.Click(Store + "closeButton", 2);
+                int pieces = f.Account.Role.Bag.TechEquipsCount;
+                f.Shown(() => f.Click(GameFixture.Home + "/ChestBagObj"), o => o.Any(l => l.StartsWith("view: " + Bag.TrimEnd('/'))));
+                f.Click(Holding(Bag + "_LoppScrollRect/content", "Skill gear chest", "_ItemIcon/_infoName") + "/_MyBtn");
+                f.Click(Bag + "_useItemIconBtn");
+                f.Shown(() => f.Click(Bag + "_secondNodeParent/BagRandomChessItemUseDialog(Clone)/_useBtn"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                Assert.Contains("Legend's Vest", f.Texts(G + "RewardWindow(Clone)/ItemList"));
+                Assert.Equal(pieces + 2, f.Account.Role.Bag.TechEquipsCount);
+                f.Click(G + "RewardWindow(Clone)/CloseButton");
+                f.Click(Bag + "closeButton", 2);
+
+                // Sold: the vest (its star's sellExp in gear exp).
+                f.Shown(() => f.Click(GameFixture.Tiles + "SkillEquip"), o => o.Contains("view: " + Root.TrimEnd('/') + " (SkillEquipRootView)"));
+                f.Click(Root + "EquipSoldButton");
+                f.Must(() => Holding(Sell + "_LoppScrollRect/content", "Legend's Vest", "_ItemIcon/_infoName") != null, 10);
+                Assert.True(f.Game.Click(Holding(Sell + "_LoppScrollRect/content", "Legend's Vest", "_ItemIcon/_infoName") + "/_MyBtn"));
+                f.Shown(() => f.Click(Sell + "_SoldoutBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.SKillEquipSoldoutSuccessTips));
+                Assert.Equal(200, Items(TOItems.TECH_EQUIP_EXP));
+                Assert.Equal(pieces + 1, f.Account.Role.Bag.TechEquipsCount);
+                f.Click(Sell + "_CloseBtn");
+
+                // Worn: the visor on the first hero's first slot (the bag opened on that slot's tab).
+                int hero = RoleHeadItemListView.GetHeroModelList()[0].Id;
+                Assert.Null(Worn(hero, 0));
+                f.Shown(() => f.Click(Root + "ReplacePanelParent/replacePanel(Clone)/slots/0/MyButton"), o => o.Contains("view: " + SBag.TrimEnd('/') + " (SkillEquipBagView)"));
+                Assert.Equal("Legend's Visor", f.Texts(SBag + "_LoppScrollRect/content/Item_0/icons/0/_ItemIcon/_infoName"));
+                f.Click(SBag + "_LoppScrollRect/content/Item_0/icons/0/_MyBtn");
+                f.Click(SBag + "SkillEquipItemInfoDialog(Clone)/DoEquipBtn");
+                f.Must(() => Worn(hero, 0) != null && HeroManagerModel.Instance.GetHeroModelById(hero).HeroData.SkillEquipSlotsManager.Slots[0] != null, 10);
+                Assert.Equal(pieces, f.Account.Role.Bag.TechEquipsCount);
+
+                // Levelled to its quality's top (level 2), raised a quality for 3000 gold, levelled on with the last 100 gear exp.
+                f.Click(Panel + "replacePanel(Clone)/slots/0/MyButton");
+                f.Click(Panel + "replacePanel(Clone)/SkillEquipInfoDialogParent/SkillEquipItemInfoDialog(Clone)/UpQualityBtn");
+                f.Click(Strengthen + "_upOneLevelBtn");
+                f.Must(() => Worn(hero, 0).Level == 2 && Items(TOItems.TECH_EQUIP_EXP) == 100, 10);
+                Assert.Equal(26, Worn(hero, 0).PropertiesList[0].D);
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(Strengthen + "_UpQualityButton");
+                f.Must(() => Worn(hero, 0).Quality == 2, 10);
+                Assert.Equal(gold - 3000, f.Account.Role.Gold.Gold);
+                f.Click(SBag + "SKillEquipQualityResultWindow(Clone)/closeButton");
+                f.Click(Strengthen + "_upOneLevelBtn");
+                f.Must(() => (Worn(hero, 0).Level, Worn(hero, 0).Exp, Items(TOItems.TECH_EQUIP_EXP)) == (2, 100, 0), 10);
+                // The mistake: no gear exp left.
+                f.Shown(() => f.Click(Strengthen + "_upOneLevelBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.SkillEquipLevelUpResourceNotEnough));
+
+                // Closing the bag marks the pieces seen; taken off from the root's slot, back into the bag.
+                f.Click(SBag + "_closeButton", 2);
+                f.Must(() => f.Account.Role.Bag.TechEquipsList.All(e => !e.NewMark), 10);
+                Assert.Equal("2", f.Texts(Root + "ReplacePanelParent/replacePanel(Clone)/slots/0/MyLevelText"));
+                f.Click(Root + "ReplacePanelParent/replacePanel(Clone)/slots/0/MyButton");
+                f.Click(Root + "ReplacePanelParent/replacePanel(Clone)/SkillEquipInfoDialogParent/SkillEquipItemInfoDialog(Clone)/UnDoEquipBtn");
+                f.Must(() => Worn(hero, 0) == null && f.Account.Role.Bag.TechEquipsCount == pieces + 1, 10);
+                Assert.Equal((2, 2), (f.Account.Role.Bag.TechEquipsList.Last().Equip.Level, f.Account.Role.Bag.TechEquipsList.Last().Equip.Quality));
+                f.Shown(() => f.Click(Root + "CloseButton"), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
     }
 }
