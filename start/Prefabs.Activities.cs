@@ -204,6 +204,17 @@ namespace Px.Start
             UnityLoop.RegisterListener(typeof(TimelimitAgentView), "SingleButton", nameof(TimelimitAgentView.OnClickBuyBtn), false);
             UnityLoop.RegisterListener(typeof(TimelimitAgentView), "MultiButton", nameof(TimelimitAgentView.OnClickBuyBtn), true);
             UnityLoop.RegisterListener(typeof(TimelimitAgentView), "RefreshRankButton", nameof(TimelimitAgentView.OnClickRefreshRankBtn));
+
+            // ---- Relics explore's dialogs (the explore's result, a relic's details): the first icon of a row is the one
+            // copied for the next ones.
+            UnityLoop.RegisterPrefab("Activity/ActivityRelicsExplore/RelicsExploreResultDialog", typeof(RelicsExploreResultDialog), typeof(Canvas));
+            UnityLoop.RegisterPrefab("Activity/ActivityRelicsExplore/RelicsExploreDetailedDialog", typeof(RelicsExploreDetailedDialog), typeof(Canvas));
+            foreach (var (dialog, row) in new[] { (typeof(RelicsExploreResultDialog), "_canGet"), (typeof(RelicsExploreDetailedDialog), "_canGet"),
+                (typeof(RelicsExploreDetailedDialog), "_haveEvent") })
+            {
+                UnityLoop.RegisterRef(dialog, row + "Prefab", row + "Parent/" + row + "Prefab");
+                UnityLoop.RegisterPart(dialog, row + "Parent/" + row + "Prefab", typeof(ItemIcon));
+            }
         }
 
         /// <summary>A list in a scroll view whose visibility checker shows the rows in view: the list root (field) in the

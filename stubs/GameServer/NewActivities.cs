@@ -52,6 +52,7 @@ namespace GameServer
             rules[typeof(TONewActivityScoreRewardReq)] = c =>
             {
                 var req = c.Req<TONewActivityScoreRewardReq>();
+                NewActivitiesB.Paid(c);
                 IMessageLite config = ConfigOf(c, Row(c, req.Stamp, req.Type)), data = DataOf(c, req.Type);
                 var rewards = ((IEnumerable)(Proto.Get(config, "ScoreRewards") ?? Proto.Get(config, "Rewards"))).Cast<TONumberNRewards>().ToList();
                 int score = (int)(Proto.Get(data, "Score") ?? Proto.Get(data, "Progress"));
@@ -68,6 +69,7 @@ namespace GameServer
             rules[typeof(TONewActivityRankingListReq)] = c =>
             {
                 var req = c.Req<TONewActivityRankingListReq>();
+                NewActivitiesB.Paid(c);
                 Row(c, req.Stamp, req.Type);
                 var ranked = c.State.Accounts.Select(a => (a, score: Score(a, req.Type))).Where(x => x.score > 0).OrderByDescending(x => x.score).ToList();
                 return c.Reply(("MyRanking", ranked.FindIndex(x => x.a == c.Account)), ("Rankings", ranked.Take(30).Select(x => TONewActivityRanking.CreateBuilder()
@@ -93,6 +95,7 @@ namespace GameServer
         /// <summary>After each request: the spending activities count the diamonds spent, the support the diamond draws.</summary>
         public static void Count(Call c, int spent)
         {
+            NewActivitiesB.Paid(c);
             foreach (JsonElement row in Open(c))
             {
                 var type = (TONewActivitys)State.Int(row, "type");
@@ -107,6 +110,7 @@ namespace GameServer
         /// <summary>A new day: the daily spending starts again.</summary>
         public static void NewDay(Call c)
         {
+            NewActivitiesB.NewDay(c);
             if (Open(c).Any(r => State.Int(r, "type") == (int)TONewActivitys.NEW_ACT_12))
                 Keep(c, TONewActivitys.NEW_ACT_12, Proto.With(DataOf(c, TONewActivitys.NEW_ACT_12), ("Progress", 0), ("Mask", new long[0])));
         }
@@ -213,20 +217,20 @@ namespace GameServer
                 }
                 case TONewActivitys.NEW_ACT_9:
                 {
-                    // Recruiting: once free a day, else at the price (ten at the price of ten), rewards from the pool and the score.
+                    // Recruiting: once free a day (Free: the day's free draw not yet taken), else at the price (ten at the price of ten), rewards from the pool and the score.
                     var cfg = (NewActivity_9_Config)config;
                     var d = (NewActivity_9_Data)data;
-                    bool multi = ((NewActivity_9_Req)req).Multi, free = !multi && !d.Free;
+                    bool multi = ((NewActivity_9_Req)req).Multi, free = !multi && d.Free;
                     if (!free) Player.Spend(c, multi ? cfg.Price10 : cfg.Price);
                     var pool = Pool(row, "pool");
                     if (pool.Count == 0) throw new Refusal(TOResults.DATA_ERROR);
                     var got = Enumerable.Range(0, multi ? Multi : 1).Select(i => pool[Random.Next(pool.Count)].article).ToList();
                     c.State.Give(c.Account, got);
-                    Keep(c, type, d.ToBuilder().SetFree(d.Free || free).SetScore(d.Score + (multi ? cfg.Score10 : cfg.Score)).Build());
+                    Keep(c, type, d.ToBuilder().SetFree(d.Free && !free).SetScore(d.Score + (multi ? cfg.Score10 : cfg.Score)).Build());
                     return NewActivity_9_Res.CreateBuilder().AddRangeRewards(got).Build();
                 }
             }
-            throw new Refusal(TOResults.BAD_PARAM);
+            return NewActivitiesB.Operate(c, row, type, req, config, data) ?? throw new Refusal(TOResults.BAD_PARAM);
         }
 
         /// <summary>The type's row, refused when the client's stamp is old (EXPIRED: it pulls again) or the type is not open (FORBIDDEN).</summary>
@@ -241,7 +245,7 @@ namespace GameServer
         /// <summary>The configs' stamp: the table as it is now.</summary>
         static int Stamp(Call c) => c.State.Rows(Table).Aggregate(17, (h, r) => h * 31 + r.GetRawText().GetHashCode() % 1000003) & 0x7fffffff;
 
-        static IEnumerable<JsonElement> Open(Call c)
+        internal static IEnumerable<JsonElement> Open(Call c)
         {
             int start = c.State.Time().StartDate, today = c.State.Time().Date;
             return c.State.Rows(Table).Where(r => today >= start + State.Int(r, "start") && today < start + State.Int(r, "end"));
@@ -259,11 +263,11 @@ namespace GameServer
         static IMessageLite ConfigOf(Call c, JsonElement row)
         {
             Ext ext = Ext(typeof(TONewActivityConfig), (TONewActivitys)State.Int(row, "type"), "Config");
-            return Proto.Complete(row.TryGetProperty("config", out JsonElement cfg) ? FromJson(ext.Payload, cfg) : Proto.Fill(ext.Payload, f => null));
+            return NewActivitiesB.Dated(c, Proto.Complete(row.TryGetProperty("config", out JsonElement cfg) ? FromJson(ext.Payload, cfg) : Proto.Fill(ext.Payload, f => null)));
         }
 
         /// <summary>The role's data of the type: kept, else the new role's from the table (the turntable's wheel filled).</summary>
-        static IMessageLite DataOf(Call c, TONewActivitys type) => DataOf(c, c.Account, type);
+        internal static IMessageLite DataOf(Call c, TONewActivitys type) => DataOf(c, c.Account, type);
 
         static IMessageLite DataOf(Call c, Account a, TONewActivitys type)
         {
@@ -286,7 +290,7 @@ namespace GameServer
             return (TONewActivityData)Proto.Build(b);
         }
 
-        static void Keep(Call c, TONewActivitys type, IMessageLite data)
+        internal static void Keep(Call c, TONewActivitys type, IMessageLite data)
         {
             if (!c.Account.Lists.TryGetValue(Kept, out var list)) c.Account.Lists[Kept] = list = new List<IMessageLite>();
             object b = TONewActivityData.CreateBuilder().SetType(type);
@@ -309,7 +313,7 @@ namespace GameServer
         static Ext Ext(Type container, TONewActivitys type, string kind) =>
             Proto.ExtsOf(container).FirstOrDefault(e => e.Payload.Name == "NewActivity_" + (int)type + "_" + kind);
 
-        static void Pay(Call c, TOArticle price, int times) => Activities.Spend(c, new[] { Activities.Scaled(price, times) });
+        internal static void Pay(Call c, TOArticle price, int times) => Activities.Spend(c, new[] { Activities.Scaled(price, times) });
 
         static void News(Call c, TONewActivitys type, TOArticle reward)
         {
