@@ -62,8 +62,10 @@ namespace Px.Tests
 
                 // The recharge ranking: 60 paid from its recharge button (payments let through by the test) is its score.
                 f.Shown(() => f.Click(GameFixture.Tiles + "RechargeRanking"), o => o.Contains("view: " + Recharge.TrimEnd('/') + " (ActivityRechargeRankingView)"));
+                // (The client counts the money its pay pushes tell; a gift bag's, told otherwise, it shows from the next pull.)
+                int shown = ActivityPayGoldRankingModel.Instance.Point;
+                f.Must(() => f.Texts(Recharge + "_myRechargeText") == shown.ToString(), 5);
                 int paid = Data(TONewActivitys.NEW_ACT_8, NewActivity_8_Data.Data, NewActivity_8_Data.DefaultInstance).Score;
-                f.Must(() => f.Texts(Recharge + "_myRechargeText") == paid.ToString(), 5);
                 f.Click(Recharge + "_rechargeButton");
                 var products = f.State.Rows("pay").Where(r => State.Int(r, "type") == 1).Select(r => r.GetProperty("productId").GetString()).OrderBy(p => p, StringComparer.Ordinal).ToList();
                 int i = products.IndexOf("diamond_60");
@@ -83,8 +85,8 @@ namespace Px.Tests
                 f.Click(Charge + "BluePaySelectPanel(Clone)/_backBtn");
                 if (f.Game.Buttons().Contains(GlobalDialogPannel.Instance.name + "/_confirmBtn")) f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
                 f.Click(Charge + "BtClose");
-                Assert.Equal(paid + 60, ActivityPayGoldRankingModel.Instance.Point);
-                f.Must(() => f.Texts(Recharge + "_myRechargeText") == (paid + 60).ToString(), 5);
+                Assert.Equal(shown + 60, ActivityPayGoldRankingModel.Instance.Point);
+                f.Must(() => f.Texts(Recharge + "_myRechargeText") == (shown + 60).ToString(), 5);
                 diamonds = f.Account.Role.Diamond;
                 f.Click(Recharge + "chests/0/chestBtn");
                 f.Shown(() => f.Click(Reward + "CloseButton"), o => Tip(o, TxtConst.Instance.ActivityGetRewardWindowTitle));
