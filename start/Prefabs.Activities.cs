@@ -200,6 +200,35 @@ namespace Px.Start
             // Tele support: a draw with the support value, its ranking.
             UnityLoop.RegisterListener(typeof(TeleSupportActivityView), "DrawButton", nameof(TeleSupportActivityView.OnClickLuckyDraw));
             UnityLoop.RegisterListener(typeof(TeleSupportActivityView), "RankButton", nameof(TeleSupportActivityView.OnClickScoreRank));
+            // Magic change: the choice of an owned key item (a dialog saved closed, its icons clicked), each content's count
+            // buttons and its convert button.
+            UnityLoop.RegisterListener(typeof(MagicChangeActivityView), "SwitchButton", nameof(MagicChangeActivityView.OnClickSwitchBtn));
+            UnityLoop.RegisterPart(typeof(MagicChangeActivityView), "MagicChangeSwitchDialogGo", typeof(MagicChangeSwitchDialog));
+            UnityLoop.RegisterInactive(typeof(MagicChangeActivityView), "MagicChangeSwitchDialogGo");
+            UnityLoop.RegisterListener(typeof(MagicChangeSwitchDialog), "CloseButton", nameof(MagicChangeSwitchDialog.OnClickClose));
+            foreach (string button in new[] { "SubBtn", "AddBtn", "MinBtn", "MaxBtn" })
+                UnityLoop.RegisterListener(typeof(MagicChangeContent), button, "OnClick" + button);
+            foreach (string content in new[] { "tabs/change/MagicChangeContent", "tabs/resolve/MagicResolveContent" })
+                UnityLoop.RegisterListener(typeof(MagicChangeActivityView), content + "/ChangeBtn", nameof(MagicChangeActivityView.OnClickChangeBtn));
+            // Total strike: a tab a task group (the first opens), three score chests (a red dot each), the task rows (two reward
+            // slots, the get button on its image).
+            UnityLoop.RegisterRef(typeof(TotalStrikeActivityView), "TabBtns", "tabs/0", "tabs/1", "tabs/2", "tabs/3", "tabs/4");
+            for (int i = 0; i < 5; i++) UnityLoop.RegisterPart(typeof(TotalStrikeActivityView), "tabs/" + i, typeof(TotalStrikeTabBtn));
+            string[] strikeChests = { "chests/0", "chests/1", "chests/2" };
+            UnityLoop.RegisterRef(typeof(TotalStrikeActivityView), "ChestScoreTextList", Array.ConvertAll(strikeChests, c => c + "/score"));
+            UnityLoop.RegisterRef(typeof(TotalStrikeActivityView), "ChestBtnImages", strikeChests);
+            UnityLoop.RegisterValue(typeof(TotalStrikeActivityView), ".", typeof(TotalStrikeActivityView), "ChestSpriteGroups",
+                new System.Collections.Generic.List<ButtonSpriteGroup> { new ButtonSpriteGroup(), new ButtonSpriteGroup(), new ButtonSpriteGroup() });
+            for (int i = 0; i < strikeChests.Length; i++)
+            {
+                UnityLoop.RegisterPart(typeof(TotalStrikeActivityView), strikeChests[i], typeof(Image), typeof(Button));
+                UnityLoop.RegisterPart(typeof(TotalStrikeActivityView), strikeChests[i] + "/RedDot");
+                UnityLoop.RegisterListener(typeof(TotalStrikeActivityView), strikeChests[i], nameof(TotalStrikeActivityView.OnClickScoreChest), i);
+            }
+            Template(typeof(TotalStrikeActivityView), "OriContentItem", typeof(TotalStrikeContentItem));
+            UnityLoop.RegisterRef(typeof(TotalStrikeContentItem), "RewardPosTrans", "rewards/0", "rewards/1");
+            UnityLoop.RegisterPart(typeof(TotalStrikeContentItem), "ButtonImage", typeof(Image), typeof(Button));
+            UnityLoop.RegisterListener(typeof(TotalStrikeContentItem), "ButtonImage", nameof(TotalStrikeContentItem.OnClickGetBtn));
             // Recruiting agents: once, ten times, the ranking and its rewards.
             UnityLoop.RegisterListener(typeof(TimelimitAgentView), "SingleButton", nameof(TimelimitAgentView.OnClickBuyBtn), false);
             UnityLoop.RegisterListener(typeof(TimelimitAgentView), "MultiButton", nameof(TimelimitAgentView.OnClickBuyBtn), true);

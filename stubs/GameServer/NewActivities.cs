@@ -99,14 +99,19 @@ namespace GameServer
                 IMessageLite data = DataOf(c, type);
                 if ((type == TONewActivitys.NEW_ACT_10 || type == TONewActivitys.NEW_ACT_11 || type == TONewActivitys.NEW_ACT_12) && spent > 0)
                     Keep(c, type, Proto.With(data, ("Progress", (int)Proto.Get(data, "Progress") + spent)));
-                if (type == TONewActivitys.NEW_ACT_2 && (c.Request is TOSingleDrawReq s && s.Type == TODrawTypes.DIAMOND_DRAW || c.Request is TOMultiDrawReq m && m.Type == TODrawTypes.DIAMOND_DRAW))
+                if (type == TONewActivitys.NEW_ACT_2 && (c.Request is TOSingleDrawReq s && Supported(s.Type) || c.Request is TOMultiDrawReq m && Supported(m.Type)))
                     Keep(c, type, Proto.With(data, ("Score", (int)Proto.Get(data, "Score") + ((NewActivity_2_Config)ConfigOf(c, row)).Score * (c.Request is TOMultiDrawReq ? Multi : 1))));
             }
+            NewActivitiesA.Count(c);
         }
+
+        /// <summary>The draws the support counts (as the client's model does): with diamonds or a phone card.</summary>
+        static bool Supported(TODrawTypes t) => t == TODrawTypes.DIAMOND_DRAW || t == TODrawTypes.PHONE_TICKET_DRAW;
 
         /// <summary>A new day: the daily spending starts again.</summary>
         public static void NewDay(Call c)
         {
+            NewActivitiesA.NewDay(c);
             if (Open(c).Any(r => State.Int(r, "type") == (int)TONewActivitys.NEW_ACT_12))
                 Keep(c, TONewActivitys.NEW_ACT_12, Proto.With(DataOf(c, TONewActivitys.NEW_ACT_12), ("Progress", 0), ("Mask", new long[0])));
         }
@@ -226,7 +231,7 @@ namespace GameServer
                     return NewActivity_9_Res.CreateBuilder().AddRangeRewards(got).Build();
                 }
             }
-            throw new Refusal(TOResults.BAD_PARAM);
+            return NewActivitiesA.Operate(c, type, config, data, req);
         }
 
         /// <summary>The type's row, refused when the client's stamp is old (EXPIRED: it pulls again) or the type is not open (FORBIDDEN).</summary>
@@ -241,7 +246,7 @@ namespace GameServer
         /// <summary>The configs' stamp: the table as it is now.</summary>
         static int Stamp(Call c) => c.State.Rows(Table).Aggregate(17, (h, r) => h * 31 + r.GetRawText().GetHashCode() % 1000003) & 0x7fffffff;
 
-        static IEnumerable<JsonElement> Open(Call c)
+        internal static IEnumerable<JsonElement> Open(Call c)
         {
             int start = c.State.Time().StartDate, today = c.State.Time().Date;
             return c.State.Rows(Table).Where(r => today >= start + State.Int(r, "start") && today < start + State.Int(r, "end"));
@@ -256,14 +261,14 @@ namespace GameServer
             return (TONewActivityConfig)Proto.Build(b);
         }
 
-        static IMessageLite ConfigOf(Call c, JsonElement row)
+        internal static IMessageLite ConfigOf(Call c, JsonElement row)
         {
             Ext ext = Ext(typeof(TONewActivityConfig), (TONewActivitys)State.Int(row, "type"), "Config");
             return Proto.Complete(row.TryGetProperty("config", out JsonElement cfg) ? FromJson(ext.Payload, cfg) : Proto.Fill(ext.Payload, f => null));
         }
 
         /// <summary>The role's data of the type: kept, else the new role's from the table (the turntable's wheel filled).</summary>
-        static IMessageLite DataOf(Call c, TONewActivitys type) => DataOf(c, c.Account, type);
+        internal static IMessageLite DataOf(Call c, TONewActivitys type) => DataOf(c, c.Account, type);
 
         static IMessageLite DataOf(Call c, Account a, TONewActivitys type)
         {
@@ -286,7 +291,7 @@ namespace GameServer
             return (TONewActivityData)Proto.Build(b);
         }
 
-        static void Keep(Call c, TONewActivitys type, IMessageLite data)
+        internal static void Keep(Call c, TONewActivitys type, IMessageLite data)
         {
             if (!c.Account.Lists.TryGetValue(Kept, out var list)) c.Account.Lists[Kept] = list = new List<IMessageLite>();
             object b = TONewActivityData.CreateBuilder().SetType(type);
