@@ -152,6 +152,74 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+
+        // Job 37, the other kinds: magic change converts gold (chosen among the owned key items) into popcorn; the total strike
+        // counts that gold on its gold tab (kept by the server) and refuses a score chest the score doesn't reach; the secret table
+        // turns its wheel (the score kept) and gives the score reward reached; the support draws with the value the diamond draws
+        // earned, or is refused with its tip without it. (A tip shows while no other does.)
+        [Fact]
+        public void Job37_MagicChangeConvertsTheTotalStrikeCountsItTheSecretTableTurnsAndTheSupportDraws()
+        {
+            const string Magic = "GeneralRoot(Clone)/MagicChangeUICanvas(Clone)/", Strike = "GeneralRoot(Clone)/TotalStrikeUICanvas(Clone)/",
+                Table = "GeneralRoot(Clone)/SecretTableUICanvas(Clone)/", Tele = "GeneralRoot(Clone)/TeleSupportUICanvas(Clone)/",
+                Result = "GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView ";
+            bool Tip(List<string> output, string tip) => output.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(tip));
+            int mark = f.Mark;
+            try
+            {
+                f.Cheat("item gold 20000");
+                f.Cheat("item diamond 100");
+                int counted = Data(TONewActivitys.NEW_ACT_4, NewActivity_4_Data.Data)?.Gold ?? 0;
+                long gold = f.Account.Role.Gold.Gold;
+                int popcorn = f.Account.Role.Popcorn.Popcorn;
+                f.Shown(() => f.Click(GameFixture.Tiles + "MagicChange"), o => o.Contains("view: " + Magic.TrimEnd('/') + " (MagicChangeActivityView)"));
+                f.Click(Magic + "SwitchButton");
+                Assert.True(f.Game.Click(Magic + "MagicChangeSwitchDialogGo(Clone)/Content/ItemIcon(Clone)"));
+                f.Game.Wait(1);
+                Assert.Equal("5000", f.Texts(Magic + "tabs/change/MagicChangeContent/KeyItemPosTran/ItemIcon(Clone)/_textAmount"));
+                f.Shown(() => f.Click(Magic + "tabs/change/MagicChangeContent/ChangeBtn"), o => o.Contains("view: GeneralRoot(Clone)/RewardWindow(Clone) (RewardWindowView)"));
+                Assert.Equal((gold - 5000, popcorn + 50), (f.Account.Role.Gold.Gold, f.Account.Role.Popcorn.Popcorn));
+                f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
+                f.Click(Magic + "CloseBtn");
+
+                f.Shown(() => f.Click(GameFixture.Tiles + "TotalStrike"), o => o.Contains("view: " + Strike.TrimEnd('/') + " (TotalStrikeActivityView)"));
+                Assert.True(Data(TONewActivitys.NEW_ACT_4, NewActivity_4_Data.Data).Gold >= counted + 5000);
+                Assert.NotEqual("0/2", f.Texts(Strike + "tabs/4/ValueText1"));
+                f.Click(Strike + "chests/2");
+                f.Shown(() => f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton"), o => Tip(o, TxtConst.Instance.ScoreNotEnough));
+                f.Click(Strike + "CloseBtn");
+
+                f.Shown(() => f.Click(GameFixture.Tiles + "SecretTable"), o => o.Contains("view: " + Table.TrimEnd('/') + " (SecretTableActivityView)"));
+                f.Must(() => f.Game.Buttons().Contains(Table + "SingleButton"), 5);
+                int score = Data(TONewActivitys.NEW_ACT_5, NewActivity_5_Data.Data)?.Score ?? 0, diamonds = f.Account.Role.Diamond;
+                f.Shown(() => f.Click(Table + "SingleButton"), o => o.Any(l => l.StartsWith("view: " + Result)), 15);
+                Assert.Equal(score + 10, Data(TONewActivitys.NEW_ACT_5, NewActivity_5_Data.Data).Score);
+                f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/SingleNoBuyCloseButton");
+                f.Click(Table + "RewardButton");
+                diamonds = f.Account.Role.Diamond;
+                f.Game.Wait(2.5f);
+                f.Shown(() => f.Click(Table + "OriDialog(Clone)/Content/OriContentItem(Clone)/GetButton"), o => Tip(o, TxtConst.Instance.ActivityGetRewardWindowTitle));
+                Assert.Equal((diamonds + 20, 1L), (f.Account.Role.Diamond, Data(TONewActivitys.NEW_ACT_5, NewActivity_5_Data.Data).GetMask(0) & 1));
+                f.Click(Table + "OriDialog(Clone)/CloseButton");
+                f.Click(Table + "CloseBtn");
+
+                f.Shown(() => f.Click(GameFixture.Tiles + "TeleSupport"), o => o.Contains("view: " + Tele.TrimEnd('/') + " (TeleSupportActivityView)"));
+                var support = NewActivity_2_Data.DefaultInstance;
+                support = Data(TONewActivitys.NEW_ACT_2, NewActivity_2_Data.Data) ?? support;
+                f.Game.Wait(2.5f);
+                if (ActivitySupportModel.Instance.SupportValue < ActivitySupportModel.Instance.SingleDrawPrice)
+                    f.Shown(() => f.Click(Tele + "DrawButton"), o => Tip(o, TxtConst.Instance.SupportValueNotEnough));
+                else
+                {
+                    f.Shown(() => f.Click(Tele + "DrawButton"), o => o.Any(l => l.StartsWith("view: " + Result)), 15);
+                    Assert.Equal(support.UsedScore + 20, Data(TONewActivitys.NEW_ACT_2, NewActivity_2_Data.Data).UsedScore);
+                    f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/SingleNoBuyCloseButton");
+                }
+                f.Click(Tele + "CloseBtn");
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
     }
 
     /// <summary>The server's activity rules, on a state of their own: a new role, the tables in res/.</summary>
