@@ -213,7 +213,8 @@ namespace Px.Tests
                 {
                     f.Shown(() => f.Click(Tele + "DrawButton"), o => o.Any(l => l.StartsWith("view: " + Result)), 15);
                     Assert.Equal(support.UsedScore + 20, Data(TONewActivitys.NEW_ACT_2, NewActivity_2_Data.Data).UsedScore);
-                    f.Click("GeneralRoot(Clone)/PhoneBoothResult(Clone)/resultView/SingleNoBuyCloseButton");
+                    string close = f.Game.Buttons().FirstOrDefault(b => b.StartsWith(Result.Trim()) && b.EndsWith("CloseButton"));
+                    if (close != null) f.Click(close);
                 }
                 f.Click(Tele + "CloseBtn");
                 f.NoExceptionSince(mark);
