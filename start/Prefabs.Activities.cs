@@ -210,10 +210,14 @@ namespace Px.Start
                 UnityLoop.RegisterListener(typeof(MagicChangeContent), button, "OnClick" + button);
             foreach (string content in new[] { "tabs/change/MagicChangeContent", "tabs/resolve/MagicResolveContent" })
                 UnityLoop.RegisterListener(typeof(MagicChangeActivityView), content + "/ChangeBtn", nameof(MagicChangeActivityView.OnClickChangeBtn));
-            // Total strike: a tab a task group (the first opens), three score chests (a red dot each), the task rows (two reward
-            // slots, the get button on its image).
+            // Total strike: a tab a task group (the first opens; a click shows the tab's rows), three score chests (a red dot each),
+            // the task rows (two reward slots, the get button on its image).
             UnityLoop.RegisterRef(typeof(TotalStrikeActivityView), "TabBtns", "tabs/0", "tabs/1", "tabs/2", "tabs/3", "tabs/4");
-            for (int i = 0; i < 5; i++) UnityLoop.RegisterPart(typeof(TotalStrikeActivityView), "tabs/" + i, typeof(TotalStrikeTabBtn));
+            for (int i = 0; i < 5; i++)
+            {
+                UnityLoop.RegisterPart(typeof(TotalStrikeActivityView), "tabs/" + i, typeof(TotalStrikeTabBtn));
+                UnityLoop.RegisterListener(typeof(TotalStrikeActivityView), "tabs/" + i, nameof(TotalStrikeActivityView.OnClickTabBtn), "tabs/" + i, typeof(TotalStrikeTabBtn));
+            }
             string[] strikeChests = { "chests/0", "chests/1", "chests/2" };
             UnityLoop.RegisterRef(typeof(TotalStrikeActivityView), "ChestScoreTextList", Array.ConvertAll(strikeChests, c => c + "/score"));
             UnityLoop.RegisterRef(typeof(TotalStrikeActivityView), "ChestBtnImages", strikeChests);

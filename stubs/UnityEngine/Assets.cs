@@ -275,7 +275,9 @@ namespace UnityEngine
                 {
                     var child = Child(g, l.path, made, true);
                     var control = child.GetComponent<UI.Selectable>() ?? child.AddComponent<UI.Button>();
-                    (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method, l.argument);
+                    object argument = l.argument;
+                    if (argument is (string at, Type type)) { var o = Child(g, at, made, true); argument = o.GetComponent(type) ?? o.AddComponent(type); }
+                    (control is UI.Toggle t ? t.onValueChanged : control is UI.Button b ? b.onClick : (Events.UnityEventBase)null)?.AddPersistent(c, l.method, argument);
                 }
                 foreach (var off in UnityLoop.inactive.Where(p => p.owner.IsInstanceOfType(c))) Child(g, off.path, made, true).self = false;
                 foreach (var l in UnityLoop.targetListeners.Where(p => p.owner.IsInstanceOfType(c)))

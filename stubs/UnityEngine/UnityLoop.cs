@@ -83,6 +83,8 @@ namespace UnityEngine
         public static void RegisterListener(Type owner, string path, string method) => listeners.Add((owner, path, method, null));
         // The same with an argument saved for the call (an int, float, string or bool, as the inspector offers them).
         public static void RegisterListener(Type owner, string path, string method, object argument) => listeners.Add((owner, path, method, argument));
+        // The same with a component of the prefab as the argument: the one of that type on the object at argumentPath (below the owner's object).
+        public static void RegisterListener(Type owner, string path, string method, string argumentPath, Type argumentComponent) => listeners.Add((owner, path, method, (argumentPath, argumentComponent)));
         // The children at these paths are saved inactive in the prefab.
         public static void RegisterInactive(Type owner, params string[] paths) { foreach (var p in paths) inactive.Add((owner, p)); }
         internal static readonly List<(Type owner, string path, string target, Type component, string method)> targetListeners = new List<(Type, string, string, Type, string)>();

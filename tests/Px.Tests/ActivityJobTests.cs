@@ -185,6 +185,15 @@ namespace Px.Tests
                 f.Shown(() => f.Click(GameFixture.Tiles + "TotalStrike"), o => o.Contains("view: " + Strike.TrimEnd('/') + " (TotalStrikeActivityView)"));
                 Assert.True(Data(TONewActivitys.NEW_ACT_4, NewActivity_4_Data.Data).Gold >= counted + 5000);
                 Assert.NotEqual("0/2", f.Texts(Strike + "tabs/4/ValueText1"));
+                // The gold tab's first task (5000 spent) claimed: its diamonds and score given, the score shown.
+                var strike = Data(TONewActivitys.NEW_ACT_4, NewActivity_4_Data.Data);
+                int gems = f.Account.Role.Diamond, shown = int.Parse(f.Texts(Strike + "MyScoreText"));
+                f.Click(Strike + "tabs/4");
+                Assert.Contains("/30000", f.Texts(Strike + "Content"));
+                f.Click(Strike + "Content/OriContentItem(Clone)/ButtonImage");
+                f.Must(() => f.Texts(Strike + "MyScoreText") == (shown + 20).ToString(), 5);
+                strike = Data(TONewActivitys.NEW_ACT_4, NewActivity_4_Data.Data);
+                Assert.Equal((gems + 20, shown + 20, 1), (f.Account.Role.Diamond, strike.Score, strike.GetTaskMask(4) & 1));
                 f.Click(Strike + "chests/2");
                 f.Shown(() => f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton"), o => Tip(o, TxtConst.Instance.ScoreNotEnough));
                 f.Click(Strike + "CloseBtn");

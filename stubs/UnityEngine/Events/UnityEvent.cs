@@ -12,8 +12,8 @@ namespace UnityEngine.Events
     public delegate void UnityAction<T0, T1, T2, T3>(T0 arg0, T1 arg1, T2 arg2, T3 arg3);
 
     // A listener saved in a prefab: the target's method, called with the argument saved with it (m_Mode: 0 none, 1 int, 2 float,
-    // 3 string, 4 bool), else with the event's argument when it takes one. Instantiate copies it with the target mapped to the
-    // copy's component; RemoveAllListeners leaves it.
+    // 3 string, 4 bool, 5 Object), else with the event's argument when it takes one. Instantiate copies it with the target and an
+    // Object argument mapped to the copy's components; RemoveAllListeners leaves it.
     [Serializable]
     public sealed class PersistentCall
     {
@@ -23,7 +23,8 @@ namespace UnityEngine.Events
         public float m_FloatArgument;
         public string m_StringArgument;
         public bool m_BoolArgument;
-        internal object Argument => m_Mode == 1 ? m_IntArgument : m_Mode == 2 ? m_FloatArgument : m_Mode == 3 ? m_StringArgument : m_Mode == 4 ? (object)m_BoolArgument : null;
+        public Object m_ObjectArgument;
+        internal object Argument => m_Mode == 1 ? m_IntArgument : m_Mode == 2 ? m_FloatArgument : m_Mode == 3 ? m_StringArgument : m_Mode == 4 ? (object)m_BoolArgument : m_Mode == 5 ? m_ObjectArgument : null;
     }
 
     public abstract class UnityEventBase
@@ -33,8 +34,9 @@ namespace UnityEngine.Events
 
         internal void AddPersistent(Object target, string method, object argument = null) => m_PersistentCalls.Add(new PersistentCall
         {
-            m_Target = target, m_MethodName = method, m_Mode = argument is int ? 1 : argument is float ? 2 : argument is string ? 3 : argument is bool ? 4 : 0,
+            m_Target = target, m_MethodName = method, m_Mode = argument is int ? 1 : argument is float ? 2 : argument is string ? 3 : argument is bool ? 4 : argument is Object ? 5 : 0,
             m_IntArgument = argument is int i ? i : 0, m_FloatArgument = argument is float f ? f : 0, m_StringArgument = argument as string, m_BoolArgument = argument is bool b && b,
+            m_ObjectArgument = argument as Object,
         });
         private protected void InvokePersistent(params object[] args)
         {
