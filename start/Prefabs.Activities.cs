@@ -132,6 +132,7 @@ namespace Px.Start
         static void RegisterNewActivities()
         {
             foreach (var (path, view) in NewActivityWindows) UnityLoop.RegisterPrefab(path, view, typeof(Canvas));
+            RegisterResourceFight();
             UnityLoop.RegisterPrefab("ActivityScoreRankUICanvas", typeof(ActivityScoreRank), typeof(Canvas));
             UnityLoop.RegisterListener(typeof(ActivityScoreRank), "CloseButton", nameof(ActivityScoreRank.OnClickClose));
             // The ranking's rows (and the role's own): the first three places' badges, four reward slots.
@@ -215,6 +216,21 @@ namespace Px.Start
                 UnityLoop.RegisterRef(dialog, row + "Prefab", row + "Parent/" + row + "Prefab");
                 UnityLoop.RegisterPart(dialog, row + "Parent/" + row + "Prefab", typeof(ItemIcon));
             }
+        }
+
+        /// <summary>The resource fight (new activity 7): its shops' rows, a shop's window and its items, the progress window
+        /// and the fight's win and lose summaries.</summary>
+        static void RegisterResourceFight()
+        {
+            Template(typeof(ActivityResourceFightView), "_itemPrefab", typeof(ActivityResourceFightItemView));
+            UnityLoop.RegisterPrefab("Activity/ActivityResourceFight/ResourceFightStoreWindow", typeof(ActivityResourceFightStoreView), typeof(Canvas));
+            Template(typeof(ActivityResourceFightStoreView), "_itemPrefab", typeof(ActivityResourceFightStoreItemView));
+            Template(typeof(ActivityResourceFightStoreView), "_PurchaseNoMiscWindowPrefab", typeof(StorePurchaseNoMiscWindow));
+            UnityLoop.RegisterPrefab("Activity/ActivityResourceFight/ResourceFightProgressWindow", typeof(ActivityResourceFightProgressView), typeof(Canvas));
+            UnityLoop.RegisterPrefab(Const.ResourceFightWinRoot, typeof(ResourceFightWinSummary));
+            UnityLoop.RegisterPrefab(Const.ResourceFightLoseRoot, typeof(ResourceFightLoseSummary));
+            foreach (Type summary in new[] { typeof(ResourceFightWinSummary), typeof(ResourceFightLoseSummary) })
+                UnityLoop.RegisterPart(summary, "winSpine", typeof(Spine.Unity.SkeletonAnimation), typeof(MeshRenderer));
         }
 
         /// <summary>A list in a scroll view whose visibility checker shows the rows in view: the list root (field) in the

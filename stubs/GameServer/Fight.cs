@@ -28,6 +28,8 @@ namespace GameServer
         public Fighter[] Heroes = new Fighter[Fight.Places], Enemies = new Fighter[Fight.Places];
         public int RoundMax = Fight.RoundMax;
         public Action<Call, TOCheckout.Builder> End;
+        /// <summary>The fight's end as its rule filled it (its extension), else a plain one.</summary>
+        public TODone Finish;
         public bool Win;
         public int Star;
         /// <summary>The heroes (and the enemies) as the fight left them (their hp and rage), set when it is played out.</summary>
@@ -104,7 +106,7 @@ namespace GameServer
             if (!b.Checked) return new List<TOBattleEvent> { Checkout(c, b) };
             Fights.Remove(c.Account);
             c.Account.Pending = new List<TOBattleEvent>();
-            return new List<TOBattleEvent> { Done() };
+            return new List<TOBattleEvent> { b.Finish != null ? Event(TOBattleEvents.DONE, TODone.Event, b.Finish) : Done() };
         }
 
         static TOCheckout.Builder Blank(Battle b) => TOCheckout.CreateBuilder().SetType(b.Kind).SetWin(b.Win).SetStar(b.Star).SetExp(0).SetHeroExp(0).SetGold(0);

@@ -83,6 +83,7 @@ namespace GameServer
                 Ext ext = Ext(typeof(TONewActivityEvent), req.Type, "Event") ?? throw new Refusal(TOResults.BAD_PARAM);
                 List<string> news = Marquees.TryGetValue(req.Type, out var m) ? m : new List<string>();
                 var fields = new List<(string, object)> { ("Marquee", TONewActivityMarquee.CreateBuilder().SetMqStamp(news.Count).AddRangeMarquee(news.Skip(Math.Max(0, req.MaStamp))).Build()) };
+                fields.AddRange(NewActivitiesC.Event(c, req.Type, ConfigOf(c, row)));
                 if (req.Type == TONewActivitys.NEW_ACT_5)
                     fields.Add(("RareRewards", Pool(row, "rare").Select((r, i) => NewActivity_5_RareReward.CreateBuilder().SetReward(r.article)
                         .SetCount(Math.Max(0, r.count - (RareFound.TryGetValue(req.Type, out var f) && f.TryGetValue(i, out int n) ? n : 0))).Build())));
@@ -230,7 +231,7 @@ namespace GameServer
                     return NewActivity_9_Res.CreateBuilder().AddRangeRewards(got).Build();
                 }
             }
-            return NewActivitiesB.Operate(c, row, type, req, config, data) ?? throw new Refusal(TOResults.BAD_PARAM);
+            return NewActivitiesB.Operate(c, row, type, req, config, data) ?? NewActivitiesC.Operate(c, type, req, config, data) ?? throw new Refusal(TOResults.BAD_PARAM);
         }
 
         /// <summary>The type's row, refused when the client's stamp is old (EXPIRED: it pulls again) or the type is not open (FORBIDDEN).</summary>
@@ -285,6 +286,7 @@ namespace GameServer
         {
             IMessageLite data = DataOf(c, type);
             if (type == TONewActivitys.NEW_ACT_0) data = Proto.With(data, ("Peoples", People(c)));
+            if (type == TONewActivitys.NEW_ACT_7) data = NewActivitiesC.Shown(c, type, data, ConfigOf(c, Open(c).First(r => State.Int(r, "type") == (int)type)));
             object b = TONewActivityData.CreateBuilder().SetType(type);
             Proto.With(b, Ext(typeof(TONewActivityData), type, "Data"), data);
             return (TONewActivityData)Proto.Build(b);
