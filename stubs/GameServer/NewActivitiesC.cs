@@ -106,7 +106,9 @@ namespace GameServer
                 bool kill = hurt >= left;
                 int score = cfg.Score + (kill ? cfg.KillScore : 0);
                 var now = (NewActivity_7_Data)NewActivities.DataOf(call, type);
-                NewActivities.Keep(call, type, now.ToBuilder().SetScore(now.Score + score).Build());
+                var kept = now.ToBuilder().SetScore(now.Score + score);
+                if (kill) kept.AddShops(r.Shop);
+                NewActivities.Keep(call, type, kept.Build());
                 LastFight[call.Account] = Now;
                 if (kill)
                 {

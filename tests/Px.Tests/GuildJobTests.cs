@@ -119,7 +119,7 @@ namespace Px.Tests
             return f.Shown(a, o => o.Contains("text: NoticeTextView: " + text));
         }
 
-        void Ensure()
+        internal void Ensure()
         {
             if (founding != null) return;
             if (f.Account.Role.Level < 15) f.Cheat("levelup 15");

@@ -101,5 +101,51 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+
+        // Job 37's resource fight: without a guild its tile refused with its tip; a shop's boss fought (after the cooldown at once, at
+        // its price) until the guild holds the shop, its item bought; the other shop's items refused with their tip.
+        [Fact]
+        public void Job37_ResourceFightBossFoughtAndItsShopBought()
+        {
+            const string View = "GeneralRoot(Clone)/ResourceFightUICanvas(Clone)/", Shop = View + "_itemParent/_itemPrefab(Clone)/",
+                Store = "GeneralRoot(Clone)/ResourceFightStoreWindow(Clone)/", Win = "CombatRoot(Clone)/ResourceFightWinRoot(Clone)/_closeButton";
+            int mark = f.Mark;
+            try
+            {
+                if (!GuildModel.Instance.HasGuild)
+                {
+                    Assert.True(Tip(f.Shown(() => f.Click(GameFixture.Tiles + "ResourceFight"), o => Tip(o, TxtConst.Instance.ResourceFightNotInGuild)), TxtConst.Instance.ResourceFightNotInGuild));
+                    new GuildJobTests(f).Ensure();
+                }
+                f.Cheat("item diamond 100");
+                f.Cheat("item gold 10000");
+                f.Shown(() => f.Click(GameFixture.Tiles + "ResourceFight"), o => o.Contains("view: " + View + "_itemParent/_itemPrefab(Clone)#2 (ActivityResourceFightItemView)"));
+                var before = Data(TONewActivitys.NEW_ACT_7, NewActivity_7_Data.Data, NewActivity_7_Data.DefaultInstance);
+                for (int fights = 0; !f.Game.Buttons().Contains(Shop + "_assetStoreButton"); fights++)
+                {
+                    Assert.True(fights < 3);
+                    bool direct = ActivityResourceFightModel.Instance.CountDown > 0;
+                    f.Shown(() => f.Click(Shop + "_challengeButton"), o => o.Contains("scene: Combat") || o.Any(l => l.Contains("CommonWindowPrefab(Clone) (ConfirmWindowView)")), 20);
+                    if (direct) f.Shown(() => f.Click("GameEventCenter/CommonWindowPrefab(Clone)/confirmButton"), o => o.Contains("scene: Combat"), 20);
+                    f.Must(() => f.Game.Buttons().Contains(Win) && f.Game.Click(Win) && false || f.Game.Buttons().Contains(Shop + "_challengeButton")
+                        || f.Game.Buttons().Contains(Shop + "_assetStoreButton"), 60);
+                }
+                var fought = Data(TONewActivitys.NEW_ACT_7, NewActivity_7_Data.Data, null);
+                Assert.Equal(0, fought.GetShops(0));
+                Assert.True(fought.Score >= before.Score + 10 + 50 && ActivityResourceFightModel.Instance.Point == fought.Score);
+                long gold = f.Account.Role.Gold.Gold;
+                f.Click(Shop + "_assetStoreButton");
+                f.Click(Store + "_itemsParent/_itemPrefab(Clone)/_button");
+                f.Shown(() => f.Click(Store + "_purchaseParent/_PurchaseNoMiscWindowPrefab(Clone)/confirmButton"), o => Tip(o, TxtConst.Instance.StorePurchaseSuccessTip));
+                Assert.Equal((gold - 5000, 1), (f.Account.Role.Gold.Gold, Data(TONewActivitys.NEW_ACT_7, NewActivity_7_Data.Data, null).GetPurchase(0).Times));
+                f.Click(Store + "closeButton");
+                f.Click(View + "_itemParent/_itemPrefab(Clone)#2/_storeReviewButton");
+                f.Shown(() => f.Click(Store + "_itemsParent/_itemPrefab(Clone)/_button"), o => Tip(o, TxtConst.Instance.ResourceFightBuyLimitInfo));
+                f.Click(Store + "closeButton");
+                f.Click(View + "CloseBtn");
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
     }
 }
