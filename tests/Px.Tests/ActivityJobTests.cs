@@ -222,8 +222,9 @@ namespace Px.Tests
                 {
                     f.Shown(() => f.Click(Tele + "DrawButton"), o => o.Any(l => l.StartsWith("view: " + Result)), 15);
                     Assert.Equal(support.UsedScore + 20, Data(TONewActivitys.NEW_ACT_2, NewActivity_2_Data.Data).UsedScore);
-                    string close = f.Game.Buttons().FirstOrDefault(b => b.StartsWith(Result.Trim()) && b.EndsWith("CloseButton"));
-                    if (close != null) f.Click(close);
+                    string close = null;
+                    f.Must(() => (close = f.Game.Buttons().FirstOrDefault(b => b.StartsWith(Result.Trim()) && b.EndsWith("CloseButton"))) != null, 5);
+                    f.Click(close);
                 }
                 f.Click(Tele + "CloseBtn");
                 f.NoExceptionSince(mark);
