@@ -152,6 +152,8 @@ namespace GameServer
                 o.Client.Close();
             }
             s.Account = acc;
+            // A role already in a guild is on its channel from the login (the client tells only changes of its guild).
+            s.Guild = Guilds.Of(state, acc)?.Token;
             s.Portrait = req.Portrait;
             s.Vip = req.Vip;
             var res = TKLoginRes.CreateBuilder().SetIsBlackList(false);

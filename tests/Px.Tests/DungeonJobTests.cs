@@ -179,8 +179,8 @@ namespace Px.Tests
                 Assert.Contains(Legend + "Dungeons/Dungeon" + today, f.Game.Buttons());
                 Assert.DoesNotContain(Legend + "Dungeons/Dungeon" + (today + 1) % 3, f.Game.Buttons());
                 f.Shown(() => f.Click(Legend + "Dungeons/Dungeon" + today), o => o.Any(l => l.EndsWith("(LegendaryChallengeLevelsView)")));
-                // The second level wants level 17.
-                Tip(() => f.Click(Levels + "_scrollRect/Levels/Level1", 0), TxtConst.Instance.LegendChallengeLevelLock);
+                // The second level wants level 17 (the role's fights may have raised it that far).
+                if (f.Account.Role.Level < 17) Tip(() => f.Click(Levels + "_scrollRect/Levels/Level1", 0), TxtConst.Instance.LegendChallengeLevelLock);
                 long gold = Server(r => r.Gold.Gold);
                 for (int i = 1; i <= 2; i++)
                 {
