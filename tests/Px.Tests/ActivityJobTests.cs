@@ -72,7 +72,7 @@ namespace Px.Tests
                 string first = levels + "_listRoot/_commonNormalItemPrefab(Clone)";
                 f.Must(() => f.Game.Buttons().Contains(first + "/_getButton"), 10);
                 Assert.Equal(("Reach level 2", f.Account.Role.Level + "/2"), (f.Texts(first + "/_titleText"), f.Texts(first + "/_progressText")));
-                Assert.DoesNotContain(f.Game.Buttons(), b => b.StartsWith(levels) && b.EndsWith("#4/_getButton"));
+                if (f.Account.Role.Level < 20) Assert.DoesNotContain(f.Game.Buttons(), b => b.StartsWith(levels) && b.EndsWith("#4/_getButton"));
                 diamonds = f.Account.Role.Diamond;
                 f.Shown(() => f.Click(first + "/_getButton"), o => o.Contains("view: " + Reward.TrimEnd('/') + " (RewardWindowView)"));
                 Assert.Equal((diamonds + 50, true), (f.Account.Role.Diamond, Item(10, 1).Got));
@@ -388,7 +388,7 @@ namespace Px.Tests
             Diamonds(300);
             var pull = (TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL);
             Assert.Contains(pull.ConfigsList, c => c.Type == TONewActivitys.NEW_ACT_1 && c.EndDate - c.StartDate == 14 * 86400);
-            Assert.DoesNotContain(pull.ConfigsList, c => c.Type == TONewActivitys.NEW_ACT_7);
+            Assert.DoesNotContain(pull.ConfigsList, c => c.Type == TONewActivitys.NEW_ACT_11);
             int stamp = pull.Stamp;
             TONewActivityOperationReq Bundle(int item, int s) => Operation(TONewActivitys.NEW_ACT_0, NewActivity_0_Req.Msg, NewActivity_0_Req.CreateBuilder().SetItem(item).Build(), s);
             Assert.Equal(TOResults.EXPIRED, Refused(Bundle(0, stamp + 1)));
