@@ -13,7 +13,7 @@ namespace DalneLio.Px
     /// <summary>
     ///     网络模块
     /// </summary>
-    public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver
+    public class NetModel : SingletonModelBase<NetModel>, INetStateReceiver, IDisposable
     {
         /// <summary>
         /// This caps both the recommended list and the stored recent-login list.
@@ -37,6 +37,15 @@ namespace DalneLio.Px
             // The constructor registers this instance as the receiver of network state and push
             // messages.
             NetReciverManager.RegisterNetStateReceiver(this);
+        }
+
+        /// <summary>
+        ///     A logout disposes this model: it stops receiving, so the next login's NetModel is the only one that handles a disconnect.
+        /// </summary>
+        public new void Dispose()
+        {
+            NetReciverManager.UnRegisterNetStateReceiver(this);
+            base.Dispose();
         }
 
         private List<string> GetRecentLoginServerId()

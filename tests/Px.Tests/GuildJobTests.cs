@@ -447,11 +447,13 @@ namespace Px.Tests
                 Ensure();
                 f.Cheat("item diamond 100");
                 steward.Diamonds(f, 100);
-                // The day's first look at the packets makes the guild's own (its research's parts), told on the guild's chat.
+                // The day's first look at the packets makes the guild's own (its research's parts), told on the guild's chat
+                // (unless a login's look, made before its chat connects, came first).
+                bool told = !Mine.RedPackets.Any(p => p.System);
                 Open("Gift");
                 f.Must(() => f.Texts(View + "panels/send/canSendCountText") == "1/1", 5);
                 Click(View + "tabs/guild", 1);
-                f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && r.IsSystemRedPacket), 5);
+                if (told) f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && r.IsSystemRedPacket), 5);
                 Assert.Equal(new[] { 5000, 50 }, Mine.RedPackets.Where(p => p.System).Select(p => p.Total));
                 steward.Ok(TOCmds.GUILD_RED_PACKET_SEND, GuildRedPacketSendReq.CreateBuilder().SetType(3).Build());
                 f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && !r.IsSystemRedPacket), 5);

@@ -112,12 +112,10 @@ namespace Px.Tests
             int mark = f.Mark;
             try
             {
-                // Without a guild (the guild jobs found the role's): only the tip.
                 if (!GuildModel.Instance.HasGuild)
                 {
                     Assert.True(Tip(f.Shown(() => f.Click(GameFixture.Tiles + "ResourceFight"), o => Tip(o, TxtConst.Instance.ResourceFightNotInGuild)), TxtConst.Instance.ResourceFightNotInGuild));
-                    f.NoExceptionSince(mark);
-                    return;
+                    new GuildJobTests(f).Ensure();
                 }
                 f.Cheat("item diamond 100");
                 f.Cheat("item gold 10000");
