@@ -113,9 +113,7 @@ namespace GameServer
                 .SetScore(a.Score + (win ? WinScore : Limit(c.State, TOLimits.ARENA_LOSE_SCORE_LMT))).SetBestRanking(Math.Min(a.BestRanking, now))).Build();
             if (Proto.IsSet(other.Role, Proto.FieldOf(typeof(TORole), "Arena")) && other.Role.Arena.BestRanking > otherNow)
                 other.Role = other.Role.ToBuilder().SetArena(other.Role.Arena.ToBuilder().SetBestRanking(otherNow)).Build();
-            string key = Guid.NewGuid().ToString("N");
-            c.State.Results[key] = Game.Message(TOCmds.BATTLE_VIDEO, Proto.ExtOf(typeof(TOBattleVideoRes), typeof(TOMessage)),
-                TOBattleVideoRes.CreateBuilder().AddRangeEvents((IEnumerable<TOBattleEvent>)Proto.Get(res, "Events")).Build());
+            string key = c.State.Keep(TOCmds.BATTLE_VIDEO, TOBattleVideoRes.CreateBuilder().AddRangeEvents((IEnumerable<TOBattleEvent>)Proto.Get(res, "Events")).Build());
             History(c.State, c.Account, other, true, win, mine, now - mine, key);
             History(c.State, other, c.Account, false, !win, theirs, otherNow - theirs, key);
             c.State.Push(other, TOCmds.ARENA_NOTICE, TOArenaNotice.DefaultInstance);

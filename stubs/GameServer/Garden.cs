@@ -199,8 +199,7 @@ namespace GameServer
             (winner.Hp, loser.Hp, loser.Dead, me.Box, other.Box) = (Math.Max(1, hp), 0, Now, -1, -1);
             TOGardenVideo video = TOGardenVideo.CreateBuilder().AddRangeOffHeros(VideoHeroes(c.State, c.Account)).AddRangeDefHeros(VideoHeroes(c.State, other.Account))
                 .SetWinnerHp(winner.Hp).BuildPartial();
-            string key = Guid.NewGuid().ToString("N");
-            c.State.Results[key] = Game.Message(TOCmds.GARDEN_VIDEO, Proto.ExtOf(typeof(TOGardenVideoRes), typeof(TOMessage)), TOGardenVideoRes.CreateBuilder().SetVideo(video).BuildPartial());
+            string key = c.State.Keep(TOCmds.GARDEN_VIDEO, TOGardenVideoRes.CreateBuilder().SetVideo(video).BuildPartial());
             var replay = (TOGardenReplay)Proto.Complete(TOGardenReplay.CreateBuilder().SetWin(battle.Win).SetOff(ReplayPlayer(c.State, me)).SetDef(ReplayPlayer(c.State, other)).SetVideoKey(key).BuildPartial());
             foreach (Account a in new[] { c.Account, other.Account })
             {

@@ -92,7 +92,7 @@ namespace GameServer
                     .AddRangeRounds(m.Rounds.Select(round => TOGuildMatchRound.CreateBuilder().AddRangeResults(round.Select(x => TOGuildMatchResult.CreateBuilder()
                         .SetOffRoleId(x.Off).SetDefRoleId(x.Def).SetOffWin(x.OffWin).SetHpRemain(x.Hp).SetVideoKey(x.Video).Build())).Build()));
                 var results = TOGuildMatchResults.CreateBuilder().SetType(TOGuildMatchTypes.POINTS_MATCH).SetExtension(TOPointsGuildMatchResults.Results, points.Build()).Build();
-                return c.Reply(("ResultsKey", Keep(c, TOCmds.GUILD_MATCH_RESULTS_DATA, TOGuildMatchResultsDataRes.CreateBuilder().SetResults(results).Build())),
+                return c.Reply(("ResultsKey", c.State.Keep(TOCmds.GUILD_MATCH_RESULTS_DATA, TOGuildMatchResultsDataRes.CreateBuilder().SetResults(results).Build())),
                     ("Countdown", Phase(c).countdown));
             };
             // The guilds by their points and the members by their longest run of won fights: in all, and in each of the last days played.
@@ -111,7 +111,7 @@ namespace GameServer
                 var data = TOGuildMatchRankingListDataRes.CreateBuilder()
                     .SetTotal(List(played.Select(x => x.g).Distinct().Select(g => (g, g.MatchScore)), played.SelectMany(x => x.r.Roles)))
                     .AddRangeGames(days.Select(d => List(played.Where(x => x.r.Day == d).Select(x => (x.g, x.r.Points)), played.Where(x => x.r.Day == d).SelectMany(x => x.r.Roles))));
-                return c.Reply(("RankingKey", Keep(c, TOCmds.GUILD_MATCH_RANKING_LIST_DATA, data.Build())));
+                return c.Reply(("RankingKey", c.State.Keep(TOCmds.GUILD_MATCH_RANKING_LIST_DATA, data.Build())));
             };
             rules[typeof(TOGuildMatchBuyReq)] = c =>
             {
@@ -139,13 +139,6 @@ namespace GameServer
         static DateTime Now => DateTime.UtcNow + Clock;
 
         /// <summary>A reply kept under a new key for the chat server's TK_GetResult.</summary>
-        static string Keep(Call c, TOCmds cmd, IMessageLite data)
-        {
-            string key = Guid.NewGuid().ToString("N");
-            c.State.Results[key] = Game.Message(cmd, Proto.ExtOf(data.GetType(), typeof(TOMessage)), data);
-            return key;
-        }
-
         static TOGuildMatchRole Role(Call c, MatchRole r)
         {
             Account a = c.State.ById(r.RoleId);
@@ -201,7 +194,7 @@ namespace GameServer
                     loser.Run = 0;
                     int hp = (int)(Full * winner.Current.Sum(f => f?.Hp ?? 0) / (double)Math.Max(1, winner.Current.Sum(f => f?.FullHp ?? 0)));
                     round.Add(new MatchFight { Off = att.RoleId, Def = def.RoleId, OffWin = battle.Win, Hp = Math.Max(1, hp),
-                        Video = Keep(c, TOCmds.BATTLE_VIDEO, TOBattleVideoRes.CreateBuilder().AddRangeEvents(events).Build()) });
+                        Video = c.State.Keep(TOCmds.BATTLE_VIDEO, TOBattleVideoRes.CreateBuilder().AddRangeEvents(events).Build()) });
                 }
                 rounds.Add(round);
             }

@@ -50,6 +50,14 @@ namespace GameServer
         public int GuildStamp;
         /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
         public readonly Dictionary<string, TOMessage> Results = new Dictionary<string, TOMessage>();
+
+        /// <summary>Keeps a game reply under a new key in Results and returns the key.</summary>
+        public string Keep(TOCmds cmd, IMessageLite data)
+        {
+            string key = Guid.NewGuid().ToString("N");
+            Results[key] = Game.Message(cmd, Proto.ExtOf(data.GetType(), typeof(TOMessage)), data);
+            return key;
+        }
         /// <summary>Billing: store receipts are refused (unpaid) unless a test sets this.</summary>
         public bool PaymentsAccepted;
         public readonly string ResFolder;
