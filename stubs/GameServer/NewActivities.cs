@@ -3,6 +3,8 @@
 // as the type's extension messages by field name, articles as {type, id, count}, and what a type draws from, "pool"). The
 // list the activity window shows is new_activity_info (the client's). A role's data is kept in its list "NewActivities";
 // operations by type, score rewards, rankings by score, events (marquees, rare rewards left) and the group buy's people pushed.
+// The recharge ranking's score is the money paid since the role first met it; the time-limited agent's free draw comes back
+// each day; a config's RewardDate (days after the server's start in the table) goes to the client as its time.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -17,6 +19,7 @@ namespace GameServer
     {
         const string Table = "activity_new_config", Kept = "NewActivities";
         const int Multi = 10, WheelSlots = 9;
+        const string PaidMark = "NewActivityPaid";
         static readonly Random Random = new Random();
         /// <summary>The marquees by type (news of the players' rare finds), numbered from 1; the rare rewards found by type.</summary>
         static readonly Dictionary<TONewActivitys, List<string>> Marquees = new Dictionary<TONewActivitys, List<string>>();
@@ -52,7 +55,7 @@ namespace GameServer
             rules[typeof(TONewActivityScoreRewardReq)] = c =>
             {
                 var req = c.Req<TONewActivityScoreRewardReq>();
-                NewActivitiesB.Paid(c);
+                Paid(c);
                 IMessageLite config = ConfigOf(c, Row(c, req.Stamp, req.Type)), data = DataOf(c, req.Type);
                 var rewards = ((IEnumerable)(Proto.Get(config, "ScoreRewards") ?? Proto.Get(config, "Rewards"))).Cast<TONumberNRewards>().ToList();
                 int score = (int)(Proto.Get(data, "Score") ?? Proto.Get(data, "Progress"));
@@ -69,7 +72,7 @@ namespace GameServer
             rules[typeof(TONewActivityRankingListReq)] = c =>
             {
                 var req = c.Req<TONewActivityRankingListReq>();
-                NewActivitiesB.Paid(c);
+                Paid(c);
                 Row(c, req.Stamp, req.Type);
                 var ranked = c.State.Accounts.Select(a => (a, score: Score(a, req.Type))).Where(x => x.score > 0).OrderByDescending(x => x.score).ToList();
                 return c.Reply(("MyRanking", ranked.FindIndex(x => x.a == c.Account)), ("Rankings", ranked.Take(30).Select(x => TONewActivityRanking.CreateBuilder()
@@ -83,7 +86,7 @@ namespace GameServer
                 Ext ext = Ext(typeof(TONewActivityEvent), req.Type, "Event") ?? throw new Refusal(TOResults.BAD_PARAM);
                 List<string> news = Marquees.TryGetValue(req.Type, out var m) ? m : new List<string>();
                 var fields = new List<(string, object)> { ("Marquee", TONewActivityMarquee.CreateBuilder().SetMqStamp(news.Count).AddRangeMarquee(news.Skip(Math.Max(0, req.MaStamp))).Build()) };
-                fields.AddRange(NewActivitiesC.Event(c, req.Type, ConfigOf(c, row)));
+                fields.AddRange(NewActivityResourceFight.Event(c, req.Type, ConfigOf(c, row)));
                 if (req.Type == TONewActivitys.NEW_ACT_5)
                     fields.Add(("RareRewards", Pool(row, "rare").Select((r, i) => NewActivity_5_RareReward.CreateBuilder().SetReward(r.article)
                         .SetCount(Math.Max(0, r.count - (RareFound.TryGetValue(req.Type, out var f) && f.TryGetValue(i, out int n) ? n : 0))).Build())));
@@ -96,7 +99,7 @@ namespace GameServer
         /// <summary>After each request: the spending activities count the diamonds spent, the support the diamond draws.</summary>
         public static void Count(Call c, int spent)
         {
-            NewActivitiesB.Paid(c);
+            Paid(c);
             foreach (JsonElement row in Open(c))
             {
                 var type = (TONewActivitys)State.Int(row, "type");
@@ -106,7 +109,7 @@ namespace GameServer
                 if (type == TONewActivitys.NEW_ACT_2 && (c.Request is TOSingleDrawReq s && Supported(s.Type) || c.Request is TOMultiDrawReq m && Supported(m.Type)))
                     Keep(c, type, Proto.With(data, ("Score", (int)Proto.Get(data, "Score") + ((NewActivity_2_Config)ConfigOf(c, row)).Score * (c.Request is TOMultiDrawReq ? Multi : 1))));
             }
-            NewActivitiesA.Count(c);
+            NewActivityTotalStrike.Count(c);
         }
 
         /// <summary>The draws the support counts (as the client's model does): with diamonds or a phone card.</summary>
@@ -115,8 +118,8 @@ namespace GameServer
         /// <summary>A new day: the daily spending starts again.</summary>
         public static void NewDay(Call c)
         {
-            NewActivitiesA.NewDay(c);
-            NewActivitiesB.NewDay(c);
+            NewActivityTotalStrike.NewDay(c);
+            AgentNewDay(c);
             if (Open(c).Any(r => State.Int(r, "type") == (int)TONewActivitys.NEW_ACT_12))
                 Keep(c, TONewActivitys.NEW_ACT_12, Proto.With(DataOf(c, TONewActivitys.NEW_ACT_12), ("Progress", 0), ("Mask", new long[0])));
         }
@@ -235,9 +238,44 @@ namespace GameServer
                     Keep(c, type, d.ToBuilder().SetFree(d.Free && !free).SetScore(d.Score + (multi ? cfg.Score10 : cfg.Score)).Build());
                     return NewActivity_9_Res.CreateBuilder().AddRangeRewards(got).Build();
                 }
+                case TONewActivitys.NEW_ACT_4:
+                    return NewActivityTotalStrike.Operate(c, config, data, req);
+                case TONewActivitys.NEW_ACT_6:
+                    return NewActivityRelics.Operate(c, row, req, config, data);
+                case TONewActivitys.NEW_ACT_7:
+                    return NewActivityResourceFight.Operate(c, type, req, config, data);
             }
-            return NewActivitiesB.Operate(c, row, type, req, config, data) ?? NewActivitiesC.Operate(c, type, req, config, data) ?? NewActivitiesA.Operate(c, type, config, data, req);
+            throw new Refusal(TOResults.BAD_PARAM);
         }
+
+        /// <summary>The recharge ranking's score: the money paid since the last count (the first count only marks it).</summary>
+        static void Paid(Call c)
+        {
+            bool open = Open(c).Any(r => State.Int(r, "type") == (int)TONewActivitys.NEW_ACT_8);
+            int paid = c.Role.Vip.Paid;
+            if (!c.Account.Lists.TryGetValue(PaidMark, out var mark) || mark.Count == 0)
+            {
+                c.Account.Lists[PaidMark] = new List<IMessageLite> { TOIntPair.CreateBuilder().SetOne(paid).SetTwo(0).Build() };
+                return;
+            }
+            int before = ((TOIntPair)mark[0]).One;
+            if (paid == before) return;
+            mark[0] = TOIntPair.CreateBuilder().SetOne(paid).SetTwo(0).Build();
+            if (!open || paid < before) return;
+            var data = (NewActivity_8_Data)DataOf(c, TONewActivitys.NEW_ACT_8);
+            Keep(c, TONewActivitys.NEW_ACT_8, data.ToBuilder().SetScore(data.Score + paid - before).Build());
+        }
+
+        /// <summary>A new day: the agent's free draw is back.</summary>
+        static void AgentNewDay(Call c)
+        {
+            if (Open(c).Any(r => State.Int(r, "type") == (int)TONewActivitys.NEW_ACT_9))
+                Keep(c, TONewActivitys.NEW_ACT_9, Proto.With(DataOf(c, TONewActivitys.NEW_ACT_9), ("Free", true)));
+        }
+
+        /// <summary>The config's RewardDate (days after the server's start in the table) as the client reads it: its time in seconds.</summary>
+        static IMessageLite Dated(Call c, IMessageLite config) => Proto.Get(config, "RewardDate") is int days
+            ? Proto.With(config, ("RewardDate", (c.State.Time().StartDate + days) * 86400)) : config;
 
         /// <summary>The type's row, refused when the client's stamp is old (EXPIRED: it pulls again) or the type is not open (FORBIDDEN).</summary>
         static JsonElement Row(Call c, int stamp, TONewActivitys type)
@@ -269,7 +307,7 @@ namespace GameServer
         internal static IMessageLite ConfigOf(Call c, JsonElement row)
         {
             Ext ext = Ext(typeof(TONewActivityConfig), (TONewActivitys)State.Int(row, "type"), "Config");
-            return NewActivitiesB.Dated(c, Proto.Complete(row.TryGetProperty("config", out JsonElement cfg) ? FromJson(ext.Payload, cfg) : Proto.Fill(ext.Payload, f => null)));
+            return Dated(c, Proto.Complete(row.TryGetProperty("config", out JsonElement cfg) ? FromJson(ext.Payload, cfg) : Proto.Fill(ext.Payload, f => null)));
         }
 
         /// <summary>The role's data of the type: kept, else the new role's from the table (the turntable's wheel filled).</summary>
@@ -291,7 +329,7 @@ namespace GameServer
         {
             IMessageLite data = DataOf(c, type);
             if (type == TONewActivitys.NEW_ACT_0) data = Proto.With(data, ("Peoples", People(c)));
-            if (type == TONewActivitys.NEW_ACT_7) data = NewActivitiesC.Shown(c, type, data, ConfigOf(c, Open(c).First(r => State.Int(r, "type") == (int)type)));
+            if (type == TONewActivitys.NEW_ACT_7) data = NewActivityResourceFight.Shown(c, type, data, ConfigOf(c, Open(c).First(r => State.Int(r, "type") == (int)type)));
             object b = TONewActivityData.CreateBuilder().SetType(type);
             Proto.With(b, Ext(typeof(TONewActivityData), type, "Data"), data);
             return (TONewActivityData)Proto.Build(b);

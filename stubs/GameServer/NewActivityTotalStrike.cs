@@ -1,4 +1,4 @@
-// Stand-in for the game's servers: the total strike of the new activities (NEW_ACT_4; the others are in NewActivities.cs).
+// Stand-in for the game's servers: the total strike of the new activities (type 4) beside NewActivities (the framework).
 // Its day's counters (gold and popcorn spent, seen from the role after each request) are kept in the role's data; a task's
 // reward is given once its counter reaches the task's progress, with the task's score; a new day starts the counters again.
 using System;
@@ -10,17 +10,13 @@ using com.garratia.trash;
 
 namespace GameServer
 {
-    public static class NewActivitiesA
+    public static class NewActivityTotalStrike
     {
         const string Marks = "NewActivityMarks";
 
-        // No rules of its own: the operation, score reward and ranking go through NewActivities' rules.
-        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules) { }
-
-        /// <summary>The operations of the kinds NewActivities leaves to this class.</summary>
-        internal static IMessageLite Operate(Call c, TONewActivitys type, IMessageLite config, IMessageLite data, IMessageLite req)
+        /// <summary>Its operation (the score reward and ranking go through NewActivities' rules).</summary>
+        internal static IMessageLite Operate(Call c, IMessageLite config, IMessageLite data, IMessageLite req)
         {
-            if (type != TONewActivitys.NEW_ACT_4) throw new Refusal(TOResults.BAD_PARAM);
             // A task's reward: its group (Task) and place (Progress), once the group's counter reaches it and not taken yet.
             var cfg = (NewActivity_4_Config)config;
             var d = (NewActivity_4_Data)data;
@@ -31,7 +27,7 @@ namespace GameServer
             if (Counter(d, r.Task, r.Progress) < task.Progress || (masks[r.Task] & (1 << r.Progress)) != 0) throw new Refusal(TOResults.FORBIDDEN);
             masks[r.Task] |= 1 << r.Progress;
             c.State.Give(c.Account, task.RewardsList);
-            NewActivities.Keep(c, type, d.ToBuilder().ClearTaskMask().AddRangeTaskMask(masks).SetScore(d.Score + task.Score).Build());
+            NewActivities.Keep(c, TONewActivitys.NEW_ACT_4, d.ToBuilder().ClearTaskMask().AddRangeTaskMask(masks).SetScore(d.Score + task.Score).Build());
             return NewActivity_4_Res.DefaultInstance;
         }
 

@@ -11,7 +11,7 @@ using com.garratia.trash;
 
 namespace GameServer
 {
-    public static class NewActivitiesC
+    public static class NewActivityResourceFight
     {
         const TONewActivitys Type = TONewActivitys.NEW_ACT_7;
         /// <summary>The bosses by (day, shop): the hurt by guild id (its name), the one who dealt the last blow and their guild.</summary>
@@ -67,10 +67,9 @@ namespace GameServer
         }
 
         /// <summary>The operations: -1 a boss's progress by guild, -2 a fight (after the cooldown), -3 a fight at once at the price,
-        /// 0.. an item of a held shop bought (null: not this type).</summary>
+        /// 0.. an item of a held shop bought.</summary>
         internal static IMessageLite Operate(Call c, TONewActivitys type, IMessageLite req, IMessageLite config, IMessageLite data)
         {
-            if (type != Type) return null;
             var cfg = (NewActivity_7_Config)config;
             var d = (NewActivity_7_Data)data;
             var r = (NewActivity_7_Req)req;
