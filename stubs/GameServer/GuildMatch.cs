@@ -9,16 +9,6 @@ using com.garratia.trash;
 
 namespace GameServer
 {
-    /// <summary>The match's day (guild: matchSignUpEnd, matchCombatEnd, seconds into the UTC day): members sign up until the first,
-    /// the guilds fight until the second, then the day's match is over until midnight. A member signs up with a team for each of the
-    /// day's kinds (guild: matchTeams, hero types of the hero table), up to four of its own heroes of that kind, a hero in one team
-    /// only; signing up again changes the teams. Match coins (GUILD_MATCH_COIN) buy the rewards of guild_match_reward (price).
-    /// The first request once the combat phase has come plays the day's points matches: the signed-up guilds paired by their score
-    /// (one left over plays none). A match goes in rounds: the members still in are paired in order, the attacking guild taking turns;
-    /// each fights with its team of the first kind it has not lost yet (its heroes with the guild's match buff, guild_match_buff_level
-    /// atk); the winner goes on with what is left of its team, the loser has lost that team; a member without a partner has a bye.
-    /// The guild whose members still have teams when the other's have none wins. Points: matchFightPoints a fight won, matchWinPoints
-    /// the match won (guild); each member gets by mail matchWinCoins or matchLoseCoins, and matchFightCoins a fight won, in match coins.</summary>
     /// <summary>A guild's played match: its day, the opponent, both sides' members, the rounds' fights; the points it got.</summary>
     public sealed class MatchRecord
     {
@@ -43,6 +33,16 @@ namespace GameServer
         public string Video;
     }
 
+    /// <summary>The match's day (guild: matchSignUpEnd, matchCombatEnd, seconds into the UTC day): members sign up until the first,
+    /// the guilds fight until the second, then the day's match is over until midnight. A member signs up with a team for each of the
+    /// day's kinds (guild: matchTeams, hero types of the hero table), up to four of its own heroes of that kind, a hero in one team
+    /// only; signing up again changes the teams. Match coins (GUILD_MATCH_COIN) buy the rewards of guild_match_reward (price).
+    /// The first request once the combat phase has come plays the day's points matches: the signed-up guilds paired by their score
+    /// (one left over plays none). A match goes in rounds: the members still in are paired in order, the attacking guild taking turns;
+    /// each fights with its team of the first kind it has not lost yet (its heroes with the guild's match buff, guild_match_buff_level
+    /// atk); the winner goes on with what is left of its team, the loser has lost that team; a member without a partner has a bye.
+    /// The guild whose members still have teams when the other's have none wins. Points: matchFightPoints a fight won, matchWinPoints
+    /// the match won (guild); each member gets by mail matchWinCoins or matchLoseCoins, and matchFightCoins a fight won, in match coins.</summary>
     public static class GuildMatch
     {
         const int TeamSize = 4, Day = 86400, Games = 7, Full = 100;
@@ -138,7 +138,7 @@ namespace GameServer
 
         static DateTime Now => DateTime.UtcNow + Clock;
 
-        /// <summary>A reply kept under a new key for the chat server's TK_GetResult.</summary>
+        /// <summary>A member's part as the results show it: its name, head, level and vip, its teams.</summary>
         static TOGuildMatchRole Role(Call c, MatchRole r)
         {
             Account a = c.State.ById(r.RoleId);

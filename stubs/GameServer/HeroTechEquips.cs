@@ -36,9 +36,7 @@ namespace GameServer
                 TOTechEquip piece;
                 if (req.From >= 0)
                 {
-                    TOHero from = Heroes.Hero(c, req.From);
-                    piece = from.TechEquipsList.FirstOrDefault(e => e.Pos == req.FromPos) ?? throw new Refusal(TOResults.DATA_ERROR);
-                    Heroes.SetHero(c, req.From, from.ToBuilder().ClearTechEquips().AddRangeTechEquips(from.TechEquipsList.Where(e => e.Pos != req.FromPos)).Build());
+                    piece = TakeOff(c, req.From, req.FromPos);
                     to = Heroes.Hero(c, req.ToHero);
                 }
                 else
@@ -51,17 +49,14 @@ namespace GameServer
                 }
                 if (c.Role.Level < State.Int(Heroes.Row(c, "skill_equip_pos", "pos", piece.Pos), "openLevel")) throw new Refusal(TOResults.NEED_LEVEL);
                 TOTechEquip old = to.TechEquipsList.FirstOrDefault(e => e.Pos == piece.Pos);
-                if (old != null) SetBag(c, Bag(c).Append(TOTechEquipInBag.CreateBuilder().SetEquip(old).SetNewMark(false).Build()));
+                if (old != null) ToBag(c, old);
                 Heroes.SetHero(c, req.ToHero, to.ToBuilder().ClearTechEquips().AddRangeTechEquips(to.TechEquipsList.Where(e => e.Pos != piece.Pos).Append(piece)).Build());
                 return c.Reply();
             };
             rules[typeof(TOTechEquipOffReq)] = c =>
             {
                 var req = c.Req<TOTechEquipOffReq>();
-                TOHero hero = Heroes.Hero(c, req.HeroId);
-                TOTechEquip piece = hero.TechEquipsList.FirstOrDefault(e => e.Pos == req.Pos) ?? throw new Refusal(TOResults.DATA_ERROR);
-                Heroes.SetHero(c, req.HeroId, hero.ToBuilder().ClearTechEquips().AddRangeTechEquips(hero.TechEquipsList.Where(e => e.Pos != req.Pos)).Build());
-                SetBag(c, Bag(c).Append(TOTechEquipInBag.CreateBuilder().SetEquip(piece).SetNewMark(false).Build()));
+                ToBag(c, TakeOff(c, req.HeroId, req.Pos));
                 return c.Reply();
             };
             rules[typeof(TOTechEquipLevelUpReq)] = c =>
@@ -133,6 +128,18 @@ namespace GameServer
 
         static void SetBag(Call c, IEnumerable<TOTechEquipInBag> list) =>
             c.Role = c.Role.ToBuilder().SetBag(c.Role.Bag.ToBuilder().ClearTechEquips().AddRangeTechEquips(list.ToList())).Build();
+
+        /// <summary>The hero's piece in the slot, taken from it.</summary>
+        static TOTechEquip TakeOff(Call c, int heroId, int pos)
+        {
+            TOHero hero = Heroes.Hero(c, heroId);
+            TOTechEquip piece = hero.TechEquipsList.FirstOrDefault(e => e.Pos == pos) ?? throw new Refusal(TOResults.DATA_ERROR);
+            Heroes.SetHero(c, heroId, hero.ToBuilder().ClearTechEquips().AddRangeTechEquips(hero.TechEquipsList.Where(e => e.Pos != pos)).Build());
+            return piece;
+        }
+
+        /// <summary>A piece put back at the bag's end (not new).</summary>
+        static void ToBag(Call c, TOTechEquip piece) => SetBag(c, Bag(c).Append(TOTechEquipInBag.CreateBuilder().SetEquip(piece).SetNewMark(false).Build()));
 
         /// <summary>The piece a request names: a hero's (heroId, its slot) or, for heroId -1, the bag's (its index).</summary>
         static TOTechEquip Get(Call c, int heroId, int pos)

@@ -86,7 +86,7 @@ namespace GameServer
                 Ext ext = Ext(typeof(TONewActivityEvent), req.Type, "Event") ?? throw new Refusal(TOResults.BAD_PARAM);
                 List<string> news = Marquees.TryGetValue(req.Type, out var m) ? m : new List<string>();
                 var fields = new List<(string, object)> { ("Marquee", TONewActivityMarquee.CreateBuilder().SetMqStamp(news.Count).AddRangeMarquee(news.Skip(Math.Max(0, req.MaStamp))).Build()) };
-                fields.AddRange(NewActivityResourceFight.Event(c, req.Type, ConfigOf(c, row)));
+                if (req.Type == TONewActivitys.NEW_ACT_7) fields.Add(NewActivityResourceFight.Event(c, ConfigOf(c, row)));
                 if (req.Type == TONewActivitys.NEW_ACT_5)
                     fields.Add(("RareRewards", Pool(row, "rare").Select((r, i) => NewActivity_5_RareReward.CreateBuilder().SetReward(r.article)
                         .SetCount(Math.Max(0, r.count - (RareFound.TryGetValue(req.Type, out var f) && f.TryGetValue(i, out int n) ? n : 0))).Build())));
@@ -243,7 +243,7 @@ namespace GameServer
                 case TONewActivitys.NEW_ACT_6:
                     return NewActivityRelics.Operate(c, row, req, config, data);
                 case TONewActivitys.NEW_ACT_7:
-                    return NewActivityResourceFight.Operate(c, type, req, config, data);
+                    return NewActivityResourceFight.Operate(c, req, config, data);
             }
             throw new Refusal(TOResults.BAD_PARAM);
         }
@@ -329,7 +329,7 @@ namespace GameServer
         {
             IMessageLite data = DataOf(c, type);
             if (type == TONewActivitys.NEW_ACT_0) data = Proto.With(data, ("Peoples", People(c)));
-            if (type == TONewActivitys.NEW_ACT_7) data = NewActivityResourceFight.Shown(c, type, data, ConfigOf(c, Open(c).First(r => State.Int(r, "type") == (int)type)));
+            if (type == TONewActivitys.NEW_ACT_7) data = NewActivityResourceFight.Shown(c, data, ConfigOf(c, Open(c).First(r => State.Int(r, "type") == (int)type)));
             object b = TONewActivityData.CreateBuilder().SetType(type);
             Proto.With(b, Ext(typeof(TONewActivityData), type, "Data"), data);
             return (TONewActivityData)Proto.Build(b);

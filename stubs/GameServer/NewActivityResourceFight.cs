@@ -19,8 +19,6 @@ namespace GameServer
         static readonly Dictionary<(int day, int shop), Boss> Bosses = new Dictionary<(int, int), Boss>();
         static readonly Dictionary<Account, long> LastFight = new Dictionary<Account, long>();
 
-        public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules) { }
-
         static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
         static Boss BossOf(Call c, int shop)
@@ -36,9 +34,8 @@ namespace GameServer
 
         /// <summary>The role's data as the client gets it: the shops its guild holds today and, as Cd, the seconds since its last
         /// fight (at most the config's Cd: the client counts its cooldown down from the last fight it makes of it).</summary>
-        internal static IMessageLite Shown(Call c, TONewActivitys type, IMessageLite data, IMessageLite config)
+        internal static IMessageLite Shown(Call c, IMessageLite data, IMessageLite config)
         {
-            if (type != Type) return data;
             var cfg = (NewActivity_7_Config)config;
             Guild g = Guilds.Of(c.State, c.Account);
             var held = Enumerable.Range(0, cfg.ShopsCount).Where(s => g != null && Holder(c, cfg, s) == g.Id);
@@ -53,22 +50,21 @@ namespace GameServer
         }
 
         /// <summary>The bosses' states (the hurt dealt, the holding guild) for the event request.</summary>
-        internal static IEnumerable<(string, object)> Event(Call c, TONewActivitys type, IMessageLite config)
+        internal static (string, object) Event(Call c, IMessageLite config)
         {
-            if (type != Type) return Enumerable.Empty<(string, object)>();
             var cfg = (NewActivity_7_Config)config;
-            return new[] { ("Boss", (object)Enumerable.Range(0, cfg.ShopsCount).Select(s =>
+            return ("Boss", Enumerable.Range(0, cfg.ShopsCount).Select(s =>
             {
                 Boss b = BossOf(c, s);
                 int holder = Holder(c, cfg, s);
                 return NewActivity_7_BossStats.CreateBuilder().SetHp(Math.Min(cfg.GetShops(s).BossHp, b.Hurt.Sum(h => h.Value.hurt)))
                     .SetGuildId(holder).SetGuild(holder != 0 ? b.Hurt[holder].name : "").Build();
-            }).ToList()) };
+            }).ToList());
         }
 
         /// <summary>The operations: -1 a boss's progress by guild, -2 a fight (after the cooldown), -3 a fight at once at the price,
         /// 0.. an item of a held shop bought.</summary>
-        internal static IMessageLite Operate(Call c, TONewActivitys type, IMessageLite req, IMessageLite config, IMessageLite data)
+        internal static IMessageLite Operate(Call c, IMessageLite req, IMessageLite config, IMessageLite data)
         {
             var cfg = (NewActivity_7_Config)config;
             var d = (NewActivity_7_Data)data;
@@ -89,7 +85,7 @@ namespace GameServer
                 NewActivities.Pay(c, shop.GetItems(r.Op).Price, 1);
                 c.State.Give(c.Account, new[] { shop.GetItems(r.Op).Item });
                 var purchases = d.PurchaseList.Where(p => p != bought).Append(NewActivity_7_Purchase.CreateBuilder().SetShop(r.Shop).SetItem(r.Op).SetTimes(times + 1).Build());
-                NewActivities.Keep(c, type, d.ToBuilder().ClearPurchase().AddRangePurchase(purchases).Build());
+                NewActivities.Keep(c, Type, d.ToBuilder().ClearPurchase().AddRangePurchase(purchases).Build());
                 return NewActivity_7_Res.DefaultInstance;
             }
             int second = c.State.Time().Seconds, left = shop.BossHp - boss.Hurt.Sum(h => h.Value.hurt);
@@ -104,16 +100,16 @@ namespace GameServer
                 boss.Hurt[g.Id] = (g.Name, before + hurt);
                 bool kill = hurt >= left;
                 int score = cfg.Score + (kill ? cfg.KillScore : 0);
-                var now = (NewActivity_7_Data)NewActivities.DataOf(call, type);
+                var now = (NewActivity_7_Data)NewActivities.DataOf(call, Type);
                 var kept = now.ToBuilder().SetScore(now.Score + score);
                 if (kill) kept.AddShops(r.Shop);
-                NewActivities.Keep(call, type, kept.Build());
+                NewActivities.Keep(call, Type, kept.Build());
                 LastFight[call.Account] = Now;
                 if (kill)
                 {
                     boss.Killer = call.Account.Name;
                     boss.KillerGuild = g.Id;
-                    var notice = TONewActivityDataChanged.CreateBuilder().SetType(type)
+                    var notice = TONewActivityDataChanged.CreateBuilder().SetType(Type)
                         .SetExtension(NewActivity_7_DataChanged.Cgd, NewActivity_7_DataChanged.CreateBuilder().SetShop(r.Shop).Build()).Build();
                     foreach (Account a in call.State.Accounts.Where(a => g.Members.Contains(a.RoleId)))
                         call.State.Push(a, TOCmds.NEW_ACTIVITY_DATA_NOTICE, TONewActivityDataNotice.CreateBuilder().SetNotice(notice).Build());

@@ -213,8 +213,7 @@ namespace Px.Tests
                 f.Click(Table + "CloseBtn");
 
                 f.Shown(() => f.Click(GameFixture.Tiles + "TeleSupport"), o => o.Contains("view: " + Tele.TrimEnd('/') + " (TeleSupportActivityView)"));
-                var support = NewActivity_2_Data.DefaultInstance;
-                support = Data(TONewActivitys.NEW_ACT_2, NewActivity_2_Data.Data) ?? support;
+                var support = Data(TONewActivitys.NEW_ACT_2, NewActivity_2_Data.Data) ?? NewActivity_2_Data.DefaultInstance;
                 f.Game.Wait(2.5f);
                 if (ActivitySupportModel.Instance.SupportValue < ActivitySupportModel.Instance.SingleDrawPrice)
                     f.Shown(() => f.Click(Tele + "DrawButton"), o => Tip(o, TxtConst.Instance.SupportValueNotEnough));
