@@ -18,7 +18,7 @@ namespace Px.Start
             (1, typeof(ActivityCommonNormalView)), (2, typeof(FundActivityView)), (3, typeof(GiftBagExchangeActivityView)),
             (101, typeof(WishPoolActivityView)), (102, typeof(ActivityDiamondBenifitsView)), (103, typeof(PopCornActivityView)),
             (105, typeof(ActivityCommonExchangeView)), (106, typeof(LuckyDrawActivityView)), (114, typeof(ActivityRechargeFiveDaysView)),
-            (120, typeof(ActivityCommonNormalWithDateView)),
+            (120, typeof(ActivityCommonNormalWithDateView)), (500, typeof(MonthCardView)),
         };
 
         /// <summary>The new activities' windows the Home tiles load (Resources paths) and their views.</summary>
@@ -45,6 +45,9 @@ namespace Px.Start
             UnityLoop.RegisterInactive(typeof(ActivityView), "Details");
             foreach (var (prefab, view) in ActivityDetails)
                 UnityLoop.RegisterPart(typeof(ActivityView), "Details/Activity_Group_" + prefab, view, typeof(Canvas));
+            // The month card: its buy button under the part shown without a card, the days left under the one shown with it.
+            UnityLoop.RegisterRef(typeof(MonthCardView), "_luxuryBuyButton", "_buttonObj/_luxuryBuyButton");
+            UnityLoop.RegisterRef(typeof(MonthCardView), "_remainDaysText", "_nodeObj/_remainDaysText");
 
             // The list rows each panel instantiates, and their reward slots.
             Template(typeof(ActivityCommonNormalView), "_commonNormalItemPrefab", typeof(ActivityCommonItemView));

@@ -273,7 +273,8 @@ namespace Px.Tests
         }
 
         // Job 34: the daily tasks from daily_task with their progress (a gold purchase counts), the done one claimed (its reward and exp),
-        // one not done offers no claim; the month card's daily diamonds once the role holds a month card (bought by the test's payment).
+        // one not done offers no claim; the month card's daily diamonds once the role holds a month card (bought by the test's payment),
+        // and Home's month card tile opens its page with the days left.
         [Fact]
         public void DailyTaskClaimedAndTheMonthCardsDailyDiamonds()
         {
@@ -317,6 +318,10 @@ namespace Px.Tests
                     f.Click(Charge + "BtClose", 2);
                 }
                 Assert.True(Role.Vip.MonthCardDate > f.State.Time().Date);
+                const string Page = General + "ActivityRoot(Clone)/_detailAddRoot/Activity_Group_500(Clone)/";
+                f.Shown(() => f.Click(GameFixture.Tiles + "MonthCard", 2), o => o.Any(l => l.EndsWith("(MonthCardView)")));
+                Assert.Equal(string.Format(TxtConst.Instance.MonthCardRemainDays, Role.Vip.MonthCardDate - f.State.Time().Date), f.Texts(Page + "_nodeObj/_remainDaysText"));
+                f.Click(General + "ActivityRoot(Clone)/BtClose", 2);
                 f.Click(GameFixture.Tiles + "Task", 2);
                 string card = null;
                 f.Must(() => (card = Holding(Rows, TxtConst.Instance.DailyTaskMonthcardTitle, "_titleText")) != null, 10);
