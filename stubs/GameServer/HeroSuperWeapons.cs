@@ -1,5 +1,5 @@
 // Stand-in for the game's servers: the super weapons (super_weapon, super_weapon_attribute, super_weapon_star, super_weapon_config,
-// super_weapon_gem_slots): unlocked for its parts (unlockCost), strengthened for gold bars (singleStrengthenPrice) into attribute changes kept pending until
+// super_weapon_gem_slots): unlocked for its parts (SupportingMaterials, as the client takes them), strengthened for gold bars (singleStrengthenPrice) into attribute changes kept pending until
 // accepted or dropped, upgraded a star for its gold and parts once every attribute is at 80% of its max (the star's reward
 // added, up to the max it had), gems set in its slots from the bag (the one taken out back to the bag), equipped on a hero (off any other weapon).
 using System;
@@ -22,7 +22,7 @@ namespace GameServer
                 int id = c.Req<TOSuperWeaponUnlockReq>().Id;
                 JsonElement row = Heroes.Row(c, "super_weapon", "id", id);
                 if (Find(c, id) != null) throw new Refusal(TOResults.FORBIDDEN);
-                Heroes.Take(c, TOArticles.ITEM, Part(row), State.Int(c.State.Rows("super_weapon_config").First(), "unlockCost"));
+                Heroes.Take(c, TOArticles.ITEM, Part(row), State.Int(row.GetProperty("SupportingMaterials"), "count"));
                 var gems = c.State.Rows("super_weapon_gem_slots").Select(_ => -1);
                 Set(c, TOSuperWeapon.CreateBuilder().SetId(id).SetStar(0).AddRangeProperties(Attributes(c, row).Select(_ => 0.0)).AddRangeGems(gems).SetHeroId(-1).Build());
                 return c.Reply();

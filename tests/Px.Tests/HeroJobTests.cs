@@ -451,7 +451,8 @@ namespace Px.Tests
         // Job 13: super weapons (Home's tile): the second weapon, without its parts, shows no build button; the first is built for
         // railgun parts bought in the store, offers no star up before its attributes are at 80% of their max, is strengthened for
         // gold bars (a result dropped, then results of ten kept) until they are, raised a star for gold and parts (the result
-        // window), and a gem is set at one touch and taken out again; the server keeps the weapon, parts, bars, gold and gems.
+        // window; the parts left shown as the server holds them), and a gem is set at one touch and taken out again; the server
+        // keeps the weapon, parts, bars, gold and gems.
         [Fact]
         public void SuperWeaponIsBuiltStrengthenedRaisedAStarAndTakesGems()
         {
@@ -512,6 +513,7 @@ namespace Px.Tests
                 Step(Up, () => Weapon().Star == before.Star + 1);
                 Assert.Equal((parts - 10, gold - 5000), (Items(TOItems.WEAPON_SHARD_12), f.Account.Role.Gold.Gold));
                 f.Click(Root + "QualityNode/ResultWindow/closeButton", 0.5f);
+                Assert.Equal(TxtConst.Instance.SuperWeaponConditionReach + Items(TOItems.WEAPON_SHARD_12) + "/" + model.UpgradeNeedShardNum, f.Texts(Root + "QualityNode/_shadReachText"));
 
                 f.Click(Root + "_jewelBtn");
                 int gems = Gems(), set = Weapon().GemsList.Count(g => g >= 0);
