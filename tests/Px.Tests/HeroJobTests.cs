@@ -296,8 +296,8 @@ namespace Px.Tests
         }
 
         // Job 12: gems (Home's tile): the day's free gold buy and a gold buy of several (gem config prices), three gems fused into one
-        // of the next level for its gold (a gem held fewer than three times is refused with the tip), a gem reformed for diamonds
-        // (gone up a level, or the failure tip); the server keeps the gems, gold and diamonds.
+        // of the next level for its gold (a level 1 gem's bonus reads a few percent; a gem held fewer than three times is refused
+        // with the tip), a gem reformed for diamonds (gone up a level, or the failure tip); the server keeps the gems, gold and diamonds.
         [Fact]
         public void GemsAreBoughtFusedAndReformed()
         {
@@ -330,6 +330,7 @@ namespace Px.Tests
                 f.Click(Gems + "tabs/FIX_GEM/closed", 2);
                 int three = f.Account.Role.Bag.GemsList.First(g => g.Id % 1000 == 1 && g.Count >= 3).Id;
                 f.Click(Listed(three));
+                Assert.Matches(@"\+\d\.\d\d%$", f.Texts(Right + "FIX_GEM/_haveGemInfo"));
                 gold = f.Account.Role.Gold.Gold;
                 int held = Gem(three), next = Gem(three + 1);
                 f.Shown(() => f.Click(Right + "FIX_GEM/_fixBtn"), o => o.Any(l => l.StartsWith("text: NoticeTextView: " + TxtConst.Instance.getLable)));
