@@ -133,7 +133,9 @@ namespace Px.Start
                 for (int c = 0; c < 5; c++) UnityLoop.RegisterPart(typeof(TheaterScreenView), "Seat" + i + "/Place" + c);
             UnityLoop.RegisterPart(typeof(TheaterSeatsView), "HeroPrefab", typeof(TheaterHeroView), typeof(BoxCollider));
             UnityLoop.RegisterRef(typeof(TheaterSideBarView), "TheaterSideBarSlots", Enumerable.Range(0, 6).Select(i => "Slot" + i).ToArray());
-            UnityLoop.RegisterPart(typeof(TheaterSideBarSlotView), "BtCancel", typeof(Image), typeof(Button));
+            // A slot's cancel sits on its hero's portrait (hidden with it when the slot is empty).
+            UnityLoop.RegisterRef(typeof(TheaterSideBarSlotView), "BtCancel", "HeroPortriat/BtCancel");
+            UnityLoop.RegisterPart(typeof(TheaterSideBarSlotView), "HeroPortriat/BtCancel", typeof(Image), typeof(Button));
         }
 
         // The combat scene: its canvases (scene, settings bar, fight UI), the cut-scene clouds, the buff and health bar each figure

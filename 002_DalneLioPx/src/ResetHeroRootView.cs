@@ -85,6 +85,7 @@ namespace DalneLio.Px
             if (heroId >= 0)
             {
                 _heroModel = SingletonBase<HeroManagerModel>.Instance.GetHeroModelById(heroId);
+                UpdateView();
             }
         }
 

@@ -52,6 +52,10 @@ namespace DalneLio.Px
 
         public void RemoveHero(HeroModel heroModel, TheaterHeroView theaterHeroView)
         {
+            _listHeroModel.Remove(heroModel);
+            _listTheaterHeroViews.Remove(theaterHeroView);
+            theaterHeroView.ImageSelect.gameObject.SetActive(false);
+            RefreshSlots();
         }
 
         public void RefreshSlots()

@@ -54,9 +54,9 @@ namespace DalneLio.Px
         {
             _rectTransform = GetComponent<RectTransform>();
             _leftDescribeTextParentTr = _leftDescribeTextBase.transform.parent;
-            // GetComponentInParent checks the object itself first, so this gets the RectTransform
-            // of _rightRewardPosBase whenever it has one, not of its parent.
-            _rightRewardItemParentTr = _rightRewardPosBase.GetComponentInParent<RectTransform>();
+            // GetComponentInParent checks the object itself first, so it is asked of the base's
+            // parent: the slots' parent, which holds the base and its clones.
+            _rightRewardItemParentTr = _rightRewardPosBase.transform.parent.GetComponentInParent<RectTransform>();
             _rightBuyButtonText = _rightBuyButton.GetComponentInChildren<Text>();
         }
 
@@ -182,7 +182,9 @@ namespace DalneLio.Px
                 RewardIcon rewardIcon = null;
                 if (child.childCount > 0)
                 {
-                    rewardIcon = child.GetComponentInChildren<RewardIcon>();
+                    // The pages are filled while the VIP tab is hidden, so the icon is looked up
+                    // among inactive objects too.
+                    rewardIcon = child.GetComponentInChildren<RewardIcon>(true);
                 }
                 if(rewardIcon == null)
                 {

@@ -50,18 +50,32 @@ namespace Px.Tests
         /// <summary>The act's window from its item on the chapter page.</summary>
         void OpenAct(int act) => ActWindow = Opens(() => f.Click(Acts + "Act_item_" + act), "StoryActView");
 
-        /// <summary>Play in the act's window: the Theater with the team, its start: the combat scene.</summary>
-        void StartFight()
+        /// <summary>Play in the act's window: the Theater with the team (with sideBar: the first seat's hero put in the side bar by its
+        /// tap, taken out by its tap, put in again and taken out by its slot's cancel), its start: the combat scene.</summary>
+        void StartFight(bool sideBar = false)
         {
             f.Shown(() => f.Click(Act + "PlayButton"), o => o.Contains("view: " + Theater.TrimEnd('/') + " (TheaterView)"));
             f.Game.Wait(1);
             Assert.Equal(PlayerModel.Instance.PlayerCorps.Rating.ToString(), f.Texts(Theater + "HeroSideBar/TopView/CombatRating"));
+            if (sideBar)
+            {
+                string seat = Theater + "Seats/SeatsView/TheaterScreenView(Clone)/Seat0/Place0/HeroPrefab(Clone)", name = HeroManagerModel.Instance.GetUsableHeroModelList()[0].HeroTemplate.Name;
+                string Slot() => f.Game.Texts(Theater + "HeroSideBar").Where(t => t.path.EndsWith("/HeroName") && t.text == name).Select(t => t.path.Replace("/HeroName", "/")).FirstOrDefault();
+                if (Slot() == null) f.Game.Tap(seat);
+                Assert.NotNull(Slot());
+                f.Game.Tap(seat);
+                Assert.Null(Slot());
+                f.Game.Tap(seat);
+                f.Click(Slot() + "HeroPortriat/BtCancel", 0);
+                Assert.Null(Slot());
+            }
             f.Shown(() => f.Click(Theater + "StartButton"), o => o.Contains("scene: Combat"), 20);
         }
 
-        // Job 26: a story act fought through the Theater and the combat scene: the win summary shows the act's exp, gold and drops, its
-        // close goes back to the story map, and the server kept the play, the stars, the gold and the popcorn spent. A second fight is
-        // given up from the pause window (open once the third act is passed): the lose summary, back to the story, nothing spent.
+        // Job 26: a story act fought through the Theater (a hero put in and taken out of its side bar) and the combat scene: the win
+        // summary shows the act's exp, gold and drops, its close goes back to the story map, and the server kept the play, the stars,
+        // the gold and the popcorn spent. A second fight is given up from the pause window (open once the third act is passed): the
+        // lose summary, back to the story, nothing spent.
         [Fact]
         public void StoryFightGoesTheaterCombatSummaryAndBackAndAGivenUpFightIsLost()
         {
@@ -76,7 +90,7 @@ namespace Px.Tests
                 int popcorn = f.Account.Role.Popcorn.Popcorn, materials = f.Account.Role.Bag.MaterialsList.Sum(m => m.Count);
                 OpenAct(1);
                 Assert.Equal("6", f.Texts(Act + "ActCostPopcornText"));
-                StartFight();
+                StartFight(true);
                 f.Must(() => f.Game.Output.Contains("view: " + Win.TrimEnd('/') + " (WinSummaryView)"), 60);
                 // The close answers once the summary's animations are over (the stars' conditions shown, the heroes in).
                 f.Must(() => f.Texts(Win + "Targets").Contains("BattleStar3Condition"), 10);

@@ -311,8 +311,8 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 42: field work: no team refused by the view; the quick team sent (a field work of the day); sped up for the diamonds of
-        // the time left; the task's reward and the hero's share taken, the next task given.
+        // Job 42: field work: no team refused by the view; a hero picked for a slot; the quick team sent (a field work of the day); sped
+        // up for the diamonds of the time left; the task's reward and the hero's share taken, the next task given.
         [Fact]
         public void Job42GuildFieldWork()
         {
@@ -328,6 +328,13 @@ namespace Px.Tests
                 Open("FieldWorkTeam");
                 Assert.Equal("3/3", f.Texts(View + "remainTimes"));
                 Tip(() => Click(View + "startButton", 0), TxtConst.Instance.fieldWorkTeamMumbersRequesTips);
+                // A hero picked for the first slot (the team list) fills it; the match then makes the quick team.
+                int picked = before.Heros.HerosList.Last().Id;
+                Click(View + "team/add0/addButton", 2);
+                Click("GeneralRoot(Clone)/SelectTeamRoot(Clone)/charactersView/Character" + picked + "/itemButton", 2);
+                bool Empty(int slot) => UnityEngine.GameObject.Find(View + "team/add" + slot).transform.Find("node").gameObject.activeSelf;
+                Assert.Equal((false, true), (Empty(0), Empty(1)));
+                Assert.Equal(new[] { picked }, GuildFieldWorkModel.Instance.Team.GetHeroIdList());
                 Click(View + "matchButton");
                 Click(View + "startButton", 1);
                 // The quick team: the task's heroes the role has, each once, then the others, five at most.

@@ -196,7 +196,8 @@ namespace Px.Tests
 
         // Job 8: Home's reset tile opens the reset view on the first hero at the normal price; the hero's level (normal: its share
         // of the exp back as potions) and its equipment (advanced: its extra diamonds, all the gold back) are reset and what came
-        // back is shown in the reward window; a hero already at level 1 is refused with the tip.
+        // back is shown in the reward window; a hero already at level 1 is refused with the tip; another hero picked in the team list
+        // is the one the view names.
         [Fact]
         public void ResetGivesBackWhatTheHeroCostAndLowersIt()
         {
@@ -208,6 +209,11 @@ namespace Px.Tests
                 f.Cheat("levelup 1");
                 f.Cheat("item gold 20000");
                 f.Cheat("item diamond 100");
+                if (f.Account.Role.Heros.HerosCount < 2)
+                {
+                    f.Cheat("item diamond 2520");
+                    f.Cheat("draw 1");
+                }
                 OpenHero(1);
                 f.Click(Window + "tabs/Equip");
                 f.Click(Panels + "Equip(Clone)/equips/equip0");
@@ -239,6 +245,10 @@ namespace Px.Tests
                 Assert.Equal((1, 1, gold - 1000 + back, diamonds - 50), (Hero(1).Weapon.Level, Hero(1).Weapon.Quality, f.Account.Role.Gold.Gold, f.Account.Role.Diamond));
                 f.Click(Reward + "CloseButton");
                 f.Shown(() => f.Click(Reset + "_levelResetButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.LeaveCanNotReset));
+                int other = f.Account.Role.Heros.HerosList.First(h => h.Id != 1).Id;
+                f.Click(Reset + "_selectHeroButton");
+                f.Click(Team + "charactersView/Character" + other + "/itemButton", 2);
+                Assert.Equal(HeroManagerModel.Instance.GetHeroModelById(other).HeroTemplate.Name, f.Texts(Reset + "_heroNameText"));
                 f.Click(Reset + "_closeButton", 2);
                 Assert.Equal(NodeViewEnum.Home, GeneralView.Instance.GetCurrentNodeView().ViewEnum);
                 f.NoExceptionSince(mark);

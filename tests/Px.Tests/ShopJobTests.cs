@@ -227,8 +227,9 @@ namespace Px.Tests
         }
 
         // Job 32: the gift bags from the tables, a limited one bought (payments let through by the test: its rewards come by mail, the
-        // gift is told by GIFT_NOTICE) and then refused as sold out; the VIP pages, the gift of the role's VIP level bought with
-        // diamonds and the next level's gift not offered (its buy button off; the server refuses it too, see the rule tests).
+        // gift is told by GIFT_NOTICE) and then refused as sold out; the VIP pages with their levels' gifts, the gift of the role's VIP
+        // level bought with diamonds and the next level's gift not offered (its buy button off; the server refuses it too, see the rule
+        // tests).
         [Fact]
         public void GiftBagsAndTheVipGiftOfTheRolesLevel()
         {
@@ -259,6 +260,10 @@ namespace Px.Tests
                 f.Click(Charge + "_toVipBtn");
                 int level = Role.Vip.Level;
                 Assert.Equal(level.ToString(), f.Texts(Vip + "_curLevelText"));
+                // The pages of the role's level and the next show each of their gifts (vip: gift) once.
+                string[] Gifts(int page) => f.Game.Texts(Vip + "pages/" + page + "/rewards").Where(t => t.path.EndsWith("/_infoName")).Select(t => t.text).ToArray();
+                for (int page = 1; page <= 2 && level + page - 1 < VipModel.Instance.VipInfos.Count; page++)
+                    Assert.Equal(VipModel.Instance.VipInfos[level + page - 1].Gift.Select(g => g.Name), Gifts(page));
                 long diamonds = Role.Diamond;
                 int price = Int(f.State.Rows("vip").First(r => Int(r, "level") == level), "giftPrice");
                 f.Shown(() => f.Click(Vip + "pages/1/_rightBuyButton"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));

@@ -434,6 +434,28 @@ namespace DalneLio.Px.Guild
 
         void OnAddRoleButtonClick(int index)
         {
+            tempIndex = index;
+            Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam, SelectTeamRootView.CreateParam(new HeroGlobalStatus[] { HeroGlobalStatus.Peaceful }, new HeroGlobalStatus[] { }, new HeroSortRule[] { HeroSortRule.WorkingStatus, HeroSortRule.Rating, HeroSortRule.Id }, OnChooseFinish, roleInts.ToArray(), 1, false, false));
+        }
+
+        /// <summary>
+        /// A negative id means nothing was picked. The pick takes the clicked slot when it is
+        /// filled, else the next one (the slots show the team in order); roleInts is then rebuilt
+        /// from the team, as the match button does.
+        /// </summary>
+        void OnChooseFinish(int selectID)
+        {
+            if (selectID < 0)
+            {
+                return;
+            }
+            _fieldWorkModel.Team.SetPortraitWithId(Math.Min(tempIndex, roleInts.Count), selectID);
+            roleInts.Clear();
+            for (int i = 0; i < _fieldWorkModel.Team.Heros.Count; i++)
+            {
+                roleInts.Add(_fieldWorkModel.Team.Heros[i].Id);
+            }
+            UpdateView();
         }
 	}
 
