@@ -32,13 +32,19 @@ namespace Px.Start
         GameScene? scene;
         double frameClock;
 
-        // serverState: the file the server stand-in keeps its accounts in between runs (null: in memory only).
-        public void Boot(string deviceId, string dataDir, string serverState)
+        // serverState: the file the server stand-in keeps its accounts in between runs (null: in memory only). serverPort: the HTTP
+        // port of the server stand-in another start runs on this world, joined instead of starting one here (0: start one; Server stays null otherwise).
+        public void Boot(string deviceId, string dataDir, string serverState, int serverPort = 0)
         {
-            Server = new GameServer.GameServers(Path.Combine(RepoRoot, "002_DalneLioPx", "res"), serverState);
-            Server.Start();
+            string res = Path.Combine(RepoRoot, "002_DalneLioPx", "res");
+            if (serverPort == 0)
+            {
+                Server = new GameServer.GameServers(res, serverState);
+                Server.Start();
+                serverPort = Server.HttpPort;
+            }
             // The client's fixed addresses (server list, the cheats' GM host, the default sensitive-words host) are this machine's stand-in.
-            Environment.SetEnvironmentVariable("PX_HOSTS", string.Join(",", new[] { "serverlist.example", "192.168.1.71", "203.0.113.10" }.Select(h => h + "=127.0.0.1:" + Server.HttpPort)));
+            Environment.SetEnvironmentVariable("PX_HOSTS", string.Join(",", new[] { "serverlist.example", "192.168.1.71", "203.0.113.10" }.Select(h => h + "=127.0.0.1:" + serverPort)));
             dataDir ??= Path.Combine(Path.GetTempPath(), "px-start", deviceId);
             Directory.CreateDirectory(dataDir);
             UnityLoop.SetPersistentDataPath(dataDir);
@@ -46,7 +52,7 @@ namespace Px.Start
             UnityLoop.SetDeviceId(deviceId);
             RegisterPrefabs();
             // A hero's figure (a Spine skeleton loading its data from the character bundle): Home sets the level panel above its collider.
-            foreach (var hero in Server.State.Rows("hero")) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
+            foreach (var hero in System.Text.Json.JsonDocument.Parse(File.ReadAllText(Path.Combine(res, "hero.ini"))).RootElement.EnumerateArray()) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
             RegisterParts();
             // The page a web view shows (the device's web view is not rebuilt: the stand-in keeps its address).
             UniWebView.Opened += url => Print("web: " + url);

@@ -2,6 +2,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using UnityEngine;
 
@@ -28,14 +30,33 @@ namespace Px.Start
 
             var game = new Game { Printed = Console.WriteLine };
             string world = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "px-start")).FullName;
-            game.Boot(device, data, Path.Combine(world, "server-state.json"));
+            // A start on a world whose server stand-in another start runs (its HTTP port beside the state, and reached) joins it.
+            string portFile = Path.Combine(world, "server-port");
+            int port = File.Exists(portFile) && int.TryParse(File.ReadAllText(portFile), out int p) && Reaches(p) ? p : 0;
+            game.Boot(device, data, Path.Combine(world, "server-state.json"), port);
+            if (port == 0) File.WriteAllText(portFile, game.Server.HttpPort.ToString());
             while (!Application.quitRequested && !lines.IsCompleted)
             {
                 if (lines.TryTake(out var line)) { if (!game.Command(line)) break; }
                 else game.Frame();
             }
-            game.Server.Stop();
+            if (port == 0)
+            {
+                game.Server.Stop();
+                File.Delete(portFile);
+            }
             return 0;
+        }
+
+        static bool Reaches(int port)
+        {
+            try
+            {
+                using var tcp = new TcpClient();
+                tcp.Connect(IPAddress.Loopback, port);
+                return true;
+            }
+            catch (SocketException) { return false; }
         }
     }
 }
