@@ -165,11 +165,13 @@ namespace Px.Start
             return handlers.Length > 0;
         }
 
-        // A finger's tap on the object at path, as the touch plug-in reports it.
-        public bool Tap(string path)
+        // A finger's tap on the object at path, as the touch plug-in reports it, and the next frame's mouse press on it (Input's button
+        // down, the physics' ray on its collider) at the point at, in its local units (its centre by default).
+        public bool Tap(string path, Vector3 at = default)
         {
             var picked = Find(path);
             if (picked == null) return false;
+            UnityLoop.Press(picked, picked.transform.TransformPoint(at));
             Catch(() => HedgehogTeam.EasyTouch.EasyTouch.SimpleTap(picked));
             return true;
         }
@@ -233,7 +235,12 @@ namespace Px.Start
                     if (!Click(arg)) Print("no button at " + arg);
                     break;
                 case "tap":
-                    if (!Tap(arg)) Print("nothing at " + arg);
+                    string[] t = arg.Split(' ');
+                    float x = 0, y = 0;
+                    bool point = t.Length > 2 && float.TryParse(t[^2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out x)
+                        && float.TryParse(t[^1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out y);
+                    string tapped = point ? string.Join(" ", t[..^2]) : arg;
+                    if (!Tap(tapped, point ? new Vector3(x, y, 0) : default)) Print("nothing at " + tapped);
                     break;
                 case "drag":
                     string[] d = arg.Split(' ', 2);
@@ -251,7 +258,7 @@ namespace Px.Start
                     else Print("wait SECONDS");
                     break;
                 default:
-                    Print("commands: buttons | click PATH | tap PATH | drag FROM TO | type PATH TEXT | texts PATH | wait SECONDS | quit");
+                    Print("commands: buttons | click PATH | tap PATH [X Y] | drag FROM TO | type PATH TEXT | texts PATH | wait SECONDS | quit");
                     break;
             }
             return true;

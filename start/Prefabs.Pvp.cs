@@ -96,6 +96,12 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(StarcraftView), "ChestList", Paths("World/ChestNode/Chest", 6));
             foreach (string chest in Paths("World/ChestNode/Chest", 6)) UnityLoop.RegisterPart(typeof(StarcraftView), chest, typeof(StarcraftChest), typeof(BoxCollider));
             UnityLoop.RegisterRef(typeof(StarcraftView), "ChestNode", "World/ChestNode");
+            // The field's world is a canvas scaled down to the scene (UGUIScale); its ground a collider over the field, from the revive
+            // point (0, 0) rightwards and down (the rookie chest's place, 3674, -342, lies on it): a press on the field hits it there.
+            UnityLoop.RegisterValue(typeof(StarcraftView), "World", typeof(RectTransform), "localScale", new Vector3(.01f, .01f, 1));
+            UnityLoop.RegisterRef(typeof(StarcraftView), "GroundBg", "World/GroundBg");
+            UnityLoop.RegisterValue(typeof(StarcraftView), "World/GroundBg", typeof(BoxCollider), "size", new Vector3(4000, 1200, 1));
+            UnityLoop.RegisterValue(typeof(StarcraftView), "World/GroundBg", typeof(BoxCollider), "center", new Vector3(2000, -600, 0));
             UnityLoop.RegisterRef(typeof(StarcraftView), "MyheroNode", "World/MyheroNode");
             UnityLoop.RegisterRef(typeof(StarcraftView), "OtherHerosNode", "World/OtherHerosNode");
             UnityLoop.RegisterValue(typeof(StarcraftView), ".", typeof(StarcraftView), "_oriHeroGameObject", UnityLoop.Asset("Starcraft/Hero"));
@@ -109,6 +115,14 @@ namespace Px.Start
             UnityLoop.RegisterListener(typeof(StarcraftSwitchStore), "SwitchBtn", nameof(StarcraftSwitchStore.OnClickSwitchBtn));
             UnityLoop.RegisterListener(typeof(StarcraftBuyStrength), "BuyBtn", nameof(StarcraftBuyStrength.OnClickBuyBtn));
             UnityLoop.RegisterListener(typeof(StarcraftBuyStrength), "CloseBtn", nameof(StarcraftBuyStrength.OnClickCloseBtn));
+            // The field's combat report: the entry's images (faded at its end), the players' heads, a row for each hero (its item prefabs).
+            foreach (string image in new[] { "_redBg", "_blueBg" }) UnityLoop.RegisterRef(typeof(StarcraftCombatReport), image, "_entryNode/" + image);
+            foreach (string image in new[] { "_entryNode/_redBg", "_entryNode/_blueBg", "_headLeft", "_headRight" }) UnityLoop.RegisterPart(typeof(StarcraftCombatReport), image, typeof(Image));
+            foreach (string side in new[] { "Left", "Right" })
+            {
+                UnityLoop.RegisterValue(typeof(StarcraftCombatReport), ".", typeof(StarcraftCombatReport), "Ori" + side + "HeroItem", UnityLoop.Asset("Starcraft/" + side + "HeroItem"));
+                UnityLoop.RegisterPrefab("Starcraft/" + side + "HeroItem", typeof(ReportHeroItem));
+            }
             UnityLoop.RegisterListener(typeof(RebornPanel), "RebornBtn", nameof(RebornPanel.OnClickRebornBtn));
             UnityLoop.RegisterListener(typeof(HistoryReport), "CloseBtn", nameof(HistoryReport.OnClickCloseBtn));
             UnityLoop.RegisterValue(typeof(HistoryReport), ".", typeof(HistoryReport), "OriHistoryReportItem", UnityLoop.Asset("Starcraft/HistoryReportItem"));

@@ -261,7 +261,9 @@ namespace UnityEngine
                 {
                     var child = Child(g, v.path, made, true);
                     var comp = child.GetComponent(v.component) ?? child.AddComponent(v.component);
-                    FieldInfo f = Fields(v.component, false).First(x => x.Name == v.field);
+                    FieldInfo f = Fields(v.component, false).FirstOrDefault(x => x.Name == v.field);
+                    // An engine component's property (a transform's scale, a collider's size) is saved as its value.
+                    if (f == null) { v.component.GetProperty(v.field).SetValue(comp, v.value); continue; }
                     object value = v.value;
                     if (value is UnityLoop.AssetPath asset) value = Resources.Load(asset.path, f.FieldType);
                     else if (value is string at && typeof(Object).IsAssignableFrom(f.FieldType))

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): camera, canvas, renderers, colliders, audio and text measuring that only store what is set.
+// Stand-in for the Unity engine (UnityEngine): camera, canvas, renderers, colliders, audio and text measuring that only store what is set;
+// the physics' ray hits only in the frame of the start's press.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -104,7 +105,22 @@ namespace UnityEngine
     public static class Physics
     {
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default; return false; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) => new RaycastHit[0];
+        // In the frame of the start's press: every other active box whose extent (seen along the view, x and y) holds the pressed
+        // point, then the pressed object's colliders, each hit at that point; the ray itself is not traced. Otherwise nothing.
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance)
+        {
+            if (Input.pressed == null) return new RaycastHit[0];
+            Vector3 p = Input.pressedAt;
+            bool Holds(Collider c)
+            {
+                if (c.gameObject == Input.pressed) return true;
+                if (!(c is BoxCollider b)) return false;
+                Vector3 s = c.transform.lossyScale, at = c.transform.position + Vector3.Scale(b.center, s), half = Vector3.Scale(b.size, s) / 2;
+                return Mathf.Abs(p.x - at.x) <= Mathf.Abs(half.x) && Mathf.Abs(p.y - at.y) <= Mathf.Abs(half.y);
+            }
+            return Object.FindObjectsOfType<Collider>().Where(c => c.enabled && Holds(c)).OrderBy(c => c.gameObject == Input.pressed)
+                .Select(c => new RaycastHit { point = p, collider = c }).ToArray();
+        }
     }
 
     public static class RectTransformUtility

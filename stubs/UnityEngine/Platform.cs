@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine (UnityEngine): Debug to the console, Application, PlayerPrefs in a file, no input, screen, device, Android calls with no effect.
+// Stand-in for the Unity engine (UnityEngine): Debug to the console, Application, PlayerPrefs in a file, the start's mouse press as the only input, screen, device, Android calls with no effect.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -73,14 +73,17 @@ namespace UnityEngine
 
     public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32, A = 97, B = 98, N = 110, Mouse0 = 323, Mouse1 = 324 }
 
+    // The only input is the start's press (UnityLoop.Press): the mouse button goes down for one frame, on the pressed object.
     public static class Input
     {
+        internal static GameObject pressed;
+        internal static Vector3 pressedAt;
         public static Vector3 mousePosition => Vector3.zero;
         public static int touchCount => 0;
-        public static bool GetKeyDown(KeyCode key) => false;
+        public static bool GetKeyDown(KeyCode key) => key == KeyCode.Mouse0 && pressed != null;
         public static bool GetKey(KeyCode key) => false;
         public static bool GetMouseButton(int button) => false;
-        public static bool GetMouseButtonDown(int button) => false;
+        public static bool GetMouseButtonDown(int button) => button == 0 && pressed != null;
         public static bool GetMouseButtonUp(int button) => false;
         public static float GetAxis(string axisName) => 0;
     }

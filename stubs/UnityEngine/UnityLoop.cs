@@ -43,7 +43,11 @@ namespace UnityEngine
             StepCoroutines(true);
             foreach (var d in destroyAt.ToArray())
                 if (d.at <= Time.time) { destroyAt.Remove(d); Object.Kill(d.obj); }
+            Input.pressed = null;
         }
+
+        // The mouse button goes down in the next frame on the object, at the point (world space): Input and Physics.RaycastAll see it.
+        public static void Press(GameObject pressed, Vector3 point) => (Input.pressed, Input.pressedAt) = (pressed, point);
 
         static void StepCoroutines(bool endOfFrame)
         {
