@@ -176,8 +176,9 @@ namespace GameServer
             TKRole role = Role(s, send.EncRoleId);
             string text = state.Mask(send.Text);
             TKMsgPush.Builder push = TKMsgPush.CreateBuilder().SetTs(Now);
+            // A troop invite to the world is told on the team channel, where the client lists invites with their join button.
             if (send.HasKey)
-                push.SetTkTroopInvite(TKTroopInvite.CreateBuilder().SetRole(role).SetChannel(send.Channel).SetMsg(text).SetKey(send.Key).SetId(send.Id).SetBossId(send.BossId));
+                push.SetTkTroopInvite(TKTroopInvite.CreateBuilder().SetRole(role).SetChannel(send.Channel == TKChannel.TK_CHN_WOLRD ? TKChannel.TK_CHN_TROOP : send.Channel).SetMsg(text).SetKey(send.Key).SetId(send.Id).SetBossId(send.BossId));
             else
                 push.SetTkTalk(TKTalk.CreateBuilder().SetRole(role).SetChannel(send.Channel).SetMsg(text));
             byte[] frame = Talk(TKCmds.TK_Msg_Push, push.BuildPartial());
