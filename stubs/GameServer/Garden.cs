@@ -196,8 +196,13 @@ namespace GameServer
             Fighter[] alive = battle.Win ? battle.Heroes : battle.Enemies;
             int hp = (int)Math.Round(FullHp * alive.Where(f => f != null).Sum(f => (double)f.Hp) / Math.Max(1, alive.Where(f => f != null).Sum(f => f.FullHp)));
             Visitor winner = battle.Win ? me : other, loser = battle.Win ? other : me;
+            // The video: both sides' hp before, and the winner's first hero standing (those before it fell) with its share of hp left.
+            TOIntPair before = TOIntPair.CreateBuilder().SetOne(me.Hp).SetTwo(other.Hp).Build();
+            Fighter[] standing = alive.Where(f => f != null).ToArray();
+            int first = Array.FindIndex(standing, f => f.Hp > 0);
             (winner.Hp, loser.Hp, loser.Dead, me.Box, other.Box) = (Math.Max(1, hp), 0, Now, -1, -1);
             TOGardenVideo video = TOGardenVideo.CreateBuilder().AddRangeOffHeros(VideoHeroes(c.State, c.Account)).AddRangeDefHeros(VideoHeroes(c.State, other.Account))
+                .SetHeroHp(before).SetWinnerHero(TOIntPair.CreateBuilder().SetOne(first).SetTwo(first < 0 ? 0 : FullHp * standing[first].Hp / Math.Max(1, standing[first].FullHp)))
                 .SetWinnerHp(winner.Hp).BuildPartial();
             string key = c.State.Keep(TOCmds.GARDEN_VIDEO, TOGardenVideoRes.CreateBuilder().SetVideo(video).BuildPartial());
             var replay = (TOGardenReplay)Proto.Complete(TOGardenReplay.CreateBuilder().SetWin(battle.Win).SetOff(ReplayPlayer(c.State, me)).SetDef(ReplayPlayer(c.State, other)).SetVideoKey(key).BuildPartial());
@@ -206,7 +211,14 @@ namespace GameServer
                 if (!a.Lists.TryGetValue("Replays", out var list)) a.Lists["Replays"] = list = new List<IMessageLite>();
                 list.Insert(0, replay);
             }
-            Tell(c.State, scene, TOCmds.GARDEN_FIGHT, TOGardenFight.Evt, TOGardenFight.CreateBuilder().SetOff(c.Account.Name).SetDef(other.Account.Name).SetWin(battle.Win).SetHp(winner.Hp).Build());
+            // The two who fought are told it with its video (their clients show its report from it), the others without.
+            TOGardenFight Told(bool withVideo)
+            {
+                var told = TOGardenFight.CreateBuilder().SetOff(c.Account.Name).SetDef(other.Account.Name).SetWin(battle.Win).SetHp(winner.Hp);
+                return (withVideo ? told.SetVideo(video) : told).Build();
+            }
+            Tell(c.State, scene, TOCmds.GARDEN_FIGHT, TOGardenFight.Evt, Told(false), me, other);
+            Tell(c.State, scene, TOCmds.GARDEN_FIGHT, TOGardenFight.Evt, Told(true), scene.Players.Where(p => p != me && p != other).ToArray());
             return c.Reply();
         }
 
@@ -281,11 +293,11 @@ namespace GameServer
                 }
         }
 
-        /// <summary>GARDEN_NOTICE with one event to the roles in the scene (but one).</summary>
-        static void Tell<T>(State s, Scene scene, TOCmds cmd, GeneratedExtensionLite<TOGardenEvent, T> ext, T payload, Visitor but = null) where T : IMessageLite
+        /// <summary>GARDEN_NOTICE with one event to the roles in the scene (but those named).</summary>
+        static void Tell<T>(State s, Scene scene, TOCmds cmd, GeneratedExtensionLite<TOGardenEvent, T> ext, T payload, params Visitor[] but) where T : IMessageLite
         {
             TOGardenEvent ev = TOGardenEvent.CreateBuilder().SetCmd(cmd).SetExtension(ext, payload).Build();
-            foreach (Visitor p in scene.Players.Where(p => p != but).ToList())
+            foreach (Visitor p in scene.Players.Where(p => !but.Contains(p)).ToList())
                 s.Push(p.Account, TOCmds.GARDEN_NOTICE, TOGardenNotice.CreateBuilder().AddEvents(ev).Build());
         }
 
