@@ -32,13 +32,19 @@ namespace Px.Start
         GameScene? scene;
         double frameClock;
 
-        // serverState: the file the server stand-in keeps its accounts in between runs (null: in memory only).
-        public void Boot(string deviceId, string dataDir, string serverState)
+        // serverState: the file the server stand-in keeps its accounts in between runs (null: in memory only). serverPort: the HTTP
+        // port of the server stand-in another start runs on this world, joined instead of starting one here (0: start one; Server stays null otherwise).
+        public void Boot(string deviceId, string dataDir, string serverState, int serverPort = 0)
         {
-            Server = new GameServer.GameServers(Path.Combine(RepoRoot, "002_DalneLioPx", "res"), serverState);
-            Server.Start();
+            string res = Path.Combine(RepoRoot, "002_DalneLioPx", "res");
+            if (serverPort == 0)
+            {
+                Server = new GameServer.GameServers(res, serverState);
+                Server.Start();
+                serverPort = Server.HttpPort;
+            }
             // The client's fixed addresses (server list, the cheats' GM host, the default sensitive-words host) are this machine's stand-in.
-            Environment.SetEnvironmentVariable("PX_HOSTS", string.Join(",", new[] { "serverlist.example", "192.168.1.71", "203.0.113.10" }.Select(h => h + "=127.0.0.1:" + Server.HttpPort)));
+            Environment.SetEnvironmentVariable("PX_HOSTS", string.Join(",", new[] { "serverlist.example", "192.168.1.71", "203.0.113.10" }.Select(h => h + "=127.0.0.1:" + serverPort)));
             dataDir ??= Path.Combine(Path.GetTempPath(), "px-start", deviceId);
             Directory.CreateDirectory(dataDir);
             UnityLoop.SetPersistentDataPath(dataDir);
@@ -46,7 +52,7 @@ namespace Px.Start
             UnityLoop.SetDeviceId(deviceId);
             RegisterPrefabs();
             // A hero's figure (a Spine skeleton loading its data from the character bundle): Home sets the level panel above its collider.
-            foreach (var hero in Server.State.Rows("hero")) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
+            foreach (var hero in System.Text.Json.JsonDocument.Parse(File.ReadAllText(Path.Combine(res, "hero.ini"))).RootElement.EnumerateArray()) UnityLoop.RegisterPrefab(Const.CharacterPrefab + hero.GetProperty("prefab").GetString(), typeof(BoxCollider), typeof(MeshRenderer), typeof(Spine.Unity.SkeletonAnimation), typeof(SpineBundleLoader));
             RegisterParts();
             // The page a web view shows (the device's web view is not rebuilt: the stand-in keeps its address).
             UniWebView.Opened += url => Print("web: " + url);
@@ -159,11 +165,13 @@ namespace Px.Start
             return handlers.Length > 0;
         }
 
-        // A finger's tap on the object at path, as the touch plug-in reports it.
-        public bool Tap(string path)
+        // A finger's tap on the object at path, as the touch plug-in reports it, and the next frame's mouse press on it (Input's button
+        // down, the physics' ray on its collider) at the point at, in its local units (its centre by default).
+        public bool Tap(string path, Vector3 at = default)
         {
             var picked = Find(path);
             if (picked == null) return false;
+            UnityLoop.Press(picked, picked.transform.TransformPoint(at));
             Catch(() => HedgehogTeam.EasyTouch.EasyTouch.SimpleTap(picked));
             return true;
         }
@@ -227,7 +235,12 @@ namespace Px.Start
                     if (!Click(arg)) Print("no button at " + arg);
                     break;
                 case "tap":
-                    if (!Tap(arg)) Print("nothing at " + arg);
+                    string[] t = arg.Split(' ');
+                    float x = 0, y = 0;
+                    bool point = t.Length > 2 && float.TryParse(t[^2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out x)
+                        && float.TryParse(t[^1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out y);
+                    string tapped = point ? string.Join(" ", t[..^2]) : arg;
+                    if (!Tap(tapped, point ? new Vector3(x, y, 0) : default)) Print("nothing at " + tapped);
                     break;
                 case "drag":
                     string[] d = arg.Split(' ', 2);
@@ -245,7 +258,7 @@ namespace Px.Start
                     else Print("wait SECONDS");
                     break;
                 default:
-                    Print("commands: buttons | click PATH | tap PATH | drag FROM TO | type PATH TEXT | texts PATH | wait SECONDS | quit");
+                    Print("commands: buttons | click PATH | tap PATH [X Y] | drag FROM TO | type PATH TEXT | texts PATH | wait SECONDS | quit");
                     break;
             }
             return true;
