@@ -169,13 +169,14 @@ namespace Px.Start
             Template(typeof(GroupBuyActivityView), "OriContentItemGo", typeof(GroupBuyContentItem));
             UnityLoop.RegisterListener(typeof(GroupBuyContentItem), "BuyButton", nameof(GroupBuyContentItem.OnClickBuyBtn));
             UnityLoop.RegisterRef(typeof(GroupBuyContentItem), "LockText", "LockNode/LockText");
-            // Magic change: the convert and resolve tabs, each showing its content (the first opens).
+            // Magic change: the convert and resolve tabs, each showing its content (the first opens; a click shows the tab's).
             foreach (var (tab, content, mode) in new[] { ("tabs/change", "MagicChangeContent", MagicChangeActivityView.Changemode.Change),
                 ("tabs/resolve", "MagicResolveContent", MagicChangeActivityView.Changemode.Resolve) })
             {
                 UnityLoop.RegisterRef(typeof(MagicChangeActivityView), content, tab + "/" + content);
                 UnityLoop.RegisterValue(typeof(MagicChangeActivityView), tab, typeof(MagicChangeTabBtn), "Content", content);
                 UnityLoop.RegisterValue(typeof(MagicChangeActivityView), tab, typeof(MagicChangeTabBtn), "ChangeMode", mode);
+                UnityLoop.RegisterListener(typeof(MagicChangeActivityView), tab, nameof(MagicChangeActivityView.OnClickTabBtn), tab, typeof(MagicChangeTabBtn));
             }
             UnityLoop.RegisterRef(typeof(MagicChangeActivityView), "TabBtns", "tabs/change", "tabs/resolve");
             // Recharge ranking: a chest a score reward, the ranking's rows.

@@ -248,6 +248,9 @@ namespace Px.Start
             // of eight attributes, two suits), the bag (its rows of four pieces, the replace and strengthen panels from their prefabs), a
             // piece's info dialog, the strengthen panel (level up, quality up), the quality-up result, the sell dialog (rows of seven).
             UnityLoop.RegisterPart(typeof(SkillEquipRootView), "roleHeadItemListView", typeof(SkillEquipRootHeroHeadListView), typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
+            // The heads' list scrolls its content; it is a head wide (200) and four and a half heads high (200 each, 19 apart).
+            UnityLoop.RegisterValue(typeof(SkillEquipRootView), "roleHeadItemListView", typeof(ScrollRect), "m_Content", "content");
+            UnityLoop.RegisterValue(typeof(SkillEquipRootView), "roleHeadItemListView", typeof(RectTransform), "sizeDelta", new Vector2(200, 985));
             UnityLoop.RegisterRef(typeof(SkillEquipRootView), "ReplacePanelPrefab", "prefabs/replacePanel");
             UnityLoop.RegisterPart(typeof(SkillEquipRootView), "prefabs/replacePanel", typeof(SkillEquipReplacePanelView));
             UnityLoop.RegisterInactive(typeof(SkillEquipRootView), "prefabs");

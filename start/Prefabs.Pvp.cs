@@ -150,6 +150,8 @@ namespace Px.Start
             // A role's details (from a ranking row): its strongest team's six heads.
             UnityLoop.RegisterPrefab(Const.PlayerDetailsDialogPath, typeof(PlayerDetailsDialog));
             UnityLoop.RegisterRef(typeof(PlayerDetailsDialog), "strongestTeamIcons", Enumerable.Range(0, 6).Select(i => "team/Hero" + i).ToArray());
+            // The rank is in the ranking's row, hidden where no rank is given.
+            UnityLoop.RegisterRef(typeof(PlayerDetailsDialog), "RankingText", "rankingObj/RankingText");
         }
     }
 }

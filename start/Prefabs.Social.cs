@@ -120,7 +120,11 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(MailItemView), "_rewardIconParentGO/noReward");
             UnityLoop.RegisterPart(typeof(MailItemView), "_rewardItemPrefab", typeof(ItemIcon));
             UnityLoop.RegisterPart(typeof(MailDetailView), "_rewardItemPrefab", typeof(ItemIcon));
-            for (int i = 0; i < 4; i++) UnityLoop.RegisterPart(typeof(MailDetailView), "_rewardsRootParentRT/slot" + i);
+            // The slots and the get button are in the attachments' holder, hidden for a mail without attachments.
+            UnityLoop.RegisterRef(typeof(MailDetailView), "_rewardsRootParentRT", "_attachmentContainerGO/_rewardsRootParentRT");
+            UnityLoop.RegisterRef(typeof(MailDetailView), "_getButton", "_attachmentContainerGO/_getButton");
+            UnityLoop.RegisterRef(typeof(MailDetailView), "_getButtonText", "_attachmentContainerGO/_getButton/_getButtonText");
+            for (int i = 0; i < 4; i++) UnityLoop.RegisterPart(typeof(MailDetailView), "_attachmentContainerGO/_rewardsRootParentRT/slot" + i);
             // The reward window the taken attachments show in (Prefabs.cs): its title.
             UnityLoop.RegisterRef(typeof(RewardTitle), "TitleTexts", "title");
             // The item icon (rewards everywhere): five gem marks and six stars.

@@ -64,6 +64,17 @@ namespace Px.Start
         {
             UnityLoop.RegisterPart(typeof(LoginView), "_currentChooseServer", typeof(ServerButtonView));
             UnityLoop.RegisterPart(typeof(LoginView), "_loginMethondButtonGO", typeof(LoginMethondButton), typeof(Button));
+            // The start button is in the login buttons' group, saved hidden (shown once a login method is chosen).
+            UnityLoop.RegisterRef(typeof(LoginView), "_startGameButton", "_loginButtonGroup/_startGameButton");
+            UnityLoop.RegisterInactive(typeof(LoginView), "_loginButtonGroup");
+            // The dialog's texts and buttons are on its panel, saved hidden (a Show shows it, a click hides it).
+            UnityLoop.RegisterRef(typeof(GlobalDialogPannel), "_tipText", "_panel/_tipText");
+            foreach (string b in new[] { "_confirm", "_cancel" })
+            {
+                UnityLoop.RegisterRef(typeof(GlobalDialogPannel), b + "Btn", "_panel/" + b + "Btn");
+                UnityLoop.RegisterRef(typeof(GlobalDialogPannel), b + "Text", "_panel/" + b + "Btn/" + b + "Text");
+            }
+            UnityLoop.RegisterInactive(typeof(GlobalDialogPannel), "_panel");
             UnityLoop.RegisterPart(typeof(GeneralView), "topUiView", typeof(Canvas));
             UnityLoop.RegisterPart(typeof(HomeView), "UIRoot", typeof(Canvas));
             UnityLoop.RegisterPart(typeof(HomeView), "ChestBagObj", typeof(Button));
@@ -147,6 +158,9 @@ namespace Px.Start
             // The clock has a holder of its own (Update hides the clock text's parent away from Home, not the whole bar).
             UnityLoop.RegisterRef(typeof(TopUIView), "_timeText", "timeNode/_timeText");
             UnityLoop.RegisterPart(typeof(PurchaseCoinPopcornView), "SuccessTipsView", typeof(PurchaseCoinPopcornSuccessTips));
+            // The price and the amount are in the item row, hidden at the day's limit.
+            UnityLoop.RegisterRef(typeof(PurchaseCoinPopcornView), "costNumText", "ItemBG/costNumText");
+            UnityLoop.RegisterRef(typeof(PurchaseCoinPopcornView), "itemNumText", "ItemBG/itemNumText");
             // The info window's tabs (character info, settings, gift bag) switch it by their index.
             for (int i = 0; i < 3; i++) UnityLoop.RegisterListener(typeof(ChaInfoAndSettingWindowView), "NormalTab" + i, nameof(ChaInfoAndSettingWindowView.ChangeShowType), i);
             // The team's order: six places to drag a hero's card between, the cards placed on them.

@@ -153,10 +153,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 37, the other kinds: magic change converts gold (chosen among the owned key items) into popcorn; the total strike
-        // counts that gold on its gold tab (kept by the server) and refuses a score chest the score doesn't reach; the secret table
-        // turns its wheel (the score kept) and gives the score reward reached; the support draws with the value the diamond draws
-        // earned, or is refused with its tip without it. (A tip shows while no other does.)
+        // Job 37, the other kinds: magic change converts gold (chosen among the owned key items) into popcorn and, on its other tab,
+        // splits popcorn into gold; the total strike counts that gold on its gold tab (kept by the server) and refuses a score chest
+        // the score doesn't reach; the secret table turns its wheel (the score kept) and gives the score reward reached; the support
+        // draws with the value the diamond draws earned, or is refused with its tip without it. (A tip shows while no other does.)
         [Fact]
         public void Job37_MagicChangeConvertsTheTotalStrikeCountsItTheSecretTableTurnsAndTheSupportDraws()
         {
@@ -169,6 +169,7 @@ namespace Px.Tests
             {
                 f.Cheat("item gold 20000");
                 f.Cheat("item diamond 100");
+                if (f.Account.Role.Popcorn.Popcorn < 50) f.Cheat("item popcorn 50");
                 int counted = Data(TONewActivitys.NEW_ACT_4, NewActivity_4_Data.Data)?.Gold ?? 0;
                 long gold = f.Account.Role.Gold.Gold;
                 int popcorn = f.Account.Role.Popcorn.Popcorn;
@@ -179,6 +180,16 @@ namespace Px.Tests
                 Assert.Equal("5000", f.Texts(Magic + "tabs/change/MagicChangeContent/KeyItemPosTran/ItemIcon(Clone)/_textAmount"));
                 f.Shown(() => f.Click(Magic + "tabs/change/MagicChangeContent/ChangeBtn"), o => o.Contains("view: GeneralRoot(Clone)/RewardWindow(Clone) (RewardWindowView)"));
                 Assert.Equal((gold - 5000, popcorn + 50), (f.Account.Role.Gold.Gold, f.Account.Role.Popcorn.Popcorn));
+                f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
+                // The resolve tab splits popcorn into gold, chosen the same way.
+                (gold, popcorn) = (f.Account.Role.Gold.Gold, f.Account.Role.Popcorn.Popcorn);
+                f.Click(Magic + "tabs/resolve");
+                f.Click(Magic + "SwitchButton");
+                Assert.True(f.Game.Click(Magic + "MagicChangeSwitchDialogGo(Clone)/Content/ItemIcon(Clone)"));
+                f.Game.Wait(1);
+                Assert.Equal("8000", f.Texts(Magic + "tabs/resolve/MagicResolveContent/ResultItemPosTran/ItemIcon(Clone)/_textAmount"));
+                f.Shown(() => f.Click(Magic + "tabs/resolve/MagicResolveContent/ChangeBtn"), o => o.Contains("view: GeneralRoot(Clone)/RewardWindow(Clone) (RewardWindowView)"));
+                Assert.Equal((gold + 8000, popcorn - 100), (f.Account.Role.Gold.Gold, f.Account.Role.Popcorn.Popcorn));
                 f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
                 f.Click(Magic + "CloseBtn");
 

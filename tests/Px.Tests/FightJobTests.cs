@@ -172,6 +172,8 @@ namespace Px.Tests
                 int intro = Record(0, 0).Times;
                 long gold = f.Account.Role.Gold.Gold;
                 OpenAct(0);
+                // A normal act has no count of plays left.
+                Assert.DoesNotContain(f.Game.Texts(Act.TrimEnd('/')), t => t.path.EndsWith("/AllowCountText"));
                 string sweep = Opens(() => f.Click(Act + "SweepButton_1"), "SweepRewardWindowView");
                 Assert.Equal(("+200", "+200"), (f.Texts(sweep + "Exp"), f.Texts(sweep + "Gold")));
                 Assert.NotEmpty(f.Texts(sweep + "ItemList"));
@@ -208,14 +210,14 @@ namespace Px.Tests
                     f.Click(window + "CloseButton");
                 }
                 while (elite().Times < 3) SweepOnce();
-                Assert.Equal("0/3", f.Texts(Act + "AllowCountText"));
+                Assert.Equal("0/3", f.Texts(Act + "Allow/AllowCountText"));
                 if (elite().ResetTimes == 0)
                 {
                     diamonds = f.Account.Role.Diamond;
                     f.Click(Act + "AllowAdd");
                     f.Click(Act + "Window/BtConfirm", 2);
                     Assert.Equal((0, 1, diamonds - 20), (elite().Times, elite().ResetTimes, f.Account.Role.Diamond));
-                    Assert.Equal("3/3", f.Texts(Act + "AllowCountText"));
+                    Assert.Equal("3/3", f.Texts(Act + "Allow/AllowCountText"));
                     for (int i = 0; i < 3; i++) SweepOnce();
                 }
                 int popcorn = f.Account.Role.Popcorn.Popcorn;

@@ -22,8 +22,8 @@ namespace Px.Tests
     /// account HTTP, the guest login tries that name (refused) and then a free one. The job tests go on from Home.</summary>
     public sealed class GameFixture : IDisposable
     {
-        public const string Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Confirm = "GlobalDialogPannel/_confirmBtn";
-        public const string Login = "LoginRoot(Clone)/_startGameButton";
+        public const string Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Confirm = "GlobalDialogPannel/_panel/_confirmBtn";
+        public const string Login = "LoginRoot(Clone)/_loginButtonGroup/_startGameButton";
         const string NameField = "CreatePlayerRoot(Clone)/playerNameInputField", Create = "CreatePlayerRoot(Clone)/createPlayerButton";
         public const string Home = "GeneralRoot(Clone)/HomeRoot(Clone)", Tiles = Home + "/UIRoot_new/", Planet = Home + "/planetView/",
             Option = Home + "/UIRoot/BuildOption(Clone)/", Console = "DebugView/";
@@ -39,6 +39,8 @@ namespace Px.Tests
         public readonly List<(string path, string text)> FirstArenaOption;
         public readonly bool FirstArenaEnter;
         public readonly List<string> FirstHomeButtons;
+        /// <summary>The buttons the login screen offered before a login method was chosen.</summary>
+        public readonly List<string> LoginButtons;
 
         public GameFixture()
         {
@@ -49,6 +51,7 @@ namespace Px.Tests
             NewRole("other-" + Id, Taken);
 
             Must(() => Game.Buttons().Contains(Guest), 60);
+            LoginButtons = Game.Buttons();
             Must(() => Game.Click(Guest), 0);
             Must(() => Game.Output.Contains("text: GlobalDialogPannel: " + TxtConst.Instance.GuestLoginTips), 5);
             Must(() => Game.Click(Confirm), 0);

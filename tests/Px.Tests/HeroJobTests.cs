@@ -549,7 +549,7 @@ namespace Px.Tests
         }
 
         // Job 11: a skill gear chest bought on the mystical shelf opens into the skill gear bag (two pieces); one piece is sold for gear
-        // exp, the other put on the first hero, levelled up, raised a quality for gold, levelled again and taken off; with no gear exp
+        // exp, the other put on the second hero (picked by its head), levelled up, raised a quality for gold, levelled again and taken off; with no gear exp
         // left a level up is refused with the tip; the bag's new marks are cleared when it closes.
         [Fact]
         public void SkillEquipmentFromAChestIsSoldWornLevelledRaisedAndTakenOff()
@@ -562,6 +562,11 @@ namespace Px.Tests
             int mark = f.Mark;
             try
             {
+                if (f.Account.Role.Heros.HerosCount < 2)
+                {
+                    f.Cheat("item diamond 2520");
+                    f.Cheat("draw 1");
+                }
                 if (f.Account.Role.Diamond < 120) f.Cheat("item diamond 120");
                 f.Cheat("item gold 3000");
                 f.Click(GameFixture.Tiles + "Store");
@@ -591,8 +596,11 @@ namespace Px.Tests
                 Assert.Equal(pieces + 1, f.Account.Role.Bag.TechEquipsCount);
                 f.Click(Sell + "_CloseBtn");
 
-                // Worn: the visor on the first hero's first slot (the bag opened on that slot's tab).
-                int hero = RoleHeadItemListView.GetHeroModelList()[0].Id;
+                // Worn: the visor on the second hero's first slot (its head picked in the list of the heroes' heads in view; the bag
+                // opened on that slot's tab).
+                Assert.Equal(System.Math.Min(RoleHeadItemListView.GetHeroModelList().Count, 6), f.Game.Texts(Root + "roleHeadItemListView/content").Count(t => t.path.EndsWith("/levelText")));
+                f.Click(Root + "roleHeadItemListView/content/roleHeadItem(Clone)#2/button");
+                int hero = RoleHeadItemListView.GetHeroModelList()[1].Id;
                 Assert.Null(Worn(hero, 0));
                 f.Shown(() => f.Click(Root + "ReplacePanelParent/replacePanel(Clone)/slots/0/MyButton"), o => o.Contains("view: " + SBag.TrimEnd('/') + " (SkillEquipBagView)"));
                 Assert.Equal("Legend's Visor", f.Texts(SBag + "_LoppScrollRect/content/Item_0/icons/0/_ItemIcon/_infoName"));

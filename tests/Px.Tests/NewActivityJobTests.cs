@@ -83,7 +83,7 @@ namespace Px.Tests
                     lock (f.State.Sync) f.State.PaymentsAccepted = false;
                 }
                 f.Click(Charge + "BluePaySelectPanel(Clone)/_backBtn");
-                if (f.Game.Buttons().Contains(GlobalDialogPannel.Instance.name + "/_confirmBtn")) f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
+                if (f.Game.Buttons().Contains(GlobalDialogPannel.Instance.name + "/_panel/_confirmBtn")) f.Click(GlobalDialogPannel.Instance.name + "/_panel/_confirmBtn");
                 f.Click(Charge + "BtClose");
                 Assert.Equal(shown + 60, ActivityPayGoldRankingModel.Instance.Point);
                 f.Must(() => f.Texts(Recharge + "_myRechargeText") == (shown + 60).ToString(), 5);

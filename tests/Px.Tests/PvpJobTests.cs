@@ -333,6 +333,10 @@ namespace Px.Tests
                 var names = f.Game.Texts(Pvp + "PVPTopRankingWindow(Clone)").Where(t => t.path.EndsWith("/TeamName")).Select(t => t.text).ToList();
                 Assert.True(names.IndexOf(above.Name) == mine - 1 && names.IndexOf(f.Name) == mine);
                 f.Click(Pvp + "PVPTopRankingWindow(Clone)/closeButton");
+                // The other's details from its card: its name, no rank (the arena's details give none).
+                f.Shown(() => f.Click(Cards + Card(above.Name) + "/playerInfoButton"), o => o.Contains("text: PlayerDetailsDialog: " + above.Name));
+                Assert.DoesNotContain(f.Game.Texts(Pvp + "PlayerDetailsDialog(Clone)"), t => t.path.EndsWith("/RankingText"));
+                f.Click(Pvp + "PlayerDetailsDialog(Clone)/closeButton");
 
                 // The fight: combat, the summary with the places, back to the arena one place up; the other is told, both keep it.
                 f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Any(l => l.EndsWith("(PVPWinSummaryView)")), 60);
@@ -418,7 +422,7 @@ namespace Px.Tests
 
                 // Leaving, confirmed on the dialog's button labelled so (its second): the other is told.
                 f.Click(Field + "CloseBtn");
-                f.Click("GlobalDialogPannel/_cancelBtn");
+                f.Click("GlobalDialogPannel/_panel/_cancelBtn");
                 f.Must(() => cx.Pushes.Any(m => m.Cmd == TOCmds.GARDEN_NOTICE && m.GetExtension(TOGardenNotice.Msg).EventsList.Any(e => e.Cmd == TOCmds.GARDEN_EXIT)), 5);
                 f.Click(Select + "_closeBtn");
                 NoException();

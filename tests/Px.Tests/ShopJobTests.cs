@@ -116,7 +116,7 @@ namespace Px.Tests
                 Assert.Equal(bought + "/" + max, f.Texts(Buy + "purchaseTimesText"));
                 if (bought < max)
                 {
-                    Assert.Equal(Steps(TODiamondCosts.BUY_POPCORN_COST)[bought].ToString(), f.Texts(Buy + "costNumText"));
+                    Assert.Equal(Steps(TODiamondCosts.BUY_POPCORN_COST)[bought].ToString(), f.Texts(Buy + "ItemBG/costNumText"));
                     f.Shown(() => f.Click(Buy + "OnceBuyButton"), o => o.Contains("text: PurchaseCoinPopcornSuccessTips: 120"));
                     Assert.Equal((bought + 1, popcorn + 120, diamonds - Steps(TODiamondCosts.BUY_POPCORN_COST)[bought]), (Role.Popcorn.BuyTimes, Role.Popcorn.Popcorn, Role.Diamond));
                     Assert.Equal((bought + 1) + "/" + max, f.Texts(Buy + "purchaseTimesText"));
@@ -132,6 +132,7 @@ namespace Px.Tests
                 Assert.Equal(Role.Gold.Gold.ToString(), f.Texts(Top + "gold"));
                 Assert.Equal(max + "/" + max, f.Texts(Buy + "purchaseTimesText"));
                 Assert.Equal("View-Common/Confirm", f.Texts(Buy + "OnceBuyButtonText"));
+                Assert.DoesNotContain(f.Game.Texts(Buy.TrimEnd('/')), t => t.path.EndsWith("/costNumText") || t.path.EndsWith("/itemNumText"));
                 diamonds = Role.Diamond;
                 f.Click(Buy + "OnceBuyButton");
                 Assert.DoesNotContain(Buy + "OnceBuyButton", f.Game.Buttons());
@@ -219,7 +220,7 @@ namespace Px.Tests
                 Assert.Equal((diamonds + diamond + (first ? diamond : 30), paid + 300), (Role.Diamond, Role.Vip.Paid));
                 Assert.Equal(Role.Diamond.ToString(), f.Texts(General + "topUiView/diamond"));
                 Assert.Equal(Role.Vip.Level, VipModel.Instance.Level);
-                f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
+                f.Click(GlobalDialogPannel.Instance.name + "/_panel/_confirmBtn");
                 f.Shown(() => f.Click(Charge + "BtClose"), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);
                 f.NoExceptionSince(mark);
             }
@@ -250,7 +251,6 @@ namespace Px.Tests
                 Assert.Contains(Role.Mails.MailsList.Last().AttachmentList, a => a.Type == TOArticles.CHEST);
                 Assert.Contains(Role.Vip.GiftsList, g => g.Id == 2);
                 f.Click(Bags + "BluePaySelectPanel(Clone)/_backBtn");
-                f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
                 f.Shown(() => f.Click(Dialog + "_buyBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.GiftBagDialogIsSellOutTips));
                 f.Click(Dialog + "_closeBtn");
                 f.Click(Bags + "_closeButton");
@@ -313,7 +313,7 @@ namespace Px.Tests
                         f.Must(() => f.Game.Output.Contains("text: NoticeTextView: " + TxtConst.Instance.MonthCardPayArrive), 20);
                     });
                     ClosePayPanel();
-                    f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
+                    f.Click(GlobalDialogPannel.Instance.name + "/_panel/_confirmBtn");
                     f.Click(Charge + "BtClose", 2);
                 }
                 Assert.True(Role.Vip.MonthCardDate > f.State.Time().Date);

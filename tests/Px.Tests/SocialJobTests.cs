@@ -304,7 +304,7 @@ namespace Px.Tests
         [Fact]
         public void TutorialRanAtTheFirstHomeAndANewLoginGoesOnFromThere()
         {
-            const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_startGameButton", Confirm = "GlobalDialogPannel/_confirmBtn",
+            const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_loginButtonGroup/_startGameButton", Confirm = "GlobalDialogPannel/_panel/_confirmBtn",
                 Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Settings = Root + "topUiView/_chaInfoAndSettingWindow/";
             // The shared boot's first Home was the new role's: the tutorial's group forced the tap on the arena (its option opened)
             // and saved the step with SetClientRecordReq.
@@ -353,14 +353,14 @@ namespace Px.Tests
                 var before = Purse();
                 ShownView(Row(pack) + "_showDetailButton", "MailDetailView");
                 Assert.Equal("Body of " + pack, f.Texts(Detail + "_bodyText"));
-                ShownView(Detail + "_getButton", "RewardWindowView");
+                ShownView(Detail + "_attachmentContainerGO/_getButton", "RewardWindowView");
                 Assert.Contains("500", f.Texts(Reward + "ItemList"));
                 Assert.Equal((before.gold + 500, before.diamond + 20), (Purse().gold, Purse().diamond));
                 Assert.True(ReadOnServer(pack));
                 f.Click(Reward + "CloseButton");
                 // Taken: the get button says so and can't be pressed a second time.
-                Assert.Equal(TxtConst.Instance.AlreadyGetRewardButtonStr, f.Texts(Detail + "_getButtonText"));
-                Assert.DoesNotContain(Detail + "_getButton", f.Game.Buttons());
+                Assert.Equal(TxtConst.Instance.AlreadyGetRewardButtonStr, f.Texts(Detail + "_attachmentContainerGO/_getButton/_getButtonText"));
+                Assert.DoesNotContain(Detail + "_attachmentContainerGO/_getButton", f.Game.Buttons());
                 f.Click(Mails + "_closeButton");
                 // The rest at once; the mail without attachments is only marked read when opened.
                 ShownView(Mails + "_oneKeyGetButton", "RewardWindowView");
@@ -369,6 +369,9 @@ namespace Px.Tests
                 f.Click(Reward + "CloseButton");
                 f.Click(Row(notice) + "_showDetailButton");
                 f.Must(() => ReadOnServer(notice), 5);
+                // Its detail shows no rewards (not the pack's, shown before in the same detail).
+                Assert.Equal("Body of " + notice, f.Texts(Detail + "_bodyText"));
+                Assert.DoesNotContain(f.Game.Texts(Detail.TrimEnd('/')), t => t.path.Contains("/_rewardsRootParentRT/"));
                 Assert.Equal((before.gold + 500, before.diamond + 20, before.popcorn + 5), Purse());
                 f.Click(Mails + "_closeButton");
                 f.Shown(() => f.Click(Mails + "BtClose"), o => GeneralView.Instance.GetCurrentNodeView().ViewEnum == NodeViewEnum.Home);

@@ -19,6 +19,9 @@ namespace Px.Tests
             Assert.Contains(f.FirstJobOutput, l => l.StartsWith("view: ") && l.EndsWith("(HomeView)"));
             Assert.NotNull(f.Account);
             Assert.NotEqual(f.State.ByName(f.Taken), f.Account);
+            // No start before a login method is chosen; the guest login's dialog is closed at Home.
+            Assert.DoesNotContain(GameFixture.Login, f.LoginButtons);
+            Assert.DoesNotContain(f.FirstHomeButtons, b => b.StartsWith("GlobalDialogPannel/"));
         }
     }
 }
