@@ -105,8 +105,10 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(StoryActRewardView), "PlayButton", typeof(Image), typeof(Button));
             UnityLoop.RegisterListener(typeof(StoryActRewardView), "PlayButton", nameof(StoryActRewardView.PlayAct));
             UnityLoop.RegisterInactive(typeof(StoryActRewardView), "Window");
-            // The plays left are shown in the elite acts' count holder.
+            // The plays left are shown in the elite acts' count holder; each difficulty's title in its own holder.
             UnityLoop.RegisterRef(typeof(StoryActRewardView), "AllowCountText", "Allow/AllowCountText");
+            UnityLoop.RegisterRef(typeof(StoryActRewardView), "NormalActTitleText", "NormalGameObject/NormalActTitleText");
+            UnityLoop.RegisterRef(typeof(StoryActRewardView), "HardActTitleText", "HardGameObject/HardActTitleText");
             UnityLoop.RegisterPart(typeof(StoryActRewardView), "ActRewardItemListView", typeof(ActItemList));
             UnityLoop.RegisterPart(typeof(ActItemList), "PageSlip", typeof(EasyPageSlip));
             UnityLoop.RegisterPart(typeof(ResetAllowWindowView), "BtConfirm", typeof(Image), typeof(Button));

@@ -274,7 +274,9 @@ namespace Px.Start
                 for (int i = 0; i < count; i++) UnityLoop.RegisterPart(typeof(SkillEquipReplacePanelView), prefix + i, type, typeof(Image));
             }
             for (int i = 0; i < 2; i++) UnityLoop.RegisterListener(typeof(SkillEquipReplacePanelView), "labels/close" + i, nameof(SkillEquipReplacePanelView.ChangeShowType), i);
-            foreach (var (owner, icon) in new[] { (typeof(SkillEquipReplacePanelPositionItemIconView), "_MyItemIcon"), (typeof(SkillEquipBagItemsLoopItemIconView), "_ItemIcon"),
+            // A slot's piece is shown in its worn node (hidden while the slot is empty).
+            UnityLoop.RegisterRef(typeof(SkillEquipReplacePanelPositionItemIconView), "_MyItemIcon", "NormalNode/_MyItemIcon");
+            foreach (var (owner, icon) in new[] { (typeof(SkillEquipReplacePanelPositionItemIconView), "NormalNode/_MyItemIcon"), (typeof(SkillEquipBagItemsLoopItemIconView), "_ItemIcon"),
                 (typeof(SkillEquipItemInfoDialog), "_rewatdIcon"), (typeof(SkillEquipStrengthenPanelView), "_currentSkillEquipIcon"), (typeof(SkillEquipStrengthenPanelView), "_UpQualityNeedResItemIcon"),
                 (typeof(SkillEquipResSoldoutItemIconView), "_ItemIcon"), (typeof(SkillEquipReplacePanelSleevedItemView), "SleevedItemIcon"), (typeof(SKillEquipQualityResultWindow), "leftEquipItemIcon"), (typeof(SKillEquipQualityResultWindow), "rightEquipItemIcon") })
                 UnityLoop.RegisterPart(owner, icon, typeof(ItemIcon), typeof(Image), typeof(LongPress));
