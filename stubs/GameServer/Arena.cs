@@ -117,6 +117,7 @@ namespace GameServer
             History(c.State, c.Account, other, true, win, mine, now - mine, key);
             History(c.State, other, c.Account, false, !win, theirs, otherNow - theirs, key);
             c.State.Push(other, TOCmds.ARENA_NOTICE, TOArenaNotice.DefaultInstance);
+            if (win) NewActivityTotalStrike.Add(c, "PvpWin", 1);
             // The places before the fight: the client shows the old and the new (the better of the two after a win).
             return Proto.With(res, ("Ranking", mine), ("OpponentRanking", theirs), ("Date", c.Role.Time.Date));
         }

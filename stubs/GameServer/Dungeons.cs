@@ -256,6 +256,7 @@ namespace GameServer
                     int score = State.Int(boss, "score" + (req.Star - 1));
                     Set(e, kept.SetCurrentFloor(now.CurrentFloor + 1).SetStars(now.Stars + req.Star).SetScore(now.Score + score)
                         .SetThroughFloor(Math.Max(now.ThroughFloor, SavedUpTo(e, now.CurrentFloor + 1))).Build());
+                    NewActivityTotalStrike.Add(e, "ChallengeFloor", 1);
                     return null;
                 }, fighters);
             };
@@ -304,6 +305,7 @@ namespace GameServer
                         score += State.Int(bosses[State.Int(floors[i], "typeId")], "score" + (Difficulties - 1));
                     }
                 Set(c, d.ToBuilder().SetCurrentFloor(d.ThroughFloor).SetStars(d.Stars + stars).SetScore(d.Score + score).Build());
+                NewActivityTotalStrike.Add(c, "ChallengeFloor", d.ThroughFloor - d.CurrentFloor);
                 return c.Reply(("Rewards", new List<TOArticle>()));
             };
             rules[typeof(TOGetChallengeStarRewardReq)] = c =>

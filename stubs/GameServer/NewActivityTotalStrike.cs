@@ -1,6 +1,8 @@
 // Stand-in for the game's servers: the total strike of the new activities (type 4) beside NewActivities (the framework).
-// Its day's counters (gold and popcorn spent, seen from the role after each request) are kept in the role's data; a task's
-// reward is given once its counter reaches the task's progress, with the task's score; a new day starts the counters again.
+// Its day's counters are kept in the role's data: gold and popcorn spent (seen from the role after each request), and, counted at
+// the request that does it as the client counts it, the money of a charge (the pay group, in Diamond), arena wins and the tower's
+// floors passed; a task's reward is given once its counter reaches the task's progress, with the task's score; a new day starts
+// the counters again.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -63,6 +65,14 @@ namespace GameServer
             if (spentGold == 0 && spentPopcorn == 0) return;
             var d = (NewActivity_4_Data)NewActivities.DataOf(c, TONewActivitys.NEW_ACT_4);
             NewActivities.Keep(c, TONewActivitys.NEW_ACT_4, d.ToBuilder().SetGold(d.Gold + spentGold).SetPopcorns(d.Popcorns + spentPopcorn).Build());
+        }
+
+        /// <summary>A counter raised by n at the request that does it (the day's charges, arena wins, tower floors), while the total strike is open.</summary>
+        internal static void Add(Call c, string counter, int n)
+        {
+            if (n <= 0 || !NewActivities.Open(c).Any(r => State.Int(r, "type") == (int)TONewActivitys.NEW_ACT_4)) return;
+            IMessageLite d = NewActivities.DataOf(c, TONewActivitys.NEW_ACT_4);
+            NewActivities.Keep(c, TONewActivitys.NEW_ACT_4, Proto.With(d, (counter, (int)Proto.Get(d, counter) + n)));
         }
 
         static TOActivityItem Mark(int id, long value) => TOActivityItem.CreateBuilder().SetId(id).SetProgress((int)Math.Min(int.MaxValue, value)).SetGot(false).Build();

@@ -383,6 +383,7 @@ namespace GameServer
                 return true;
             }
             acc.Role = acc.Role.ToBuilder().SetDiamond(acc.Role.Diamond + diamond).SetVip(b).Build();
+            NewActivityTotalStrike.Add(new Call { Account = acc, State = state }, "Diamond", money);
             state.Save();
             state.Push(acc, TOCmds.PAY_NOTICE, TOPayNotice.CreateBuilder().SetMoney(money).SetDiamond(diamond).SetMonthCardDays(days).Build());
             return true;

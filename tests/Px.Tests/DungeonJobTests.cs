@@ -129,6 +129,7 @@ namespace Px.Tests
                 f.Shown(() => f.Click(GameFixture.Tiles + "Challenge"), o => o.Any(l => l.EndsWith("(ChallengeView)")));
                 Assert.Equal("1", f.Texts(Tower + "_floorText"));
                 long gold = Server(r => r.Gold.Gold);
+                int floors = f.Strike(DataLogType.DailyChallengeFloorThrough, d => d.ChallengeFloor).server;
                 // The boss shows its difficulties and the team; the team is set; the second difficulty fought.
                 Assert.True(f.Game.Tap(Floor + "_enemyShowRoot"));
                 f.Click(Tower + "_teamCreateRoot/QuickSet");
@@ -144,6 +145,8 @@ namespace Px.Tests
                 Assert.Equal("3", f.Texts(Tower + "_floorText"));
                 f.Game.Wait(2);
                 Assert.Equal("4", f.Texts(Tower + "_starText"));
+                // The two floors passed, counted on the total strike's challenge tab by the client and the server alike.
+                Assert.Equal((floors + 2, floors + 2), f.Strike(DataLogType.DailyChallengeFloorThrough, d => d.ChallengeFloor));
                 // The chest's rewards (challenge "rewards"), then the next floor.
                 f.Shown(() => f.Game.Tap(Floor + "_awardShowRoot"), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
                 f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text.Json;
+using com.garratia.trash;
 using DalneLio.Px;
 using Account = GameServer.Account;
 using Px.Start;
@@ -119,6 +120,16 @@ namespace Px.Tests
             Assert.True(Game.Click(Console + "Submmit"));
             Must(() => info.text != "" && info.text != "进行中……", seconds);
             return info.text;
+        }
+
+        /// <summary>A total strike counter as the client counts it (its DataLogType) and as the server keeps it.</summary>
+        public (int client, int server) Strike(DataLogType type, Func<NewActivity_4_Data, int> kept)
+        {
+            lock (State.Sync)
+            {
+                var data = Account.Lists.TryGetValue("NewActivities", out var list) ? list.Cast<TONewActivityData>().FirstOrDefault(d => d.Type == TONewActivitys.NEW_ACT_4) : null;
+                return (ActivityGlobalAttackModel.Instance.DataLogDic[type], data == null ? 0 : kept(data.GetExtension(NewActivity_4_Data.Data)));
+            }
         }
 
         /// <summary>How many exceptions the client has logged so far (a mark for NoExceptionSince).</summary>

@@ -66,6 +66,7 @@ namespace Px.Tests
                 int shown = ActivityPayGoldRankingModel.Instance.Point;
                 f.Must(() => f.Texts(Recharge + "_myRechargeText") == shown.ToString(), 5);
                 int paid = Data(TONewActivitys.NEW_ACT_8, NewActivity_8_Data.Data, NewActivity_8_Data.DefaultInstance).Score;
+                int strike = f.Strike(DataLogType.DailyPayNum, d => d.Diamond).server;
                 f.Click(Recharge + "_rechargeButton");
                 var products = f.State.Rows("pay").Where(r => State.Int(r, "type") == 1).Select(r => r.GetProperty("productId").GetString()).OrderBy(p => p, StringComparer.Ordinal).ToList();
                 int i = products.IndexOf("diamond_60");
@@ -86,6 +87,8 @@ namespace Px.Tests
                 if (f.Game.Buttons().Contains(GlobalDialogPannel.Instance.name + "/_confirmBtn")) f.Click(GlobalDialogPannel.Instance.name + "/_confirmBtn");
                 f.Click(Charge + "BtClose");
                 Assert.Equal(shown + 60, ActivityPayGoldRankingModel.Instance.Point);
+                // The money counted on the total strike's pay tab too, by the client and the server alike.
+                Assert.Equal((strike + 60, strike + 60), f.Strike(DataLogType.DailyPayNum, d => d.Diamond));
                 f.Must(() => f.Texts(Recharge + "_myRechargeText") == (shown + 60).ToString(), 5);
                 diamonds = f.Account.Role.Diamond;
                 f.Click(Recharge + "chests/0/chestBtn");

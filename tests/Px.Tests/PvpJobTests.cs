@@ -334,7 +334,9 @@ namespace Px.Tests
                 Assert.True(names.IndexOf(above.Name) == mine - 1 && names.IndexOf(f.Name) == mine);
                 f.Click(Pvp + "PVPTopRankingWindow(Clone)/closeButton");
 
-                // The fight: combat, the summary with the places, back to the arena one place up; the other is told, both keep it.
+                // The fight: combat, the summary with the places, back to the arena one place up; the other is told, both keep it;
+                // the win counted on the total strike's PvP tab by the client and the server alike.
+                int wins = f.Strike(DataLogType.DailyPvpWin, d => d.PvpWin).server;
                 f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Any(l => l.EndsWith("(PVPWinSummaryView)")), 60);
                 Assert.Equal(((mine + 1).ToString(), mine.ToString()), (f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/oldValueText"), f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/newValueText")));
                 f.Game.Wait(3);
@@ -342,6 +344,7 @@ namespace Px.Tests
                 f.Must(() => f.Texts(Pvp + "rankText") == mine.ToString() && f.Game.Texts(Cards.TrimEnd('/')).Any(t => t.text == above.Name), 10);
                 lock (f.State.Sync) Assert.Equal((mine - 1, mine), (Arena.Place(f.State, f.Account), Arena.Place(f.State, above)));
                 Assert.Equal((1, 2), (f.Account.Role.Arena.FightTimes, f.Account.Role.Arena.Score));
+                Assert.Equal((wins + 1, wins + 1), f.Strike(DataLogType.DailyPvpWin, d => d.PvpWin));
                 f.Must(() => other.Pushes.Any(m => m.Cmd == TOCmds.ARENA_NOTICE), 5);
 
                 // Again during the cool-down: refused with its tip; sped up for its diamonds, the refresh is back.
