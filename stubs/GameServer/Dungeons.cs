@@ -355,7 +355,8 @@ namespace GameServer
     /// <summary>The legendary challenge: one dungeon of legend_challenge_dungeon a day (in table order, by the day), its levels the
     /// legend_challenge_battle rows of that dungeon in order, the first half normal, the second hard (open once the last normal one is
     /// won). A level is fought when the role has its level and a time is left that day (legend_challenge "times"); a win takes a time
-    /// and gives the row's rewards. Bought times (diamond_cost LEGEND_CHALLENGE_TIMES, a price a purchase) give the day's times back.</summary>
+    /// and gives the row's rewards and a piece of each of the dungeon's reward suits (rewardSuitIds, the suits its levels' view shows).
+    /// Bought times (diamond_cost LEGEND_CHALLENGE_TIMES, a price a purchase) give the day's times back.</summary>
     static class Legend
     {
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
@@ -387,6 +388,9 @@ namespace GameServer
                     if (!b.Win) return null;
                     TOLegendChallengeData now = e.Role.LegendChallengeData;
                     Set(e, now.ToBuilder().SetTimes(now.Times + 1).SetHardOpened(now.HardOpened || req.Index == half - 1).Build());
+                    JsonElement dungeon = e.State.Rows("legend_challenge_dungeon").FirstOrDefault(r => State.Int(r, "id") == req.Dungeon);
+                    ck.SetExtension(TOLegendChallengeCheckout.Ckt, TOLegendChallengeCheckout.CreateBuilder()
+                        .AddRangeEquips(Story.Ids(dungeon, "rewardSuitIds").Select(suit => HeroTechEquips.Won(e, suit)).ToList()).Build());
                     return Fought.Articles(row, "rewards");
                 });
             };

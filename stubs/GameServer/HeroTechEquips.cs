@@ -1,5 +1,6 @@
 // Stand-in for the game's servers: skill equipment (tech equips; skill_equip, skill_equip_effs, skill_equip_level, skill_equip_quality,
-// skill_equip_star, skill_equip_chest). A chest gives one new piece of its suit for each of its positions; a piece's attributes are
+// skill_equip_star, skill_equip_chest). A chest gives one new piece of its suit for each of its positions (a legendary challenge's win one
+// of each of its dungeon's suits, at a position of the suit, the lowest star); a piece's attributes are
 // its row's effs, each worth base + perLevel a level above the first. Pieces are kept in the bag's list (the client's bag index) or
 // in a hero's slots; put on, taken off, levelled up with gear exp up to its quality's levelMax (each level's expToNext, as the client adds it), raised a quality
 // for the quality row's cost, marked seen, sold for gear exp (the star's sellExp and four fifths of the exp put into it).
@@ -14,6 +15,8 @@ namespace GameServer
 {
     static class HeroTechEquips
     {
+        static readonly Random Random = new Random();
+
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
             rules[typeof(TOOpenTechEquipChestReq)] = c =>
@@ -120,6 +123,15 @@ namespace GameServer
                 return TOIntDoublePair.CreateBuilder().SetI(e.GetInt32()).SetD(State.Int(eff, "base") + State.Int(eff, "perLevel") * (level - 1.0)).Build();
             });
             return TOTechEquip.CreateBuilder().SetSuitId(suit).SetPos(pos).SetStar(star).SetQuality(quality).SetLevel(level).SetExp(exp).AddRangeProperties(props).Build();
+        }
+
+        /// <summary>A new piece of the suit won (at one of the suit's positions, the lowest star, quality and level 1), put in the bag as new.</summary>
+        internal static TOTechEquip Won(Call c, int suit)
+        {
+            int[] pos = c.State.Rows("skill_equip").Where(r => State.Int(r, "suitId") == suit).Select(r => State.Int(r, "pos")).ToArray();
+            TOTechEquip piece = Piece(c, suit, pos[Random.Next(pos.Length)], c.State.Rows("skill_equip_star").Min(r => State.Int(r, "star")), 1, 1, 0);
+            SetBag(c, Bag(c).Append(TOTechEquipInBag.CreateBuilder().SetEquip(piece).SetNewMark(true).Build()));
+            return piece;
         }
 
         static List<JsonElement> Levels(Call c, int star) => c.State.Rows("skill_equip_level").Where(r => State.Int(r, "star") == star).ToList();

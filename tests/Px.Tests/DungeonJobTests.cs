@@ -185,12 +185,18 @@ namespace Px.Tests
                 // The second level wants level 17 (the role's fights may have raised it that far).
                 if (f.Account.Role.Level < 17) Tip(() => f.Click(Levels + "_scrollRect/Levels/Level1", 0), TxtConst.Instance.LegendChallengeLevelLock);
                 long gold = Server(r => r.Gold.Gold);
+                int pieces = Server(r => r.Bag.TechEquipsCount);
                 for (int i = 1; i <= 2; i++)
                 {
                     Fight(() => f.Click(Levels + "_challengeButton", 0), Win, "(LegendaryChallengeLevelsView)");
                     Assert.EndsWith(" " + (3 - times - i) + "/3", f.Texts(Levels + "_challengeTimesText"));
                 }
                 Assert.Equal((times + 2, gold + 2 * 1500), Server(r => (r.LegendChallengeData.Times, r.Gold.Gold)));
+                // Each win also gives a piece of each suit the levels' view shows (the dungeon's reward suits), in both bags.
+                var suits = LegendChallengeModel.Instance.RewardSuits.Select(s => s.Id).ToList();
+                var won = Server(r => r.Bag.TechEquipsList.Skip(pieces).Select(e => e.Equip.SuitId).ToList());
+                Assert.Equal(suits.Concat(suits), won);
+                Assert.Equal(pieces + won.Count, SkillEquipManagerModel.Instance.GetSkillEquipModels().Count);
                 // Back out through the views the fight came back by: the levels, the dungeons, the tower's hub.
                 f.Click(Levels + "_closeButton");
                 f.Click(Legend + "_closeButton");
