@@ -14,10 +14,12 @@ namespace GameServer
     /// <summary>A scene of star_craft_scene holds the roles that entered it (each at a place, with its hp) and its boxes: ten for
     /// each of its three loot groups (box i of group i / 10, star_craft_loot_group: maxLootNum a refill, type, reward), each
     /// refilled a while after it is emptied. What happens in a scene is told to the roles in it by GARDEN_NOTICE. Collecting
-    /// takes collectNeedTime and a vitality (recovering one each collectStrengthRecovery seconds up to maxCollectStrength); a
+    /// takes collectNeedTime and a vitality (none at first, recovering one each collectStrengthRecovery seconds from the login up to
+    /// maxCollectStrength, as the client counts it); a
     /// fight (not in a peace scene, type 0) pits the two teams; a beaten role lies dead until revived (free after deathWaitTime).
     /// Free speed-ups and heals wait their cool-downs, else cost diamond_cost GARDEN_SPPED_UP_COST / GARDEN_HEAL_COST; revivals
-    /// GARDEN_REVIVE_COST, vitality GARDEN_VITALITY_COST (strengthOfBuy each). The role's GardenData keeps the team and counts;
+    /// GARDEN_REVIVE_COST; vitality is bought (strengthOfBuy each) without its GARDEN_VITALITY_COST taken, as the client's own code says
+    /// the server does (the client checks the diamonds and takes none). The role's GardenData keeps the team and counts;
     /// its times (Vitality/SpeedUp/HealCooldown: the seconds since) are written at each request, the server keeps the instants.</summary>
     public static class Garden
     {
@@ -36,6 +38,14 @@ namespace GameServer
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                // The vitality recovers from the login on, as the client counts it from the seconds the role carries.
+                Clocks.GetOrCreateValue(c.Account).VitalityFrom = Now - Data(c).VitalityStartSeconds;
+                return null;
+            };
             rules[typeof(TOGardenTeamReq)] = c =>
             {
                 var heroes = c.Req<TOGardenTeamReq>().HerosList;
@@ -118,7 +128,6 @@ namespace GameServer
             rules[typeof(TOGardenVitalityReq)] = c =>
             {
                 TOGardenData d = Data(c);
-                Player.Spend(c, Cost(c, TODiamondCosts.GARDEN_VITALITY_COST, d.VitalityTimes));
                 Save(c, Data(c).ToBuilder().SetVitalityTimes(d.VitalityTimes + 1), Vitality(c) + State.Int(Config(c), "strengthOfBuy"));
                 return c.Reply();
             };
@@ -293,13 +302,12 @@ namespace GameServer
 
         static TOGardenData Data(Call c) => c.Role.GardenData;
 
-        /// <summary>The vitality now: the kept one plus what recovered since it was counted (up to the most); full until the first team is set.</summary>
+        /// <summary>The vitality now: the kept one plus what recovered since it was counted (up to the most).</summary>
         static int Vitality(Call c)
         {
             JsonElement config = Config(c);
             Clock k = Clocks.GetOrCreateValue(c.Account);
             int kept = Data(c).Vitality, most = State.Int(config, "maxCollectStrength"), every = Math.Max(1, State.Int(config, "collectStrengthRecovery"));
-            if (Data(c).TeamCount == 0) return most;
             if (kept >= most) return kept;
             long grown = (Now - k.VitalityFrom) / every;
             return (int)Math.Min(most, kept + grown);

@@ -382,9 +382,14 @@ namespace Px.Tests
             Account x = f.NewRole("sc-" + f.Id, "Sc" + f.Id);
             using var cx = new RoleConnection(f, x);
             cx.LevelUp(f, x, 5);
-            // The other role sets its team and waits in the battle field (open at level 5).
+            // The other role sets its team (its vitality none yet, as the client reads a new team's), buys vitality (not charged, as
+            // the client's code says) and waits in the battle field (open at level 5).
             Assert.Equal(TOResults.FORBIDDEN, cx.Answer<TOErrorRes>(TOCmds.GARDEN_ENTER, TOGardenEnterReq.CreateBuilder().SetId(2).Build()).Error);
             cx.Ask(TOCmds.GARDEN_TEAM, TOGardenTeamReq.CreateBuilder().AddHeros(1).Build());
+            int gems = x.Role.Diamond;
+            Assert.Equal(0, x.Role.GardenData.Vitality);
+            Assert.Equal(TOCmds.GARDEN_VITALITY, cx.Ask(TOCmds.GARDEN_VITALITY, TOGardenVitalityReq.DefaultInstance).Cmd);
+            Assert.Equal((5, gems), (x.Role.GardenData.Vitality, x.Role.Diamond));
             cx.Ask(TOCmds.GARDEN_ENTER, TOGardenEnterReq.CreateBuilder().SetId(2).Build());
             string Others() => f.Texts(Field + "World/OtherHerosNode");
             try
@@ -408,14 +413,15 @@ namespace Px.Tests
                 f.Click(Field + "HistoryReport/CloseBtn");
 
                 // The role's own: a speed-up (the free one once its cool-down since the login is over, else for diamonds), vitality
-                // bought, the shop without crystals.
+                // bought (the diamonds the client shows are the server's: neither takes any), the shop without crystals.
                 int diamonds = f.Account.Role.Diamond, paid = StarCraftSceneModel.Instance.FreeSpeedUpCountDown > 0 ? 1 : 0;
                 f.Click(Field + "SurfaceUI/SpeedUpBtn");
                 f.Must(() => f.Account.Role.GardenData.SpeedUpTimes == paid && f.Account.Role.Diamond == diamonds - 10 * paid, 5);
                 f.Must(() => f.Texts(Field + "SurfaceUI/_speedUpDimondCostText") == (10 + 10 * paid).ToString(), 5);
                 f.Click(Field + "SurfaceUI/AddStrengthBtn");
                 f.Click(Field + "BuyStrengthDialog/BuyBtn");
-                f.Must(() => f.Account.Role.GardenData.VitalityTimes == 1 && f.Account.Role.Diamond == diamonds - 10 * paid - 20, 5);
+                f.Must(() => f.Account.Role.GardenData.VitalityTimes == 1, 5);
+                Assert.Equal((diamonds - 10 * paid, diamonds - 10 * paid), (f.Account.Role.Diamond, PlayerModel.Instance.DiamondNum));
                 f.Click(Field + "SurfaceUI/StoreBtn", 3);
                 f.Shown(() => f.Click(Field + "SwitchStore/SwitchBtn"), o => o.Any(l => l.Contains("MagicChangeNoEnoughTip")));
 
