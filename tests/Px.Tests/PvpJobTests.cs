@@ -338,7 +338,9 @@ namespace Px.Tests
                 Assert.DoesNotContain(f.Game.Texts(Pvp + "PlayerDetailsDialog(Clone)"), t => t.path.EndsWith("/RankingText"));
                 f.Click(Pvp + "PlayerDetailsDialog(Clone)/closeButton");
 
-                // The fight: combat, the summary with the places, back to the arena one place up; the other is told, both keep it.
+                // The fight: combat, the summary with the places, back to the arena one place up; the other is told, both keep it;
+                // the win counted on the total strike's PvP tab by the client and the server alike.
+                int wins = f.Strike(DataLogType.DailyPvpWin, d => d.PvpWin).server;
                 f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Any(l => l.EndsWith("(PVPWinSummaryView)")), 60);
                 Assert.Equal(((mine + 1).ToString(), mine.ToString()), (f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/oldValueText"), f.Texts("CombatRoot(Clone)/PVPWinRoot(Clone)/newValueText")));
                 f.Game.Wait(3);
@@ -346,6 +348,7 @@ namespace Px.Tests
                 f.Must(() => f.Texts(Pvp + "rankText") == mine.ToString() && f.Game.Texts(Cards.TrimEnd('/')).Any(t => t.text == above.Name), 10);
                 lock (f.State.Sync) Assert.Equal((mine - 1, mine), (Arena.Place(f.State, f.Account), Arena.Place(f.State, above)));
                 Assert.Equal((1, 2), (f.Account.Role.Arena.FightTimes, f.Account.Role.Arena.Score));
+                Assert.Equal((wins + 1, wins + 1), f.Strike(DataLogType.DailyPvpWin, d => d.PvpWin));
                 f.Must(() => other.Pushes.Any(m => m.Cmd == TOCmds.ARENA_NOTICE), 5);
 
                 // Again during the cool-down: refused with its tip; sped up for its diamonds, the refresh is back.
@@ -383,9 +386,14 @@ namespace Px.Tests
             Account x = f.NewRole("sc-" + f.Id, "Sc" + f.Id);
             using var cx = new RoleConnection(f, x);
             cx.LevelUp(f, x, 5);
-            // The other role sets its team and waits in the battle field (open at level 5).
+            // The other role sets its team (its vitality none yet, as the client reads a new team's), buys vitality (not charged, as
+            // the client's code says) and waits in the battle field (open at level 5).
             Assert.Equal(TOResults.FORBIDDEN, cx.Answer<TOErrorRes>(TOCmds.GARDEN_ENTER, TOGardenEnterReq.CreateBuilder().SetId(2).Build()).Error);
             cx.Ask(TOCmds.GARDEN_TEAM, TOGardenTeamReq.CreateBuilder().AddHeros(1).Build());
+            int gems = x.Role.Diamond;
+            Assert.Equal(0, x.Role.GardenData.Vitality);
+            Assert.Equal(TOCmds.GARDEN_VITALITY, cx.Ask(TOCmds.GARDEN_VITALITY, TOGardenVitalityReq.DefaultInstance).Cmd);
+            Assert.Equal((5, gems), (x.Role.GardenData.Vitality, x.Role.Diamond));
             cx.Ask(TOCmds.GARDEN_ENTER, TOGardenEnterReq.CreateBuilder().SetId(2).Build());
             string Others() => f.Texts(Field + "World/OtherHerosNode");
             try
@@ -409,14 +417,15 @@ namespace Px.Tests
                 f.Click(Field + "HistoryReport/CloseBtn");
 
                 // The role's own: a speed-up (the free one once its cool-down since the login is over, else for diamonds), vitality
-                // bought, the shop without crystals.
+                // bought (the diamonds the client shows are the server's: neither takes any), the shop without crystals.
                 int diamonds = f.Account.Role.Diamond, paid = StarCraftSceneModel.Instance.FreeSpeedUpCountDown > 0 ? 1 : 0;
                 f.Click(Field + "SurfaceUI/SpeedUpBtn");
                 f.Must(() => f.Account.Role.GardenData.SpeedUpTimes == paid && f.Account.Role.Diamond == diamonds - 10 * paid, 5);
                 f.Must(() => f.Texts(Field + "SurfaceUI/_speedUpDimondCostText") == (10 + 10 * paid).ToString(), 5);
                 f.Click(Field + "SurfaceUI/AddStrengthBtn");
                 f.Click(Field + "BuyStrengthDialog/BuyBtn");
-                f.Must(() => f.Account.Role.GardenData.VitalityTimes == 1 && f.Account.Role.Diamond == diamonds - 10 * paid - 20, 5);
+                f.Must(() => f.Account.Role.GardenData.VitalityTimes == 1, 5);
+                Assert.Equal((diamonds - 10 * paid, diamonds - 10 * paid), (f.Account.Role.Diamond, PlayerModel.Instance.DiamondNum));
                 f.Click(Field + "SurfaceUI/StoreBtn", 3);
                 f.Shown(() => f.Click(Field + "SwitchStore/SwitchBtn"), o => o.Any(l => l.Contains("MagicChangeNoEnoughTip")));
 
