@@ -344,7 +344,7 @@ namespace GameServer
         }
 
         static int FullHp(Call c, int heroId) =>
-            c.Role.Heros.HerosList.Where(h => h.Id == heroId).Select(h => Fight.Hero(c.State, h).FullHp).FirstOrDefault();
+            c.Role.Heros.HerosList.Where(h => h.Id == heroId).Select(h => Fight.Hero(c.State, h, c.Role).FullHp).FirstOrDefault();
     }
 }
 

@@ -249,22 +249,146 @@ namespace GameServer
         {
             var ids = team.ToList();
             return Enumerable.Range(0, Places).Select(i => i < ids.Count ? role.Heros.HerosList.FirstOrDefault(h => h.Id == ids[i]) : null)
-                .Select(h => h == null ? null : Hero(s, h)).ToArray();
+                .Select(h => h == null ? null : Hero(s, h, role)).ToArray();
         }
 
-        /// <summary>A hero's attributes as the client computes its base: (hero_level × hero_star factor + hero_attribute of its quality)
-        /// × its rare factor (hero_rare) × its own factors (hero factorAtk, factorDef, factorHp); speed from its quality.</summary>
-        public static Fighter Hero(State s, TOCharacter c)
+        /// <summary>A hero's attributes: its total ones (Attributes) rounded up, as the client shows them.</summary>
+        public static Fighter Hero(State s, TOCharacter c, TORole owner = null)
+        {
+            double[] t = Attributes(s, c, owner);
+            int hp = (int)Math.Ceiling(t[2]);
+            return WithKnockout(s, new Fighter { Id = c.Id, Atk = (int)Math.Ceiling(t[0]), Def = (int)Math.Ceiling(t[1]), Hp = hp, FullHp = hp, Spd = (int)Math.Ceiling(t[3]) });
+        }
+
+        /// <summary>The attributes by TOPropertyType (ATK .. CRI_RATE_REDUCE), by their names in the tables.</summary>
+        static readonly string[] Names = { "atk", "def", "hp", "spd", "criRate", "criHurt", "criHurtReduce", "hurtAdd", "hurtReduce", "criRateReduce" };
+
+        /// <summary>A hero's total attributes by TOPropertyType, added up as the client adds them (HeroData.TotalAttributeData): its base
+        /// ((hero_level × hero_star factor + hero_attribute of its quality) × its rare factor (hero_rare) × its own factors, speed from its
+        /// quality, the rates of its hero_inital), its hollywood level (hollywood_hero, a level one attribute in turn), its skills 2, 4 and 5
+        /// (hero_skill_*), its karmas (hero_karma whose heroes the owner has), the owner's techs for its type (hero_tech; hero_tech_level's
+        /// values of each level up to the tech's), its skill equipment (the attributes open at its level (skill_equip_prop), suits of two
+        /// and of four), its four equips (equip_level, equip_quality, and the client's star list of the hero: a blank row, then its
+        /// equip_star rows; the weapon's karma), the owner's hollywood (hollywood_group, hollywood_quality), artifacts, and the super weapon
+        /// on it with its gems. A hero with no owner (a boss) has its own parts only.</summary>
+        public static double[] Attributes(State s, TOCharacter c, TORole owner = null)
         {
             TOHero h = c.GetExtension(TOHero.Character);
-            JsonElement row = s.Rows("hero").FirstOrDefault(r => State.Int(r, "id") == c.Id);
-            JsonElement level = s.Rows("hero_level").FirstOrDefault(r => State.Int(r, "level") == h.Level);
-            JsonElement quality = s.Rows("hero_attribute").FirstOrDefault(r => State.Int(r, "quality") == h.Quality);
-            double star = Num(s.Rows("hero_star").FirstOrDefault(r => State.Int(r, "star") == h.Star), "factor", 1);
-            double rare = Num(s.Rows("hero_rare").FirstOrDefault(r => State.Int(r, "id") == State.Int(row, "rare")), "factor", 1);
-            int Base(string key, string factor) => (int)Math.Ceiling((Num(level, key, 0) * star + Num(quality, key, 0)) * rare * Num(row, factor, 1));
-            int hp = Base("hp", "factorHp");
-            return WithKnockout(s, new Fighter { Id = c.Id, Atk = Base("atk", "factorAtk"), Def = Base("def", "factorDef"), Hp = hp, FullHp = hp, Spd = (int)Num(quality, "spd", 0) });
+            var read = new Dictionary<string, JsonElement[]>();
+            JsonElement[] Rows(string table) => read.TryGetValue(table, out var rows) ? rows : read[table] = s.Rows(table);
+            JsonElement Row(string table, string key, int value) => Rows(table).FirstOrDefault(r => State.Int(r, key) == value);
+            double N(JsonElement row, string key) => Num(row, key, 0);
+            int I(JsonElement row, string key) => (int)Num(row, key, 0);
+            bool Has(int id) => owner.Heros.HerosList.Any(x => x.Id == id);
+            JsonElement hero = Row("hero", "id", c.Id), level = Row("hero_level", "level", h.Level), quality = Row("hero_attribute", "quality", h.Quality);
+            double star = Num(Row("hero_star", "star", h.Star), "factor", 1), rare = Num(Row("hero_rare", "id", I(hero, "rare")), "factor", 1);
+            double[] factor = { Num(hero, "factorAtk", 1), Num(hero, "factorDef", 1), Num(hero, "factorHp", 1) };
+            double[] b = new double[Names.Length], part = new double[Names.Length];
+            for (int i = 0; i < 3; i++) b[i] = N(level, Names[i]) * rare * star * factor[i] + N(quality, Names[i]) * rare * factor[i];
+            b[3] = N(quality, "spd");
+            JsonElement inital = Row("hero_inital", "id", I(hero, "initial")), hw = Row("hollywood_hero", "id", c.Id);
+            for (int i = 4; i < Names.Length; i++) b[i] = N(inital, Names[i]);
+            double[] t = (double[])b.Clone();
+            void Add()
+            {
+                for (int i = 0; i < t.Length; i++) t[i] += part[i];
+                part = new double[Names.Length];
+            }
+            int[] cycle = { 0, 1, 2, 7, 8, 4, 9 };
+            for (int i = 0; i < h.HwLevel - 1; i++) part[cycle[i % 7]] += N(hw, Names[cycle[i % 7]]);
+            Add();
+            // A skill's value (a float in the client) raises the base's attribute by it: times (1 + it), or plus it for a rate.
+            foreach (var (index, table, value, delta, type) in new[] { (1, "skill_2", "percent", "delta", -1), (3, "skill_4", "hurtAdd", "hurtAddDelta", 7), (4, "skill_5", "hurtreduce", "hurtreduceDelta", 8) })
+            {
+                JsonElement row = Row("hero_" + table, "id", I(hero, table));
+                int skill = h.SkillLevelList.ElementAtOrDefault(index), at = type < 0 ? I(row, "type") : type;
+                float v = (float)N(row, value) + (float)N(row, delta) * (skill - 1);
+                if (skill > 0) part[at] += at < 4 ? b[at] * (1 + v) - b[at] : at < 9 ? b[at] + v - b[at] : 0;
+            }
+            Add();
+            if (owner != null)
+                foreach (JsonElement k in Rows("hero_karma").Where(r => State.Int(r, "heroId") == c.Id && r.GetProperty("heros").EnumerateArray().All(x => Has(x.GetInt32()))))
+                    part[I(k, "AttributeType")] += b[I(k, "AttributeType")] * (N(k, "AttributeValue") + 1) - b[I(k, "AttributeType")];
+            Add();
+            if (owner != null)
+            {
+                double[] percent = new double[Names.Length], plane = new double[Names.Length];
+                foreach (TOIntPair tech in owner.Tech.TechList.Where(x => x.Two > 0))
+                {
+                    JsonElement row = Row("hero_tech", "id", tech.One);
+                    if (I(row, "type") == 0 || I(row, "heroType") != 0 && I(row, "heroType") != I(hero, "type")) continue;
+                    JsonElement[] levels = Rows("hero_tech_level").Where(r => State.Int(r, "id") == tech.One).Take(tech.Two).ToArray();
+                    int[] props = row.GetProperty("properties").EnumerateArray().Select(p => p.GetInt32()).ToArray();
+                    for (int i = 0; i < props.Length; i++)
+                        if (props[i] < Names.Length) (Json.Bool(row, "isPercent") ? percent : plane)[props[i]] += levels.Sum(l => l.GetProperty("values")[i].GetDouble());
+                }
+                for (int i = 0; i < Names.Length; i++) part[i] = b[i] * percent[i] + plane[i];
+            }
+            Add();
+            // Skill equipment's effects (TOEffs): a value, or a percent of the base.
+            void Eff(int eff, double v)
+            {
+                int at = eff switch { 0 or 1 => 0, 2 or 3 => 1, 4 or 5 => 2, 6 => 4, 7 => 5, 8 => 6, 9 or 10 => 3, 11 => 8, _ => -1 };
+                if (at >= 0) part[at] += eff == 1 || eff == 3 || eff == 5 || eff == 10 ? b[at] * v : v;
+            }
+            var worn = h.TechEquipsList.OrderBy(e => e.Pos).ToList();
+            JsonElement[] open = Rows("skill_equip_prop");
+            foreach (TOTechEquip e in worn)
+                for (int j = 0; j < e.PropertiesCount && e.Level >= (j == 0 ? 1 : I(open.ElementAtOrDefault(j - 1), "openLevel")); j++) Eff(e.PropertiesList[j].I, e.PropertiesList[j].D);
+            foreach (var suit in worn.GroupBy(e => e.SuitId))
+            {
+                JsonElement row = Row("skill_equip_suit", "id", suit.Key);
+                if (suit.Count() >= 2 && I(row, "eff2") >= 0) Eff(I(row, "eff2"), N(row, "eff2Value"));
+                if (suit.Count() >= 4 && I(row, "eff4") >= 0) Eff(I(row, "eff4"), N(row, "eff4Value"));
+            }
+            Add();
+            JsonElement[] stars = Rows("equip_star").Where(r => State.Int(r, "id") == c.Id).ToArray();
+            foreach (TOEquip e in new[] { h.Weapon, h.Jewelry, h.Top, h.Bottom })
+            {
+                int slot = I(Row("equip", "id", e.Id), "type"), at = new[] { 0, 2, 2, 1 }[slot];
+                string key = new[] { "atk", "hpClothes", "hpTrousers", "def" }[slot];
+                JsonElement st = e.Star > 0 ? stars.ElementAtOrDefault(e.Star - 1) : default;
+                part[at] = N(Row("equip_level", "level", e.Level), key) * factor[at] * rare + N(Row("equip_quality", "quality", e.Quality), key) * factor[at] * rare + N(st, key);
+                if (slot == 0) part[at] *= 1d + (e.Star >= 1 ? N(stars.FirstOrDefault(), "weaponKarma") : 0);
+                Add();
+            }
+            if (owner == null) return t;
+            if (owner.Level >= Num(Row("node_view_unlock", "id", 31), "openLevel", 1))
+            {
+                foreach (JsonElement g in Rows("hollywood_group").Where(g => g.GetProperty("heros").GetArrayLength() >= 3 && g.GetProperty("heros").EnumerateArray().All(x => Has(x.GetInt32()))))
+                    for (int i = 0; i < 3; i++) part[i] += N(g, Names[i]);
+                JsonElement[] levels = Rows("hollywood_level");
+                foreach (JsonElement row in Rows("hero"))
+                {
+                    int held = owner.Heros.HerosList.FirstOrDefault(x => x.Id == State.Int(row, "id"))?.GetExtension(TOHero.Character).HwLevel ?? 1;
+                    for (int i = 0; i < 3; i++) part[i] += N(Row("hollywood_quality", "quality", I(levels.ElementAtOrDefault(held - 1), "quality")), Names[i]);
+                }
+            }
+            Add();
+            // The artifacts' and the super weapon's attributes: a speed rounded up, the others as they are.
+            foreach (TOArtifact a in owner.ArtifactData.ArtifactsList)
+            {
+                var one = new double[Names.Length];
+                for (int i = 0; i < 4; i++)
+                {
+                    int at = I(Row("artifact_attribute", "id", I(Row("artifact", "id", a.Id), "attribute" + (i + 1))), "type");
+                    if (at < Names.Length) one[at] = at == 3 ? Math.Ceiling(a.PropertiesList.ElementAtOrDefault(i)) : a.PropertiesList.ElementAtOrDefault(i);
+                }
+                for (int i = 0; i < Names.Length; i++) part[i] += one[i];
+            }
+            Add();
+            foreach (TOSuperWeapon w in owner.SuperWeapons.WeaponsList.Where(w => w.HeroId == c.Id))
+            {
+                for (int i = 0; i < 3; i++)
+                {
+                    int at = I(Row("super_weapon_attribute", "id", I(Row("super_weapon", "id", w.Id), "attribute" + (i + 1))), "type");
+                    if (at < Names.Length) part[at] += at == 3 ? Math.Ceiling(w.PropertiesList.ElementAtOrDefault(i)) : w.PropertiesList.ElementAtOrDefault(i);
+                }
+                foreach (int gem in w.GemsList.Where(g => g >= 0))
+                    part[I(Row("gem_type", "gemType", gem / 1000), "attributeType")] += N(Row("gem_item", "id", gem), "value");
+            }
+            Add();
+            return t;
         }
 
         /// <summary>Enemies of enemy.ini (atk, def, hp, spd) at the places of the ids (-1: empty).</summary>

@@ -216,12 +216,12 @@ namespace GameServer
             .Select(id => a.Role.Heros.HerosList.FirstOrDefault(h => h.Id == id)).Where(h => h != null).Select(h =>
             {
                 TOHero hero = h.GetExtension(TOHero.Character);
-                return TOGardenVideoHero.CreateBuilder().SetHero(h.Id).SetStar(hero.Star).SetQuailty(hero.Quality).SetLevel(hero.Level).SetRating(Ratings.Hero(s, h)).Build();
+                return TOGardenVideoHero.CreateBuilder().SetHero(h.Id).SetStar(hero.Star).SetQuailty(hero.Quality).SetLevel(hero.Level).SetRating(Ratings.Hero(s, a.Role, h)).Build();
             });
 
         static TOGardenReplayPlayer ReplayPlayer(State s, Visitor p) => TOGardenReplayPlayer.CreateBuilder().SetName(p.Account.Name).SetHead(Head(p.Account))
             .SetHp(p.Hp).SetLevel(p.Account.Role.Level).SetVip(p.Account.Role.Vip.Level)
-            .SetRating(p.Account.Role.GardenData.TeamList.Select(id => p.Account.Role.Heros.HerosList.FirstOrDefault(h => h.Id == id)).Where(h => h != null).Sum(h => Ratings.Hero(s, h))).Build();
+            .SetRating(p.Account.Role.GardenData.TeamList.Select(id => p.Account.Role.Heros.HerosList.FirstOrDefault(h => h.Id == id)).Where(h => h != null).Sum(h => Ratings.Hero(s, p.Account.Role, h))).Build();
 
         /// <summary>The role's head in the field: its team's first hero.</summary>
         static int Head(Account a) => a.Role.GardenData.TeamCount > 0 ? a.Role.GardenData.GetTeam(0) : a.Role.Head;

@@ -9,34 +9,29 @@ using com.garratia.trash;
 
 namespace GameServer
 {
-    /// <summary>A hero's combat rating from its base attributes, as the client rates one (hero_level by level, hero_attribute by
-    /// quality, hero_star's factor, hero_rare's factor, the hero's own factors, factor by its type) plus 5 a skill level; a team's
-    /// is the sum of its heroes'.</summary>
+    /// <summary>A hero's combat rating from its total attributes (Fight.Attributes), as the client rates one: attack over its type's
+    /// factor (factor) raised by its critical and hurt rates, defence over the factor, hp over the factor raised by its reduce rates,
+    /// 1.25 a speed and 5 a skill level; a team's is the sum of its heroes'.</summary>
     public static class Ratings
     {
-        static double D(JsonElement row, string key) => Fight.Num(row, key, 0);
-
-        static JsonElement Row(State s, string table, string key, int value) => s.Rows(table).FirstOrDefault(r => State.Int(r, key) == value);
-
-        public static int Hero(State s, TOCharacter c)
+        public static int Hero(State s, TORole r, TOCharacter c)
         {
-            TOHero h = c.GetExtension(TOHero.Character);
-            JsonElement hero = Row(s, "hero", "id", c.Id), level = Row(s, "hero_level", "level", h.Level), quality = Row(s, "hero_attribute", "quality", h.Quality);
-            JsonElement factor = Row(s, "factor", "id", State.Int(hero, "type"));
-            double rare = D(Row(s, "hero_rare", "id", State.Int(hero, "rare")), "factor"), star = D(Row(s, "hero_star", "star", h.Star), "factor");
-            double Part(string a) => (D(level, a) * star + D(quality, a)) * rare * D(hero, "factor" + char.ToUpper(a[0]) + a.Substring(1)) / Math.Max(D(factor, a), 1e-9);
-            double rating = Part("atk") + Part("def") + Part("hp") + D(quality, "spd") * 1.25 + h.SkillLevelList.Sum() * 5;
+            double[] t = Fight.Attributes(s, c, r);
+            JsonElement factor = s.Rows("factor").FirstOrDefault(x => State.Int(x, "id") == State.Int(s.Rows("hero").FirstOrDefault(x => State.Int(x, "id") == c.Id), "type"));
+            double Part(int a, string key) => t[a] / Math.Max(Fight.Num(factor, key, 0), 1e-9);
+            double rating = Part(0, "atk") * (1 + (t[4] + t[5] + t[7]) * 0.4) + Part(1, "def") + Part(2, "hp") * (1 + (t[9] + t[6] + t[8]) * 0.4) + t[3] * 1.25;
+            rating += c.GetExtension(TOHero.Character).SkillLevelList.Sum() * 5;
             return (int)Math.Ceiling(rating);
         }
 
         public static IEnumerable<TOCharacter> TeamHeroes(TORole r) =>
             r.Heros.TeamList.Select(id => r.Heros.HerosList.FirstOrDefault(h => h.Id == id)).Where(h => h != null);
 
-        public static int Team(State s, TORole r) => TeamHeroes(r).Sum(h => Hero(s, h));
+        public static int Team(State s, TORole r) => TeamHeroes(r).Sum(h => Hero(s, r, h));
 
         /// <summary>The role's best hero and its rating (null: none).</summary>
         public static (TOCharacter hero, int rating) Best(State s, TORole r) =>
-            r.Heros.HerosList.Select(h => (h, Hero(s, h))).OrderByDescending(x => x.Item2).FirstOrDefault();
+            r.Heros.HerosList.Select(h => (h, Hero(s, r, h))).OrderByDescending(x => x.Item2).FirstOrDefault();
     }
 
     /// <summary>Ranking lists over all roles, best first: V2 is the value ranked (the team level list: the experience, after the

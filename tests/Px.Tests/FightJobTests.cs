@@ -315,16 +315,16 @@ namespace Px.Tests
         {
             var s = new State(System.IO.Path.Combine(Px.Start.Game.RepoRoot, "002_DalneLioPx", "res"), null);
             var hero = Fight.Team(s, s.Create("k1", "Hero").Role, new[] { 1 });
-            Assert.Equal((30, 15, 300, 10), (hero[0].Atk, hero[0].Def, hero[0].Hp, hero[0].Spd));
+            Assert.Equal((43, 21, 380, 10), (hero[0].Atk, hero[0].Def, hero[0].Hp, hero[0].Spd));
             var weak = new Battle { Heroes = hero, Enemies = Fight.Foes(s, new[] { 1001, 1001 }) };
             List<TOCombatRound> rounds = Fight.Simulate(weak);
             Assert.True(weak.Win);
             Assert.Equal(7, weak.Star);
             TOBattleAction end = rounds.Last().EventsList.Last().ActionsList.Last();
             Assert.True(end.Type == TOBattleActions.COMBAT_RESULT && end.GetExtension(TOCombatResult.Action).Win);
-            // The first strike is the faster hero's on the first thug: 30²/(30+4) = 26 (rounded), and gives it rage.
+            // The first strike is the faster hero's on the first thug: 43²/(43+4) = 39 (rounded), and gives it rage.
             var first = rounds[0].EventsList[0];
-            Assert.Equal((TOBattleActions.NORMAL_STRIKE, true, 0, -26), (first.ActionsList[0].Type, first.ActionsList[0].Offensive,
+            Assert.Equal((TOBattleActions.NORMAL_STRIKE, true, 0, -39), (first.ActionsList[0].Type, first.ActionsList[0].Offensive,
                 first.ActionsList[0].GetExtension(TONormalStrike.Action).Effect.Target, first.ActionsList[0].GetExtension(TONormalStrike.Action).Effect.Value));
             Assert.Equal(Fight.StrikeRage, first.ActionsList[1].GetExtension(TOUpdateRage.Action).Rage);
 

@@ -152,6 +152,7 @@ namespace Px.Tests
                 f.Shown(() => f.Click(GameFixture.Tiles + "StrongestTeam"), o => o.Any(l => l.EndsWith("(StrongestTeamRootView)")));
                 int rating = PlayerModel.Instance.PlayerCorps.Rating;
                 Assert.True(rating > 0);
+                lock (f.State.Sync) Assert.Equal(rating, Ratings.Team(f.State, f.Account.Role));
                 Assert.Equal(rating.ToString(), f.Texts(Team + "TotalCombatRatingText"));
                 Assert.Equal(f.Account.Role.Heros.GetTeam(0), PlayerModel.Instance.PlayerCorps.HeroPortraits[0].Id);
                 // A slot above the role's level shows its unlock level, and no add button.
