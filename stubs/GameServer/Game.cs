@@ -120,6 +120,8 @@ namespace GameServer
         readonly List<Session> sessions = new List<Session>();
         readonly Dictionary<Type, Func<Call, IMessageLite>> rules = new Dictionary<Type, Func<Call, IMessageLite>>();
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
+        /// <summary>The account's list that keeps the time of its last logout.</summary>
+        public const string LastSeen = "LastSeen";
 
         public Game(State state)
         {
@@ -160,6 +162,16 @@ namespace GameServer
             {
                 lock (sessions) sessions.Remove(s);
                 s.Client.Close();
+                // The role's last connection closed: its logout, kept.
+                if (s.Account != null)
+                    lock (state.Sync)
+                    lock (sessions)
+                        if (!sessions.Any(o => o.Account == s.Account))
+                        {
+                            s.Account.Online = false;
+                            s.Account.Lists[LastSeen] = new List<IMessageLite> { state.Time() };
+                            state.Save();
+                        }
             }
         }
 
@@ -204,6 +216,7 @@ namespace GameServer
                 o.Client.Close();
             }
             s.Account = acc;
+            acc.Online = true;
             acc.ChatToken = Guid.NewGuid().ToString("N");
             acc.Pending.Clear();
             // An area's refresh of the role as it logs in (daily resets, what the clock changed): the rule kept under TOLoginReq.

@@ -68,12 +68,12 @@ namespace GameServer
             {
                 var req = c.Req<TOGuildListReq>();
                 return c.Reply(("Stamp", c.State.GuildStamp), ("End", req.Begin + req.Length >= c.State.Guilds.Count),
-                    ("Guilds", c.State.Guilds.Skip(req.Begin).Take(req.Length).Select(g => Summary(c, g))));
+                    ("Guilds", Ranked(c.State).Skip(req.Begin).Take(req.Length).Select(g => Summary(c, g))));
             };
             rules[typeof(TOGuildSearchReq)] = c =>
             {
                 string text = c.Req<TOGuildSearchReq>().Text.Trim();
-                return c.Reply(("Summary", c.State.Guilds.Where(g => g.Name.Contains(text) || g.Id.ToString() == text).Select(g => Summary(c, g))));
+                return c.Reply(("Summary", Ranked(c.State).Where(g => g.Name.Contains(text) || g.Id.ToString() == text).Select(g => Summary(c, g))));
             };
             rules[typeof(TOGuildDetailReq)] = c =>
             {
@@ -105,6 +105,7 @@ namespace GameServer
                 Join(c.State, c.Account, g);
                 return c.Reply(("GuildName", g.Name), ("Token", g.Token));
             };
+            // The applications: each role's team rating, and the seconds since it applied (the client shows them as a time ago).
             rules[typeof(TOGuildApplicationListReq)] = c =>
             {
                 Guild g = Managed(c);
@@ -112,7 +113,7 @@ namespace GameServer
                 {
                     TORole r = c.State.ById(a.RoleId).Role;
                     return Proto.Complete(TOJoinGuildApplication.CreateBuilder().SetApplyId(a.Id).SetRoleId(a.RoleId).SetName(r.Name).SetHead(r.Head)
-                        .SetLevel(r.Level).SetRating(0).SetTime(a.Time).SetVip(r.Vip.Level).BuildPartial());
+                        .SetLevel(r.Level).SetRating(Ratings.Team(c.State, r)).SetTime((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds() - a.Time).SetVip(r.Vip.Level).BuildPartial());
                 })));
             };
             rules[typeof(TOGuildApproveReq)] = c =>
@@ -149,7 +150,7 @@ namespace GameServer
             {
                 Guild g = Today(c, Mine(c));
                 return c.Reply(("Info", Proto.Complete(TOGuildInfo.CreateBuilder().SetGuildId(g.Id).SetBadge(g.Badge).SetName(g.Name).SetLeader(g.Leader)
-                    .AddRangeViceLeader(g.Vices).SetRanking(c.State.Guilds.IndexOf(g) + 1).SetTodayExp(Get(g.TodayExp, c.Account.RoleId))
+                    .AddRangeViceLeader(g.Vices).SetRanking(Ranked(c.State).IndexOf(g) + 1).SetTodayExp(Get(g.TodayExp, c.Account.RoleId))
                     .AddRangeMembers(g.Members.Select(id => Member(c, g, id)))
                     .AddRangeResearches(Enum.GetValues<TOGuildResearchTypes>().Select(t => TOGuildResearch.CreateBuilder().SetType(t).SetLevel(g.Level(t))
                         .SetExp(Get(g.Exps, (int)t)).Build())).BuildPartial())));
@@ -276,8 +277,22 @@ namespace GameServer
         {
             Account a = c.State.ById(id);
             return (TOGuildMember)Proto.Complete(TOGuildMember.CreateBuilder().SetRoleId(id).SetEncRoleId(a.EncRoleId).SetName(a.Name).SetHead(a.Role.Head)
-                .SetLevel(a.Role.Level).SetVip(a.Role.Vip.Level).SetContribute(Get(g.Contribute, id)).SetLogoutTime(-1).BuildPartial());
+                .SetLevel(a.Role.Level).SetVip(a.Role.Vip.Level).SetContribute(Get(g.Contribute, id)).SetLogoutTime(Away(c, a)).BuildPartial());
         }
+
+        /// <summary>The seconds since the member left (its last logout, else its last request), -1 while it is on line.</summary>
+        static int Away(Call c, Account a)
+        {
+            if (a.Online) return -1;
+            TOTimeData then = a.Lists.TryGetValue(Game.LastSeen, out var seen) ? (TOTimeData)seen[0] : a.Role.Time, now = c.State.Time();
+            return (now.Date - then.Date) * 86400 + now.Seconds - then.Seconds;
+        }
+
+        /// <summary>The guilds best first: the higher level, then the higher rating, then the older.</summary>
+        static List<Guild> Ranked(State s) => s.Guilds.OrderByDescending(g => g.Level(TOGuildResearchTypes.GUILD_LEVEL)).ThenByDescending(g => Rating(s, g)).ToList();
+
+        /// <summary>A guild's rating: its members' team ratings.</summary>
+        static int Rating(State s, Guild g) => g.Members.Sum(id => Ratings.Team(s, s.ById(id).Role));
 
         public static Guild Of(State s, Account a) => s.Guilds.FirstOrDefault(g => g.Members.Contains(a.RoleId));
 
@@ -313,7 +328,7 @@ namespace GameServer
 
         static TOGuildSummary Summary(Call c, Guild g) => (TOGuildSummary)Proto.Complete(TOGuildSummary.CreateBuilder().SetGuildId(g.Id).SetBadge(g.Badge)
             .SetName(g.Name).SetLevel(g.Level(TOGuildResearchTypes.GUILD_LEVEL)).SetLeader(c.State.ById(g.Leader).Name).SetJoinLevel(g.JoinLevel).SetNeedApprove(g.NeedApprove)
-            .SetApplied(g.Applications.Any(a => a.RoleId == c.Account.RoleId)).SetRating(0).BuildPartial());
+            .SetApplied(g.Applications.Any(a => a.RoleId == c.Account.RoleId)).SetRating(Rating(c.State, g)).BuildPartial());
 
         static void Join(State s, Account a, Guild g)
         {

@@ -22,6 +22,8 @@ namespace GameServer
         /// <summary>The daily tasks' progress by id, on the day TaskDate.</summary>
         public readonly Dictionary<int, TOActivityItem> Tasks = new Dictionary<int, TOActivityItem>();
         public int TaskDate;
+        /// <summary>Whether a game connection of the role is open (its logout is kept in its list Game.LastSeen).</summary>
+        public bool Online;
         public string Name => Role.Name;
         public string EncRoleId => RoleId.ToString();
     }

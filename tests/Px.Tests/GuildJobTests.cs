@@ -11,6 +11,7 @@ using Xunit;
 using Account = GameServer.Account;
 using Proto = GameServer.Proto;
 using RedPacket = GameServer.RedPacket;
+using Ratings = GameServer.Ratings;
 
 namespace Px.Tests
 {
@@ -182,12 +183,18 @@ namespace Px.Tests
 
         void Confirm(string dialog) => Click(dialog + "CommonWindowPrefab(Clone)/confirmButton", 1);
 
+        /// <summary>The row of a hall's panel that shows the name.</summary>
+        string Row(string panel, string name)
+        {
+            var item = f.Game.Texts(Hall + "panels/" + panel).First(t => t.text == name).path;
+            return item.Substring(0, item.LastIndexOf('/'));
+        }
+
         /// <summary>The member's details from the hall's member list: its dialog, the button clicked and confirmed.</summary>
         void OnMember(Member m, string button)
         {
             string dialog = Hall + "SecondaryParent/GuildMemberDetailsDialog(Clone)/";
-            var item = f.Game.Texts(Hall + "panels/details/scrollRect/content").First(t => t.text == m.Account.Name).path;
-            Click(item.Substring(0, item.LastIndexOf('/')) + "/myButton", 1);
+            Click(Row("details", m.Account.Name) + "/myButton", 1);
             Click(dialog + button + "Node/" + button);
             Confirm(dialog);
             if (f.Game.Buttons().Contains(dialog + "closeButton")) Click(dialog + "closeButton");
@@ -212,6 +219,20 @@ namespace Px.Tests
                 EnterGuild();
                 Click(Home + "functions/Hall/_myButton", 1);
                 f.Must(() => f.Texts(Hall + "panels/details/scrollRect").Contains(c.Account.Name), 5);
+                // Each member's last logout as a time ago: the leader on line, a member who left not.
+                Assert.Contains(TxtConst.Instance.TimeToDateOnline, f.Texts(Row("details", f.Account.Name)));
+                Assert.DoesNotContain(TxtConst.Instance.TimeToDateOnline, f.Texts(Row("details", "B1" + Id)));
+                // The ranking: the guild of level 5 above the older one of level 1, with its members' team ratings, at the place its details show.
+                string place = f.Texts(Hall + "panels/details/rankText");
+                Click(Hall + "tabs/ranking", 1);
+                f.Must(() => f.Texts(Hall + "panels/ranking").Contains("Rivals" + Id), 5);
+                var ranked = f.Game.Texts(Hall + "panels/ranking").Where(t => t.path.EndsWith("/GuildNameText")).Select(t => t.text).ToList();
+                Assert.True(ranked.IndexOf(Mine.Name) < ranked.IndexOf("Rivals" + Id));
+                Assert.Equal((ranked.IndexOf(Mine.Name) + 1).ToString(), place);
+                int rating;
+                lock (f.State.Sync) rating = Mine.Members.Sum(id => Ratings.Team(f.State, f.State.ById(id).Role));
+                Assert.Equal(rating.ToString(), f.Texts(Row("ranking", Mine.Name) + "/ratingText"));
+                Click(Hall + "tabs/ranking");
                 Click(Hall + "tabs/applyList");
                 Click(Hall + "panels/applyList/setLimitButton");
                 Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/addMinButton");
@@ -222,6 +243,11 @@ namespace Px.Tests
                 Click(Hall + "tabs/applyList");
                 Click(Hall + "tabs/applyList", 1);
                 f.Must(() => f.Texts(Hall + "panels/applyList").Contains(d.Account.Name), 5);
+                // The applicant's details: its team rating.
+                Click(Hall + "panels/applyList/scrollRect/content/Item_0/myButton", 1);
+                lock (f.State.Sync) rating = Ratings.Team(f.State, d.Account.Role);
+                Assert.Equal(rating.ToString(), f.Texts(Hall + "SecondaryParent/GuildPlayerDetailsDialog(Clone)/ratingText"));
+                Click(Hall + "SecondaryParent/GuildPlayerDetailsDialog(Clone)/closeButton");
                 Click(Hall + "panels/applyList/scrollRect/content/Item_0/agreementButton", 1);
                 Assert.Contains(d.Account.RoleId, Mine.Members);
                 Assert.Contains(d.Poll(), p => p.Cmd == TOCmds.GUILD_JOIN_NOTICE);
