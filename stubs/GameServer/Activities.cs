@@ -106,7 +106,7 @@ namespace GameServer
                     .Append(TOPopcornMachineData.CreateBuilder().SetType(type).AddMsk(mask | (1 << slot)).Build())));
                 return c.Reply();
             };
-            // The seven days' final reward: the milestone asked for, reached by the items taken in the seven-day category, once.
+            // The seven days' final reward: the milestone asked for, reached by the items earned in the seven-day category, once.
             rules[typeof(TOProgressActivityGetReq)] = c =>
             {
                 var req = c.Req<TOProgressActivityGetReq>();
@@ -417,9 +417,14 @@ namespace GameServer
             if (c.Role.ActivityData.TodayPaid != paid) Keep(c, d => d.SetTodayPaid(paid));
         }
 
-        /// <summary>Items taken in the category's general activities (the seven days' progress).</summary>
-        static int Done(Call c, int category) => c.State.Rows("activity_type_info").Where(i => State.Int(i, "categoryId") == category && Kind(i) <= 100)
-            .Sum(i => c.State.Rows("activity_" + State.Int(i, "typeId")).Count(r => Stored(c, State.Int(i, "typeId"), State.Int(r, "id")).Got));
+        /// <summary>Items earned in the category's open general activities (the seven days' progress), as the client counts them: taken,
+        /// or reached unless tagged 3; the complex type (4) not counted.</summary>
+        static int Done(Call c, int category) => c.State.Rows("activity_type_info").Where(i => State.Int(i, "categoryId") == category && Kind(i) <= 100 && IsOpen(c, i) && State.Int(i, "typeId") != 4)
+            .Sum(i => c.State.Rows("activity_" + State.Int(i, "typeId")).Count(r =>
+            {
+                TOActivityItem item = Stored(c, State.Int(i, "typeId"), State.Int(r, "id"));
+                return item.Got || State.Int(r, "tag") != 3 && Measure(c, i, r, item.Progress) >= State.Int(r, "progress");
+            }));
 
         static IEnumerable<TOArticle> Prices(JsonElement row) => Articles(row, "price");
 

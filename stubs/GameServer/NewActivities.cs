@@ -310,7 +310,7 @@ namespace GameServer
             return Dated(c, Proto.Complete(row.TryGetProperty("config", out JsonElement cfg) ? FromJson(ext.Payload, cfg) : Proto.Fill(ext.Payload, f => null)));
         }
 
-        /// <summary>The role's data of the type: kept, else the new role's from the table (the turntable's wheel filled).</summary>
+        /// <summary>The role's data of the type: kept, else the new role's from the table (the turntable's wheel filled and kept).</summary>
         internal static IMessageLite DataOf(Call c, TONewActivitys type) => DataOf(c, c.Account, type);
 
         static IMessageLite DataOf(Call c, Account a, TONewActivitys type)
@@ -320,7 +320,8 @@ namespace GameServer
             if (kept != null) return Proto.Get(kept, ext);
             JsonElement row = c.State.Rows(Table).FirstOrDefault(r => State.Int(r, "type") == (int)type);
             IMessageLite data = Proto.Complete(row.ValueKind == JsonValueKind.Object && row.TryGetProperty("data", out JsonElement d) ? FromJson(ext.Payload, d) : Proto.Fill(ext.Payload, f => null));
-            if (type == TONewActivitys.NEW_ACT_5 && row.ValueKind == JsonValueKind.Object) data = Proto.With(data, ("Rewards", Wheel(row)));
+            // The turntable's first wheel, kept: the one the role sees is the one it turns.
+            if (type == TONewActivitys.NEW_ACT_5 && row.ValueKind == JsonValueKind.Object) Keep(c, type, data = Proto.With(data, ("Rewards", Wheel(row))));
             if (type == TONewActivitys.NEW_ACT_0) data = Proto.With(data, ("Peoples", People(c)));
             return data;
         }

@@ -317,14 +317,13 @@ namespace Px.Tests
             Assert.Equal(1, Kept(0, 1).Progress);
             Assert.Equal(1, Kept(0, 2).Progress);
             Assert.Equal(0, Kept(0, 3).Progress);
+            // The seven days' final reward counts the items earned in their category, taken or not (as the client counts them).
+            var final = TOProgressActivityGetReq.CreateBuilder().SetActId(104).SetId(1).Build();
+            Assert.Equal(TOResults.FORBIDDEN, Refused(final));
             Send(TOFreeDrawReq.DefaultInstance, TOCmds.FREE_DRAW);
             Send(TOBuyGoldReq.DefaultInstance, TOCmds.BUY_GOLD);
             Level(3);
             Assert.Equal((1, 3), (Kept(0, 3).Progress, Kept(0, 2).Progress));
-            // The seven days' final reward counts the items taken in their category.
-            var final = TOProgressActivityGetReq.CreateBuilder().SetActId(104).SetId(1).Build();
-            Assert.Equal(TOResults.FORBIDDEN, Refused(final));
-            foreach (int id in new[] { 1, 2, 3 }) Send(Get(0, id));
             int diamonds = acc.Role.Diamond;
             Send(final);
             Assert.Equal(diamonds + 50, acc.Role.Diamond);
@@ -376,8 +375,6 @@ namespace Px.Tests
             Assert.False(acc.Role.ActivityData.WishPoolsList.Single().Reap);
         }
     
-        int Stamp() => ((TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL)).Stamp;
-
         TONewActivityOperationReq Operation<T>(TONewActivitys type, GeneratedExtensionLite<TONewActivityMsg, T> ext, T req, int stamp) =>
             TONewActivityOperationReq.CreateBuilder().SetStamp(stamp).SetReq(TONewActivityMsg.CreateBuilder().SetType(type).SetExtension(ext, req)).Build();
 
@@ -416,11 +413,21 @@ namespace Px.Tests
         [Fact]
         public void AScoreRewardNeedsItsScoreOnceAndTheRankingFollowsTheScores()
         {
-            int stamp = Stamp();
+            TONewActivityPullRes Pull() => (TONewActivityPullRes)Send(TONewActivityPullReq.DefaultInstance, TOCmds.NEW_ACTIVITY_PULL);
+            IList<TOArticle> Wheel(TONewActivityPullRes p) => p.DatasList.First(d => d.Type == TONewActivitys.NEW_ACT_5).GetExtension(NewActivity_5_Data.Data).RewardsList;
+            TONewActivityPullRes pull = Pull();
+            int stamp = pull.Stamp;
             TONewActivityScoreRewardReq Reward(int index) => TONewActivityScoreRewardReq.CreateBuilder().SetStamp(stamp).SetType(TONewActivitys.NEW_ACT_5).SetIndex(index).Build();
             Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(0)));
+            // The role's first wheel stays as shown, and its first turn gives the slot it picks of it.
+            var shown = Wheel(pull);
+            Assert.Equal(shown, Wheel(Pull()));
+            Account twin = state.Create("twin", "Twin");
+            twin.Role = acc.Role;
             var res = (TONewActivityOperationRes)Send(Operation(TONewActivitys.NEW_ACT_5, NewActivity_5_Req.Msg, NewActivity_5_Req.CreateBuilder().SetMulti(false).Build(), stamp));
             Assert.Equal(9, res.Res.GetExtension(NewActivity_5_Res.Msg).NewRewardsCount);
+            state.Give(twin, new[] { shown[res.Res.GetExtension(NewActivity_5_Res.Msg).GetRewards(0)] });
+            Assert.Equal((twin.Role.Gold.Gold, twin.Role.Diamond, twin.Role.Popcorn.Popcorn), (acc.Role.Gold.Gold, acc.Role.Diamond, acc.Role.Popcorn.Popcorn));
             Send(Reward(0));
             Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(0)));
             Assert.Equal(TOResults.FORBIDDEN, Refused(Reward(1)));
