@@ -352,7 +352,7 @@ namespace Px.Tests
             List<TOCombatRound> rest = Fight.Simulate(b, (4, 0));
             TOBattleAction cast = rest[0].EventsList[0].ActionsList[0];
             Assert.Equal((TOBattleActions.KNOCKOUT_STRIKE, 0), (cast.Type, cast.GetExtension(TOKnockoutStrike.Action).Shooter));
-            Assert.Equal(-(int)Math.Round(45.0 * 45 / (45 + 12)), cast.GetExtension(TOKnockoutStrike.Action).EffectsList[0].Value);
+            Assert.Equal(-(int)Math.Round(64.5 * 64.5 / (64.5 + 12)), cast.GetExtension(TOKnockoutStrike.Action).EffectsList[0].Value);
             Assert.Single(rest[0].EventsList[0].ActionsList);
             Assert.Equal(Fight.Simulate(b).Count - 4, rest.Count);
         }
