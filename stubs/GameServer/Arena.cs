@@ -15,21 +15,31 @@ namespace GameServer
     /// PVP_TIMES); after a fight the next waits the cool-down (limit ARENA_BATTLE_COOLDOWN_SECONDS_LMT) unless sped up
     /// (SPEED_UP_ARENA_COOLDOWN); the daily score gets 2 for a win, limit ARENA_LOSE_SCORE_LMT for a loss. Score rewards
     /// (arena_daily_reward) and best-place rewards (arena_best_reward) are marked in the role's masks, bit i for the table's row i.
-    /// The role's Cooldown (the seconds since the cool-down began, as the client reads it at login) stays -1, none: the client
-    /// counts the cool-down from its own fight, the server keeps its end for the session and refuses a fight before it.
+    /// The cool-down's end is kept in the role's Times and a fight before it refused; at login the role's Cooldown is the seconds
+    /// since the cool-down began (as the client reads it), -1 when none runs.
     /// Both roles keep the fight in their history, its video is kept for the chat server's TK_GetResult, and the defender is told
     /// by ARENA_NOTICE.</summary>
     public static class Arena
     {
         const int ArenaView = 2, NoCooldown = -1, Shown = 5, RefreshReach = 10, WinScore = 2, HistoryKept = 20;
+        const string Cooled = "arena";
 
-        /// <summary>What the server holds for a role between requests: the opponents last offered, the cool-down's end.</summary>
-        sealed class Session { public List<int> Opponents; public DateTime CooldownEnd; }
+        /// <summary>What the server holds for a role between requests: the opponents last offered.</summary>
+        sealed class Session { public List<int> Opponents; }
         static readonly ConditionalWeakTable<Account, Session> Sessions = new ConditionalWeakTable<Account, Session>();
         static readonly Random Random = new Random();
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                long left = (c.Account.Times.TryGetValue(Cooled, out long end) ? end : 0) - Fought.Now;
+                if (Proto.IsSet(c.Role, Proto.FieldOf(typeof(TORole), "Arena")))
+                    c.Role = c.Role.ToBuilder().SetArena(c.Role.Arena.ToBuilder().SetCooldown(left > 0 ? Limit(c.State, TOLimits.ARENA_BATTLE_COOLDOWN_SECONDS_LMT) - (int)left : NoCooldown)).Build();
+                return null;
+            };
             // Unlocked at the arena's open level (node_view_unlock, by NodeViewEnum Arena = 2): the role's best place is its place.
             rules[typeof(TOUnlockArenaReq)] = c =>
             {
@@ -55,7 +65,7 @@ namespace GameServer
                 TOArenaData a = Data(c);
                 Player.Spend(c, Cost(c, TODiamondCosts.PVP_TIMES, a.AddFightTimes));
                 c.Role = c.Role.ToBuilder().SetArena(a.ToBuilder().SetAddFightTimes(a.AddFightTimes + 1)).Build();
-                Sessions.GetOrCreateValue(c.Account).CooldownEnd = DateTime.MinValue;
+                c.Account.Times.Remove(Cooled);
                 return c.Reply();
             };
             rules[typeof(TOArenaSpeedUpCooldownReq)] = c =>
@@ -64,7 +74,7 @@ namespace GameServer
                 int cost = Cost(c, TODiamondCosts.SPEED_UP_ARENA_COOLDOWN, a.SpeedUpTimes);
                 Player.Spend(c, cost);
                 c.Role = c.Role.ToBuilder().SetArena(a.ToBuilder().SetSpeedUpTimes(a.SpeedUpTimes + 1)).Build();
-                Sessions.GetOrCreateValue(c.Account).CooldownEnd = DateTime.MinValue;
+                c.Account.Times.Remove(Cooled);
                 return c.Reply(("Dimaond", cost));
             };
             rules[typeof(TOArenaScoreRewardReq)] = c =>
@@ -94,7 +104,7 @@ namespace GameServer
             int i = c.Req<TOArenaFightReq>().OpponentIndex;
             if (i < 0 || i >= offered.Count || offered[i] == null || offered[i] == c.Account) throw new Refusal(TOResults.DATA_ERROR);
             int times = State.Int(c.State.Rows("building_arena").FirstOrDefault(), "matchTimes") + a.AddFightTimes;
-            if (a.FightTimes >= times || DateTime.UtcNow < s.CooldownEnd) throw new Refusal(TOResults.FORBIDDEN);
+            if (a.FightTimes >= times || c.Account.Times.TryGetValue(Cooled, out long end) && Fought.Now < end) throw new Refusal(TOResults.FORBIDDEN);
             Account other = offered[i];
             int mine = Place(c.State, c.Account), theirs = Place(c.State, other);
             // The defender's team, as it stands, defends.
@@ -108,7 +118,7 @@ namespace GameServer
             }
             int now = Place(c.State, c.Account), otherNow = Place(c.State, other);
             int cooldown = a.FightTimes + 1 < times ? Limit(c.State, TOLimits.ARENA_BATTLE_COOLDOWN_SECONDS_LMT) : 0;
-            s.CooldownEnd = DateTime.UtcNow.AddSeconds(cooldown);
+            c.Account.Times[Cooled] = Fought.Now + cooldown;
             c.Role = c.Role.ToBuilder().SetArena(a.ToBuilder().SetFightTimes(a.FightTimes + 1)
                 .SetScore(a.Score + (win ? WinScore : Limit(c.State, TOLimits.ARENA_LOSE_SCORE_LMT))).SetBestRanking(Math.Min(a.BestRanking, now))).Build();
             if (Proto.IsSet(other.Role, Proto.FieldOf(typeof(TORole), "Arena")) && other.Role.Arena.BestRanking > otherNow)

@@ -48,8 +48,8 @@ namespace GameServer
     static class Missions
     {
         const int AllStars = 7;
-        /// <summary>When each role's missions began to cool down, in seconds since 1970 (kept while the server runs).</summary>
-        static readonly Dictionary<(Account, TOMissionTypes), long> CoolStart = new Dictionary<(Account, TOMissionTypes), long>();
+        /// <summary>Where the role's Times keep when a mission began to cool down (0: it does not).</summary>
+        static string CoolStart(TOMissionTypes type) => "mission " + type;
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
@@ -112,7 +112,7 @@ namespace GameServer
         {
             int times = mission.Times + 1;
             bool last = times >= State.Int(c.State.Rows("mission_type").First(r => State.Is(r, "id", mission.Type)), "times");
-            CoolStart[(c.Account, mission.Type)] = last ? 0 : Fought.Now;
+            c.Account.Times[CoolStart(mission.Type)] = last ? 0 : Fought.Now;
             var list = c.Role.Missions.MissionsList.Select(m => m.Type == mission.Type ? mission.ToBuilder().SetTimes(times).SetCooldown(Cooldown(c, m.Type)).Build() : m);
             c.Role = c.Role.ToBuilder().SetMissions(c.Role.Missions.ToBuilder().ClearMissions().AddRangeMissions(list)).Build();
         }
@@ -120,7 +120,7 @@ namespace GameServer
         static int Need(Call c, TOMissionTypes type) => Story.Limit(c, TOLimits.MISSION_COOLDOWN_SECONDS_LMT, (int)type);
 
         static int Cooldown(Call c, TOMissionTypes type) =>
-            CoolStart.TryGetValue((c.Account, type), out long start) && start > 0 ? (int)Math.Min(Fought.Now - start, Need(c, type)) : Need(c, type);
+            c.Account.Times.TryGetValue(CoolStart(type), out long start) && start > 0 ? (int)Math.Min(Fought.Now - start, Need(c, type)) : Need(c, type);
     }
 }
 

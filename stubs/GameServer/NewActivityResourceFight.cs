@@ -14,23 +14,24 @@ namespace GameServer
     public static class NewActivityResourceFight
     {
         const TONewActivitys Type = TONewActivitys.NEW_ACT_7;
-        /// <summary>The bosses by (day, shop): the hurt by guild id (its name), the one who dealt the last blow and their guild.</summary>
-        sealed class Boss { public Dictionary<int, (string name, int hurt)> Hurt = new Dictionary<int, (string, int)>(); public string Killer = ""; public int KillerGuild; }
-        static readonly Dictionary<(int day, int shop), Boss> Bosses = new Dictionary<(int, int), Boss>();
-        static readonly Dictionary<Account, long> LastFight = new Dictionary<Account, long>();
+        /// <summary>A shop's boss on a day (kept in State.Bosses): the hurt by guild id (its name), the one who dealt the last blow and their guild.</summary>
+        public sealed class Boss { public int Day, Shop; public Dictionary<int, (string name, int hurt)> Hurt = new Dictionary<int, (string, int)>(); public string Killer = ""; public int KillerGuild; }
+        /// <summary>Where the role's Times keep its last fight.</summary>
+        const string LastFight = "resource fight";
 
         static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
         static Boss BossOf(Call c, int shop)
         {
-            var key = (c.State.Time().Date, shop);
-            if (!Bosses.TryGetValue(key, out Boss b)) Bosses[key] = b = new Boss();
+            int day = c.State.Time().Date;
+            Boss b = c.State.Bosses.FirstOrDefault(x => x.Day == day && x.Shop == shop);
+            if (b == null) c.State.Bosses.Add(b = new Boss { Day = day, Shop = shop });
             return b;
         }
 
         /// <summary>The cooldown left.</summary>
         static int Cd(Call c, NewActivity_7_Config cfg) =>
-            LastFight.TryGetValue(c.Account, out long last) ? (int)Math.Max(0, cfg.Cd - (Now - last)) : 0;
+            c.Account.Times.TryGetValue(LastFight, out long last) ? (int)Math.Max(0, cfg.Cd - (Now - last)) : 0;
 
         /// <summary>The role's data as the client gets it: the shops its guild holds today and, as Cd, the seconds since its last
         /// fight (at most the config's Cd: the client counts its cooldown down from the last fight it makes of it).</summary>
@@ -104,7 +105,7 @@ namespace GameServer
                 var kept = now.ToBuilder().SetScore(now.Score + score);
                 if (kill) kept.AddShops(r.Shop);
                 NewActivities.Keep(call, Type, kept.Build());
-                LastFight[call.Account] = Now;
+                call.Account.Times[LastFight] = Now;
                 if (kill)
                 {
                     boss.Killer = call.Account.Name;

@@ -22,6 +22,8 @@ namespace GameServer
         /// <summary>The daily tasks' progress by id, on the day TaskDate.</summary>
         public readonly Dictionary<int, TOActivityItem> Tasks = new Dictionary<int, TOActivityItem>();
         public int TaskDate;
+        /// <summary>The role's cool-downs and last fights, in seconds since 1970, by what they are for (the arena, a mission type, the resource fight).</summary>
+        public readonly Dictionary<string, long> Times = new Dictionary<string, long>();
         public string Name => Role.Name;
         public string EncRoleId => RoleId.ToString();
     }
@@ -50,6 +52,8 @@ namespace GameServer
         public int GuildStamp;
         /// <summary>Game replies kept under a key (battle videos) that the chat server hands out on TK_GetResult.</summary>
         public readonly Dictionary<string, TOMessage> Results = new Dictionary<string, TOMessage>();
+        /// <summary>The resource fight's bosses, by day and shop.</summary>
+        public readonly List<NewActivityResourceFight.Boss> Bosses = new List<NewActivityResourceFight.Boss>();
 
         /// <summary>Keeps a game reply under a new key in Results and returns the key.</summary>
         public string Keep(TOCmds cmd, IMessageLite data)
@@ -92,10 +96,16 @@ namespace GameServer
                 if (a.TryGetProperty("lists", out JsonElement lists))
                     foreach (JsonProperty l in lists.EnumerateObject())
                         acc.Lists[l.Name] = l.Value.Deserialize<string[][]>().Select(m => Parse(typeof(TORole).Assembly.GetType(m[0]), Convert.FromBase64String(m[1]))).ToList();
+                if (a.TryGetProperty("times", out JsonElement times))
+                    foreach (var t in times.Deserialize<Dictionary<string, long>>()) acc.Times[t.Key] = t.Value;
                 Accounts.Add(acc);
             }
             if (root.TryGetProperty("arena", out JsonElement arena)) ArenaOrder.AddRange(arena.Deserialize<List<int>>());
             if (root.TryGetProperty("guilds", out JsonElement guilds)) Guilds.AddRange(guilds.Deserialize<List<Guild>>(Fields));
+            if (root.TryGetProperty("results", out JsonElement results))
+                foreach (JsonProperty r in results.EnumerateObject())
+                    Results[r.Name] = TOMessage.CreateBuilder().MergeFrom(Convert.FromBase64String(r.Value.GetString()), Proto.Registry).BuildPartial();
+            if (root.TryGetProperty("bosses", out JsonElement bosses)) Bosses.AddRange(bosses.Deserialize<List<NewActivityResourceFight.Boss>>(Fields));
         }
 
         static int Today => (int)(DateTime.UtcNow - DateTime.UnixEpoch).TotalDays;
@@ -108,9 +118,11 @@ namespace GameServer
                 start = startDate,
                 accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)),
                     taskDate = a.TaskDate, tasks = a.Tasks.Values.Select(t => new[] { t.Id, t.Progress, t.Got ? 1 : 0 }),
-                    lists = a.Lists.ToDictionary(l => l.Key, l => l.Value.Select(m => new[] { m.GetType().FullName, Convert.ToBase64String(Frame.Bytes(m)) })) }),
+                    lists = a.Lists.ToDictionary(l => l.Key, l => l.Value.Select(m => new[] { m.GetType().FullName, Convert.ToBase64String(Frame.Bytes(m)) })), times = a.Times }),
                 guilds = Guilds,
                 arena = ArenaOrder,
+                results = Results.ToDictionary(r => r.Key, r => Convert.ToBase64String(Frame.Bytes(r.Value))),
+                bosses = Bosses,
             }, Fields));
         }
 

@@ -312,6 +312,20 @@ namespace Px.Tests
             Assert.Equal(TOResults.FORBIDDEN, Refused(conn, TOCmds.STRENGTHEN_CHALLENGE_TEAM, atk.SetToNext(false).Build()));
         }
 
+        // A mission's cool-down outlasts a restart: the login tells it running and the mission stays refused.
+        [Fact]
+        public void RulesKeepAMissionsCooldownAcrossARestart()
+        {
+            using var w = new RuleWorld();
+            Account a = w.State.Create("km", "Km");
+            w.Login(a);
+            var gold = TOAcceptMissionReq.CreateBuilder().SetType(TOMissionTypes.GOLD_MISSION).SetDifficulty(0).Build();
+            w.Fought(a, gold);
+            a = w.Restart(a);
+            Assert.InRange(w.Login(a).Missions.MissionsList.First(m => m.Type == TOMissionTypes.GOLD_MISSION).Cooldown, 0, 10);
+            Assert.Equal(TOResults.FORBIDDEN, w.Refused(a, gold));
+        }
+
         int Level(Account a)
         {
             lock (f.State.Sync) return a.Role.Level;

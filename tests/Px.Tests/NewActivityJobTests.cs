@@ -147,5 +147,25 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+
+        // The resource fight's boss and the role's last fight outlast a restart: the boss keeps its guild's hurt, and the next
+        // fight waits for the cooldown.
+        [Fact]
+        public void ResourceFightBossAndCooldownAreKeptAcrossARestart()
+        {
+            using var w = new RuleWorld();
+            Account a = w.State.Create("kr", "Kr");
+            w.State.Guilds.Add(new Guild { Id = 1, Name = "Kg", Leader = a.RoleId, Members = { a.RoleId } });
+            int stamp = w.Ask<TONewActivityPullRes>(a, TONewActivityPullReq.DefaultInstance).Stamp;
+            TONewActivityOperationReq Op(int op) => TONewActivityOperationReq.CreateBuilder().SetStamp(stamp).SetReq(TONewActivityMsg.CreateBuilder()
+                .SetType(TONewActivitys.NEW_ACT_7).SetExtension(NewActivity_7_Req.Msg, NewActivity_7_Req.CreateBuilder().SetShop(1).SetOp(op).Build())).Build();
+            int Hurt() => w.Ask<TONewActivityOperationRes>(a, Op(-1)).Res.GetExtension(NewActivity_7_Res.Msg).Progress.ProgressList.Sum(p => p.Hp);
+            w.Fought(a, Op(-2));
+            int hurt = Hurt();
+            Assert.True(hurt > 0);
+            a = w.Restart(a);
+            Assert.Equal(hurt, Hurt());
+            Assert.Equal(TOResults.FORBIDDEN, w.Refused(a, Op(-2)));
+        }
     }
 }

@@ -304,6 +304,26 @@ namespace Px.Tests
             }
         }
     
+        // The arena's cool-down and a fight's video outlast a restart: the fight is still refused, the login tells the cool-down
+        // running, and the history's video is still handed out.
+        [Fact]
+        public void ArenaCooldownAndVideoAreKeptAcrossARestart()
+        {
+            using var w = new RuleWorld();
+            Account a = w.State.Create("ka", "Ka"), b = w.State.Create("kb", "Kb");
+            foreach (Account r in new[] { a, b })
+            {
+                r.Role = r.Role.ToBuilder().SetLevel(10).Build();
+                w.Ask<IMessageLite>(r, TOUnlockArenaReq.DefaultInstance);
+            }
+            var fight = TOArenaFightReq.CreateBuilder().SetOpponentIndex(0).Build();
+            int events = w.Ask<TOArenaFightRes>(b, fight).EventsCount;
+            b = w.Restart(b);
+            Assert.Equal(TOResults.FORBIDDEN, w.Refused(b, fight));
+            Assert.InRange(w.Login(b).Arena.Cooldown, 0, 10);
+            Assert.Equal(events, w.State.Results[((TOArenaHistory)b.Lists["History"][0]).VideoKey].GetExtension(TOBattleVideoRes.Msg).EventsCount);
+        }
+
         [Fact]
         public void ArenaFightsTheRoleAboveSwapsPlacesAndShowsRewardsHistoryAndReplay()
         {
