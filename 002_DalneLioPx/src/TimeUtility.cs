@@ -553,7 +553,7 @@ namespace DalneLio.Px
         public static int GetRunTime(int startTime)
         {
             // Start and now share the GetRealStartUpTime clock; -1 marks an unset start.
-            if (startTime < 0)
+            if (startTime == -1)
             {
                 return -1;
             }
@@ -570,7 +570,7 @@ namespace DalneLio.Px
         public static int GetLastTime(int startTime, int needTime)
         {
             // -1 marks a bad input; a timer that has run out returns 0, never a negative value.
-            if (startTime < 0 || needTime < 0)
+            if (startTime == -1 || needTime < 0)
             {
                 return -1;
             }
