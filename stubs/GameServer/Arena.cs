@@ -31,6 +31,7 @@ namespace GameServer
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
+            // The role as it logs in: its Cooldown from the kept cool-down's end.
             rules.TryGetValue(typeof(TOLoginReq), out var before);
             rules[typeof(TOLoginReq)] = c =>
             {
