@@ -145,7 +145,7 @@ namespace Px.Start
             texts = shown;
         }
 
-        GameObject Find(string path) => Object.FindObjectsOfType<Transform>().Where(t => PathOf(t) == path).Select(t => t.gameObject).FirstOrDefault();
+        public GameObject Find(string path) => Object.FindObjectsOfType<Transform>().Where(t => PathOf(t) == path).Select(t => t.gameObject).FirstOrDefault();
 
         IEnumerable<Selectable> Selectables() => Object.FindObjectsOfType<Selectable>().Where(s => (s is Button || s is Toggle || s is InputField) && s.IsActive() && s.IsInteractable());
 

@@ -24,15 +24,17 @@ namespace Px.Start
             UnityLoop.RegisterValue(owner, path + "/" + field, typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = prefab });
         }
 
-        // The tabs of a view: a toggle each, with its checkmark graphic.
-        static void GuildTabs(Type owner, string field, params string[] paths)
+        // The tabs of a view: a toggle each, with its checkmark graphic, in the view's toggle group (group) on their parent.
+        static void GuildTabs(Type owner, string field, string group, params string[] paths)
         {
             UnityLoop.RegisterRef(owner, field, paths);
+            UnityLoop.RegisterRef(owner, group, paths[0].Substring(0, paths[0].LastIndexOf('/')));
             foreach (var p in paths)
             {
                 UnityLoop.RegisterPart(owner, p, typeof(Toggle));
                 UnityLoop.RegisterPart(owner, p + "/checkmark", typeof(Image));
                 UnityLoop.RegisterValue(owner, p, typeof(Toggle), "graphic", "checkmark");
+                UnityLoop.RegisterValue(owner, p, typeof(Toggle), "m_Group", "..");
             }
         }
 
@@ -67,7 +69,7 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("Guild/GuildSendAllEmail", typeof(GuildSendAllEmailRootView), typeof(Canvas));
 
             // The hall: details (the members), the guild ranking, the applications.
-            GuildTabs(typeof(GuildHallRootView), "Toggles", "tabs/details", "tabs/ranking", "tabs/applyList");
+            GuildTabs(typeof(GuildHallRootView), "Toggles", "toggleGroup", "tabs/details", "tabs/ranking", "tabs/applyList");
             UnityLoop.RegisterRef(typeof(GuildHallRootView), "Panels", "panels/details", "panels/ranking", "panels/applyList");
             foreach (var (panel, view, field, item) in new[] { ("details", typeof(GuildDetailsPanelView), "scrollRect", "Guild/GuildDetailsItem"),
                 ("ranking", typeof(GuildRankingPanelView), "_loopScrollRect", "Guild/GuildRankingItem"), ("applyList", typeof(GuildApplyListPanelView), "scrollRect", "Guild/GuildPlayerApplyItem") })
@@ -144,7 +146,7 @@ namespace Px.Start
 
             // Red packets: the tabs of the guild's own packets, sending and grabbing (their panels shown by the tabs); the kinds to send
             // (gold, diamonds, one locked); the rows made from the panels' item prefabs; the send dialog's two kinds, the ranking dialog.
-            GuildTabs(typeof(GuildGiftRootView), "Toggles", "tabs/guild", "tabs/send", "tabs/grab");
+            GuildTabs(typeof(GuildGiftRootView), "Toggles", "toggleGroup", "tabs/guild", "tabs/send", "tabs/grab");
             UnityLoop.RegisterRef(typeof(GuildGiftRootView), "ToggleNormals", "tabs/guild/normal", "tabs/send/normal", "tabs/grab/normal");
             UnityLoop.RegisterRef(typeof(GuildGiftRootView), "Panels", "panels/guild", "panels/send", "panels/grab");
             foreach (var (panel, view) in new[] { ("guild", typeof(GuildGiftPanelView)), ("send", typeof(GuildSendGiftPanelView)), ("grab", typeof(GuildGrabGiftPanelView)) })
@@ -174,7 +176,7 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("GuildMatch", typeof(GuildMatchRootView), typeof(Canvas));
             UnityLoop.RegisterPart(typeof(GuildMatchRootView), "applyTipObj", typeof(Text));
             UnityLoop.RegisterPart(typeof(GuildMatchRootView), "nextRaceTipsObj/text", typeof(Text));
-            GuildTabs(typeof(GuildMatchParticipationListView), "Toggles", "tabs/guild", "tabs/member");
+            GuildTabs(typeof(GuildMatchParticipationListView), "Toggles", "toggleGroup", "tabs/guild", "tabs/member");
             UnityLoop.RegisterRef(typeof(GuildMatchParticipationListView), "ToggleNormals", "tabs/guild/normal", "tabs/member/normal");
             UnityLoop.RegisterRef(typeof(GuildMatchParticipationListView), "Panels", "panels/guild", "panels/member");
             foreach (var (panel, item, view) in new[] { ("guild", "Guild/GuildMatchParticipationGuildItem", typeof(GuildMatchParticipationGuildItemCallBack)),
@@ -200,9 +202,9 @@ namespace Px.Start
             foreach (var i in Enumerable.Range(0, 4)) UnityLoop.RegisterPart(typeof(GuildMatchAdjustTeamsDialogItemView), "slots/slot" + i, typeof(Button));
             UnityLoop.RegisterPrefab("Guild/GuildMatchRankingDialog", typeof(GuildMatchRankingDialog));
             string[] phases = Enumerable.Range(0, 7).Select(i => "phases/phase" + i).ToArray(), kinds = { "kinds/guild", "kinds/person" };
-            GuildTabs(typeof(GuildMatchRankingDialog), "matchPhaseToggles", phases);
+            GuildTabs(typeof(GuildMatchRankingDialog), "matchPhaseToggles", "matchPhasetoggleGroup", phases);
             UnityLoop.RegisterRef(typeof(GuildMatchRankingDialog), "matchPhaseToggleNormals", phases.Select(x => x + "/normal").ToArray());
-            GuildTabs(typeof(GuildMatchRankingDialog), "rankTypeToggles", kinds);
+            GuildTabs(typeof(GuildMatchRankingDialog), "rankTypeToggles", "rankTypetoggleGroup", kinds);
             UnityLoop.RegisterRef(typeof(GuildMatchRankingDialog), "rankTypeToggleNormals", kinds.Select(x => x + "/normal").ToArray());
             UnityLoop.RegisterValue(typeof(GuildMatchRankingDialog), "_LoppScrollRect", typeof(LoopVerticalScrollRect), "prefabSource", new LoopScrollPrefabSource { prefabName = "Guild/GuildMatchRankingItem" });
             UnityLoop.RegisterPrefab("Guild/GuildMatchRankingItem", typeof(GuildMatchRankingItemView));
@@ -211,7 +213,7 @@ namespace Px.Start
             // The results' dialog: the guild's and the member's tabs, the rounds' list (a round's title or a fight: both sides, the replay).
             UnityLoop.RegisterPrefab("Guild/GuildMatchScheduleDialog", typeof(GuildMatchScheduleDialog));
             string[] schedules = { "tabs/guild", "tabs/person" };
-            GuildTabs(typeof(GuildMatchScheduleDialog), "Toggles", schedules);
+            GuildTabs(typeof(GuildMatchScheduleDialog), "Toggles", "toggleGroup", schedules);
             UnityLoop.RegisterRef(typeof(GuildMatchScheduleDialog), "ToggleNormals", schedules.Select(x => x + "/normal").ToArray());
             UnityLoop.RegisterPart(typeof(GuildMatchScheduleDialog), "nextStart/NextStartTimeText", typeof(Text));
             UnityLoop.RegisterRef(typeof(GuildMatchScheduleDialog), "NextStartTimeText", "nextStart/NextStartTimeText");

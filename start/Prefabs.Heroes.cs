@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using DalneLio;
 using DalneLio.Px;
+using DalneLio.Px.Home;
 using DalneLio.Px.Office;
 using UnityEngine;
 using UnityEngine.UI;
@@ -23,6 +24,18 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(CharacterItemView), "progress/bar", typeof(Image));
             UnityLoop.RegisterPart(typeof(CharacterTypeView), "typeItemButtonPrefab", typeof(TypeItemButton), typeof(Button), typeof(LayoutElement));
             UnityLoop.RegisterInactive(typeof(CharacterTypeView), "typeItemButtonPrefab");
+            // A hero's details window (a hero not owned opens it from its card): its stars, the right panel (the fate rows copied from
+            // the first one in the fate list, a slot per skill in SkillIndexEuum order, the skill tips a slot opens, saved closed, its
+            // own button closing it) and the mini panel (saved closed; the backstory's texts or the ten attributes).
+            UnityLoop.RegisterRef(typeof(CharacterDetailsWindow), "stars", Enumerable.Range(0, 5).Select(i => "stars/star" + i).ToArray());
+            UnityLoop.RegisterRef(typeof(CharacterDetailsWindowRightPanel), "FateItemObj", "karmaObj/FateItemObj");
+            UnityLoop.RegisterPart(typeof(CharacterDetailsWindowRightPanel), "karmaObj/FateItemObj", typeof(DetailsInfoFateItem));
+            UnityLoop.RegisterRef(typeof(CharacterDetailsWindowRightPanel), "SkilItems", Enum.GetNames<SkillIndexEuum>().Select(s => "skillsNode/" + s).ToArray());
+            UnityLoop.RegisterPart(typeof(CharacterDetailsWindowRightPanel), "skillTipsWindow", typeof(RoleAttributeSkilTipsWindow), typeof(Button));
+            UnityLoop.RegisterInactive(typeof(CharacterDetailsWindowRightPanel), "skillTipsWindow");
+            UnityLoop.RegisterInactive(typeof(CharacterDetailsWindow), "_miniPanbel");
+            foreach (string text in new[] { "jianjieText", "TaiciText", "NameText" }) UnityLoop.RegisterRef(typeof(CharacterDetailsWindowMiniPanel), text, "_backStoryNode/" + text);
+            UnityLoop.RegisterRef(typeof(CharacterDetailsWindowMiniPanel), "detailsInfoPropertyItems", Enumerable.Range(0, 10).Select(i => "_propertyNode/property" + i).ToArray());
 
             // A hero's attribute window: the four shown attributes, the six tabs (CharFuncEnum order), each a toggle, and the six panels
             // they show (prefabs the window instantiates), the list of the other heroes on the left.
@@ -34,12 +47,15 @@ namespace Px.Start
             var panels = new (CharFuncEnum tab, Type panel)[] { (CharFuncEnum.Details, typeof(DetailsInfoLayerPanel)), (CharFuncEnum.Upgrade, typeof(UpgradeLayerPanel)),
                 (CharFuncEnum.UpQuality, typeof(EnhanceQualityLayerPanel)), (CharFuncEnum.UpStar, typeof(EnhanceStarLayerPanel)), (CharFuncEnum.Skill, typeof(SkillLayerPanel)),
                 (CharFuncEnum.Equip, typeof(EquipLayerPanel)) };
-            UnityLoop.RegisterRef(typeof(CharacterAttributeView), "TabToggles", panels.Select(p => "tabs/" + p.tab).ToArray());
+            // The tabs are on the foreground (hidden before a close turns the open tab off), in the tab toggle group.
+            UnityLoop.RegisterRef(typeof(CharacterAttributeView), "TabToggles", panels.Select(p => "foreGround/tabs/" + p.tab).ToArray());
+            UnityLoop.RegisterRef(typeof(CharacterAttributeView), "TabToggleGroup", "foreGround/tabs");
             UnityLoop.RegisterRef(typeof(CharacterAttributeView), "rightLayerPanelPrefabs", panels.Select(p => "panelPrefabs/" + p.tab).ToArray());
             foreach (var (tab, panel) in panels)
             {
-                UnityLoop.RegisterPart(typeof(CharacterAttributeView), "tabs/" + tab, typeof(RoleAttributeToggleButton), typeof(Toggle));
-                UnityLoop.RegisterValue(typeof(CharacterAttributeView), "tabs/" + tab, typeof(RoleAttributeToggleButton), "toggleComponent", ".");
+                UnityLoop.RegisterPart(typeof(CharacterAttributeView), "foreGround/tabs/" + tab, typeof(RoleAttributeToggleButton), typeof(Toggle));
+                UnityLoop.RegisterValue(typeof(CharacterAttributeView), "foreGround/tabs/" + tab, typeof(RoleAttributeToggleButton), "toggleComponent", ".");
+                UnityLoop.RegisterValue(typeof(CharacterAttributeView), "foreGround/tabs/" + tab, typeof(Toggle), "m_Group", "..");
                 UnityLoop.RegisterPart(typeof(CharacterAttributeView), "panelPrefabs/" + tab, panel, typeof(CanvasGroup));
             }
             UnityLoop.RegisterInactive(typeof(CharacterAttributeView), "panelPrefabs");
@@ -80,6 +96,17 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("ItemIcon", typeof(ItemIcon), typeof(Image), typeof(LongPress));
             foreach (Type owner in new[] { typeof(RoleAttributeEquipItemButton), typeof(RoleAttributeNeedsMaterailButton) })
                 UnityLoop.RegisterPart(owner, "itemIconComponent", typeof(ItemIcon));
+            // The "where to get it" panel (pooled; a touch on it closes it): the item's icon, name and count, a row per source from the
+            // row prefab (a story act: its name, the remaining times under their holder, its rewards, the lock; or another view: its
+            // info; the go button is the go object), and the tip when there is none.
+            UnityLoop.RegisterPrefab(Const.GettingResourcePanelPrefab, typeof(GettingMaterialResourceView), typeof(Button));
+            UnityLoop.RegisterRef(typeof(GettingMaterialResourceView), "closeButton", ".");
+            UnityLoop.RegisterPart(typeof(GettingMaterialResourceView), "itemIcon", typeof(ItemIcon));
+            UnityLoop.RegisterPrefab("GettingResourceItem", typeof(GettingMaterialResourceItem));
+            UnityLoop.RegisterValue(typeof(GettingMaterialResourceView), ".", typeof(GettingMaterialResourceView), "GettingResourceItemPrefab", UnityLoop.Asset("GettingResourceItem"));
+            foreach (var (node, field) in new[] { ("zhuxianNode", "zhuxianNameText"), ("zhuxianNode/times", "zhuxianRemainTimesText"), ("zhuxianNode", "rewardParent"), ("otherNode", "otherInfoText") })
+                UnityLoop.RegisterRef(typeof(GettingMaterialResourceItem), field, node + "/" + field);
+            UnityLoop.RegisterRef(typeof(GettingMaterialResourceItem), "gotoObj", "gotoButton");
             // Equipment: the hero's four equips (TOEquips order), each its own button; the materials of a quality up; the level-up and
             // wake-up tabs (their labels), the wake-up view.
             string[] equips = Enumerable.Range(0, 4).Select(i => "equips/equip" + i).ToArray();
@@ -113,6 +140,9 @@ namespace Px.Start
             // option, the price, the three resets, close.
             UnityLoop.RegisterPrefab("ResetHeroRoot", typeof(ResetHeroRootView));
 
+            // Team strengthening (Home's tile): its background fits the screen's ratio.
+            UnityLoop.RegisterPart(typeof(TeamStrRootView), "_bg", typeof(AspectRatioFitter));
+
             // The tech tree: a tab per tree (hero_tech_tree; its button calls ChangeShowType with the tree's index, its highlight marks
             // the chosen one), a slot per tech of the tree, each its own button; the tech's window and the reset window.
             string[] trees = { "tabs/tree0", "tabs/tree1" };
@@ -128,6 +158,9 @@ namespace Px.Start
             }
             UnityLoop.RegisterPart(typeof(TechnologySlotView), "NormalNumFrame", typeof(Image));
             UnityLoop.RegisterPrefab("Technology/TechnologySlotWindow", typeof(TechnologySlotWindowView));
+            // The tech's window: the level-up button and its costs under the node shown below the max level, the conditions under the locked node.
+            foreach (var (node, field) in new[] { ("_NormalNode", "_UpgradeBtn"), ("_NormalNode", "_DiamondNumText"), ("_NormalNode", "_CoinNumText"), ("_LockNode", "_Condition1Text"), ("_LockNode", "_Condition2Text") })
+                UnityLoop.RegisterRef(typeof(TechnologySlotWindowView), field, node + "/" + field);
             UnityLoop.RegisterPrefab("Technology/TechnologyResetWindow", typeof(TechnologyResetWindowView));
 
             // Gems: the three tabs (JewelFuntionType: buy, fuse, reform), each with its chosen and its clickable look; the three

@@ -12,6 +12,7 @@ namespace Px.Start
 {
     public partial class Game
     {
+        // Tabs (toggles) in the toggle group of the object they are under.
         static void Tabs(Type owner, string toggles, string normals, string under, int count)
         {
             string[] tabs = Enumerable.Range(0, count).Select(i => under + "Tab" + i).ToArray();
@@ -21,6 +22,7 @@ namespace Px.Start
             {
                 UnityLoop.RegisterPart(owner, t + "/Checkmark", typeof(Image));
                 UnityLoop.RegisterValue(owner, t, typeof(Toggle), "graphic", "Checkmark");
+                UnityLoop.RegisterValue(owner, t, typeof(Toggle), "m_Group", "..");
             }
         }
 

@@ -149,6 +149,8 @@ namespace Px.Start
             UnityLoop.RegisterPart(typeof(PurchaseCoinPopcornView), "SuccessTipsView", typeof(PurchaseCoinPopcornSuccessTips));
             // The info window's tabs (character info, settings, gift bag) switch it by their index.
             for (int i = 0; i < 3; i++) UnityLoop.RegisterListener(typeof(ChaInfoAndSettingWindowView), "NormalTab" + i, nameof(ChaInfoAndSettingWindowView.ChangeShowType), i);
+            // The settings' music on and off: two toggles in one group (on the settings' object).
+            foreach (string music in new[] { "_musicOn", "_musicOff" }) UnityLoop.RegisterValue(typeof(SettingView), music, typeof(Toggle), "m_Group", "..");
             // The team's order: six places to drag a hero's card between, the cards placed on them.
             UnityLoop.RegisterRef(typeof(BattleArrayRootView), "ItemViewViewsItemsView", Enumerable.Range(0, 6).Select(i => "Pos" + i).ToArray());
             UnityLoop.RegisterRef(typeof(BattleArrayRootView), "itemViews", Enumerable.Range(0, 6).Select(i => "Card" + i).ToArray());

@@ -107,6 +107,9 @@ namespace Px.Tests
             return Game.Output.Skip(from).ToList();
         }
 
+        /// <summary>The toggle at path is on.</summary>
+        public bool On(string path) => Game.Find(path).GetComponent<UnityEngine.UI.Toggle>().isOn;
+
         /// <summary>The texts under path, joined one a line.</summary>
         public string Texts(string path) => string.Join("\n", Game.Texts(path).Select(t => t.text));
 

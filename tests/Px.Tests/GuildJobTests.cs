@@ -213,18 +213,20 @@ namespace Px.Tests
                 Click(Home + "functions/Hall/_myButton", 1);
                 f.Must(() => f.Texts(Hall + "panels/details/scrollRect").Contains(c.Account.Name), 5);
                 Click(Hall + "tabs/applyList");
+                Assert.False(f.On(Hall + "tabs/details"));
                 Click(Hall + "panels/applyList/setLimitButton");
                 Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/addMinButton");
                 Click(Hall + "SecondaryParent/GuildLimitSetDialog(Clone)/okButton");
                 Assert.True(Mine.NeedApprove);
                 Assert.False(((TOGuildApplyRes)d.Ok(TOCmds.GUILD_APPLY, TOGuildApplyReq.CreateBuilder().SetGuildId(Mine.Id).Build())).Pass);
                 f.Must(() => GuildModel.Instance.HaveApply, 5);
-                Click(Hall + "tabs/applyList");
+                Click(Hall + "tabs/details");
                 Click(Hall + "tabs/applyList", 1);
                 f.Must(() => f.Texts(Hall + "panels/applyList").Contains(d.Account.Name), 5);
                 Click(Hall + "panels/applyList/scrollRect/content/Item_0/agreementButton", 1);
                 Assert.Contains(d.Account.RoleId, Mine.Members);
                 Assert.Contains(d.Poll(), p => p.Cmd == TOCmds.GUILD_JOIN_NOTICE);
+                Click(Hall + "tabs/details");
 
                 // A member without the right is refused; promote, demote, hand over (and back), kick (told by its push).
                 Assert.Equal(TOResults.PERMISSION_DENIED, d.Refused(TOCmds.GUILD_KICK, TOGuildKickReq.CreateBuilder().SetRoleId(c.Account.RoleId).Build()));
@@ -234,6 +236,8 @@ namespace Px.Tests
                 Assert.DoesNotContain(c.Account.RoleId, Mine.Vices);
                 OnMember(c, "transferButton");
                 Assert.Equal(c.Account.RoleId, Mine.Leader);
+                // The ex-leader's hall offers no leader's buttons: no dissolving, no applications.
+                Assert.DoesNotContain(f.Game.Buttons(), b => b.StartsWith(Hall + "tabs/applyList") || b.StartsWith(Hall + "panels/details/dissolveGuildButton"));
                 c.Ok(TOCmds.GUILD_DEMISE, TOGuildDemiseReq.CreateBuilder().SetRoleId(f.Account.RoleId).Build());
                 Click(Hall + "closeButton", 1);
                 Click(Home + "functions/Hall/_myButton", 1);
@@ -459,6 +463,8 @@ namespace Px.Tests
                 f.Must(() => ChatModel.Instance.GuildTalks.Any(t => t is ChatDetailRedPacketData r && !r.IsSystemRedPacket), 5);
                 RedPacket theirs = Mine.RedPackets.Single(p => p.Sender == steward.Account.RoleId);
                 int diamonds = f.Account.Role.Diamond, coins = Coins();
+                Click(View + "tabs/send");
+                Assert.False(f.On(View + "tabs/guild"));
                 Click(View + "panels/send/items/gold/myItemButton");
                 Click(Dialog + "items/item0/SendButton", 1);
                 Assert.Equal((diamonds - 50, coins + 50), (f.Account.Role.Diamond, Coins()));

@@ -26,7 +26,8 @@ namespace Px.Tests
         }
 
         // Job 7: the office lists the heroes; a hero's level-up panel buys an exp potion with diamonds (too many are refused with the
-        // tip), uses it, and the server keeps the hero's new exp and level as the panel shows them when the window closes.
+        // tip), uses it, and the server keeps the hero's new exp and level as the panel shows them when the window closes; the hero's
+        // details window.
         [Fact]
         public void OfficeHeroLevelsUpWithABoughtPotionAndTooManyPotionsAreRefused()
         {
@@ -36,7 +37,16 @@ namespace Px.Tests
                 OpenHero(1);
                 Assert.Contains(f.Game.Buttons(), b => b.StartsWith(Team + "charactersView/Character2/"));
                 Assert.Contains("Rookie", f.Texts(Window + "name"));
-                f.Click(Window + "tabs/Upgrade");
+                // The hero's details window (as a hero not owned shows it): a skill's tips, where its shards come from.
+                int mark = f.Mark;
+                string details = "GeneralRoot(Clone)/CharacterDetailsWindow(Clone)";
+                f.Shown(() => f.Click(Panels + "Details(Clone)/seeDetailButton", 0), o => o.Contains("view: " + details + " (CharacterDetailsWindow)"));
+                f.Shown(() => f.Click(details + "/_rightPanel/skillsNode/Knockout/itemButton", 0), o => o.Contains("view: " + details + "/_rightPanel/skillTipsWindow (RoleAttributeSkilTipsWindow)"));
+                f.Shown(() => f.Click(details + "/shardGetButton", 0), o => o.Contains("view: " + details + "/GettingResourcePanel(Clone) (GettingMaterialResourceView)"));
+                f.Click(details + "/closeButton", 2);
+                f.NoExceptionSince(mark);
+                f.Click(Window + "foreGround/tabs/Upgrade");
+                Assert.False(f.On(Window + "foreGround/tabs/Details"));
                 string potion = Panels + "Upgrade(Clone)/potions/potion3", dialog = Window + "PurchaseMiscDialog(Clone)/";
                 TOHero before = Hero(1);
                 int diamonds = f.Account.Role.Diamond, price = 140;
@@ -75,7 +85,7 @@ namespace Px.Tests
                 if (f.Account.Role.Level < 5) f.Cheat("levelup 5");
                 f.Cheat("item gold 20000");
                 OpenHero(1);
-                f.Click(Window + "tabs/Equip");
+                f.Click(Window + "foreGround/tabs/Equip");
                 string panel = Panels + "Equip(Clone)/";
                 f.Click(panel + "equips/equip1");
                 TOEquip jacket = Hero(1).Top;
@@ -123,17 +133,17 @@ namespace Px.Tests
                 OpenHero(1);
                 TOHero hero = Hero(1);
                 long gold = f.Account.Role.Gold.Gold;
-                f.Click(Window + "tabs/Skill");
+                f.Click(Window + "foreGround/tabs/Skill");
                 f.Click(Panels + "Skill(Clone)/skills/Knockout/upgradeButton", 2);
                 Assert.Equal((hero.SkillLevelList[0] + 1, gold - 100L * (hero.SkillLevelList[0] + 1)), (Hero(1).SkillLevelList[0], f.Account.Role.Gold.Gold));
                 if (hero.Quality == 1)
                 {
-                    f.Click(Window + "tabs/UpQuality");
+                    f.Click(Window + "foreGround/tabs/UpQuality");
                     f.Shown(() => f.Click(Panels + "UpQuality(Clone)/costButton"), o => o.Any(l => l.EndsWith("(CommonResultWindow)")));
                     Assert.Equal(2, Hero(1).Quality);
                     f.Click(Window + "CommonResultWindow(Clone)/closeButton", 2);
                 }
-                f.Click(Window + "tabs/UpStar");
+                f.Click(Window + "foreGround/tabs/UpStar");
                 int shards = Shards(1), universal = Items(TOItems.UNIVERSAL_HERO_SHARD);
                 f.Shown(() => f.Click(star + "universalShardButton"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.universalShardClickTip));
                 gold = f.Account.Role.Gold.Gold;
@@ -209,7 +219,7 @@ namespace Px.Tests
                 f.Cheat("item gold 20000");
                 f.Cheat("item diamond 100");
                 OpenHero(1);
-                f.Click(Window + "tabs/Equip");
+                f.Click(Window + "foreGround/tabs/Equip");
                 f.Click(Panels + "Equip(Clone)/equips/equip0");
                 f.Click(Panels + "Equip(Clone)/upgradeButton", 2);
                 f.Click(Window + "closeButton", 2);
@@ -247,8 +257,8 @@ namespace Px.Tests
         }
 
         // Job 10: the tech tree (Home's tile): a tech up without tech points is refused with the tip; with tech points bought in the
-        // store the first tech rises twice and the second once (points and gold from hero_tech_level), then the reset (its diamonds)
-        // gives the points and half the gold back and empties the tree.
+        // store the first tech rises to its max level (no level up offered then) and the second once (points and gold from
+        // hero_tech_level), then the reset (its diamonds) gives the points and half the gold back and empties the tree.
         [Fact]
         public void TechTreeRisesForPointsAndGoldAndTheResetGivesThemBack()
         {
@@ -260,9 +270,12 @@ namespace Px.Tests
                 f.Click(Tech + "slots/slot" + slot);
                 for (int i = 0, before = Level(slot + 1); i < times; i++)
                 {
-                    f.Click(Slot + "_UpgradeBtn", 0);
+                    f.Click(Slot + "_NormalNode/_UpgradeBtn", 0);
                     f.Must(() => Level(slot + 1) == before + i + 1 && HeroTechModel.Instance.AllTechDataDic[slot + 1].Level == before + i + 1, 5);
                 }
+                // The level up is offered below the tech's max level only.
+                var tech = HeroTechModel.Instance.AllTechDataDic[slot + 1];
+                Assert.Equal(tech.Level < tech.MaxLevel, f.Game.Buttons().Contains(Slot + "_NormalNode/_UpgradeBtn"));
                 f.Click(Slot + "_CloseButton");
             }
             try
@@ -272,7 +285,7 @@ namespace Px.Tests
                 if (Items(TOItems.TECH_POINT) == 0)
                 {
                     f.Click(Tech + "slots/slot0");
-                    f.Shown(() => f.Click(Slot + "_UpgradeBtn"), o => o.Contains("text: NoticeTextView: " + ErrorConst.NotEnoughTechPoint));
+                    f.Shown(() => f.Click(Slot + "_NormalNode/_UpgradeBtn"), o => o.Contains("text: NoticeTextView: " + ErrorConst.NotEnoughTechPoint));
                     f.Click(Slot + "_CloseButton");
                 }
                 f.Click(Tech + "_CloseButton", 2);
@@ -280,14 +293,14 @@ namespace Px.Tests
                 int points = Items(TOItems.TECH_POINT), diamonds = f.Account.Role.Diamond;
                 long gold = f.Account.Role.Gold.Gold;
                 f.Click(GameFixture.Tiles + "Technology", 2);
-                Up(0, 2);
+                Up(0, 3);
                 Up(1, 1);
-                Assert.Equal(new[] { (1, 2), (2, 1) }, f.Account.Role.Tech.TechList.OrderBy(t => t.One).Select(t => (t.One, t.Two)));
-                Assert.Equal((points - 4, gold - 4000), (Items(TOItems.TECH_POINT), f.Account.Role.Gold.Gold));
-                Assert.Equal(((points - 4).ToString(), "2/3"), (f.Texts(Tech + "_TotalNumText"), f.Texts(Tech + "slots/slot0/NumText")));
+                Assert.Equal(new[] { (1, 3), (2, 1) }, f.Account.Role.Tech.TechList.OrderBy(t => t.One).Select(t => (t.One, t.Two)));
+                Assert.Equal((points - 7, gold - 7000), (Items(TOItems.TECH_POINT), f.Account.Role.Gold.Gold));
+                Assert.Equal(((points - 7).ToString(), "3/3"), (f.Texts(Tech + "_TotalNumText"), f.Texts(Tech + "slots/slot0/NumText")));
                 f.Click(Tech + "_resetBtn");
                 f.Shown(() => f.Click(Tech + "_SecondaryParent/TechnologyResetWindow(Clone)/_confirmBtn"), o => o.Contains("text: NoticeTextView: " + TxtConst.Instance.TechResetSuccessTip));
-                Assert.Equal((0, points, gold - 2000, diamonds - 50), (f.Account.Role.Tech.TechCount, Items(TOItems.TECH_POINT), f.Account.Role.Gold.Gold, f.Account.Role.Diamond));
+                Assert.Equal((0, points, gold - 3500, diamonds - 50), (f.Account.Role.Tech.TechCount, Items(TOItems.TECH_POINT), f.Account.Role.Gold.Gold, f.Account.Role.Diamond));
                 Assert.Equal(points.ToString(), f.Texts(Tech + "_TotalNumText"));
                 f.Click(Tech + "_CloseButton", 2);
                 f.NoExceptionSince(mark);

@@ -119,7 +119,8 @@ namespace Px.Tests
         }
 
         // Job 6: the top bar's info window shows the player; another portrait is chosen and kept after a new login; a second hero
-        // is put in the team from the strongest team's empty slot and dragged to the first place, and the order is kept.
+        // is put in the team from the strongest team's empty slot and dragged to the first place, and the order is kept; the settings'
+        // music is switched off and on.
         [Fact]
         public void Job6_PortraitAndTeamOrderAreChosenAndKept()
         {
@@ -163,6 +164,11 @@ namespace Px.Tests
                 f.Click(Strongest + "CloseButton");
                 f.Click(Top + "_openInfoAndSettingButton");
                 f.Click(Top + "_chaInfoAndSettingWindow/NormalTab1");
+                // The music's off toggle turns its on toggle off (one group) and the sound off; then on again.
+                f.Click(Top + "_chaInfoAndSettingWindow/setting/_musicOff");
+                Assert.Equal((false, false), (f.On(Top + "_chaInfoAndSettingWindow/setting/_musicOn"), PlayerModel.Instance.GetUserSoundState()));
+                f.Click(Top + "_chaInfoAndSettingWindow/setting/_musicOn");
+                Assert.Equal((false, true), (f.On(Top + "_chaInfoAndSettingWindow/setting/_musicOff"), PlayerModel.Instance.GetUserSoundState()));
                 f.Shown(() => f.Click(Top + "_chaInfoAndSettingWindow/setting/_logOutButton", 0), o => o.Contains("scene: Login"), 30);
                 f.Must(() => f.Game.Buttons().Contains(GameFixture.Guest), 30);
                 f.Click(GameFixture.Guest);

@@ -126,6 +126,7 @@ namespace Px.Tests
                 f.Shown(() => f.Click(GameFixture.Tiles + "Ranking"), o => o.Any(l => l.EndsWith("(RankingRootView)")));
                 f.Must(() => RankedNames().Contains(other.Name), 5);
                 f.Click(Ranking + "rankingToggleGroup/Tab1");
+                Assert.False(f.On(Ranking + "rankingToggleGroup/Tab0"));
                 f.Must(() => f.Texts(Ranking + "colum4Text") == "Rating", 5);
                 string[] names = RankedNames();
                 Assert.True(Array.IndexOf(names, f.Name) < Array.IndexOf(names, other.Name));
