@@ -127,13 +127,14 @@ namespace Px.Start
             UnityLoop.RegisterRef(typeof(RoleEquipQualityResultWindow), "resultItems", "before", "after");
             UnityLoop.RegisterRef(typeof(RoleEquipQualityResultItemWindow), "propertyItem", "property");
             UnityLoop.RegisterPart(typeof(RoleEquipQualityResultItemWindow), "EquipItemIcon", typeof(ItemIcon));
-            // Skills: one item per skill (SkillIndexEuum order), its cost under a price holder.
+            // Skills: one item per skill (SkillIndexEuum order), its cost under a price holder; the skill tips (saved closed; its own button closes it).
             string[] skills = Enum.GetNames<SkillIndexEuum>().Select(s => "skills/" + s).ToArray();
             UnityLoop.RegisterRef(typeof(SkillLayerPanel), "roleAttributeSkilItems", skills);
             UnityLoop.RegisterRef(typeof(RoleAttributeSkilItem), "costNumText", "cost/costNumText");
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "lockTips", typeof(Text));
             foreach (string b in new[] { "upgradeButton", "oneKeyUpgradeButton" }) UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), b, typeof(Button), typeof(Image));
             UnityLoop.RegisterPart(typeof(RoleAttributeSkilItem), "circle/lock");
+            UnityLoop.RegisterPart(typeof(SkillLayerPanel), "skilTipsWindow", typeof(RoleAttributeSkilTipsWindow), typeof(Button));
             UnityLoop.RegisterInactive(typeof(SkillLayerPanel), "skilTipsWindow");
 
             // The hero reset (the client's missing reset view): a hero's name and the button that picks another, the advanced

@@ -134,6 +134,8 @@ namespace Px.Tests
                 TOHero hero = Hero(1);
                 long gold = f.Account.Role.Gold.Gold;
                 f.Click(Window + "foreGround/tabs/Skill");
+                f.Shown(() => f.Click(Panels + "Skill(Clone)/skills/Knockout/itemButton", 0), o => o.Contains("view: " + Panels + "Skill(Clone)/skilTipsWindow (RoleAttributeSkilTipsWindow)"));
+                f.Click(Panels + "Skill(Clone)/skilTipsWindow");
                 f.Click(Panels + "Skill(Clone)/skills/Knockout/upgradeButton", 2);
                 Assert.Equal((hero.SkillLevelList[0] + 1, gold - 100L * (hero.SkillLevelList[0] + 1)), (Hero(1).SkillLevelList[0], f.Account.Role.Gold.Gold));
                 if (hero.Quality == 1)
