@@ -120,8 +120,8 @@ namespace GameServer
         readonly List<Session> sessions = new List<Session>();
         readonly Dictionary<Type, Func<Call, IMessageLite>> rules = new Dictionary<Type, Func<Call, IMessageLite>>();
         public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
-        /// <summary>The account's list that keeps the time of its last logout.</summary>
-        public const string LastSeen = "LastSeen";
+        /// <summary>Where the account's Times keep its last logout.</summary>
+        public const string LastSeen = "logout";
 
         public Game(State state)
         {
@@ -169,7 +169,7 @@ namespace GameServer
                         if (!sessions.Any(o => o.Account == s.Account))
                         {
                             s.Account.Online = false;
-                            s.Account.Lists[LastSeen] = new List<IMessageLite> { state.Time() };
+                            s.Account.Times[LastSeen] = Fought.Now;
                             state.Save();
                         }
             }

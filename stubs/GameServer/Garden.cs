@@ -20,7 +20,8 @@ namespace GameServer
     /// Free speed-ups and heals wait their cool-downs, else cost diamond_cost GARDEN_SPPED_UP_COST / GARDEN_HEAL_COST; revivals
     /// GARDEN_REVIVE_COST; vitality is bought (strengthOfBuy each) without its GARDEN_VITALITY_COST taken, as the client's own code says
     /// the server does (the client checks the diamonds and takes none). The role's GardenData keeps the team and counts;
-    /// its times (Vitality/SpeedUp/HealCooldown: the seconds since) are written at each request, the server keeps the instants.</summary>
+    /// its times (Vitality/SpeedUp/HealCooldown: the seconds since) are written at each request and at login, from the instants kept in
+    /// the role's Times.</summary>
     public static class Garden
     {
         const int Groups = 3, BoxesPerGroup = 10, FullHp = 100, BoxRefill = 60;
@@ -28,11 +29,10 @@ namespace GameServer
         sealed class Visitor { public Account Account; public int X, Y, Hp = FullHp, Box = -1; public long SpeedUp, Dead; }
         sealed class Box { public int Supply, Full, Type; public long EmptySince = -1; public JsonElement Reward; }
         sealed class Scene { public int Id; public bool Peace; public readonly List<Visitor> Players = new List<Visitor>(); public List<Box> Boxes; }
-        /// <summary>A role's instants: vitality counted from, last free speed-up and heal.</summary>
-        sealed class Clock { public long VitalityFrom = Now, FreeSpeedUp = -1, FreeHeal = -1; }
+        /// <summary>Where the role's Times keep its instants: vitality counted from, last free speed-up and heal.</summary>
+        const string VitalityFrom = "garden vitality", FreeSpeedUp = "garden speed-up", FreeHeal = "garden heal";
         sealed class World { public readonly Dictionary<int, Scene> Scenes = new Dictionary<int, Scene>(); }
         static readonly ConditionalWeakTable<State, World> Worlds = new ConditionalWeakTable<State, World>();
-        static readonly ConditionalWeakTable<Account, Clock> Clocks = new ConditionalWeakTable<Account, Clock>();
 
         static long Now => DateTimeOffset.UtcNow.ToUnixTimeSeconds();
 
@@ -42,8 +42,10 @@ namespace GameServer
             rules[typeof(TOLoginReq)] = c =>
             {
                 before?.Invoke(c);
-                // The vitality recovers from the login on, as the client counts it from the seconds the role carries.
-                Clocks.GetOrCreateValue(c.Account).VitalityFrom = Now - Data(c).VitalityStartSeconds;
+                // The vitality recovers from its kept instant (from the login when none is kept), as the client counts it from the
+                // seconds the role carries.
+                if (!c.Account.Times.ContainsKey(VitalityFrom)) c.Account.Times[VitalityFrom] = Now - Data(c).VitalityStartSeconds;
+                c.Role = c.Role.ToBuilder().SetGardenData(Since(c, Data(c).ToBuilder())).Build();
                 return null;
             };
             rules[typeof(TOGardenTeamReq)] = c =>
@@ -85,7 +87,7 @@ namespace GameServer
             rules[typeof(TOGardenSpeedReq)] = c =>
             {
                 (Scene scene, Visitor me) = Mine(c);
-                Bought(c, c.Req<TOGardenSpeedReq>().Free, TODiamondCosts.GARDEN_SPPED_UP_COST, "speedUpFreeCdTime", k => ref k.FreeSpeedUp, d => d.SpeedUpTimes, (d, n) => d.SetSpeedUpTimes(n));
+                Bought(c, c.Req<TOGardenSpeedReq>().Free, TODiamondCosts.GARDEN_SPPED_UP_COST, "speedUpFreeCdTime", FreeSpeedUp, d => d.SpeedUpTimes, (d, n) => d.SetSpeedUpTimes(n));
                 me.SpeedUp = Now;
                 Tell(c.State, scene, TOCmds.GARDEN_SPEED, TOGardenSpeed.Evt, TOGardenSpeed.CreateBuilder().SetName(c.Account.Name).Build());
                 return c.Reply();
@@ -94,7 +96,7 @@ namespace GameServer
             {
                 (Scene scene, Visitor me) = Mine(c);
                 if (me.Hp <= 0) throw new Refusal(TOResults.FORBIDDEN);
-                Bought(c, c.Req<TOGardenHealReq>().Free, TODiamondCosts.GARDEN_HEAL_COST, "healFreeCdTime", k => ref k.FreeHeal, d => d.HealTimes, (d, n) => d.SetHealTimes(n));
+                Bought(c, c.Req<TOGardenHealReq>().Free, TODiamondCosts.GARDEN_HEAL_COST, "healFreeCdTime", FreeHeal, d => d.HealTimes, (d, n) => d.SetHealTimes(n));
                 me.Hp = FullHp;
                 Tell(c.State, scene, TOCmds.GARDEN_HEAL, TOGardenHeal.Evt, TOGardenHeal.CreateBuilder().SetName(c.Account.Name).Build());
                 return c.Reply();
@@ -318,35 +320,35 @@ namespace GameServer
         static int Vitality(Call c)
         {
             JsonElement config = Config(c);
-            Clock k = Clocks.GetOrCreateValue(c.Account);
             int kept = Data(c).Vitality, most = State.Int(config, "maxCollectStrength"), every = Math.Max(1, State.Int(config, "collectStrengthRecovery"));
             if (kept >= most) return kept;
-            long grown = (Now - k.VitalityFrom) / every;
+            long grown = (Now - c.Account.Times.GetValueOrDefault(VitalityFrom, Now)) / every;
             return (int)Math.Min(most, kept + grown);
         }
 
-        /// <summary>The data saved with its times as the client counts them (the seconds since), the vitality counted from now.</summary>
+        /// <summary>The data saved with its times as the client counts them, the vitality counted from now.</summary>
         static void Save(Call c, TOGardenData.Builder d, int? vitality = null)
         {
-            Clock k = Clocks.GetOrCreateValue(c.Account);
             d.SetVitality(vitality ?? Vitality(c));
-            k.VitalityFrom = Now;
-            long Since(long t) => t < 0 ? int.MaxValue / 2 : Now - t;
-            d.SetVitalityStartSeconds(0).SetSpeedUpCooldown((int)Since(k.FreeSpeedUp)).SetHealCooldown((int)Since(k.FreeHeal));
-            c.Role = c.Role.ToBuilder().SetGardenData(d).Build();
+            c.Account.Times[VitalityFrom] = Now;
+            c.Role = c.Role.ToBuilder().SetGardenData(Since(c, d)).Build();
         }
 
-        delegate ref long Instant(Clock k);
+        /// <summary>The data with its times as the client counts them: the seconds since each kept instant.</summary>
+        static TOGardenData.Builder Since(Call c, TOGardenData.Builder d)
+        {
+            long Of(string instant, long none) => c.Account.Times.TryGetValue(instant, out long t) ? Now - t : none;
+            return d.SetVitalityStartSeconds((int)Of(VitalityFrom, 0)).SetSpeedUpCooldown((int)Of(FreeSpeedUp, int.MaxValue / 2)).SetHealCooldown((int)Of(FreeHeal, int.MaxValue / 2));
+        }
 
         /// <summary>A free use after its cool-down (config key), else one at its diamond step (counted in the data).</summary>
-        static void Bought(Call c, bool free, TODiamondCosts kind, string cooldown, Instant last, Func<TOGardenData, int> count, Func<TOGardenData.Builder, int, TOGardenData.Builder> counted)
+        static void Bought(Call c, bool free, TODiamondCosts kind, string cooldown, string last, Func<TOGardenData, int> count, Func<TOGardenData.Builder, int, TOGardenData.Builder> counted)
         {
-            Clock k = Clocks.GetOrCreateValue(c.Account);
             TOGardenData d = Data(c);
             if (free)
             {
-                if (last(k) >= 0 && Now - last(k) < State.Int(Config(c), cooldown)) throw new Refusal(TOResults.FORBIDDEN);
-                last(k) = Now;
+                if (c.Account.Times.TryGetValue(last, out long t) && Now - t < State.Int(Config(c), cooldown)) throw new Refusal(TOResults.FORBIDDEN);
+                c.Account.Times[last] = Now;
                 Save(c, d.ToBuilder());
             }
             else

@@ -284,8 +284,8 @@ namespace GameServer
         static int Away(Call c, Account a)
         {
             if (a.Online) return -1;
-            TOTimeData then = a.Lists.TryGetValue(Game.LastSeen, out var seen) ? (TOTimeData)seen[0] : a.Role.Time, now = c.State.Time();
-            return (now.Date - then.Date) * 86400 + now.Seconds - then.Seconds;
+            long then = a.Times.TryGetValue(Game.LastSeen, out long seen) ? seen : a.Role.Time.Date * 86400L + a.Role.Time.Seconds;
+            return (int)(Fought.Now - then);
         }
 
         /// <summary>The guilds best first: the higher level, then the higher rating, then the older.</summary>

@@ -110,8 +110,8 @@ namespace GameServer
     /// (diamonds, gold, or tickets); each draw also gives the booth's gift item, one a draw.</summary>
     static class Draw
     {
-        /// <summary>When each role last drew the free gold draw (its cool-down starts there); kept while the server runs.</summary>
-        static readonly ConditionalWeakTable<Account, StrongBox<long>> LastFreeGold = new ConditionalWeakTable<Account, StrongBox<long>>();
+        /// <summary>Where the role's Times keep when it last drew the free gold draw (its cool-down starts there).</summary>
+        const string LastFreeGold = "free gold draw";
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
         {
@@ -126,7 +126,7 @@ namespace GameServer
                 else if (type == TODrawTypes.GOLD_DRAW && d.GoldFreeDrawTimes < State.Int(config, "goldFreeTimes") && GoldCoolDown(c) <= 0)
                 {
                     d = d.ToBuilder().SetGoldFreeDrawTimes(d.GoldFreeDrawTimes + 1).SetGoldCd(0).Build();
-                    LastFreeGold.AddOrUpdate(c.Account, new StrongBox<long>(Shop.Now));
+                    c.Account.Times[LastFreeGold] = Shop.Now;
                 }
                 else throw new Refusal(TOResults.FORBIDDEN);
                 c.Role = c.Role.ToBuilder().SetDrawCard(d).Build();
@@ -142,7 +142,7 @@ namespace GameServer
             {
                 before?.Invoke(c);
                 Tasks.NewDay(c);
-                long since = LastFreeGold.TryGetValue(c.Account, out var last) ? Shop.Now - last.Value : Story.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN);
+                long since = c.Account.Times.TryGetValue(LastFreeGold, out long last) ? Shop.Now - last : Story.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN);
                 c.Role = c.Role.ToBuilder().SetDrawCard(c.Role.DrawCard.ToBuilder().SetGoldCd((int)Math.Min(since, int.MaxValue))).Build();
                 return null;
             };
@@ -153,7 +153,7 @@ namespace GameServer
 
         /// <summary>Seconds left of the gold free draw's cool-down (FREE_GOLD_SINGLE_DRAW_COOL_DOWN from its last use).</summary>
         static long GoldCoolDown(Call c) =>
-            LastFreeGold.TryGetValue(c.Account, out var last) ? Story.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN) - (Shop.Now - last.Value) : 0;
+            c.Account.Times.TryGetValue(LastFreeGold, out long last) ? Story.Limit(c, TOLimits.FREE_GOLD_SINGLE_DRAW_COOL_DOWN) - (Shop.Now - last) : 0;
 
         static List<TOArticle> Paid(Call c, TODrawTypes type, int times)
         {
@@ -245,8 +245,8 @@ namespace GameServer
     /// (REFRESH_STORE_COST) by the store's refreshes of the day. The equipment store sells its equip_store rows at any time.</summary>
     static class Stores
     {
-        /// <summary>When each role's shelves were last refreshed (free refreshes count from there); kept while the server runs.</summary>
-        static readonly ConditionalWeakTable<Account, StrongBox<long>> Refreshed = new ConditionalWeakTable<Account, StrongBox<long>>();
+        /// <summary>Where the role's Times keep when its shelves were last refreshed (free refreshes count from there).</summary>
+        const string Refreshed = "shelves refreshed";
         static readonly TOStores[] Shelved = { TOStores.MYSTICAL_STORE, TOStores.GOLD_STORE, TOStores.SILVER_STORE, TOStores.GUILD_STORE };
 
         public static void Register(Dictionary<Type, Func<Call, IMessageLite>> rules)
@@ -301,6 +301,14 @@ namespace GameServer
                 Shop.Give(c, Shop.Articles(rows[i], "goods"));
                 return c.Reply();
             };
+            // The role as it logs in: the seconds since its shelves were refreshed (the client counts the free refresh on from it).
+            rules.TryGetValue(typeof(TOLoginReq), out var before);
+            rules[typeof(TOLoginReq)] = c =>
+            {
+                before?.Invoke(c);
+                if (c.Role.HasStore) c.Role = c.Role.ToBuilder().SetStore(c.Role.Store.ToBuilder().SetRefreshTime(Since(c))).Build();
+                return null;
+            };
         }
 
         /// <summary>Spends a price: diamonds, gold or a bag item (refused when the role has too little).</summary>
@@ -326,7 +334,7 @@ namespace GameServer
                     .Where(r => State.Is(r, "store", store)).Select(r => TOOnceStoreItem.CreateBuilder().SetBought(false)
                         .SetItem(TOStoreItem.CreateBuilder().SetItem(Shop.Articles(r, "item").First()).SetPrice(Shop.Articles(r, "price").First())).Build()))).Build();
             c.Role = c.Role.ToBuilder().SetStore(data.ClearStores().AddRangeStores(stores).SetRefreshTime(0)).Build();
-            Refreshed.AddOrUpdate(c.Account, new StrongBox<long>(Shop.Now));
+            c.Account.Times[Refreshed] = Shop.Now;
         }
 
         static void Set(Call c, TOStores store, Func<TOStore.Builder, TOStore.Builder> change)
@@ -339,7 +347,7 @@ namespace GameServer
         static int Period(Call c) => State.Int(c.State.Rows("config").FirstOrDefault(), "storeRefreshTime");
 
         /// <summary>Seconds since the shelves were last refreshed (a full period when the server has not seen it).</summary>
-        static int Since(Call c) => Refreshed.TryGetValue(c.Account, out var at) ? (int)(Shop.Now - at.Value) : Period(c);
+        static int Since(Call c) => c.Account.Times.TryGetValue(Refreshed, out long at) ? (int)(Shop.Now - at) : Period(c);
     }
 }
 

@@ -12,12 +12,13 @@ using com.zenvovex.chat.protocol.protobuf;
 namespace GameServer
 {
     /// <summary>A role's retaining friends are the other roles that bound a social id it invited; its invites count for the share
-    /// reward on the day they are sent. The binding and the invites are kept with the account (in memory, as the arena's history).</summary>
+    /// reward on the day they are sent. The binding and the invites are kept with the account (its lists, as the arena's history), the
+    /// day's count of invites in its Times.</summary>
     static class Social
     {
         const string Bound = "FacebookBind", Invites = "FacebookBroad";
-        /// <summary>Each role's invites on its last day of inviting.</summary>
-        static readonly Dictionary<Account, (int day, int count)> Shares = new Dictionary<Account, (int, int)>();
+        /// <summary>Where the role's Times keep its last invite (seconds since 1970) and its count of invites on that day.</summary>
+        const string Shared = "shared", Shares = "shares";
 
         public static string BoundId(Account a) => a.Lists.TryGetValue(Bound, out var l) ? ((TKFacebookBind)l[0]).Facebookid : null;
 
@@ -25,7 +26,7 @@ namespace GameServer
 
         static int Today => (int)(DateTime.UtcNow - DateTime.UnixEpoch).TotalDays;
 
-        static int InvitedToday(Account a) => Shares.TryGetValue(a, out var s) && s.day == Today ? s.count : 0;
+        static int InvitedToday(Account a) => a.Times.TryGetValue(Shared, out long at) && at / 86400 == Today ? (int)a.Times[Shares] : 0;
 
         /// <summary>The chat server's social requests; null for another request.</summary>
         public static IMessageLite Answer(State state, Account acc, IMessageLite req)
@@ -40,7 +41,8 @@ namespace GameServer
                 case TKFacebookBroad broad:
                     if (broad.FacebookidsCount == 0) throw new Refusal(TOResults.BAD_PARAM);
                     Add(acc, Invites, broad);
-                    Shares[acc] = (Today, InvitedToday(acc) + broad.FacebookidsCount);
+                    acc.Times[Shares] = InvitedToday(acc) + broad.FacebookidsCount;
+                    acc.Times[Shared] = Fought.Now;
                     CountRetaining(state);
                     return broad;
                 case TKFacebookFriendList _:

@@ -22,9 +22,11 @@ namespace GameServer
         /// <summary>The daily tasks' progress by id, on the day TaskDate.</summary>
         public readonly Dictionary<int, TOActivityItem> Tasks = new Dictionary<int, TOActivityItem>();
         public int TaskDate;
-        /// <summary>Whether a game connection of the role is open (its logout is kept in its list Game.LastSeen).</summary>
+        /// <summary>Whether a game connection of the role is open (its logout is kept in its Times, under Game.LastSeen).</summary>
         public bool Online;
-        /// <summary>The role's cool-downs and last fights, in seconds since 1970, by what they are for (the arena, a mission type, the resource fight).</summary>
+        /// <summary>The role's cool-downs, last fights and other instants, in seconds since 1970, by what they are for (the arena, a mission
+        /// type, the resource fight, the free gold draw, the shelves' refresh, the last invite (beside the day's count of invites), the
+        /// starcraft field's vitality, free speed-up and heal, the logout).</summary>
         public readonly Dictionary<string, long> Times = new Dictionary<string, long>();
         public string Name => Role.Name;
         public string EncRoleId => RoleId.ToString();

@@ -32,7 +32,8 @@ namespace GameServer
         static readonly Random Random = new Random();
 
         /// <summary>The paid chests of a won clone fight: the room's reward again, for troop's chestDiamonds each, as many as the
-        /// summary's chests after the free one.</summary>
+        /// summary's chests after the free one. A transient of that fight, in memory as Fight's are: the client offers them only on
+        /// the fight's win summary, from the result it holds, and nothing at login carries them.</summary>
         sealed class Chest { public List<TOArticle> Articles; public int Bought; }
         const int PaidChests = 2;
         static readonly ConditionalWeakTable<Account, Chest> Chests = new ConditionalWeakTable<Account, Chest>();
