@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net.Http;
 using com.garratia.trash;
 using GameServer;
+using Google.ProtocolBuffers;
 using Xunit;
 
 namespace Px.Tests
@@ -129,6 +130,29 @@ namespace Px.Tests
             finally { lock (f.State.Sync) f.State.PaymentsAccepted = false; }
             Assert.Equal((diamonds + 300, 300, 1), (acc.Role.Diamond, acc.Role.Vip.Paid, acc.Role.Vip.Level));
             Assert.Equal(f.State.Time().Date + 30, acc.Role.Vip.MonthCardDate);
+        }
+
+        // The free gold draw's last use, the shelves' last refresh and the starcraft field's free speed-up outlast a restart: the
+        // login tells each as the seconds since, and each free one is still refused.
+        [Fact]
+        public void FreeDrawShelvesAndFieldTimesAreKeptAcrossARestart()
+        {
+            using var w = new RuleWorld();
+            Account a = w.State.Create("kt", "Kt");
+            var gold = TOFreeDrawReq.CreateBuilder().SetType(TODrawTypes.GOLD_DRAW).Build();
+            var shelves = TORefreshStoreReq.CreateBuilder().SetStore(TOStores.MYSTICAL_STORE).SetFree(true).Build();
+            var enter = TOGardenEnterReq.CreateBuilder().SetId(1).Build();
+            var speed = TOGardenSpeedReq.CreateBuilder().SetFree(true).Build();
+            w.Ask<IMessageLite>(a, gold);
+            w.Ask<IMessageLite>(a, TOUnlockStoreReq.DefaultInstance);
+            w.Ask<IMessageLite>(a, TOGardenTeamReq.CreateBuilder().AddHeros(a.Role.Heros.HerosList[0].Id).Build());
+            w.Ask<IMessageLite>(a, enter);
+            w.Ask<IMessageLite>(a, speed);
+            a = w.Restart(a);
+            TORole r = w.Login(a);
+            Assert.All(new[] { r.DrawCard.GoldCd, r.Store.RefreshTime, r.GardenData.SpeedUpCooldown }, t => Assert.InRange(t, 0, 10));
+            w.Ask<IMessageLite>(a, enter);
+            Assert.All(new IMessageLite[] { gold, shelves, speed }, req => Assert.Equal(TOResults.FORBIDDEN, w.Refused(a, req)));
         }
     }
 }
