@@ -63,7 +63,17 @@ namespace Px.Start
         static void RegisterParts()
         {
             UnityLoop.RegisterPart(typeof(LoginView), "_currentChooseServer", typeof(ServerButtonView));
+            // A server button is its own button.
+            UnityLoop.RegisterRef(typeof(ServerButtonView), "button", ".");
+            // The login methods' layout is in their group, saved hidden (shown for the choice); the method button's template is
+            // saved hidden (its clones in the layout are shown).
+            UnityLoop.RegisterRef(typeof(LoginView), "_loginMethondButtonLayout", "_loginMethondButtonGroup/_loginMethondButtonLayout");
             UnityLoop.RegisterPart(typeof(LoginView), "_loginMethondButtonGO", typeof(LoginMethondButton), typeof(Button));
+            // The mobile data dialog's text and buttons are in it, saved hidden (shown before a download on mobile data); the
+            // announcements saved hidden (shown when there are some); the server button prefab out of sight.
+            foreach (string p in new[] { "_downloadConfirmInfoText", "NetWorkCheckDialogConfirmButton", "NetWorkCheckDialogCancelButton" })
+                UnityLoop.RegisterRef(typeof(LoginView), p, "NetWorkCheckDialog/" + p);
+            UnityLoop.RegisterInactive(typeof(LoginView), "_loginMethondButtonGroup", "_loginMethondButtonGO", "_serverButtonPrefab", "NetWorkCheckDialog", "_announcement");
             // The start button is in the login buttons' group, saved hidden (shown once a login method is chosen).
             UnityLoop.RegisterRef(typeof(LoginView), "_startGameButton", "_loginButtonGroup/_startGameButton");
             UnityLoop.RegisterInactive(typeof(LoginView), "_loginButtonGroup");

@@ -23,7 +23,7 @@ namespace Px.Tests
     /// account HTTP, the guest login tries that name (refused) and then a free one. The job tests go on from Home.</summary>
     public sealed class GameFixture : IDisposable
     {
-        public const string Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Confirm = "GlobalDialogPannel/_panel/_confirmBtn";
+        public const string Guest = "LoginRoot(Clone)/_loginMethondButtonGroup/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Confirm = "GlobalDialogPannel/_panel/_confirmBtn";
         public const string Login = "LoginRoot(Clone)/_loginButtonGroup/_startGameButton";
         const string NameField = "CreatePlayerRoot(Clone)/playerNameInputField", Create = "CreatePlayerRoot(Clone)/createPlayerButton";
         public const string Home = "GeneralRoot(Clone)/HomeRoot(Clone)", Tiles = Home + "/UIRoot_new/", Planet = Home + "/planetView/",

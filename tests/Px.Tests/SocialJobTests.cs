@@ -305,7 +305,7 @@ namespace Px.Tests
         public void TutorialRanAtTheFirstHomeAndANewLoginGoesOnFromThere()
         {
             const string Force = "GameEventCenter/EventForceClick(Clone)/", Start = "LoginRoot(Clone)/_loginButtonGroup/_startGameButton", Confirm = "GlobalDialogPannel/_panel/_confirmBtn",
-                Guest = "LoginRoot(Clone)/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Settings = Root + "topUiView/_chaInfoAndSettingWindow/";
+                Guest = "LoginRoot(Clone)/_loginMethondButtonGroup/_loginMethondButtonLayout/_loginMethondButtonGO(Clone)", Settings = Root + "topUiView/_chaInfoAndSettingWindow/";
             // The shared boot's first Home was the new role's: the tutorial's group forced the tap on the arena (its option opened)
             // and saved the step with SetClientRecordReq.
             Assert.NotEmpty(f.FirstArenaOption);

@@ -19,8 +19,10 @@ namespace Px.Tests
             Assert.Contains(f.FirstJobOutput, l => l.StartsWith("view: ") && l.EndsWith("(HomeView)"));
             Assert.NotNull(f.Account);
             Assert.NotEqual(f.State.ByName(f.Taken), f.Account);
-            // No start before a login method is chosen; the guest login's dialog is closed at Home.
-            Assert.DoesNotContain(GameFixture.Login, f.LoginButtons);
+            // Before a login method is chosen: the methods (not their template) and the server, no start, dialog or announcement;
+            // the guest login's dialog is closed at Home.
+            Assert.Equal(new[] { "LoginRoot(Clone)/_currentChooseServer", GameFixture.Guest, GameFixture.Guest + "#2" },
+                f.LoginButtons.Where(b => b.StartsWith("LoginRoot(Clone)/")).OrderBy(b => b, System.StringComparer.Ordinal));
             Assert.DoesNotContain(f.FirstHomeButtons, b => b.StartsWith("GlobalDialogPannel/"));
         }
     }
