@@ -53,6 +53,8 @@ namespace Px.Start
         static void RegisterStory()
         {
             UnityLoop.RegisterPrefab("StoryMainCanvas", typeof(StoryMainView), typeof(Canvas), typeof(EasyAnimationFade));
+            // A fade fades its own image (EasyAnimationFade.Reset), here and on the act window.
+            UnityLoop.RegisterRef(typeof(EasyAnimationFade), "BackGround", ".");
             foreach (var point in new[] { "Current", "Previous", "Next", "Right", "Lift" })
                 UnityLoop.RegisterPart(typeof(StoryMainView), "ForeGround/ListRoot/" + point + "StoryPoint");
             UnityLoop.RegisterPart(typeof(StoryMainView), "_front", typeof(CanvasGroup));

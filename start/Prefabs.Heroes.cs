@@ -61,6 +61,8 @@ namespace Px.Start
             UnityLoop.RegisterInactive(typeof(CharacterAttributeView), "panelPrefabs");
             UnityLoop.RegisterPart(typeof(CharacterAttributeView), "roleHeadItemListView", typeof(RoleHeadItemListView), typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
             UnityLoop.RegisterPrefab("roleHeadItem", typeof(RoleHeadItemView), typeof(Image), typeof(Button));
+            // A head is its own button and quality frame (RoleHeadItemView.Reset).
+            foreach (string field in new[] { "button", "qualityImage" }) UnityLoop.RegisterRef(typeof(RoleHeadItemView), field, ".");
             UnityLoop.RegisterPrefab("CombatRatingPromotionCanvas", typeof(CombatRatingPromotionView));
 
             // The panels. A cost button is its own Button (CommonCostButton.CostButton), with its price and red dot.

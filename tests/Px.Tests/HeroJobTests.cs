@@ -627,7 +627,7 @@ namespace Px.Tests
                 // Worn: the visor on the second hero's first slot (its head picked in the list of the heroes' heads in view; the bag
                 // opened on that slot's tab).
                 Assert.Equal(System.Math.Min(RoleHeadItemListView.GetHeroModelList().Count, 6), f.Game.Texts(Root + "roleHeadItemListView/content").Count(t => t.path.EndsWith("/levelText")));
-                f.Click(Root + "roleHeadItemListView/content/roleHeadItem(Clone)#2/button");
+                f.Click(Root + "roleHeadItemListView/content/roleHeadItem(Clone)#2");
                 int hero = RoleHeadItemListView.GetHeroModelList()[1].Id;
                 Assert.Null(Worn(hero, 0));
                 f.Shown(() => f.Click(Root + "ReplacePanelParent/replacePanel(Clone)/slots/0/MyButton"), o => o.Contains("view: " + SBag.TrimEnd('/') + " (SkillEquipBagView)"));
