@@ -17,7 +17,8 @@ namespace GameServer
         public static int Hero(State s, TORole r, TOCharacter c)
         {
             double[] t = Fight.Attributes(s, c, r);
-            JsonElement factor = s.Rows("factor").FirstOrDefault(x => State.Int(x, "id") == State.Int(s.Rows("hero").FirstOrDefault(x => State.Int(x, "id") == c.Id), "type"));
+            int type = State.Int(s.Rows("hero").FirstOrDefault(x => State.Int(x, "id") == c.Id), "type");
+            JsonElement factor = s.Rows("factor").FirstOrDefault(x => State.Int(x, "id") == type);
             double Part(int a, string key) => t[a] / Math.Max(Fight.Num(factor, key, 0), 1e-9);
             double rating = Part(0, "atk") * (1 + (t[4] + t[5] + t[7]) * 0.4) + Part(1, "def") + Part(2, "hp") * (1 + (t[9] + t[6] + t[8]) * 0.4) + t[3] * 1.25;
             rating += c.GetExtension(TOHero.Character).SkillLevelList.Sum() * 5;
