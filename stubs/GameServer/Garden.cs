@@ -14,9 +14,9 @@ namespace GameServer
     /// <summary>A scene of star_craft_scene holds the roles that entered it (each at a place, with its hp) and its boxes: ten for
     /// each of its three loot groups (box i of group i / 10, star_craft_loot_group: maxLootNum a refill, type, reward), each
     /// refilled a while after it is emptied. What happens in a scene is told to the roles in it by GARDEN_NOTICE. Collecting
-    /// takes collectNeedTime and a vitality (none at first, recovering one each collectStrengthRecovery seconds from the login up to
-    /// maxCollectStrength, as the client counts it); a
-    /// fight (not in a peace scene, type 0) pits the two teams; a beaten role lies dead until revived (free after deathWaitTime).
+    /// takes collectNeedTime and a vitality (none at first, recovering one each collectStrengthRecovery seconds from when it was last
+    /// counted (the login when never) up to maxCollectStrength, as the client counts it); a fight (not in a peace scene, type 0)
+    /// pits the two teams; a beaten role lies dead until revived (free after deathWaitTime).
     /// Free speed-ups and heals wait their cool-downs, else cost diamond_cost GARDEN_SPPED_UP_COST / GARDEN_HEAL_COST; revivals
     /// GARDEN_REVIVE_COST; vitality is bought (strengthOfBuy each) without its GARDEN_VITALITY_COST taken, as the client's own code says
     /// the server does (the client checks the diamonds and takes none). The role's GardenData keeps the team and counts;
