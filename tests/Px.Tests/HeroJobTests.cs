@@ -18,6 +18,14 @@ namespace Px.Tests
         int Items(TOItems id) => f.Account.Role.Bag.ItemsList.Where(i => i.Id == id).Sum(i => i.Count);
         bool Shown(string line) => f.Game.Output.Contains(line);
 
+        /// <summary>A second hero, drawn for its diamonds, when the role has only one.</summary>
+        void SecondHero()
+        {
+            if (f.Account.Role.Heros.HerosCount >= 2) return;
+            f.Cheat("item diamond 2520");
+            f.Cheat("draw 1");
+        }
+
         /// <summary>Home's office tile, then a hero's card: its attribute window.</summary>
         void OpenHero(int id)
         {
@@ -221,11 +229,7 @@ namespace Px.Tests
                 f.Cheat("levelup 1");
                 f.Cheat("item gold 20000");
                 f.Cheat("item diamond 100");
-                if (f.Account.Role.Heros.HerosCount < 2)
-                {
-                    f.Cheat("item diamond 2520");
-                    f.Cheat("draw 1");
-                }
+                SecondHero();
                 OpenHero(1);
                 f.Click(Window + "foreGround/tabs/Equip");
                 f.Click(Panels + "Equip(Clone)/equips/equip0");
@@ -436,11 +440,7 @@ namespace Px.Tests
             try
             {
                 if (f.Account.Role.Level < 10) f.Cheat("levelup 10");
-                if (f.Account.Role.Heros.HerosCount < 2)
-                {
-                    f.Cheat("item diamond 2520");
-                    f.Cheat("draw 1");
-                }
+                SecondHero();
                 f.Click(GameFixture.Tiles + "Artifact", 2);
                 if (Artifact() == null)
                 {
@@ -590,11 +590,7 @@ namespace Px.Tests
             int mark = f.Mark;
             try
             {
-                if (f.Account.Role.Heros.HerosCount < 2)
-                {
-                    f.Cheat("item diamond 2520");
-                    f.Cheat("draw 1");
-                }
+                SecondHero();
                 if (f.Account.Role.Diamond < 120) f.Cheat("item diamond 120");
                 f.Cheat("item gold 3000");
                 f.Click(GameFixture.Tiles + "Store");
