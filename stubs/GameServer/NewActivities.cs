@@ -311,12 +311,10 @@ namespace GameServer
         }
 
         /// <summary>The role's data of the type: kept, else the new role's from the table (the turntable's wheel filled and kept).</summary>
-        internal static IMessageLite DataOf(Call c, TONewActivitys type) => DataOf(c, c.Account, type);
-
-        static IMessageLite DataOf(Call c, Account a, TONewActivitys type)
+        internal static IMessageLite DataOf(Call c, TONewActivitys type)
         {
             Ext ext = Ext(typeof(TONewActivityData), type, "Data");
-            TONewActivityData kept = a.Lists.TryGetValue(Kept, out var list) ? list.Cast<TONewActivityData>().FirstOrDefault(d => d.Type == type) : null;
+            TONewActivityData kept = c.Account.Lists.TryGetValue(Kept, out var list) ? list.Cast<TONewActivityData>().FirstOrDefault(d => d.Type == type) : null;
             if (kept != null) return Proto.Get(kept, ext);
             JsonElement row = c.State.Rows(Table).FirstOrDefault(r => State.Int(r, "type") == (int)type);
             IMessageLite data = Proto.Complete(row.ValueKind == JsonValueKind.Object && row.TryGetProperty("data", out JsonElement d) ? FromJson(ext.Payload, d) : Proto.Fill(ext.Payload, f => null));
