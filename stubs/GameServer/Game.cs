@@ -137,10 +137,21 @@ namespace GameServer
             Frame.Accept(listener, c => Serve(new Session(c)), true);
         }
 
+        /// <summary>Closes the sessions, keeps their roles' logouts and saves the state before it returns (the process may end then).</summary>
         public void Stop()
         {
             listener.Stop();
-            lock (sessions) sessions.ForEach(s => s.Client.Close());
+            lock (state.Sync)
+            {
+                lock (sessions) sessions.ForEach(s => { s.Client.Close(); if (s.Account != null) LoggedOut(s.Account); });
+                state.Save();
+            }
+        }
+
+        static void LoggedOut(Account a)
+        {
+            a.Online = false;
+            a.Times[LastSeen] = Fought.Now;
         }
 
         void Serve(Session s)
@@ -168,8 +179,7 @@ namespace GameServer
                     lock (sessions)
                         if (!sessions.Any(o => o.Account == s.Account))
                         {
-                            s.Account.Online = false;
-                            s.Account.Times[LastSeen] = Fought.Now;
+                            LoggedOut(s.Account);
                             state.Save();
                         }
             }

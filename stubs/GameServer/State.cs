@@ -117,7 +117,8 @@ namespace GameServer
         public void Save()
         {
             if (file == null) return;
-            File.WriteAllText(file, JsonSerializer.Serialize(new
+            // Written beside the file, then moved over it: a process that ends in the middle leaves the last whole state.
+            File.WriteAllText(file + ".new", JsonSerializer.Serialize(new
             {
                 start = startDate,
                 accounts = Accounts.Select(a => new { key = a.Key, id = a.RoleId, role = Convert.ToBase64String(Bytes(a.Role)),
@@ -128,6 +129,7 @@ namespace GameServer
                 results = Results.ToDictionary(r => r.Key, r => Convert.ToBase64String(Frame.Bytes(r.Value))),
                 bosses = Bosses,
             }, Fields));
+            File.Move(file + ".new", file, true);
         }
 
         static IMessageLite Parse(Type type, byte[] bytes)
