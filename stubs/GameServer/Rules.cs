@@ -32,9 +32,17 @@ namespace GameServer
                 var req = c.Req<TOTeamSelectReq>();
                 if (req.HeroId >= 0 && !c.Role.Heros.HerosList.Any(h => h.Id == req.HeroId)) throw new Refusal(TOResults.DATA_ERROR);
                 var team = c.Role.Heros.TeamList.ToList();
+                var pos = c.Role.Heros.TeamPosList.ToList();
                 while (team.Count <= req.Position) team.Add(-1);
+                while (pos.Count < 6) pos.Add(-1);
+                // As the client's TeamModel.SetPortraitWithId (a team of 6): the replaced hero leaves its first slot and its first battle
+                // position, the new one takes the first empty position (-1); a negative id only clears.
+                int old = team[req.Position];
+                if (old >= 0) team[team.IndexOf(old)] = -1;
+                if (old >= 0 && pos.IndexOf(old) is int at and >= 0) pos[at] = -1;
                 team[req.Position] = req.HeroId;
-                c.Role = c.Role.ToBuilder().SetHeros(c.Role.Heros.ToBuilder().ClearTeam().AddRangeTeam(team)).Build();
+                if (req.HeroId >= 0 && pos.IndexOf(-1) is int free and >= 0) pos[free] = req.HeroId;
+                c.Role = c.Role.ToBuilder().SetHeros(c.Role.Heros.ToBuilder().ClearTeam().AddRangeTeam(team).ClearTeamPos().AddRangeTeamPos(pos)).Build();
                 return c.Reply();
             };
             rules[typeof(TOTeamPosReq)] = c =>
