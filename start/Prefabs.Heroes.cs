@@ -5,6 +5,7 @@ using System.Linq;
 using DalneLio;
 using DalneLio.Px;
 using DalneLio.Px.Home;
+using DalneLio.Px.Item;
 using DalneLio.Px.Office;
 using UnityEngine;
 using UnityEngine.UI;
@@ -143,8 +144,13 @@ namespace Px.Start
             // option, the price, the three resets, close.
             UnityLoop.RegisterPrefab("ResetHeroRoot", typeof(ResetHeroRootView));
 
-            // Team strengthening (Home's tile): its background fits the screen's ratio.
+            // Team strengthening (Home's tile): its background fits the screen's ratio; a row per view, whose join button is the
+            // view's button; a row's unlock level is under its lock mask.
             UnityLoop.RegisterPart(typeof(TeamStrRootView), "_bg", typeof(AspectRatioFitter));
+            foreach (var (button, item) in new[] { ("_technologyJoinButton", "_techItem"), ("_hollywoodButton", "_hollywoodItem"), ("_skillEquipButton", "_skillEquipItem"),
+                ("_artifactButton", "_artifactItem"), ("_resetHeroButton", "_resetHeroItem"), ("_superWeaponButton", "_superWeaponItem"), ("_jewelButton", "_jewelItem") })
+                UnityLoop.RegisterRef(typeof(TeamStrRootView), button, item + "/_joinButton");
+            UnityLoop.RegisterRef(typeof(TeamStrItemView), "_unlockLevelText", "_lockMask/_unlockLevelText");
 
             // The tech tree: a tab per tree (hero_tech_tree; its button calls ChangeShowType with the tree's index, its highlight marks
             // the chosen one), a slot per tech of the tree, each its own button; the tech's window and the reset window.

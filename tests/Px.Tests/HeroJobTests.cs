@@ -272,6 +272,22 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // Team strengthening (Home's tile): an unlocked row shows no unlock level; a row's join button opens its view.
+        [Fact]
+        public void TeamStrRowOpensItsView()
+        {
+            const string Root = "GeneralRoot(Clone)/TeamStrRoot(Clone)";
+            int mark = f.Mark;
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "TeamStr"), o => o.Contains("view: " + Root + " (TeamStrRootView)"));
+                Assert.DoesNotContain(f.Game.Texts(Root), t => t.path.EndsWith("_unlockLevelText"));
+                f.Shown(() => f.Click(Root + "/_techItem/_joinButton"), o => o.Any(l => l.EndsWith("(TechnologyRootView)")));
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
+
         // Job 10: the tech tree (Home's tile): a tech up without tech points is refused with the tip; with tech points bought in the
         // store the first tech rises to its max level (no level up offered then) and the second once (points and gold from
         // hero_tech_level), then the reset (its diamonds) gives the points and half the gold back and empties the tree.
