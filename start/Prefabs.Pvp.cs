@@ -36,6 +36,9 @@ namespace Px.Start
             UnityLoop.RegisterValue(typeof(PVPView), "_loopScrollRect", typeof(LoopHorizontalScrollRect), "prefabSource",
                 new LoopScrollPrefabSource { prefabName = "Arena/PVPOtherTeamItem" });
             UnityLoop.RegisterPrefab("Arena/PVPOtherTeamItem", typeof(PVPOtherTeamItem));
+            // The cool-down's cost and remaining time are on its button, hidden with it when the cool-down ends.
+            foreach (string t in new[] { "resettingCoolingCostText", "remainTimeText" })
+                UnityLoop.RegisterRef(typeof(PVPView), t, "resettingCoolingButton/" + t);
             foreach (var (field, path, view) in new[] { ("TopRankingWinPrefab", "Arena/PVPTopRankingWindow", typeof(PVPTopRankingWindow)),
                 ("RewardWinPrefab", "Arena/PVPRewardWindow", typeof(PVPRewardWindow)), ("BattleReportPrefab", "Arena/PVPBattleReport", typeof(PVPBattleReportView)) })
             {

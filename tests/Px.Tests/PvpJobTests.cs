@@ -373,11 +373,14 @@ namespace Px.Tests
                 Assert.Equal((wins + 1, wins + 1), f.Strike(DataLogType.DailyPvpWin, d => d.PvpWin));
                 f.Must(() => other.Pushes.Any(m => m.Cmd == TOCmds.ARENA_NOTICE), 5);
 
-                // Again during the cool-down: refused with its tip; sped up for its diamonds, the refresh is back.
+                // Again during the cool-down: refused with its tip, its remaining time shown; sped up for its diamonds, the refresh is
+                // back and the remaining time gone.
                 f.Shown(() => f.Click(Cards + Card(above.Name) + "/startButtonRed"), o => o.Contains("text: NoticeTextView: Model-ErrorConst/ArenaPvpCountDowning"));
+                Assert.Contains(f.Game.Texts(Pvp.TrimEnd('/')), t => t.path.EndsWith("/remainTimeText"));
                 int diamonds = f.Account.Role.Diamond;
                 f.Click(Pvp + "resettingCoolingButton");
                 f.Must(() => f.Game.Buttons().Contains(Pvp + "refreshButton"), 5);
+                Assert.DoesNotContain(f.Game.Texts(Pvp.TrimEnd('/')), t => t.path.EndsWith("/remainTimeText"));
                 Assert.Equal(diamonds - 10, f.Account.Role.Diamond);
 
                 // The day's score reward (2 points reached): its gold.
