@@ -37,8 +37,10 @@ namespace Px.Start
                 new LoopScrollPrefabSource { prefabName = "Arena/PVPOtherTeamItem" });
             UnityLoop.RegisterPrefab("Arena/PVPOtherTeamItem", typeof(PVPOtherTeamItem));
             // The cool-down's cost and remaining time are on its button, hidden with it when the cool-down ends.
-            foreach (string t in new[] { "resettingCoolingCostText", "remainTimeText" })
-                UnityLoop.RegisterRef(typeof(PVPView), t, "resettingCoolingButton/" + t);
+            // The same for the refresh's label: its free text and diamond price are in it, hidden with it while cooling and at the limit.
+            foreach (var (field, path) in new[] { ("resettingCoolingCostText", "resettingCoolingButton/resettingCoolingCostText"), ("remainTimeText", "resettingCoolingButton/remainTimeText"),
+                ("freeRefreshText", "refreshLabelNode/freeRefreshText"), ("diamondNode", "refreshLabelNode/diamondNode"), ("diamondRefreshText", "refreshLabelNode/diamondNode/diamondRefreshText") })
+                UnityLoop.RegisterRef(typeof(PVPView), field, path);
             foreach (var (field, path, view) in new[] { ("TopRankingWinPrefab", "Arena/PVPTopRankingWindow", typeof(PVPTopRankingWindow)),
                 ("RewardWinPrefab", "Arena/PVPRewardWindow", typeof(PVPRewardWindow)), ("BattleReportPrefab", "Arena/PVPBattleReport", typeof(PVPBattleReportView)) })
             {

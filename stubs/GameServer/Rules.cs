@@ -34,8 +34,8 @@ namespace GameServer
                 var team = c.Role.Heros.TeamList.ToList();
                 var pos = c.Role.Heros.TeamPosList.ToList();
                 while (team.Count <= req.Position) team.Add(-1);
-                while (pos.Count < 6) pos.Add(-1);
-                // As the client's TeamModel.SetPortraitWithId (a team of 6): the replaced hero leaves its first slot and its first battle
+                while (pos.Count < State.TeamSize) pos.Add(-1);
+                // As the client's TeamModel.SetPortraitWithId: the replaced hero leaves its first slot and its first battle
                 // position, the new one takes the first empty position (-1); a negative id only clears.
                 int old = team[req.Position];
                 if (old >= 0) team[team.IndexOf(old)] = -1;

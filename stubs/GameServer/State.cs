@@ -42,7 +42,8 @@ namespace GameServer
     /// <summary>Shared by the three servers, which change it under Sync; a test that reads or changes it while they run locks Sync too.</summary>
     public sealed class State
     {
-        const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8, TeamSize = 6;
+        const int StartDiamond = 100, StartGold = 1000, ClientRecords = 8;
+        internal const int TeamSize = 6;
         // Role ids up to 10 are the client's own (1 is the system's name in chat, and only ids above 10 open a role's details).
         const int FirstRoleId = 1001;
         public readonly object Sync = new object();
