@@ -138,9 +138,11 @@ namespace Px.Start
         static partial void RegisterSocial();
 
         // Home: a tile (HomeNewItemView) for each view Home offers, the planet's buildings and their option panel, the debug console.
-        // Not the views that open only from another view with its parameter (their OnOpen reads it unchecked).
+        // Not the views that open only from another view, with its parameter or after its choice (their OnOpen reads it unchecked),
+        // nor FieldWorkTeam (the client has no view for it).
         static readonly NodeViewEnum[] HomeTiles = Enum.GetValues<NodeViewEnum>().Except(new[] { NodeViewEnum.None, NodeViewEnum.Home, NodeViewEnum.SelectTeam,
-            NodeViewEnum.CharacterDetails, NodeViewEnum.DungeonAct, NodeViewEnum.Theater, NodeViewEnum.BattleArray, NodeViewEnum.GuildHall }).ToArray();
+            NodeViewEnum.CharacterDetails, NodeViewEnum.DungeonAct, NodeViewEnum.Theater, NodeViewEnum.BattleArray, NodeViewEnum.GuildHall,
+            NodeViewEnum.SkillEquipBag, NodeViewEnum.CloneBattleRoom, NodeViewEnum.StarcraftHero, NodeViewEnum.FieldWorkTeam }).ToArray();
         static readonly Buildings[] PlanetBuildings = Enum.GetValues<Buildings>().Where(b => b != Buildings.DOCKYARD).ToArray();
 
         static void RegisterHome()
