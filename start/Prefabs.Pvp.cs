@@ -89,12 +89,18 @@ namespace Px.Start
             foreach (string root in Paths("_rewardsRootParentRT/Root", 3)) UnityLoop.RegisterPart(typeof(CloneBattleWinSummaryView), root);
             UnityLoop.RegisterValue(typeof(CloneBattleWinSummaryView), ".", typeof(CloneBattleWinSummaryView), "_rewardItemPrefab", UnityLoop.Asset("RewardIcon"));
 
-            // Starcraft: the scene list and the team's slots (each from its item prefab), the hero selection; the field (StarcraftRoot):
+            // Starcraft: the scene list and the team's slots (each from its item prefab), the hero selection (a slot of its own for each
+            // of star_craft_team_slots, its head item in it beside the item's refresh button); the field (StarcraftRoot):
             // its pooled chests, the hero figure it spawns for each role, and its panels, whose buttons call them (inspector listeners).
             UnityLoop.RegisterValue(typeof(StarcraftSelectSenceView), ".", typeof(StarcraftSelectSenceView), "_oriStarcraftSenceItemGo", UnityLoop.Asset("Starcraft/SenceItem"));
             UnityLoop.RegisterPrefab("Starcraft/SenceItem", typeof(StarcraftSenceItemView), typeof(LayoutElement));
             UnityLoop.RegisterValue(typeof(StarcraftSelectSenceView), ".", typeof(StarcraftSelectSenceView), "_oriStarcraftHeroItemGo", UnityLoop.Asset("Starcraft/TeamItem"));
             UnityLoop.RegisterPrefab("Starcraft/TeamItem", typeof(StarcraftTeamRoleHeadItemView), typeof(LayoutElement));
+            foreach (string slot in Paths("_rightBattleContent/Slot", 3))
+            {
+                UnityLoop.RegisterPart(typeof(StarcraftSelectHeroView), slot + "/RoleItem", typeof(StarcraftTeamRoleHeadItemView));
+                UnityLoop.RegisterPart(typeof(StarcraftSelectHeroView), slot + "/RoleItem/refresh", typeof(Button), typeof(Image));
+            }
             UnityLoop.RegisterPart(typeof(StarcraftSelectSenceView), "_heroScrollRect", typeof(ScrollRect), typeof(ScrollRectItemVisableChecker));
             UnityLoop.RegisterPrefab("StarcraftRoot", typeof(StarcraftView));
             UnityLoop.RegisterPart(typeof(StarcraftView), "GlobalWarningTipPanel", typeof(GlobalWarningTipPanel));

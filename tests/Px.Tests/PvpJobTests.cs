@@ -426,6 +426,11 @@ namespace Px.Tests
                 f.Shown(() => f.Click(GameFixture.Tiles + "StarcraftSence"), o => o.Any(l => l.EndsWith("(StarcraftSelectSenceView)")));
                 f.Click(Select + "_oneKeyToBattleBtn");
                 f.Must(() => f.Account.Role.GardenData.TeamCount > 0 && f.Texts(Select + "_battleNumText") != "0", 5);
+                // The team by hand (the hero selection opens from the scene list only): the team's hero in its first slot.
+                const string Hand = "GeneralRoot(Clone)/StarCraftSelectHeroRoot(Clone)/";
+                f.Shown(() => f.Click(Select + "_handRegulationBtn"), o => o.Any(l => l.EndsWith("(StarcraftSelectHeroView)")));
+                Assert.Contains(Hand + "_rightBattleContent/VHero_0/RoleItem/roleHeadItem", f.Game.Buttons());
+                f.Click(Hand + "_closeBtn");
                 f.Shown(() => f.Click(Select + "_centerStarcraftSelfContent/SenceItem(Clone)#2/_joinButton"), o => o.Any(l => l.EndsWith("(StarcraftView)")));
                 f.Must(() => Others().Contains(x.Name), 5);
 
