@@ -38,9 +38,9 @@ namespace Px.Start
             UnityLoop.RegisterPrefab("Arena/PVPOtherTeamItem", typeof(PVPOtherTeamItem));
             // The cool-down's cost and remaining time are on its button, hidden with it when the cool-down ends.
             // The same for the refresh's label: its free text and diamond price are in it, hidden with it while cooling and at the limit.
-            foreach (var (field, path) in new[] { ("resettingCoolingCostText", "resettingCoolingButton/resettingCoolingCostText"), ("remainTimeText", "resettingCoolingButton/remainTimeText"),
-                ("freeRefreshText", "refreshLabelNode/freeRefreshText"), ("diamondNode", "refreshLabelNode/diamondNode"), ("diamondRefreshText", "refreshLabelNode/diamondNode/diamondRefreshText") })
-                UnityLoop.RegisterRef(typeof(PVPView), field, path);
+            foreach (var (node, field) in new[] { ("resettingCoolingButton", "resettingCoolingCostText"), ("resettingCoolingButton", "remainTimeText"),
+                ("refreshLabelNode", "freeRefreshText"), ("refreshLabelNode", "diamondNode"), ("refreshLabelNode/diamondNode", "diamondRefreshText") })
+                UnityLoop.RegisterRef(typeof(PVPView), field, node + "/" + field);
             foreach (var (field, path, view) in new[] { ("TopRankingWinPrefab", "Arena/PVPTopRankingWindow", typeof(PVPTopRankingWindow)),
                 ("RewardWinPrefab", "Arena/PVPRewardWindow", typeof(PVPRewardWindow)), ("BattleReportPrefab", "Arena/PVPBattleReport", typeof(PVPBattleReportView)) })
             {
