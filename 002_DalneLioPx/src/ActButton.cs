@@ -24,7 +24,10 @@ namespace DalneLio.Px
         {
             // Uses the button set in the Inspector if there is one; otherwise it falls back to the
             // Button on this object.
-            Button = Button ?? GetComponent<Button>();
+            if (Button == null)
+            {
+                Button = GetComponent<Button>();
+            }
             Button.onClick.AddListener(OnClick);
         }
 
