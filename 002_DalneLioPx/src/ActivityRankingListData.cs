@@ -71,6 +71,8 @@ namespace DalneLio.Px
         List<ItemModel> GetRewardByRank(int score)
         {
             List<ItemModel> items = new List<ItemModel>();
+            if (score < 1)
+                return items;
             for (int i = RankingReward.Count - 1; i >= 0; i--)
             {
                 if (score > RankingReward[i].NeedNumber)
