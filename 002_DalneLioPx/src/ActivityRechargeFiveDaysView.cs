@@ -255,8 +255,16 @@ namespace DalneLio.Px
 
         void OnPicLoadSuccess(Texture texture)
         {
-            // Replaces the sprite on every load; the texture of the previous sprite is not
-            // destroyed here.
+            // Replaces the sprite on every load; the previous loaded sprite and its texture are
+            // destroyed first.
+            if (_pic.enabled && _pic.sprite != null)
+            {
+                if (_pic.sprite.texture != texture)
+                {
+                    Destroy(_pic.sprite.texture);
+                }
+                Destroy(_pic.sprite);
+            }
             _pic.sprite = Sprite.Create((Texture2D)texture,
                 new Rect(0, 0, texture.width, texture.height),
                 new Vector2(0, 0));
