@@ -144,10 +144,14 @@ namespace DalneLio.Px
             var msg = BuildNewActivity6Req(reliqueIndex);
             ActivityManagerModel.Instance.SendNewActivityOperation(msg, (ResponseInfo ri, NewActivityMsg res) =>
             {
-                // On failure the callback is not invoked.
+                // On failure the callback is invoked with no results.
                 if (ri.IsSuccess)
                 {
                     UpdateModel(reliqueIndex, callback, res, ri);
+                }
+                else
+                {
+                    callback.SafeInvoke(ri, reliqueIndex, null, null);
                 }
             });
         }
