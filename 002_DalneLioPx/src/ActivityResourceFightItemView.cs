@@ -41,8 +41,8 @@ namespace DalneLio.Px
             // loop on track 0.
             if (_characterObj)
             {
-                var spine = _characterObj.GetComponent<SkeletonGraphic>();
-                spine.Initialize();
+                var spine = _characterObj.GetComponent<SkeletonAnimation>();
+                spine.Initialize(true);
                 spine.state.SetAnimation(0, "idle", true);
             }
         }

@@ -33,6 +33,8 @@ namespace Spine.Unity
 
         public virtual void Reset() => skeleton = new Skeleton();
 
+        public virtual void Initialize(bool overwrite) { if (overwrite || skeleton == null) Reset(); }
+
         public virtual void Awake() => Reset();
     }
 
