@@ -73,8 +73,8 @@ namespace DalneLio.Px
                 TipsUtility.WarningTips(info.Msg);
             }
             // An expired response refreshes the board too, with whatever list it already holds; on
-            // an expired failure RankingListItems may be unset.
-            if (info.Status == RequestStatus.EXPIRED)
+            // an expired failure RankingListItems may be unset, and then there is nothing to show.
+            if (info.Status == RequestStatus.EXPIRED && RankingListItems != null)
             {
                 UpdataView();
             }
