@@ -149,11 +149,12 @@ namespace DalneLio.Px
             {
                 FinalProgress += 1;
             }
+            TodayPayNum += money;
         }
 
         bool RedDotGet()
         {
-            return TodayGetStatus == GetStatus.GetAble || FinalGetStatus == GetStatus.GetAble;
+            return (_rewardTemplate != null && TodayGetStatus == GetStatus.GetAble) || FinalGetStatus == GetStatus.GetAble;
         }
 
     }
