@@ -93,10 +93,14 @@ namespace DalneLio.Px
             _time.text = announcementTemplate.Time;
             _text.text = announcementTemplate.Text;
             _textArea.sizeDelta = _textAreaSize;
-            // The previous picture stays on screen when the new announcement has no image.
+            // The picture is hidden when the new announcement has no image.
             if(announcementTemplate.Image.IsNOTNullOrEmpty())
             {
                 StartCoroutine(NetHttpUtil.GetLocalTexture(announcementTemplate.Image, OnPicLoadSuccess));
+            }
+            else
+            {
+                _showImage.enabled = false;
             }
         }
 
