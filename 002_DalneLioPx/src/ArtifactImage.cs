@@ -48,8 +48,8 @@ namespace DalneLio.Px
         {
             // Each leg tweens to an absolute target, which also pins x and z to 0. After the first
             // leg the image swings between 15 and -15, taking 3 s per leg.
-            DOTween.To(()=> _foreImage.transform.localPosition, x=> _foreImage.transform.localPosition = x, new Vector3(0f, 15f, 0), 3f).OnComplete(()=> {
-                DOTween.To(()=> _foreImage.transform.localPosition, x=> _foreImage.transform.localPosition = x, new Vector3(0f, -15f, 0), 3f).OnComplete(()=> {
+            DOTween.To(()=> _foreImage.transform.localPosition, x=> _foreImage.transform.localPosition = x, new Vector3(0f, 15f, 0), 3f).SetTarget(this).OnComplete(()=> {
+                DOTween.To(()=> _foreImage.transform.localPosition, x=> _foreImage.transform.localPosition = x, new Vector3(0f, -15f, 0), 3f).SetTarget(this).OnComplete(()=> {
                     DoForeShake();
                 });
             });     
@@ -59,11 +59,16 @@ namespace DalneLio.Px
         {
             // This swing is ±25 at 2 s per leg, a 4 s cycle against the front's 6 s, so the two
             // realign every 12 s.
-            DOTween.To(()=> _backImage.transform.localPosition, x=> _backImage.transform.localPosition = x, new Vector3(0f, 25f, 0), 2f).OnComplete(()=> {
-                DOTween.To(()=> _backImage.transform.localPosition, x=> _backImage.transform.localPosition = x, new Vector3(0f, -25f, 0), 2f).OnComplete(()=> {
+            DOTween.To(()=> _backImage.transform.localPosition, x=> _backImage.transform.localPosition = x, new Vector3(0f, 25f, 0), 2f).SetTarget(this).OnComplete(()=> {
+                DOTween.To(()=> _backImage.transform.localPosition, x=> _backImage.transform.localPosition = x, new Vector3(0f, -25f, 0), 2f).SetTarget(this).OnComplete(()=> {
                     DoBackShake();
                 });
             });
+        }
+
+        void OnDestroy()
+        {
+            DOTween.Kill(this);
         }
     }
 }
