@@ -80,10 +80,11 @@ namespace Assets.Scripts.Guild.GuildSlots
         public void Init(int startIndex, int slotsItemIndex)
         {
             _slotsItemIndex = slotsItemIndex;
-            // Integer halving comes first. Five prefabs with spacing 100 give top 200 and bottom
+            // Integer halving comes first. Five prefabs with spacing 100 give top 400 and bottom
             // -100. Four give top 200 and bottom -200.
             _topBounds = SlotsPrefabs.Count / 2 * DistanceBetweenSlots;
             _bottomBounds = SlotsPrefabs.Count % 2 * DistanceBetweenSlots - _topBounds;
+            _topBounds = _bottomBounds + SlotsPrefabs.Count * DistanceBetweenSlots;
             ClearAll();
             for (int i = 0; i < SlotsPrefabs.Count; i++)
             {
@@ -135,9 +136,9 @@ namespace Assets.Scripts.Guild.GuildSlots
             int delta = choiceSlotsIndex - centre;
             for (int i = 0; i < _slots.Count; i++)
             {
-                // Adding count keeps the modulo non-negative when delta is negative, down to minus
+                // Adding count keeps the modulo non-negative when delta is positive, up to
                 // count.
-                int choice = ((i + delta) + count) % count;
+                int choice = ((i - delta) + count) % count;
                 _slots[i].GetComponent<RectTransform>().anchoredPosition3D = new Vector3(0, _bottomBounds + choice * DistanceBetweenSlots, 0);
             }
         }
