@@ -58,8 +58,11 @@ namespace Assets.Scripts.Guild.GuildSlots
                 for (int i = lastLuckNums; i < SlotsItems.Count; i++)
                 {
                     SlotsItems[i].StopSlots(stopTarget[i],true);
-                    // This callback runs once per reel stopped, not once in total.
-                    animationEndCallback();
+                    // This callback runs once, after the last reel is stopped.
+                    if (i == SlotsItems.Count - 1)
+                    {
+                        animationEndCallback();
+                    }
                 }
             }
             else
