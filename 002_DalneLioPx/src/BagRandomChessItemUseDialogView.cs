@@ -120,8 +120,8 @@ namespace DalneLio.Px
 		}
 
 		/// <summary>
-		/// Number of opens the keys allow: with 7 keys, 5 chests and 2 keys per open, min(7, 5) = 5
-		/// and 5 / 2 = 2. Returns 0 when no key is set or fewer than one open's worth is held.
+		/// Number of opens the keys allow: with 7 keys, 5 chests and 2 keys per open, 7 / 2 = 3
+		/// and min(3, 5) = 3. Returns 0 when no key is set or fewer than one open's worth is held.
 		/// </summary>
 		private int GetCanUseShowLimit()
 		{
@@ -130,12 +130,12 @@ namespace DalneLio.Px
 				return 0;
 			}
 
-    	    var realCanUseNum = Mathf.Min(GetKeyItemModelInBagNum(), _itemModelData.Amount);
+    	    var realCanUseNum = GetKeyItemModelInBagNum();
             if (realCanUseNum < _needKeyItemModel.Amount)
             {
                 return 0;
             }
-            return realCanUseNum / _needKeyItemModel.Amount;
+            return Mathf.Min(realCanUseNum / _needKeyItemModel.Amount, _itemModelData.Amount);
         }
 
 		public void InitView (ItemModel itemModelData, UnityAction closeAction)
