@@ -146,14 +146,21 @@ namespace DalneLio.Px
             currentShowType = (BagShowType) showType;
             _setLabelView(currentShowType);
             RefreshDataList(ShowType2ItemTypes(currentShowType));
-            // When the tab is empty, _currentModel keeps its earlier value.
+            // When the tab is empty, _currentModel is cleared and no item is shown.
             if (_tabDatas.Count > 0 && _tabDatas[0].Count > 0)
             {
                 _currentModel = _tabDatas[0][0];
             }
+            else
+            {
+                _currentModel = null;
+            }
 
             UpdateView();
-            _changeItemEvent.Invoke(_currentModel);
+            if (_currentModel != null)
+            {
+                _changeItemEvent.Invoke(_currentModel);
+            }
         }
 
         public void UpdateView()
