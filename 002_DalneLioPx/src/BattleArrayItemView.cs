@@ -44,6 +44,7 @@ public class BattleArrayItemView : MonoBehaviour {
         else
         {
             RoleTypeImage.gameObject.SetActive(false);
+            Close();
         }
     }
 
