@@ -191,6 +191,8 @@ namespace DalneLio.Px
 
         void StartHandle(int index) {
             startPos = index; 
+            itemViewsTemp.Clear();
+            itemViewsTemp.AddRange(itemViews);
             for (int i = 0; i < ItemViewViewsItemsView.Length; i++)
             {
                 ItemViewViewsItemsView[i].StartHandle();
@@ -200,8 +202,8 @@ namespace DalneLio.Px
         }
 
         /// <summary>
-        /// itemViewsTemp must have been filled by an enter during this drag; ending without one
-        /// would read a stale or empty list.
+        /// itemViewsTemp is filled with the current order at drag start and reordered by each
+        /// enter during this drag.
         /// </summary>
         void EndHandle() {
             // 结束了
