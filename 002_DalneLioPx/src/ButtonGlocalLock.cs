@@ -24,8 +24,9 @@ namespace DalneLio.Px
             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
             // Turning off the current EventSystem blocks input on every UI element, not just this
             // button, until the delayed call turns it back on.
-            EventSystem.current.enabled = false;
-            DOVirtual.DelayedCall(LockTime, () => { if (button) { EventSystem.current.enabled = true; } });
+            EventSystem eventSystem = EventSystem.current;
+            eventSystem.enabled = false;
+            DOVirtual.DelayedCall(LockTime, () => { if (eventSystem) { eventSystem.enabled = true; } });
         }
     }
 }
