@@ -267,8 +267,8 @@ namespace DalneLio.Px
                             Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
                             gesture.pickedObject.transform.DOScale(new Vector3(0.9f, 0.9f, 0.9f), 0.2f).SetLoops(2, LoopType.Yoyo);
                             // Difficulty is 1-based on the server, the button index 0-based.
-                            ChallengeManagerModel.Instance.ChallengeBoss(i + 1, OnPreparBattleFinish);
                             _clickedDifficulty = true;
+                            ChallengeManagerModel.Instance.ChallengeBoss(i + 1, OnPreparBattleFinish);
                             return;
                         }
                     }
@@ -417,6 +417,7 @@ namespace DalneLio.Px
             else
             {
                 _heroBtLock = false;
+                _clickedDifficulty = false;
             }
         }
 
