@@ -774,6 +774,7 @@ namespace DalneLio.Px
             }
             else
             {
+                callBack(false, null, "Error GetChallengeReward");
                 Debug.ModelLog("Error GetChallengeReward " + GetChallengeRewardMessage.Cmd);
             }
         }
@@ -831,6 +832,7 @@ namespace DalneLio.Px
             }
             else
             {
+                callBack(false, "Error StrengthenChallengeTeam");
                 Debug.ModelLog("Error StrengthenChallengeTeam " + StrengthenChallengeTeamMessage.Cmd);
             }
         }
