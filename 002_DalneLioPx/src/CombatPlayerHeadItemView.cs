@@ -290,9 +290,9 @@ namespace DalneLio.Px
 
                 int tempCurrentIndex = Singleton<CombatView>.Instance.CurrentKnockoutIndex;
 
-                // Index 0 is excluded by "> 0": the first hero's button stays disabled and dimmed
-                // once it is the current choice.
-                if (tempCurrentIndex < 0 || (tempCurrentIndex > 0 && tempCurrentIndex == _index))
+                // The button stays enabled when nothing is chosen or this hero is the current
+                // choice.
+                if (tempCurrentIndex < 0 || (tempCurrentIndex >= 0 && tempCurrentIndex == _index))
                 {
                     _MyButton.enabled = true;
                 }
