@@ -44,13 +44,12 @@ namespace DalneLio.Px
         }
 
         /// <summary>
-        /// The pop-up animation is started and the object is then destroyed in the same call,
-        /// before the tweens run.
+        /// The pop-up animation is started and the Spine intro is then hidden, as in PlayAnim.
         /// </summary>
         private void State_Complete(Spine.AnimationState state, int trackIndex, int loopCount)
         {
             Animation();
-            Destroy(gameObject);
+            _baoji.gameObject.SetActive(false);
             _baoji.state.Complete -= State_Complete;
         }
 
