@@ -135,12 +135,13 @@ namespace DalneLio.Px
             // Dots are refreshed first so they show the state left by the latest claim.
             this.RreshDots();
             this._normal.SetActive(isNormal);
-            this._luxury.SetActive(false);
+            this._luxury.SetActive(!isNormal);
             if (isNormal)
             {
                 this.InitNormalCheckins();
                 return;
             }
+            this.InitLuxury();
         }
 
         private void InitLuxury()
@@ -148,7 +149,9 @@ namespace DalneLio.Px
             this._luxuryActivityData = SingletonBase<ActivityModel>.Instance.GetLuxuryData();
             this._luxury.GetComponent<ActivityDetailItemView>().Init(this._luxuryActivityData, new System.Action(this.OnGetReward));
             this._luxury.transform.localPosition = Vector3.zero;
+            this._luxuryGetButton.onClick.RemoveListener(new UnityEngine.Events.UnityAction(this.OnBtLuxuryGet));
             this._luxuryGetButton.onClick.AddListener(new UnityEngine.Events.UnityAction(this.OnBtLuxuryGet));
+            this._luxuryCannotGetButton.onClick.RemoveListener(new UnityEngine.Events.UnityAction(this.OnBtLuxuryCannotGet));
             this._luxuryCannotGetButton.onClick.AddListener(new UnityEngine.Events.UnityAction(this.OnBtLuxuryCannotGet));
             this._luxuryGetButton.gameObject.SetActive(this._luxuryActivityData.GetStatus == GetStatus.GetAble);
             this._luxuryCannotGetButton.gameObject.SetActive(this._luxuryActivityData.GetStatus == GetStatus.UnableGet);
