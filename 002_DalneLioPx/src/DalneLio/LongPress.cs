@@ -61,6 +61,7 @@ namespace DalneLio
         /// </summary>
         public void OnPointerExit(PointerEventData eventData)
         {
+            base.OnPointerExit(eventData);
             if (eventData.button == PointerEventData.InputButton.Left)
             {
                 this.isPointDown = false;
@@ -80,6 +81,7 @@ namespace DalneLio
         }
         public void OnPointerDown(PointerEventData eventData)
         {
+            base.OnPointerDown(eventData);
             if (eventData.button == PointerEventData.InputButton.Left)
             {
                 this.isPointDown = true;
@@ -90,6 +92,7 @@ namespace DalneLio
 
         public void OnPointerUp(PointerEventData eventData)
         {
+            base.OnPointerUp(eventData);
             if (eventData.button == PointerEventData.InputButton.Left)
             {
                 this.isPointDown = false;

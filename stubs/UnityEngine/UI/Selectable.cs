@@ -38,6 +38,10 @@ namespace UnityEngine.UI
         protected override void OnEnable() => DoStateTransition(currentSelectionState, true);
         // Tinting and sprite swaps are drawing; nothing is drawn here.
         protected virtual void DoStateTransition(SelectionState state, bool instant) { }
+        // The pressed and highlighted states are drawing too.
+        public virtual void OnPointerDown(PointerEventData eventData) { }
+        public virtual void OnPointerUp(PointerEventData eventData) { }
+        public virtual void OnPointerExit(PointerEventData eventData) { }
     }
 
     public class Button : Selectable, IPointerClickHandler
