@@ -383,7 +383,7 @@ namespace DalneLio.Px
         {
             if (value > 999999)
             {
-                return string.Format(TxtConst.Instance.FormatNumberToWAN, string.Format("{0:F}", (value * 1f / 1000000)));
+                return string.Format(TxtConst.Instance.FormatNumberToWAN, string.Format("{0:F}", (value * 1f / 10000)));
             }
             return value.ToString();
         }
