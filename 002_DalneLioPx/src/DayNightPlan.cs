@@ -37,8 +37,8 @@ public class DayNightPlan : MonoBehaviour {
         float _Tan = _LocalNormal.y / Mathf.Sqrt(_LocalNormal.x * _LocalNormal.x + _LocalNormal.z * _LocalNormal.z);
         float _TanAbs = Mathf.Abs(_Tan);
         if (_TanAbs >= m_BlendTan)
-            return 0.5f + _Tan / (_TanAbs * 2);
+            return _Tan > 0 ? 1f : 0f;
         else
-            return 0.5f + _Tan / _TanAbs * (_TanAbs / (m_BlendTan * 2));
+            return 0.5f + _Tan / (m_BlendTan * 2);
     }
 }
