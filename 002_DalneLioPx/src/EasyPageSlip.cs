@@ -206,10 +206,8 @@ namespace DalneLio.Px
 			}
 	        else
 	        {
-				// Integer division happens before CeilToInt, so the ceiling has no effect:
-				// _pageNum 4 gives (3/2)+1 = 2. This upper bound differs from the _pageNum clamp
-				// in OnSlipId.
-				var max = Mathf.CeilToInt((_pageNum - 1) / 2) + 1;
+				// This upper bound matches the _pageNum clamp in OnSlipId.
+				var max = _pageNum;
 				_pageId = _pageId >= max ? max : ++_pageId;
 	        }
 
