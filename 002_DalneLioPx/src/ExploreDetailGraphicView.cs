@@ -550,7 +550,7 @@ namespace DalneLio.Px
                     _teamView.MoveToInitPos(TeamBackTime, () => { _onEnemyFightFinish(); }, TeamBackTime,false);
                     // The enemy slot is shown again in the UI only when the team won.
                     _uiView.ShowEnemySlot(_currentEnemySlot);
-                    Destroy(_enemy);
+                    Destroy(_enemy.gameObject);
                 });
             }
             else
