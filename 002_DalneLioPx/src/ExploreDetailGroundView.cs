@@ -100,10 +100,11 @@ namespace DalneLio.Px
 
 
 
-                        // Both indices move up and down on every recycle whatever the direction,
+                        // Both indices step together in the scroll direction on every recycle,
                         // wrapping into 0..Length-1.
-                        _currentLeftImageIndex++;
-                        _currentRightImageIndex--;
+                        int step = dir == RunDirection.Font ? 1 : -1;
+                        _currentLeftImageIndex += step;
+                        _currentRightImageIndex += step;
                         if (_currentLeftImageIndex >= GroundGraphics.Length)
                         {
                             _currentLeftImageIndex = 0;
