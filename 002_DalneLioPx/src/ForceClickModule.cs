@@ -148,9 +148,9 @@ namespace DalneLio.Px
                     }
                     yield return new WaitForSeconds(0.5f);
                 }
-            } while (targetGo == null && !_isDone);
+            } while ((targetGo == null || targetGo.layer == 9) && !_isDone);
 
-            if(targetGo != null)
+            if(targetGo != null && targetGo.layer != 9)
             {
                 // The delay in Done is measured from here in unscaled time, so it still runs while
                 // combat time is paused.
