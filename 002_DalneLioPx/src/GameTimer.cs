@@ -53,6 +53,10 @@ public class GameTimer : IDisposable
     private TimeUnit noticeFrequency;
     private TimeUnit noticeUnit;
 
+    private class CoroutineHost : MonoBehaviour
+    {
+    }
+
     public GameTimer()
         : this(TimeUnit.Second, TimeUnit.Second)
     {
@@ -161,7 +165,7 @@ public class GameTimer : IDisposable
                     // GameTimer2345.
                     coroutineGO = new GameObject(string.Format("GameTimer{0}", (int)beginSeconds % 10000));
                     GameObject.DontDestroyOnLoad(coroutineGO);
-                    coroutineScript = coroutineGO.AddComponent<MonoBehaviour>();
+                    coroutineScript = coroutineGO.AddComponent<CoroutineHost>();
                 }
                 coroutineGO.SetActive(true);
                 coroutineScript.StartCoroutine(RealTimeNotice());
