@@ -30,6 +30,11 @@ namespace DalneLio.Px
             GemSynthesisRootView._changeItemEvent.AddListener(ChangeItemAction);
         }
 
+        void OnDestroy()
+        {
+            GemSynthesisRootView._changeItemEvent.RemoveListener(ChangeItemAction);
+        }
+
 
 
         void MyBtnClick()
