@@ -58,6 +58,8 @@ namespace DalneLio.Px
 
         private GemManagerModel _gemModel;
 
+        private bool _tabListenersAdded;
+
         public static MessageEvent<GemItemModel> _changeItemEvent = new MessageEvent<GemItemModel>();
 
         // 当前界面中的 宝石数据
@@ -106,9 +108,12 @@ namespace DalneLio.Px
         private void Init(GemsViewOpenParam param)
         {
             _gemModel = SingletonBase<GemManagerModel>.Instance;
-            // Init runs on every OnOpen, and this adds tab listeners again each time, so one click
-            // may call ChangeShowType several times.
-            AddOnClickCallBack();
+            // Init runs on every OnOpen; tab listeners are added only on the first one.
+            if (!_tabListenersAdded)
+            {
+                AddOnClickCallBack();
+                _tabListenersAdded = true;
+            }
             _currentModel = null;
             if (param != null)
             {
