@@ -82,16 +82,15 @@ namespace DalneLio.Px
 
 		private void OnPullDataComplete(List<PurchaseInfo> templates)
 		{
-			// A count mismatch is only logged; prices are still matched by SKU for the overlapping
-			// range.
+			// A count mismatch is only logged; prices are still matched by SKU for every gift
+			// row.
 			if (templates.Count != itemViewList.Count)
 			{
 				UnityEngine.Debug.LogError("出现数据不一致问题了！！！！！");
 			}
 			// Index i walks both itemViewList and model.Gifts, which AddChargeItems keeps in the
 			// same order.
-			var minCount = Mathf.Min(templates.Count, itemViewList.Count);
-			for (int i = 0; i < minCount; i++)
+			for (int i = 0; i < itemViewList.Count; i++)
 			{
 				// 绑定一样的 礼包数据
 
