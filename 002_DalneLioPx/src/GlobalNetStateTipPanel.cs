@@ -159,7 +159,14 @@ namespace DalneLio.Px
                     if (_waittingForShowTime > WattingShowTimeLimit)
                     {
                         tipNeedShowType = TipsShowType.None;
-                        ShowTip(true);
+                        if (!_tipPanel.activeSelf)
+                        {
+                            Show(true);
+                        }
+                        else
+                        {
+                            ShowTip(true);
+                        }
                     }
                     break;
                 case TipsShowType.RealTime:
