@@ -92,9 +92,8 @@ namespace DalneLio.Px.Guild
 					}
 				}
 			}
-			// Multiplication binds first, so this is spacing times count, plus one pixel, not
-			// spacing times count plus one.
-			contentRT.sizeDelta = new Vector2(contentRT.sizeDelta.x, horizontalLayoutGroup.spacing*listData.Count + 1);
+			// The strip's width covers every card shown, the trailing locked card included.
+			contentRT.sizeDelta = new Vector2(horizontalLayoutGroup.spacing*(listData.Count + 1), contentRT.sizeDelta.y);
 		}
 	}
 }
