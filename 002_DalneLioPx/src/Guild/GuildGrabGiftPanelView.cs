@@ -56,6 +56,11 @@ namespace DalneLio.Px.Guild
 			SingletonBase<GlobalMessage>.Instance.GuildRedPacket.AddListener(SetGrabRedPacketState);
 		}
 
+		private void OnDestroy()
+		{
+			SingletonBase<GlobalMessage>.Instance.GuildRedPacket.RemoveListener(SetGrabRedPacketState);
+		}
+
 		private void SetGrabRedPacketState()
 		{
 			grabRedPacketRedPoint.SetActive(SingletonBase<GuildRedPacketModel>.Instance.RedDotCaputred);
