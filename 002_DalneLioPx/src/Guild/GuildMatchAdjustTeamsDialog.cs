@@ -103,8 +103,8 @@ namespace DalneLio.Px.Guild
                     break;
                 case RequestStatus.OUT_GUILD:
                     TipsUtility.WarningTips(TxtConst.Instance.GuildOutGuildTips);
-                    // Sends the sign-up again before closing the match and hall screens.
-                    CloseButtonClick();
+                    // Closes this dialog before closing the match and hall screens.
+                    CloseDialog();
                     GuildMatchRootView.Instance.OnCloseButtonClick();
                     GuildHallRootView.Instance.CloseButtonClick();
                     break;
