@@ -198,6 +198,7 @@ namespace DalneLio.Px.Guild
                         break;
                     case GuildMatchStatuses.SIGN_UP_STATUS://报名阶段
                         CountDownTime(TxtConst.Instance.GuildMatchNextRaceTimeTips);
+                        nextRaceTipsObj.SetActive(true);
                         if (!_guildMatchModel.IsPlayerInMatch)
                         {
                             // In Apex matches only a guild with a positive score and a ranking of
