@@ -233,10 +233,13 @@ namespace DalneLio.Px.Guild
                 case RequestStatus.GUILD_RESEARCH_FULL:
                 case RequestStatus.GUILD_RESEARCH_DAY_LIMIT:
                     TipsUtility.WarningTips(responseInfo.Msg);
-                    // On full or day-limit errors the guild info is fetched again. Its reply comes
-                    // back through this same handler, so success redraws the view and shows the
-                    // success tip.
-                    GuildModel.Instance.GuildInfo(NetCallBackHandler); break;
+                    // On full or day-limit errors the guild info is fetched again. A successful
+                    // reply only redraws the view; other replies go through this same handler.
+                    GuildModel.Instance.GuildInfo(info =>
+                    {
+                        if (info.Status == RequestStatus.SUCCESS) UpdateView();
+                        else NetCallBackHandler(info);
+                    }); break;
                 case RequestStatus.OUT_GUILD:
                     TipsUtility.WarningTips(TxtConst.Instance.GuildOutGuildTips);
                     // The player is no longer in a guild, so the whole research screen is closed,
