@@ -125,6 +125,10 @@ namespace DalneLio.Px.Guild
         /// </summary>
         public void InitedNewItem(int idx)
         {
+            if (!_loopScrollRect.enabled)
+            {
+                return;
+            }
             // Index 39 built after a higher index means scrolling up, so page 20 to 39 is fetched
             // again. Index 0 never triggers this.
             if (idx % 20 == 19 && initItemPreIndex > idx && idx != 0)
@@ -168,8 +172,8 @@ namespace DalneLio.Px.Guild
                 // Search results replace the list and the scroll is disabled, so paging does not
                 // fetch over them until the return button is pressed.
                 _loopScrollRect.totalCount = searchResult.Count;
-                ReInitList(searchResult);
                 _loopScrollRect.enabled = false;
+                ReInitList(searchResult);
             });
         }
 
