@@ -132,12 +132,12 @@ namespace DalneLio.Px
           
             if (enemyObj)
             {
-                DOTween.Kill(enemyObj);
+                DOTween.Kill(enemyObj.transform);
                 Destroy(enemyObj);
             }
             foreach (var item in roleGameObjects)
             {
-                DOTween.Kill(item.Value);
+                DOTween.Kill(item.Value.transform);
             }
             RoleToReSet();
         }
