@@ -218,17 +218,21 @@ namespace DalneLio.Px
             ResponseInfo responseInfo = new ResponseInfo(GuildMatchSignUpMessage);
             if (responseInfo.IsSuccess)
             {
-                SignUpMembersCount++;
+                bool wasInMatch = IsPlayerInMatch;
+                if (!wasInMatch)
+                {
+                    SignUpMembersCount++;
+                }
                 IsPlayerInMatch = true;
                 // This requires the player's own role id to be in the guild member list, because
                 // the returned member data is used without a null check.
                 SingletonBase<GuildModel>.Instance.GetMemberDataById(SingletonBase<PlayerModel>.Instance.RoleId).IsInMatch = true;
 
-                bool addedIntoSignUp = false;
+                bool addedIntoSignUp = wasInMatch;
 
                 // Guilds are matched by name. A SignUpGuild message cannot be changed in place, so
                 // a copy with one more member replaces the entry.
-                for (int i = 0; i < SignUpGuilds.Count; i++)
+                for (int i = 0; !addedIntoSignUp && i < SignUpGuilds.Count; i++)
                 {
                     if (SignUpGuilds[i].Name.Equals(SingletonBase<GuildModel>.Instance.Name))
                     {
@@ -387,11 +391,12 @@ namespace DalneLio.Px
             }
             else
             {
-                // When the first request reports NO_MATCH, it is turned into success with seven
-                // empty entries. Unlike the success path, this list has no total entry at index 0.
+                // When the first request reports NO_MATCH, it is turned into success with an empty
+                // total at index 0 followed by seven empty entries, like the success path.
                 if (responseInfo.Status == RequestStatus.NO_MATCH)
                 {
                     var list = new List<GuildMatchRankingData>();
+                    list.Add(GuildMatchRankingData.CreateEmpty());
                     for (int i = 0; i < 7; i++)
                     {
                         list.Add(GuildMatchRankingData.CreateEmpty());
