@@ -215,13 +215,12 @@ namespace DalneLio.Px
 
         public void DestroyDialog()
         {
-            // This loop adds new children from the sample and clears their icons rather than the
-            // icons created in InitItem.
-            for (var i = 0; i < GuildTaskRewardData.RewardItems.Count; i++)
+            // This loop clears the icons created in InitItem on the content items already built.
+            foreach (Transform child in Content.transform)
             {
-                var ItemGo = Utils.AddChild(Content.gameObject, GuildTaskRewardDialogContentItemSampleGo);
-                var cptGTRDCI = ItemGo.GetComponent<GuildTaskRewardDialogContentItem>();
-                cptGTRDCI.ClearIcon();
+                if (child.gameObject == GuildTaskRewardDialogContentItemSampleGo) continue;
+                var cptGTRDCI = child.GetComponent<GuildTaskRewardDialogContentItem>();
+                if (cptGTRDCI != null) cptGTRDCI.ClearIcon();
             }
 
             Destroy(gameObject);
