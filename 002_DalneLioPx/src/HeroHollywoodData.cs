@@ -107,14 +107,14 @@ namespace DalneLio.Px {
 		/// <returns>The exp number to max level.</returns>
 		public int GetExpNumToMaxLevel(){
 			int num = 0;
-			// At the last template index, no exp remains to the cap.
-			if (TruthLevel == TemplateCenter.Instance.HollywoodLevelTemplates.Count - 1) {
+			// At the cap, no exp remains.
+			if (TruthLevel == TemplateCenter.Instance.HollywoodLevelTemplates.Count) {
 				return 0;
 			}
-			for (int i = TruthLevel + 1; i < TemplateCenter.Instance.HollywoodLevelTemplates.Count; i ++) {
+			for (int i = TruthLevel; i < TemplateCenter.Instance.HollywoodLevelTemplates.Count; i ++) {
 				num += TemplateCenter.Instance.HollywoodLevelTemplates [i].Exp;
 			}
-			// Sums the exp of every template after TruthLevel and subtracts the exp already held
+			// Sums the exp of every template after the current level's and subtracts the exp already held
 			// at the current level.
 			return num - Exp;
 		}
