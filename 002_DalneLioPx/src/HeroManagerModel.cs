@@ -141,11 +141,12 @@ namespace DalneLio.Px
             {
                 for (int i = 0; i < conditions.Count(); i++)
                 {
-                    // There is no break after a match, so a hero that matches several conditions
-                    // is added once for each condition it matches.
+                    // The loop stops after the first match, so a hero that matches several
+                    // conditions is added only once.
                     if (orginHeroModels[j].CheckHeroGlobalStatus(conditions[i]))
                     {
                         heros.Add(orginHeroModels[j]);
+                        break;
                     }
                 }
             }
@@ -319,6 +320,7 @@ namespace DalneLio.Px
             // id, so it relies on both lists being in ascending Id order.
             removeIds.Sort();
             List<HeroModel> originHeroes = GetOwnedHeroModelList();
+            originHeroes.Sort((a, b) => a.Id.CompareTo(b.Id));
             if (removeIds.IsNullOrEmpty())
             {
                 return originHeroes;
@@ -329,6 +331,10 @@ namespace DalneLio.Px
                 List<HeroModel> targetHeroes = new List<HeroModel>();
                 for (int i = 0; i < originHeroes.Count; i++)
                 {
+                    while (removeIndex < removeIds.Count && removeIds[removeIndex] < originHeroes[i].Id)
+                    {
+                        removeIndex++;
+                    }
                     if (removeIndex >= removeIds.Count || originHeroes[i].Id != removeIds[removeIndex])
                     {
                         targetHeroes.Add(originHeroes[i]);
@@ -336,8 +342,8 @@ namespace DalneLio.Px
 
                     else
                     {
-                        // After a match the next remove id becomes the target. An id with no owned
-                        // hero stalls every id after it.
+                        // After a match the next remove id becomes the target. Ids with no owned
+                        // hero are skipped at the top of the loop.
                         removeIndex++;
                     }
                 }
