@@ -42,6 +42,11 @@ namespace DalneLio.Px.Home
             EasyTouch.On_SimpleTap += this.EasyTouchOnSimpleTap;
         }
 
+        private void OnDestroy()
+        {
+            EasyTouch.On_SimpleTap -= this.EasyTouchOnSimpleTap;
+        }
+
 
         private void EasyTouchOnSimpleTap(Gesture gesture)
         {
