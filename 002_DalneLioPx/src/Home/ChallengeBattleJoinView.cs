@@ -283,8 +283,9 @@ namespace DalneLio.Px.Home
                 tDic.Add(j, trans[i]);
             }
 
-            // Only the levels are sorted; bumped keys do not appear in order, so each key is
-            // looked up from the sorted levels.
+            // The dictionary keys, bumped ones included, are sorted so that each key is looked up
+            // from the sorted keys.
+            order = new List<int>(tDic.Keys).ToArray();
             Array.Sort(order);
 
             for (int i = 0; i < tDic.Count; i++)
