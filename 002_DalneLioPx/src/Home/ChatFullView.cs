@@ -341,12 +341,11 @@ namespace DalneLio.Px.Home
 			Button focusBtn;
 			bool enableSend = GetCurrentChannelData(channel, out currentChannelMessages, out focusBtn);
 
-			// Messages are reversed in place into the source array, but only the first 49 slots
-			// are overwritten; with 60 messages, slots 49 to 59 keep their original order.
+			// Messages are reversed in place into the source array.
 			var newArray = currentChannelMessages.Reverse().ToArray();
 			for (int i = 0; i < newArray.Length; i ++)
 			{
-				if (i < 49)
+				if (i < currentChannelMessages.Length)
 				{
 					currentChannelMessages[i] = newArray[i];
 				}
