@@ -34,6 +34,8 @@ namespace DalneLio.Px.Home
 		private List<MemberPoseData> m_TeamMemberDates;
 		//currentHeroGo
 		private Dictionary<int, GameObject> m_TeamMembers;
+		// Level panel X as first found in each slot, keyed by slot index.
+		private Dictionary<int, float> m_LevelBgBaseX = new Dictionary<int, float>();
 		/// <summary>
 		/// Slot count. SetTeamMember indexes HeroPortraits from 0 to 5, so that list must hold at
 		/// least six entries, with null for an empty slot.
@@ -240,6 +242,9 @@ namespace DalneLio.Px.Home
 				Image typeImage = go.transform.FindChild ("Image_levelBg/Image_Type").GetComponent<Image> ();
 				Image nameBg = go.transform.FindChild ("Image_nameBg").GetComponent<Image> ();
 				Image levelBg = go.transform.FindChild ("Image_levelBg").GetComponent<Image> ();
+				if (!m_LevelBgBaseX.ContainsKey (i - 1)) {
+					m_LevelBgBaseX [i - 1] = levelBg.transform.localPosition.x;
+				}
 				for (int j=1;j<=6;j++)
 				{
 					GameObject star = go.transform.Find (string.Format("Image_levelBg/star/star{0}",j)).gameObject;
@@ -278,6 +283,7 @@ namespace DalneLio.Px.Home
 				GameObject currentHeroGo;
 				m_TeamMembers.TryGetValue (i,out currentHeroGo);
 				if (currentHeroGo == null) {
+					m_TeamMemberGos [i].RemoveAllChildren();
 					var instaniateResource = Resources.Load (Const.CharacterPrefab + tempHeros [i].HeroTemplate.Prefab);
 					var temp = Instantiate (instaniateResource) as GameObject;
 					temp.transform.SetParent (m_TeamMemberGos [i].transform);
@@ -308,7 +314,7 @@ namespace DalneLio.Px.Home
 					// a height of 120 gives 170, and its X moves 50 to the right. The prefab must
 					// have a BoxCollider.
 					float height = temp.GetComponent<BoxCollider>().size.y;
-					m_TeamMemberDates[i].LevelBg.transform.localPosition = new Vector3(m_TeamMemberDates[i].LevelBg.transform.localPosition.x + m_RoleHorizontal, height + m_RoleHeight, m_TeamMemberDates[i].LevelBg.transform.localPosition.z);
+					m_TeamMemberDates[i].LevelBg.transform.localPosition = new Vector3(m_LevelBgBaseX[i] + m_RoleHorizontal, height + m_RoleHeight, m_TeamMemberDates[i].LevelBg.transform.localPosition.z);
 				}else {
 					if(!tempHeros[i].HeroTemplate.Prefab.Equals(currentHeroGo.name))
 					{
@@ -334,7 +340,7 @@ namespace DalneLio.Px.Home
 						});
 
 						var height = temp.GetComponent<BoxCollider>().size.y;
-						m_TeamMemberDates[i].LevelBg.transform.localPosition = new Vector3(m_TeamMemberDates[i].LevelBg.transform.localPosition.x + m_RoleHorizontal, height + m_RoleHeight, m_TeamMemberDates[i].LevelBg.transform.localPosition.z);
+						m_TeamMemberDates[i].LevelBg.transform.localPosition = new Vector3(m_LevelBgBaseX[i] + m_RoleHorizontal, height + m_RoleHeight, m_TeamMemberDates[i].LevelBg.transform.localPosition.z);
 					}
 
 
