@@ -413,8 +413,9 @@ namespace DalneLio.Px.Home
             if (_model.LastChallengeTimes <= 0)
             {
                 m_AllowAdd.gameObject.SetActive(true);
-                // AddListener runs on each refresh while attempts are zero, so the same handler
-                // can be attached more than once.
+                // AddListener runs on each refresh while attempts are zero, so the handler is
+                // removed first to keep it attached only once.
+                m_AllowAdd.onClick.RemoveListener(OnAllowAddBtClick);
                 m_AllowAdd.onClick.AddListener(OnAllowAddBtClick);
             }
             else
