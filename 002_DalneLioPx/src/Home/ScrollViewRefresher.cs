@@ -208,7 +208,9 @@ namespace DalneLio.Px.Home
         {
             for (int i = 0; i < groupOfMsg.Count; i++)
             {
-                InitAnItem(chan, groupOfMsg[i]);
+                var itemTF = InitAnItem(chan, groupOfMsg[i]);
+                if (IsFullWindow)
+                    itemTF.SetParent(containerRT, false);
                 // Yields after every seventh item (i = 7, 14, ...) so a long history is built over
                 // several frames, showing the mask while it loads.
                 if (i != 0 && i % LoadNumPerFrame == 0)
