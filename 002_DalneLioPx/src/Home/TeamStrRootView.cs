@@ -245,7 +245,7 @@ namespace DalneLio.Px.Home
         public override void OnResume(UnityEngine.Events.UnityAction callback)
         {
             // Refreshed on resume, since a child screen may have unlocked a feature or cleared an
-            // alert dot. The callback is never invoked here.
+            // alert dot. The callback is invoked once the refresh is done.
             _techItem.RefreshLockAndRedDotState();
             _hollywoodItem.RefreshLockAndRedDotState();
             _skillEquipItem.RefreshLockAndRedDotState();
@@ -253,6 +253,7 @@ namespace DalneLio.Px.Home
             _resetHeroItem.RefreshLockAndRedDotState();
             _superWeaponItem.RefreshLockAndRedDotState();
             _jewelItem.RefreshLockAndRedDotState();
+            callback();
         }
         #endregion
 
