@@ -120,9 +120,8 @@ namespace DalneLio.Px.Item
             if (OriginMessageTextWidthNoButton == 0f)
             {
                 // The width of a system message, which has no action button, adds the button's
-                // width to the normal text width. This dereferences actButton, even though Awake
-                // allows it to be null.
-                OriginMessageTextWidthNoButton = OriginMessageTextWidth + actButton.rectTransform().rect.width;
+                // width to the normal text width. A row without an action button adds nothing.
+                OriginMessageTextWidthNoButton = OriginMessageTextWidth + (actButton != null ? actButton.rectTransform().rect.width : 0f);
             }
             if (DeltaHeight == 0f)
             {
