@@ -142,10 +142,13 @@ namespace DalneLio.Px.Item
                 }
                 if (!isMerged)
                 {
-                    // Copies through the factory so later += on the result does not change the
-                    // input item. A type the factory cannot build adds a null entry, and the next
-                    // EqualsWithoutAmount against that entry will throw.
-                    result.Add(CreateItemModel(items[i].Type, items[i].Id, items[i].Amount));
+                    // Copies through Clone so later += on the result does not change the
+                    // input item. A type that cannot be copied is logged and left out of the result.
+                    ItemModel copy = (ItemModel)items[i].Clone();
+                    if (copy != null)
+                    {
+                        result.Add(copy);
+                    }
                 }
             }
             return result;
