@@ -22,6 +22,7 @@ namespace DalneLio.Px
             _type = type;
 
             // A single item shows no count; the 999 cap below overrides the x-count.
+            ItemCount.text = "";
             if (itemModel.Amount > 1)
             {
                 ItemCount.text = "x" + itemModel.Amount;
