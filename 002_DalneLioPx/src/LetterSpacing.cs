@@ -98,7 +98,11 @@ public class LetterSpacing : BaseMeshEffect
                 // Stops as soon as the stream has fewer quads than characters, leaving the rest of
                 // the mesh unchanged.
                 if (idx6 > verts.Count - 1)
+                {
+                    vh.Clear();
+                    vh.AddUIVertexTriangleStream(verts);
                     return;
+                }
 
                 var c1 = verts[idx1];
                 var c2 = verts[idx2];
