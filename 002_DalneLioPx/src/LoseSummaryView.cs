@@ -71,14 +71,14 @@ namespace DalneLio.Px
 		{      
 			string wolringMess;
 			bool isEquipLabelOk = SingletonBase<UnlockManager>.Instance.IsUnlock (UnlockFuntionType.EquipLable, out wolringMess);
-			if (!isEquipLabelOk) {
+			if (!isEquipLabelOk && gotoHeroUpEquipBtn) {
 				// Locked features are only greyed out here; the click handlers check the unlock
 				// again and show the warning.
 				gotoHeroUpEquipBtn.gameObject.SetChildUIToGrayColor ();
 			}
 
 			isEquipLabelOk = SingletonBase<UnlockManager>.Instance.IsUnlock (UnlockFuntionType.HeroLevelUpLable, out wolringMess);
-			if (!isEquipLabelOk) {
+			if (!isEquipLabelOk && gotoHeroUpLevelBtn) {
 				gotoHeroUpLevelBtn.gameObject.SetChildUIToGrayColor ();
 			}
 		}
