@@ -103,6 +103,7 @@ namespace DalneLio.Px
         void OnClickClose()
         {
             Home.HomeView.Instance.EnableWorldRoot(true);
+            isLock = false;
             Destroy(gameObject);
         }
         #endregion
