@@ -115,15 +115,15 @@ namespace DalneLio.Px
         /// </summary>
         void OneDrawBtn_Click()
         {
-            // Ignored while the wheel spins, but the request is still sent before the lock is set,
-            // so two fast taps can both go through.
+            // Ignored while a draw request is pending or the wheel spins.
             if (LuckyDrawActivityView.isLock) return;
+            LuckyDrawActivityView.isLock = true;
             LuckyDrawActivityView._model.SingleDraw((responseInfo, listReward) =>
             {
                 if (responseInfo.IsSuccess)
                 {
-                    // The lock is set only after the server succeeds, and cleared only when the
-                    // spin ends.
+                    // The lock is held from the request, and cleared when the spin ends or the
+                    // request fails.
                     LuckyDrawActivityView.isLock = true;
                     // The wheel stops on the slot of the first reward.
                     LuckyDrawActivityView.Instance.StartSlots(GetRewardIndex(listReward[0].Item), () =>
@@ -136,6 +136,7 @@ namespace DalneLio.Px
 
                 else
                 {
+                    LuckyDrawActivityView.isLock = false;
                     TipsUtility.WarningTips(responseInfo.Msg, transform);
                 }
             });
@@ -171,6 +172,7 @@ namespace DalneLio.Px
                 return;
             }
             if (LuckyDrawActivityView.isLock) return;
+            LuckyDrawActivityView.isLock = true;
             LuckyDrawActivityView._model.MultiDraw((responseInfo, listReward) =>
             {
                 if (responseInfo.IsSuccess)
@@ -187,6 +189,7 @@ namespace DalneLio.Px
                 }
                 else
                 {
+                    LuckyDrawActivityView.isLock = false;
                     TipsUtility.WarningTips(responseInfo.Msg, transform);
                 }
             });
