@@ -314,7 +314,7 @@ namespace DalneLio.Px
                             }
                             // Diffculty is used as an index into the act list, so it must be a
                             // valid act index.
-                            MissionActDataList[data.Diffculty].Star = result.Star;
+                            MissionActDataList[data.Diffculty].Star |= result.Star;
                             UpdateActStatus();
                         }
                     });
