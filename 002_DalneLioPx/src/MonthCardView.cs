@@ -55,8 +55,8 @@ namespace DalneLio.Px
         }
 
         /// <summary>
-        /// Panels are only ever switched on here; which one shows depends on whether a month card
-        /// is held.
+        /// Panels are switched on here, and the buy-button panel off when a card is held; which one
+        /// shows depends on whether a month card is held.
         /// </summary>
         public void InitView()
         {
@@ -70,6 +70,7 @@ namespace DalneLio.Px
             if (_model.HaveMonthCard)
             {
                 _nodeObj.SetActive(true);
+                _buttonObj.SetActive(false);
                 _remainDaysText.text = string.Format(TxtConst.Instance.MonthCardRemainDays, _model.MonthCardLastDate);
             }
             else
