@@ -171,8 +171,15 @@ namespace DalneLio.Px.Net
 
         private void OnEndConnect(IAsyncResult ar)
         {
-            if (_socket != null)
-                _socket.EndConnect(ar);
+            try
+            {
+                if (_socket != null)
+                    _socket.EndConnect(ar);
+            }
+            catch (Exception ex)
+            {
+                Debug.LogError("_socket.EndConnect Exception:" + ex.Message);
+            }
 
 
         }
@@ -199,6 +206,10 @@ namespace DalneLio.Px.Net
 
         public IEnumerator Send<TExceptExtension>(Message msg, GeneratedExtensionLite<Message, TExceptExtension> exceptExtension, Action<Message> replyCallback)
         {
+            while (_isWattingRes)
+            {
+                yield return null;
+            }
 
             if (!_isWattingRes)
             {
