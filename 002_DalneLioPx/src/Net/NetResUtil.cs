@@ -222,6 +222,7 @@ namespace DalneLio.Px.Net
                             Debug.Log("UnZip skipped entry outside output folder: " + ze.Name);
                             continue;
                         }
+                        Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
                         FileStream streamWriter = File.Create(entryPath);
 
                         int size = 2048;
