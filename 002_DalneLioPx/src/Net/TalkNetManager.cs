@@ -326,7 +326,7 @@ namespace DalneLio.Px.Net
                 else
                 {
                     _isWattingRes = false;
-                    _wattingMessageNow = new List<TKMessage>();
+                    _wattingPbMessageNow = new List<Cmds>();
                     if (Connected)
                     {
                         Disconnect();
@@ -424,7 +424,20 @@ namespace DalneLio.Px.Net
         private IEnumerator StartConnect(string host, int port,
             System.Action<TalkConnectionState> onStateChangeAction)
         {
-            IPAddress[] address = Dns.GetHostAddresses(host);
+            IPAddress[] address = null;
+            try
+            {
+                address = Dns.GetHostAddresses(host);
+            }
+            catch (System.Exception exc)
+            {
+                Debug.LogError("Dns.GetHostAddresses Exception:" + exc.Message);
+            }
+            if (address == null || address.Length == 0)
+            {
+                Disconnect();
+                yield break;
+            }
             if (address[0].AddressFamily == AddressFamily.InterNetwork)
             {
                 // IPv4
@@ -515,7 +528,7 @@ namespace DalneLio.Px.Net
                             if (type == 0)
                             {
                                 Message msg = NetUtil.ProtobufMessageRevice(bytes);
-                                if (_isWattingRes && _wattingPbMessageNow[0] == msg.Cmd)
+                                if (_isWattingRes && _wattingPbMessageNow.Count > 0 && _wattingPbMessageNow[0] == msg.Cmd)
                                 {
                                     _revPbMessage = msg;
                                     _wattingPbMessageNow.RemoveAt(0);
@@ -523,7 +536,7 @@ namespace DalneLio.Px.Net
                                 }
                                 else
                                 {
-                                    Debug.LogError("Need Cmd " + _wattingPbMessageNow[0]+ " return Cmd " + msg.Cmd);
+                                    Debug.LogError("Need Cmd " + (_wattingPbMessageNow.Count > 0 ? _wattingPbMessageNow[0].ToString() : "none") + " return Cmd " + msg.Cmd);
                                 }
                             }
                             else if (type == 1)
@@ -537,13 +550,17 @@ namespace DalneLio.Px.Net
                                 }
                                 if (_isWattingRes)
                                 {
-                                    if (msg.Cmd.Equals(TKCmds.ERROR_RESPONSE) || _wattingMessageNow[0].Cmd.Equals( msg.Cmd))
+                                    if (msg.Cmd.Equals(TKCmds.ERROR_RESPONSE) || _wattingMessageNow.Count > 0 && _wattingMessageNow[0].Cmd.Equals( msg.Cmd))
                                     {
                                         _revMessage = msg;
                                         _isWattingRes = false;
-                                        if (!msg.Cmd.Equals(TKCmds.ERROR_RESPONSE))
+                                        if (_wattingMessageNow.Count > 0)
                                         {
                                             _wattingMessageNow.RemoveAt(0);
+                                        }
+                                        else if (_wattingPbMessageNow.Count > 0)
+                                        {
+                                            _wattingPbMessageNow.RemoveAt(0);
                                         }
                                     }
                                     else
