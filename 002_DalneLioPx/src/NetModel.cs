@@ -135,9 +135,10 @@ namespace DalneLio.Px
                 {
                     GameAnalytics.Instance().OnErrorHappen(AnalyticErrorEnum.GetServerListError, ri.Msg);
                     Singleton<GlobalDialogPannel>.Instance.ShowRetry(ri.Msg + '\n' + 1005, () => { GetServerList(getServerListCompleteCallback); });
+                    return;
                 }
-                // The completion callback runs on every path, including errors where a retry is
-                // also offered, so it may fire more than once.
+                // The completion callback runs once a list arrived, an empty one too (the caller
+                // checks it); a failed request offers a retry instead.
                 getServerListCompleteCallback();
             }));
         }
