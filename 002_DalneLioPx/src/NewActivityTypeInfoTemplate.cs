@@ -67,6 +67,7 @@ namespace DalneLio.Px
                 }
                 newActivityType.RedDotType = configFile.GetValue<RedDotTypes>(i, "redDotType");
                 newActivityType.OrderIndex = configFile.GetValue<int>(i, "orderIndex");
+                newActivityType._newTime = configFile.GetValue<int>(i, "newTime");
 
                 newActivityTypeInfos.Add(newActivityType);
             }
