@@ -39,10 +39,10 @@ namespace DalneLio.Px
                     NeedProgress = 5;
                     break;
                 case NewbieTaskModel.NewbieTaskEnum.StoryHard3Pass:
-                    NeedProgress = StoryManagerModel.Instance.GetOtherDiffcultyStoryModelByStoryId(3).Acts.Length;
+                    NeedProgress = StoryManagerModel.Instance.GetOtherDiffcultyStoryModelByStoryId(2).Acts.Length;
                     break;
                 case NewbieTaskModel.NewbieTaskEnum.Story5Pass:
-                    NeedProgress = StoryManagerModel.Instance.GetStoryModelByStoryId(5).Acts.Length;
+                    NeedProgress = StoryManagerModel.Instance.GetStoryModelByStoryId(4).Acts.Length;
                     break;
                 case NewbieTaskModel.NewbieTaskEnum.DailyTask:
                 case NewbieTaskModel.NewbieTaskEnum.GuildSlots:
