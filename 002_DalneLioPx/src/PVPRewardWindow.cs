@@ -95,7 +95,7 @@ public class PVPRewardWindow : MonoBehaviour
             // StopMovement stops the list from keeping leftover inertia after it jumps to the new
             // position.
             _LoppScrollRect.StopMovement(); Debug.Log("应该显示的索引：" + GetCanGetIndex());
-        });
+        }).SetTarget(gameObject);
     }
     private void Update()
     {
