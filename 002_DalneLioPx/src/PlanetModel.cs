@@ -61,9 +61,10 @@ namespace DalneLio.Px
                         case Buildings.MISSION_BOARD://Mission按钮上的可操作的红点
                             redDotList.Add(MissionManagerModel.Instance.CanOperation);
                             break;
-                        // The phone booth adds no entry, so the list can be shorter than the
-                        // building list, and indices after it shift.
+                        // The phone booth always adds a false entry, so indices after it stay
+                        // aligned with the building list.
                         case Buildings.PHONE_BOOTH://不再展示小红点
+                            redDotList.Add(false);
                             break;
                         default:
                             redDotList.Add(false);
