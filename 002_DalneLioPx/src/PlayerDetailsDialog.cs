@@ -151,6 +151,8 @@ namespace DalneLio.Px
             switch (responseInfo.Status)
             {
                 case RequestStatus.SUCCESS:
+                    if (this == null)
+                        break;
                     UpdateView(lists);
                     // _roleId is set only on success. It is the id the private chat button passes
                     // on.
