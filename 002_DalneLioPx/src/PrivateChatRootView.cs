@@ -294,8 +294,8 @@ namespace DalneLio.Px
                     var curIndex = newIndex;
                     // Scrolls so the found portrait is roughly in view, taking four rows as
                     // visible; with 10 channels and index 3 the position is 1 - 3/6 = 0.5.
-                    _headScrollRect.verticalNormalizedPosition = 
-                        1 - ((float)curIndex) / (float)(Channels.Count - 4);
+                    _headScrollRect.verticalNormalizedPosition = Channels.Count > 4
+                        ? Mathf.Clamp01(1 - ((float)curIndex) / (float)(Channels.Count - 4)) : 1f;
 
                     _currentSelectIndex = curIndex;
 
