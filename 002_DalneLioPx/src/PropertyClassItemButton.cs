@@ -10,8 +10,8 @@ namespace DalneLio.Px
     public class PropertyClassItemButton : MonoBehaviour
     {
         /// <summary>
-        /// The event is static and shared, and every tab subscribes in Awake without ever
-        /// unsubscribing, so destroyed tabs stay subscribed.
+        /// The event is static and shared; every tab subscribes in Awake and unsubscribes in
+        /// OnDestroy.
         /// </summary>
         public static MessageEvent<HeroFilters> SelectItemEvent = new MessageEvent<HeroFilters>();
         [SerializeField]
@@ -48,6 +48,11 @@ namespace DalneLio.Px
         private void Awake()
         {
             SelectItemEvent.AddListener(OnDefaultSelectItem);
+        }
+
+        private void OnDestroy()
+        {
+            SelectItemEvent.RemoveListener(OnDefaultSelectItem);
         }
 
         void ToggleChange(bool value)
