@@ -119,6 +119,11 @@ namespace DalneLio.Px
         /// </summary>
         private void QuickPanelSpineUpdateComplete(SkeletonRenderer skeletonRenderer)
         {
+            var currentEntry = this.QuickPanelSpine.state.GetCurrent(0);
+            if (currentEntry != null && currentEntry.Time < currentEntry.EndTime)
+            {
+                return;
+            }
             switch (this._currentQuickPanelState)
             {
                 case SpineState.closing:

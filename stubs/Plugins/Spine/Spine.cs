@@ -69,6 +69,8 @@ namespace Spine
         internal TrackEntry next;
         internal bool loop;
         internal float time, lastTime = -1, delay;
+        public float Time => time;
+        public float EndTime => animation.duration;
         public override string ToString() => animation == null ? "<none>" : animation.name;
     }
 
