@@ -53,7 +53,7 @@ namespace DalneLio.Px
                 _rmbText = _rmbText ?? transform.Find(RmbTextPath).GetComponent<Text>();
                 _rmbText = _rmbText ?? transform.Find(RmbTextPath).GetComponent<Text>();
                 _tagPanel = _tagPanel ?? transform.Find(TagImagePath).gameObject;
-                transform.gameObject.SetActive(_tagPanel);
+                _tagPanel.SetActive(_data.IsTagPanel);
 
                 _rmbText.text = "¥" + RmbValue;
                 _rmbText.text = "¥" + RmbValue;
