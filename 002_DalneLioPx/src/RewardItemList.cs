@@ -51,7 +51,7 @@ namespace DalneLio.Px
                     _pageList.Add(page);
                     page = (RectTransform)PoolController.Spawn(ItemPageName);
                     page.SetParent(Parent, false);
-                    curPageItemNum -= 5;
+                    curPageItemNum = 0;
                 }
                 curPageItemNum++;
                 _itemIcons.Add(ItemIcon.CreateIcon(item, page, true).transform);
