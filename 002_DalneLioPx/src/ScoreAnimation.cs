@@ -49,14 +49,24 @@ namespace DalneLio.Px
                 // is.
                 transform.DOLocalMoveY(transform.localPosition.y + yTargetDistance, DisappearTime).From().SetEase(Ease.OutBounce).OnComplete(() =>
                     {
-                        // Both movement tweens call the callback, so it can run twice; callers
-                        // must tolerate a second call after the object is destroyed.
-                        m_EndCallback();
+                        // Both movement tweens complete, but the callback runs only once per
+                        // animation.
+                        InvokeEndCallback();
                     });
                 transform.DOLocalMoveX(transform.localPosition.x - xTargetDistance, DisappearTime).SetEase(Ease.OutCubic).OnComplete(() => {
-                    m_EndCallback();
+                    InvokeEndCallback();
                 });
             });
+        }
+        void InvokeEndCallback()
+        {
+            if (m_EndCallback == null)
+            {
+                return;
+            }
+            UnityAction callback = m_EndCallback;
+            m_EndCallback = null;
+            callback();
         }
         void OnDestroy()
         {
