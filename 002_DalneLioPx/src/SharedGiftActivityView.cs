@@ -85,11 +85,19 @@ namespace DalneLio.Px
         }
 
         /// <summary>
-        /// The sprite is made only once, with its pivot at the bottom-left corner and sized to the
-        /// texture.
+        /// The sprite is made for each newly loaded texture, with its pivot at the bottom-left corner
+        /// and sized to the texture.
         /// </summary>
         private void OnPicLoadSuccess(Texture texture)
         {
+            if (_pic.sprite != null && _pic.sprite.texture != texture)
+            {
+                var oldSprite = _pic.sprite;
+                _pic.sprite = null;
+                Destroy(oldSprite.texture);
+                Destroy(oldSprite);
+            }
+
             if (_pic.sprite == null)
             {
                 _pic.sprite = Sprite.Create((Texture2D) texture,
