@@ -111,8 +111,8 @@ namespace DalneLio.Px
         {
             //初始化按钮事件
             ItemIconInfoDialogCloseButton.gameObject.SetActive(false);
-            // _changeItemEvent is static, so this listener is added on every Start and is never
-            // removed in the shown code.
+            // _changeItemEvent is static, so this listener is added on every Start and is
+            // removed in OnDestroy.
             _closeButton.onClick.AddListener(CloseButton_Click);
             _changeItemEvent.AddListener(ChangeItem_Event);
             ItemIconInfoDialogCloseButton.onClick.AddListener(InfoDialogsClose_Click);
@@ -121,6 +121,11 @@ namespace DalneLio.Px
             //装备英雄推荐
             Singleton<AssetBundleLoader>.Instance.GetAssetFromLoadedBundle<Sprite>(Singleton<AssetBundleLoader>.Instance.BundleDic[Const.CharacterBundleName], "feature_9999",
                 (Sprite s) => { _hotImage.sprite = s; });
+        }
+
+        private void OnDestroy()
+        {
+            _changeItemEvent.RemoveListener(ChangeItem_Event);
         }
 
         /// <summary>
@@ -261,7 +266,7 @@ namespace DalneLio.Px
             // Equipping changes which items count as used, so the rows are rebuilt before
             // redrawing the cells.
             RefreshDataList(currentShowType);
-            UpdateView(false);
+            UpdateView(true);
 
             if (suitModel != null)
             {
@@ -283,7 +288,7 @@ namespace DalneLio.Px
             ItemIconInfoDialogCloseButton_Handle();
             _currentModel = null;
             RefreshDataList(currentShowType);
-            UpdateView(false);
+            UpdateView(true);
         }
 
         void Awake()
