@@ -19,7 +19,7 @@ public class SkillEquipStrengthenPanelAttributeItemView : MonoBehaviour {
         // A negative value encodes a locked attribute whose unlock level is its absolute value;
         // e.g. -5 shows the unlock tip with 5.
         if (newValue >= 0) {
-            _isUnLock = true;
+            _isUnLock = newValue > 0 || isFullLevel;
             // Rich text is only turned on for the locked case, where the name is wrapped in a grey
             // color tag.
             _LeftAttributeText.supportRichText = false;
