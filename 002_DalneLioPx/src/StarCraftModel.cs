@@ -149,12 +149,15 @@ namespace DalneLio.Px
             ResponseInfo info = new ResponseInfo(gardenTeamMessage);
             if (info.IsSuccess)
             {
-                for (int i = 0; i < heroIds.Count; i++)
+                int k = 0;
+                for (int i = 0; i < TeamSlots.Count && k < heroIds.Count; i++)
                 {
                     // The ids were collected from filled slots in order, skipping empty ones, so
-                    // index i here is the i-th filled hero, not slot i; with a gap the heroes
-                    // shift toward slot 0.
-                    TeamSlots[i].SetHero(heroIds[i]);
+                    // each id goes back to the next filled slot and empty slots stay empty.
+                    if (TeamSlots[i].Hero != null)
+                    {
+                        TeamSlots[i].SetHero(heroIds[k++]);
+                    }
                 }
             }
             callBack.SafeInvoke(info);
