@@ -184,7 +184,7 @@ namespace DalneLio.Px
 		private void RefreshStrengthStatus()
 		{
 			// Recovery is computed lazily from elapsed time, so every read of strength must call
-			// this first. At or above the cap the start point is left untouched.
+			// this first. At or above the cap the start point is kept at now.
 			if (_collectStrength < MaxCollectStrength)
 			{
 				int timeDuration = TimeUtility.GetUnixTimeStamp() - _timePointOfStrengthenStarProduce;
@@ -208,6 +208,10 @@ namespace DalneLio.Px
 					_timePointOfStrengthenStarProduce +=
 						recoveryStrength * SingletonBase<StarCraftModel>.Instance.Config.CollectStrengthRecoveryTime;
 				}
+			}
+			else
+			{
+				_timePointOfStrengthenStarProduce = TimeUtility.GetUnixTimeStamp();
 			}
 		}
 
@@ -889,6 +893,7 @@ namespace DalneLio.Px
 						{
 							// One strength point is spent per finished collect, counted when the
 							// completion push arrives, not when the request is sent.
+							RefreshStrengthStatus();
 							_collectStrength --;
 							RefreshStrengthStatus();
 							if (targetChestData.ChestType == 3)
