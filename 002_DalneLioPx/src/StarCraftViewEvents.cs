@@ -18,9 +18,11 @@ namespace DalneLio.Px
 
         public override void Run()
         {
-            // Unlike most events here, this one does not check that the view exists before calling
-            // it.
-            Singleton<StarcraftView>.Instance.Battle(_battleData);
+            // Like the other events here, the view call is skipped when the view no longer exists.
+            if (Singleton<StarcraftView>.Instance)
+            {
+                Singleton<StarcraftView>.Instance.Battle(_battleData);
+            }
             // Next is called right after the view call, so the queue does not wait for the battle
             // animation to finish.
             Next();
@@ -71,8 +73,11 @@ namespace DalneLio.Px
 
         public override void Run()
         {
-            // This event calls the view without checking that it exists.
-            Singleton<StarcraftView>.Instance.EndPickChest(_player, _chestData, null);
+            // The view call is skipped when the view no longer exists.
+            if (Singleton<StarcraftView>.Instance)
+            {
+                Singleton<StarcraftView>.Instance.EndPickChest(_player, _chestData, null);
+            }
             Next();
         }
     }
