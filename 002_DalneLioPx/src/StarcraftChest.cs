@@ -123,6 +123,11 @@ namespace DalneLio.Px
             }
             checkDistance = CheckDistance();
             StartCoroutine(checkDistance);
+            // A countdown halted by OnDisable carries on from where it stopped.
+            if (ChestState == StarcraftChestState.Refresh && countdownTime != null)
+            {
+                StartCoroutine(countdownTime);
+            }
         }
 
         public void OnDisable()
