@@ -108,6 +108,7 @@ namespace DalneLio.Px
 		}
 
         private UnityEngine.Events.UnityAction _onClickClose;
+        private int _heroSidesRunning;
 		// Use this for initialization
 		private void Start()
 		{
@@ -295,6 +296,7 @@ namespace DalneLio.Px
         /// </summary>
         private void AllHerosPunch()
         {
+            _heroSidesRunning = (LeftHeroItemList.Count > 0 ? 1 : 0) + (RightHeroItemList.Count > 0 ? 1 : 0);
             HerosPuch(LeftScrollRect, LeftHeroItemList, LeftAfterMoveHeroItemList, 0, _leftHeroItemInitPos,_leftHeroItemFinalPos);
             HerosPuch(RightScrollRect, RightHeroItemList, RightAfterMoveHeroItemList, 0, _rightHeroItemInitPos,_rightHeroItemFinalPos);
         }
@@ -368,10 +370,10 @@ namespace DalneLio.Px
 
                         afterMoveHeroItemList.Clear();
 
-						// Each side clears its own list when its last hero lands, so both lists
-						// are empty only once the second side finishes. That side shows the title
-						// and enables closing.
-						if (LeftAfterMoveHeroItemList.Count == 0 && RightAfterMoveHeroItemList.Count == 0)
+						// Each side counts itself finished when its last hero lands. The second
+						// side to finish shows the title and enables closing.
+						_heroSidesRunning--;
+						if (_heroSidesRunning == 0)
 						{
                             TransformPunchTo(IsWin ? WinTitle : LoseTitle, _winloseTitleFinalpos, 0.25f,null);
 						    CloseBtn.interactable = true;
