@@ -186,6 +186,8 @@ namespace DalneLio.Px
 						// the speed, e.g. 1.2 at speed 12), the hero gives up and idles.
 						if (v.magnitude < _walkSpeed / 10)
 							HeroState = StarcraftHeroState.Idle;
+						else if ((_targetPos - transform.localPosition).magnitude < _walkSpeed)
+							HeroState = StarcraftHeroState.Idle;
 					}
 					else
 					{
@@ -476,9 +478,9 @@ namespace DalneLio.Px
 			if (IsMyHero)
 			{
 				GlobalWarningTipPanel.Instance.WarningTips(TxtConst.Instance.StarcraftHpRecover);
+				// The surface HP is set here and again through SetHpLine when this is the local hero.
+				Singleton<StarcraftView>.Instance.SurfaceUI.SetPlayerHp(1);
 			}
-			// The surface HP is set here and again through SetHpLine when this is the local hero.
-			Singleton<StarcraftView>.Instance.SurfaceUI.SetPlayerHp(1);
 			SetHpLine(1);
 		}
 	}
