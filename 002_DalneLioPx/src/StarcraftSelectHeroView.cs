@@ -178,10 +178,9 @@ namespace DalneLio.Px
             _selectedObj.transform.localScale = Vector3.one;
             _selectedObj.transform.position = heroViewList[otherindex].transform.position;
             Destroy(_selectedObj.gameObject);
-            // Swaps by heroList position, which only matches slot positions when filled slots form
-            // a prefix of TeamSlots.
-            int indexid = heroList[index];
-            int otherid = heroList[otherindex];
+            // Swaps the heroes held by the two slots, read directly from TeamSlots.
+            int indexid = _starcraftModel.TeamSlots[index].Hero.Id;
+            int otherid = _starcraftModel.TeamSlots[otherindex].Hero.Id;
             _starcraftModel.TeamSlots[index].SetHero(otherid);
             _starcraftModel.TeamSlots[otherindex].SetHero(indexid);
             // Rebuild after swapping so the item views, drag handlers and heroList pick up the new
@@ -396,9 +395,8 @@ namespace DalneLio.Px
 
             SetImagesAlpha(heroViewList[startPos].gameObject, Color.white);
 
-            // activityPos equal to heroList.Count still passes this check, so
-            // heroList[activityPos] in the swap is out of range.
-            if (activityPos > heroList.Count || activityPos <= -1)
+            // The target must be an existing slot that holds a hero.
+            if (activityPos >= _starcraftModel.TeamSlots.Count || activityPos <= -1 || _starcraftModel.TeamSlots[activityPos].Hero == null)
             {
                 Debug.Log("不可拖动到无英雄的格子上");
                 Destroy(_selectedObj.gameObject);
