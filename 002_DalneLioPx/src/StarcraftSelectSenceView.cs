@@ -274,8 +274,10 @@ namespace DalneLio.Px
             }
             else//超过了 就直接索引到最后一个
             {
-                // Near the end the strip jumps by one full view width with no animation.
-                _bottomBattleContent.localPosition = new Vector3(_heroTabFirstPos.x - _heroSViewWidth, _heroTabFirstPos.y, _heroTabFirstPos.z);
+                // Near the end the strip jumps to show the last items with no animation.
+                isStart = false;
+                _heroScrollRect.enabled = true;
+                _bottomBattleContent.localPosition = new Vector3(_heroTabFirstPos.x - _heroItemWidth * (_starcraftRoleItemViewList.Count - _heroViewShowNum), _heroTabFirstPos.y, _heroTabFirstPos.z);
             }
         }
         private void Update()
