@@ -477,6 +477,7 @@ namespace DalneLio.Px
             else
             {
                 Debug.ModelLog("Error BuyGoods " + BuyGoodsMessage.Cmd);
+                callBack.SafeInvoke(false, ErrorConst.ServerGeneralError);
             }
         }
 
