@@ -198,6 +198,10 @@ namespace DalneLio.Px
             {
                 _storyXinshouClickObj.SetActive(false);
             }
+            if (_storyHandClickObj)
+            {
+                _storyHandClickObj.SetActive(false);
+            }
 
             // ModeIndex and ActIndex count from 0 and must be within the Normal or Hard model
             // lists, otherwise the indexing throws.
