@@ -634,12 +634,13 @@ namespace DalneLio.Px
             if (_currentChapter <= 0)
             {
                 LeftButton.interactable = false;
-
+                RightButton.interactable = _currentChapter < SingletonBase<StoryManagerModel>.Instance.NormalModels.Count - 1;
             }
             else
             {
                 if (_currentChapter >= SingletonBase<StoryManagerModel>.Instance.NormalModels.Count - 1)
                 {
+                    LeftButton.interactable = true;
                     RightButton.interactable = false;
                 }
                 else
@@ -944,6 +945,10 @@ namespace DalneLio.Px
                 {
                     _currentChapter -= 100;
                     IsNormalShow = false;
+                }
+                else
+                {
+                    IsNormalShow = true;
                 }
             }
             else
