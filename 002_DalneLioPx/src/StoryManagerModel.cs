@@ -129,7 +129,8 @@ namespace DalneLio.Px
             NormalModels = new List<StoryModel>();
             HardModels = new List<StoryModel>();
             ModelDic = new Dictionary<int, StoryModel>();
-            // Dictionary key order gives the order in which chapters are chained below.
+            // Dictionary key order gives the order in which chapters are added; they are sorted
+            // before they are chained below.
             var templateKeyList = new List<int>(SingletonBase<TemplateCenter>.Instance.StoryTemplateDic.Keys);
             for (int i = 0; i < templateKeyList.Count; i++)
             {
@@ -137,23 +138,10 @@ namespace DalneLio.Px
                 var model = StoryModel.CreateStoryModel(netDataList.Find(dungeon => { return dungeon.Id == template.Id; }), template);
                 if(model.IsHard)
                 {
-                    if(HardModels.Count > 0)
-                    {
-                        var lastModel = HardModels[HardModels.Count - 1];
-                        // Each chapter's first level requires the previous chapter's last level on
-                        // the same difficulty. This is linked in table order, before the sorts
-                        // below.
-                        model.Acts[0].PreActDatas.Add(lastModel.Acts[lastModel.Acts.Length - 1]);
-                    }
                     HardModels.Add(model);
                 }
                 else
                 {
-                    if(NormalModels.Count > 0)
-                    {
-                        var lastModel = NormalModels[NormalModels.Count - 1];
-                        model.Acts[0].PreActDatas.Add(lastModel.Acts[lastModel.Acts.Length - 1]);
-                    }
                     NormalModels.Add(model);
                 }
                 ModelDic.Add(model.Id, model);
@@ -162,6 +150,18 @@ namespace DalneLio.Px
             // matches by list position.
             NormalModels.Sort();
             HardModels.Sort();
+            for (int i = 1; i < HardModels.Count; i++)
+            {
+                var lastModel = HardModels[i - 1];
+                // Each chapter's first level requires the previous chapter's last level on
+                // the same difficulty. This is linked in sorted order.
+                HardModels[i].Acts[0].PreActDatas.Add(lastModel.Acts[lastModel.Acts.Length - 1]);
+            }
+            for (int i = 1; i < NormalModels.Count; i++)
+            {
+                var lastModel = NormalModels[i - 1];
+                NormalModels[i].Acts[0].PreActDatas.Add(lastModel.Acts[lastModel.Acts.Length - 1]);
+            }
             // h_1 <- n_1
             // h_2 <- n_2
             // h_3 <- n_3 ...
