@@ -228,9 +228,10 @@ namespace DalneLio.Px
 			if(responseInfo.IsSuccess)
 			{
 				_isUnlock = true;
-				// The shard item is cloned so the amount charged is the template's own amount, and
+				// The shard item is cloned so the amount charged is the configured unlock cost, and
 				// the template item itself is never modified.
 				ItemModel shard = (ItemModel)NeedShard.Clone();
+				shard.Amount = UnlockNeedShardNum;
 				PlayerModel.Instance.ArticleCost(shard, "解锁超级武器");
 			}
 			callBack.SafeInvoke(responseInfo);
