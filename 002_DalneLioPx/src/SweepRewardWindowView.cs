@@ -35,6 +35,7 @@ namespace DalneLio.Px
         private float _itemPanelHeight;
 
         private Action _callBack;
+        private bool _isClosing;
 
         /// <summary>
         /// Spawns the window scaled to zero; Init's tween scales the foreground in. heroDatas is
@@ -97,6 +98,7 @@ namespace DalneLio.Px
             // The "nothing gained" text shows only when there is neither player info nor any item.
             TagText.gameObject.SetActive(!hasPlayerInfo && !hasItem);
             _callBack = callBack;
+            _isClosing = false;
 
             BackAnimation.DOFade(0.8f, 0.2f);
 
@@ -133,6 +135,8 @@ namespace DalneLio.Px
 
         public void ShutView()
         {
+            if (_isClosing) return;
+            _isClosing = true;
             Destroy(BackAnimation.gameObject.GetComponent<Button>());
             // Level-up is reported before the close animation, so the level-up screen can follow
             // this window.
