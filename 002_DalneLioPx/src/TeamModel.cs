@@ -95,14 +95,14 @@ namespace DalneLio.Px
         }
 
         /// <summary>
-        /// Fills the display slot matching the first empty battle position; does nothing when all
+        /// Fills the first empty display slot; does nothing when all
         /// positions are taken.
         /// </summary>
         public void AddHeroById(int id)
         {
             for (int i = 0; i < HeroPortraits.Count; i++)
             {
-                if (_herosPos[i] == null)
+                if (HeroPortraits[i] == null && System.Array.IndexOf(_herosPos, null) >= 0)
                 {
                     SetPortraitWithId(i, id);
                     break;
