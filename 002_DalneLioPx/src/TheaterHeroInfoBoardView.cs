@@ -88,22 +88,25 @@ namespace DalneLio.Px
 
 
             var cg = gameObject.GetComponent<CanvasGroup>();
-            // Needs _heroGraphic to be loaded and to carry a SkeletonAnimation, or the fade lambda
-            // fails.
-            SkeletonAnimation ani = _heroGraphic.GetComponent<SkeletonAnimation>();
+            // The skeleton fade is skipped when _heroGraphic is not loaded or carries no
+            // SkeletonAnimation.
+            SkeletonAnimation ani = _heroGraphic != null ? _heroGraphic.GetComponent<SkeletonAnimation>() : null;
             DOTween.To(() => { return cg.alpha; }, x =>
             {
                 cg.alpha = x;
                 // The Spine skeleton fades with the CanvasGroup, since canvas alpha does not reach
                 // the mesh.
-                ani.skeleton.SetColor(new Color(1f, 1f, 1f, x));
+                if (ani != null)
+                {
+                    ani.skeleton.SetColor(new Color(1f, 1f, 1f, x));
+                }
             }, 0, 0.3f).SetEase(Ease.Linear).OnComplete(delegate()
             {
                 if (_heroGraphic != null)
                 {
                     Destroy(_heroGraphic);
-                    isShowing = false;
                 }
+                isShowing = false;
                     gameObject.SetActive(false);
                 // Alpha goes back to 1 after hiding so the next show starts opaque.
                 cg.alpha = 1;
