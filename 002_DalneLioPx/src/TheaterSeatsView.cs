@@ -29,6 +29,7 @@ namespace DalneLio.Px
         private int _heroCount = 10; //测试用
         private float _startSwipPos;
         private float _startSwipTime;
+        private int _lastSwipeFrame = -1;
 
         void UnityEngine.EventSystems.IBeginDragHandler.OnBeginDrag(UnityEngine.EventSystems.PointerEventData eventData)
         {
@@ -37,6 +38,10 @@ namespace DalneLio.Px
 
         void UnityEngine.EventSystems.IEndDragHandler.OnEndDrag(UnityEngine.EventSystems.PointerEventData eventData)
         {
+            if (!TheaterView.Instance.IsCanSweep)
+            {
+                return;
+            }
             if (eventData.position.x - _startSwipPos > 0)
             {
                 On_Swipe(EasyTouch.SwipeDirection.Right);
@@ -176,6 +181,11 @@ namespace DalneLio.Px
             {
                 return;
             }
+            if (_lastSwipeFrame == Time.frameCount)
+            {
+                return;
+            }
+            _lastSwipeFrame = Time.frameCount;
             switch (direction)
             {
                 case EasyTouch.SwipeDirection.Left:
@@ -234,7 +244,7 @@ namespace DalneLio.Px
         void Update()
         {
             // The mouse is checked directly as well as through the drag interfaces, so one gesture
-            // can raise On_Swipe twice. The clamp keeps the page index in range when that happens.
+            // can raise On_Swipe twice. On_Swipe acts only once per frame, so one page is turned.
             if (Input.GetMouseButtonDown(0))
             {
                 _startSwipPos = Input.mousePosition.x;
