@@ -138,8 +138,8 @@ namespace DalneLio.Px
             }
             if (frameAction != null)
             {
-                // Days never change inside the loop, so the format chosen here holds for the whole
-                // run, and a multi-day timer keeps its day count while the hours run down.
+                // The format follows the current day count, so a multi-day timer switches format
+                // once its days run down to zero.
                 if (days == 0)
                     frameAction(String.Format(TxtConst.Instance.CountdownChinese1, hours, label, minutes, seconds));
                 else if (hours == 0 && days == 0)
@@ -151,11 +151,11 @@ namespace DalneLio.Px
             {
                 displayText.text = String.Format(TxtConst.Instance.CountdownChinese3, label, days, hours, minutes, seconds);
             }
-            // Only hours, minutes and seconds are decremented; the loop ends once they reach zero
-            // even if days were above zero.
+            // Days are borrowed into the hours as they run out; the loop ends once every field,
+            // days included, reaches zero.
             while (hours >= 0 && minutes >= 0 && seconds >= 0)
             {
-                if (hours == 0 && minutes == 0 && seconds == 0)
+                if (days == 0 && hours == 0 && minutes == 0 && seconds == 0)
                 {
                     if (completeAction != null)
                         completeAction();
@@ -173,7 +173,12 @@ namespace DalneLio.Px
                         hours--;
                         minutes = 59;
 
-                        if (hours < 0)
+                        if (hours < 0 && days > 0)
+                        {
+                            days--;
+                            hours = 23;
+                        }
+                        else if (hours < 0)
                         {
                             hours = 0;
                             minutes = 0;
@@ -263,7 +268,7 @@ namespace DalneLio.Px
             // frameAction.
             while (hours >= 0 && minutes >= 0 && seconds >= 0)
             {
-                if (hours == 0 && minutes == 0 && seconds == 0)
+                if (days == 0 && hours == 0 && minutes == 0 && seconds == 0)
                 {
                     if (completeAction != null)
                         completeAction();
@@ -281,7 +286,12 @@ namespace DalneLio.Px
                         hours--;
                         minutes = 59;
 
-                        if (hours < 0)
+                        if (hours < 0 && days > 0)
+                        {
+                            days--;
+                            hours = 23;
+                        }
+                        else if (hours < 0)
                         {
                             hours = 0;
                             minutes = 0;
@@ -539,9 +549,9 @@ namespace DalneLio.Px
             //定义DateTime时间  
             DateTime dt = DateTime.MinValue;
             //Unix时间戳格式  
-            dt = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1)).AddSeconds(timeStamp);
-            // The 1970 origin is turned to local time before the seconds are added, so the result
-            // is in the device's time zone.
+            dt = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1).AddSeconds(timeStamp));
+            // The seconds are added to the 1970 origin before it is turned to local time, so the
+            // result uses the device's offset at that moment.
             return dt;
         }
 
