@@ -513,7 +513,9 @@ namespace DalneLio.Px
             }
             countdownTime = TimeUtility.CountdownChinese2(remainTime, tips, () => //全国限时任务总活动倒计时
             {
-                DailyTaskView.Instance.UpdateView();
+                BuyNode.SetActive(false);
+                FinishGo.SetActive(true);
+                Bg2Go.SetActive(false);
             }, (t1) =>
             {
                 // The countdown text is split at the day marker: the part before it goes in the
