@@ -7,7 +7,7 @@ namespace DalneLio.Px
     {
         /// <summary>
         /// Holds the open pop-up; WarningTips and ErrorTips are blocked while it is still set and
-        /// not destroyed, even if Hide has made it inactive.
+        /// not destroyed. Hide makes it inactive and clears it.
         /// </summary>
         private static GameObject oldGameObject;
 
@@ -59,6 +59,7 @@ namespace DalneLio.Px
             if (oldGameObject)
             {
                 oldGameObject.SetActive(false);
+                oldGameObject = null;
             }
         }
     }
