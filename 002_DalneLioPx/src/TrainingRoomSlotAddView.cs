@@ -43,7 +43,7 @@ namespace DalneLio.Px
             {
                 Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn, 0);
                 // The collider stays off until the confirm window or the hero picker calls back,
-                // so a second tap cannot start a second request.
+                // or at once when the picker cannot open, so a second tap cannot start a second request.
                 this._collider.enabled = false;
                 if (this._isOpened)
                 {
@@ -94,6 +94,10 @@ namespace DalneLio.Px
                 // The empty exclude list means no hero is filtered out here, unlike the picker
                 // opened from a training slot.
                 Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam, SelectTeamRootView.CreateParam(status1, statusArray2, rules1, callBack, new int[0], 1, false, false, ScriptLocalization.Get("View-Training/SelectTeamSaveBtnText"), false));
+            }
+            else
+            {
+                this._collider.enabled = true;
             }
         }
 
