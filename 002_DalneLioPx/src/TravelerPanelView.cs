@@ -19,10 +19,11 @@ namespace DalneLio.Px
             chuanglianObj.SetActive(true);
             chuanglianObj.GetComponent<SkeletonAnimation>().loop = false;
             chuanglianObj.GetComponent<SkeletonAnimation>().AnimationName = "dakai";
-            animaEnd = delegate(AnimationState state, int index) {
+            AnimationState.StartEndDelegate openEnd = null;
+            animaEnd = openEnd = delegate(AnimationState state, int index) {
                 // Unsubscribing first keeps the handler from firing on later animations of the
                 // same skeleton.
-                state.End -= animaEnd;
+                state.End -= openEnd;
                 chuanglianObj.SetActive(false);
                 if(FuncCallBack != null)
                 {
@@ -40,7 +41,7 @@ namespace DalneLio.Px
             chuanglianObj.SetActive(true);
             chuanglianObj.GetComponent<SkeletonAnimation>().loop = false;
             chuanglianObj.GetComponent<SkeletonAnimation>().AnimationName = "guan";
-            // Overwrites animaEnd; a still-pending open handler can then no longer remove itself.
+            // Overwrites animaEnd; a still-pending open handler removes itself through its own reference.
             animaEnd = delegate (AnimationState state, int index) {
                 state.End -= animaEnd;
                 if (FuncCallBack != null)
