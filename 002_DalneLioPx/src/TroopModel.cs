@@ -543,8 +543,9 @@ namespace DalneLio.Px
             }
             else
             {
-                // On failure the callback is never called, so callers waiting on it get no answer.
+                // On failure the callback receives the error response and a default battle event.
                 Debug.ModelLog(new object[] { "Error TroopFight " + TroopFightMessage.Cmd });
+                callBack(new ResponseInfo(TroopFightMessage), default(BattleEvents));
             }
         }
 
