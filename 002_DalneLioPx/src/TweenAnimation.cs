@@ -86,9 +86,9 @@ namespace DalneLio.Px
 
         public static void Size2Fill(Transform obj, float duration = 0.5f, DG.Tweening.TweenCallback funcAction = null)
         {
-            // From() makes the object jump to scale 1 and tween back to the scale it had, so it
-            // only grows if it was shrunk first.
-            obj.DOScale(new Vector3(1, 1, 1), duration).From().OnComplete(funcAction);
+            // Tweens the object from the scale it has up to scale 1, so it grows if it was
+            // shrunk first.
+            obj.DOScale(new Vector3(1, 1, 1), duration).OnComplete(funcAction);
         }
         #endregion
         #region fade
