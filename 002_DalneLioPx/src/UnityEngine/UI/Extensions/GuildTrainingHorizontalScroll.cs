@@ -298,6 +298,10 @@ namespace UnityEngine.UI.Extensions
             {
                 NextButton.SetActive(true);
             }
+            if (!PrevButton)
+            {
+                return;
+            }
             if (cur <= 0)
             {
                 PrevButton.SetActive(false);
@@ -464,6 +468,13 @@ namespace UnityEngine.UI.Extensions
                         else
                         {
                             PrevScreenCommand();
+                        }
+                        if (!_lerp)
+                        {
+                            _lerp = true;
+                            _lerp_target = FindClosestFrom(_screensContainer.localPosition, _positions);
+                            _currentScreen = GetPageforPosition(_lerp_target);
+                            DoTweenMove(_lerp_target, noChangePageMoveTime, noChangePageMoveType);
                         }
                     }
                     else
