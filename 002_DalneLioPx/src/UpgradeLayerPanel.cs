@@ -75,11 +75,12 @@ namespace DalneLio.Px
         {
             if (itemUseNums.Count>0)
             {
-                myHeroModel.HeroExpUp(itemUseNums.Keys.ToList(), itemUseNums.Values.ToList(), (bool isSuccess, string tips) =>
+                var itemIds = itemUseNums.Keys.ToList();
+                var itemNums = itemUseNums.Values.ToList();
+                // The batch is cleared when it is sent, so uses made before the reply start a new batch.
+                itemUseNums.Clear();
+                myHeroModel.HeroExpUp(itemIds, itemNums, (bool isSuccess, string tips) =>
                 {
-                    // The batch is cleared only inside the callback, so a second flush that runs
-                    // before the reply would send the same counts again.
-                    itemUseNums.Clear();
                     // The head list shows a provisional level during animation; reset it to the
                     // model's level after the batch returns.
                     myCharacterAttributeView.roleHeadItemListView.SetSelectRoleHeadItemFakeLevel(myHeroModel.HeroData.Level);
