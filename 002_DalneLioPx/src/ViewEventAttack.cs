@@ -102,7 +102,7 @@ namespace DalneLio.Px
             attckDele = (state, trackIndex) =>
                 {
                     tempAnima.state.End -= attckDele;
-                    AnimationToIdle(AttackRole);
+                    tempAnima.StartCoroutine(AnimationToIdle(AttackRole));
                     Debug.Log("----------------------------- Run : 运行了 ViewEventAttack  End");
                     Next();
                     Clear();
