@@ -25,19 +25,23 @@ namespace DalneLio.Px
 
             // The hint is removed as soon as collecting starts. The event itself ends only on
             // GotStarcraftChest.
-            SingletonBase<GlobalMessage>.Instance.StartCollectStarcraftChest.AddListener(() =>
-            {
-                if (_tut != null)
-                {
-                    GameObject.Destroy(_tut.gameObject);
-                    _tut = null;
-                }
-            });
+            SingletonBase<GlobalMessage>.Instance.StartCollectStarcraftChest.AddListener(HideTut);
             SingletonBase<GlobalMessage>.Instance.GotStarcraftChest.AddListener(Done);
+        }
+
+        private void HideTut()
+        {
+            if (_tut != null)
+            {
+                GameObject.Destroy(_tut.gameObject);
+                _tut = null;
+            }
         }
 
         private void Done()
         {
+            SingletonBase<GlobalMessage>.Instance.StartCollectStarcraftChest.RemoveListener(HideTut);
+            SingletonBase<GlobalMessage>.Instance.GotStarcraftChest.RemoveListener(Done);
             Debug.Log(GetType().Name + "事件结束");
             Next();
             Clear();
