@@ -44,17 +44,16 @@ namespace DalneLio.Px
             set
             {
                 var progress = value;
-                // Level is read back through the property, so each step below can raise the change
-                // event on its own.
+                // Steps below write the backing field, so the change event is raised once after
+                // the loop.
                 var preLevel = Level;
                 // Progress is cumulative and is not reduced on level-up. The loop stops at
                 // LevelMax even when progress exceeds the last threshold.
                 while (progress >= NeedProgress && Level < LevelMax)
                 {
-                    Level += 1;
+                    _level += 1;
                 }
-                // Each Level += 1 already raised the event, so listeners get the single-step
-                // changes and then one more covering the whole jump.
+                // Listeners get one change covering the whole jump.
                 if (preLevel != Level)
                 {
                     VipLevelChangedEvent.Invoke(preLevel, Level);
