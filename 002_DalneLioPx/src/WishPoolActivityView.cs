@@ -434,9 +434,9 @@ namespace DalneLio.Px
                         _selectDetailItemPrefab).GetComponent<ActivityWishPoolItemView>();
 
                 itemView.Init(_activityDatas[i], posIndex, OnClickSelectReward);
-                // Ends as the offset of the last row, cellSize.y times (count minus 1), not the
-                // full list height.
-                alignHeight = _listRoot.cellSize.y * i;
+                // Ends as the full list height: every row, the spacing between rows and the
+                // padding.
+                alignHeight = GetListHeight(i + 1);
                 _listRoot.CalculateLayoutInputVertical();
             }
             alignment.enabled = true;
@@ -455,6 +455,16 @@ namespace DalneLio.Px
                 // scroll rect to clamp it.
                 scrollRectSize.localPosition = new Vector3(scrollRectSize.localPosition.x, -10000);
             }
+        }
+
+        float GetListHeight(int count)
+        {
+            var width = ((RectTransform)_listRoot.transform).rect.width;
+            int columns = _listRoot.constraint == GridLayoutGroup.Constraint.FixedColumnCount
+                ? _listRoot.constraintCount
+                : Mathf.Max(1, Mathf.FloorToInt((width - _listRoot.padding.horizontal + _listRoot.spacing.x + 0.001f) / (_listRoot.cellSize.x + _listRoot.spacing.x)));
+            int rows = Mathf.CeilToInt(count / (float)Mathf.Max(1, columns));
+            return _listRoot.padding.vertical + rows * _listRoot.cellSize.y + Mathf.Max(0, rows - 1) * _listRoot.spacing.y;
         }
 
         void OnClickSelectReward(int index, int rewardId)

@@ -10,6 +10,8 @@ namespace UnityEngine.UI
         public int right { get; set; }
         public int top { get; set; }
         public int bottom { get; set; }
+        public int horizontal => left + right;
+        public int vertical => top + bottom;
     }
 
     public abstract class LayoutGroup : UIBehaviour
@@ -32,6 +34,7 @@ namespace UnityEngine.UI
         public Vector2 cellSize { get; set; } = new Vector2(100, 100);
         public Vector2 spacing { get; set; }
         public Constraint constraint { get; set; }
+        public int constraintCount { get; set; } = 2;
     }
 
     public class LayoutElement : UIBehaviour, ILayoutElement
