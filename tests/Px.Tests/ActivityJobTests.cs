@@ -82,6 +82,55 @@ namespace Px.Tests
             }
             finally { f.BackHome(); }
         }
+
+        // Job 36, the five-day recharge: today's 60 paid from its go-charge button (payments let through by the test) makes
+        // today's reward claimable in the same session, and it is taken.
+        [Fact]
+        public void Job36_FiveDayRechargeTodaysRewardIsTakenAfterTodaysPayment()
+        {
+            const string Charge = "GeneralRoot(Clone)/ChargeRoot(Clone)/", Five = Window + "_detailAddRoot/Activity_Group_114(Clone)/";
+            int mark = f.Mark;
+            try
+            {
+                f.Shown(() => f.Click(GameFixture.Tiles + "Activity"), o => o.Contains("view: " + Window.TrimEnd('/') + " (ActivityView)"));
+                f.Must(() => f.Game.Texts(Window + "_listRoot").Any(t => t.text == "Five-day recharge"), 10);
+                f.Click(Tab("Five-day recharge"));
+                if (f.Game.Buttons().Contains(Five + "GotoChargeButton"))
+                {
+                    f.Click(Five + "GotoChargeButton");
+                    var products = f.State.Rows("pay").Where(r => State.Int(r, "type") == 1).Select(r => r.GetProperty("productId").GetString()).OrderBy(p => p, StringComparer.Ordinal).ToList();
+                    int i = products.IndexOf("diamond_60");
+                    lock (f.State.Sync) f.State.PaymentsAccepted = true;
+                    AndroidInAppPurchaseManager.PaidByTest = true;
+                    try
+                    {
+                        f.Click(Charge + "_chargeWindowGo/_listRoot/_chargeItemPrefab(Clone)" + (i == 0 ? "" : "#" + (i + 1)));
+                        f.Shown(() => f.Click(Charge + "BluePaySelectPanel(Clone)/_scrollVeiwParentTransform/_scrollViewGo(Clone)/_content/_itemGo(Clone)", 2),
+                            o => o.Any(l => l.StartsWith("text: NoticeTextView: " + TxtConst.Instance.DiamondPayArrive)), 20);
+                    }
+                    finally
+                    {
+                        AndroidInAppPurchaseManager.PaidByTest = false;
+                        lock (f.State.Sync) f.State.PaymentsAccepted = false;
+                    }
+                    f.Click(Charge + "BluePaySelectPanel(Clone)/_backBtn");
+                    if (f.Game.Buttons().Contains(GlobalDialogPannel.Instance.name + "/_panel/_confirmBtn")) f.Click(GlobalDialogPannel.Instance.name + "/_panel/_confirmBtn");
+                    // Back on the activities, listed again by their pull.
+                    f.Click(Charge + "BtClose", 2);
+                    f.Must(() => f.Game.Texts(Window + "_listRoot").Any(t => t.text == "Five-day recharge"), 10);
+                    f.Click(Tab("Five-day recharge"));
+                }
+                // The client counted the payment: today's reward is there to take, not the go-charge button.
+                f.Must(() => f.Game.Buttons().Contains(Five + "GetRewardButton"), 5);
+                Assert.DoesNotContain(Five + "GotoChargeButton", f.Game.Buttons());
+                f.Shown(() => f.Click(Five + "GetRewardButton"), o => o.Contains("view: " + Reward.TrimEnd('/') + " (RewardWindowView)"));
+                lock (f.State.Sync) Assert.True(f.Account.Role.ActivityData.TlpDataList.Single(t => t.Type == 114).Got);
+                f.Click(Reward + "CloseButton");
+                f.Click(Window + "BtClose", 2);
+                f.NoExceptionSince(mark);
+            }
+            finally { f.BackHome(); }
+        }
     }
 
     [Collection("Game")]
