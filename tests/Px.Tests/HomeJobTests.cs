@@ -155,6 +155,8 @@ namespace Px.Tests
                 var order = PlayerModel.Instance.PlayerCorps.GetHerosPos();
                 int last = order.FindLastIndex(id => id >= 0);
                 f.Shown(() => f.Click(Strongest + "BattleArrayButton", 0), o => o.Any(l => l.EndsWith("(BattleArrayRootView)")));
+                // A drag let go off the places leaves the order as it was.
+                Assert.True(f.Game.Drag(Array + "Pos" + last, Array + "_NumText"));
                 Assert.True(f.Game.Drag(Array + "Pos" + last, Array + "Pos0"));
                 f.Click(Array + "_ConfirmButton");
                 lock (f.State.Sync) Assert.Equal(order[last], f.Account.Role.Heros.TeamPosList[0]);
