@@ -145,6 +145,12 @@ namespace Px.Tests
                 f.Click(View + "_itemParent/_itemPrefab(Clone)#2/_storeReviewButton");
                 f.Shown(() => f.Click(Store + "_itemsParent/_itemPrefab(Clone)/_button"), o => Tip(o, TxtConst.Instance.ResourceFightBuyLimitInfo));
                 f.Click(Store + "closeButton");
+                // The ranking (the guilds shown), and back: the shops' bosses idle again.
+                string rank = "GeneralRoot(Clone)/ActivityScoreRankUICanvas(Clone)/";
+                f.Click(View + "_rankingButton");
+                f.Must(() => f.Texts(rank + "NumText") == fought.Score.ToString(), 5);
+                f.Click(rank + "CloseButton");
+                f.Must(() => f.Game.Buttons().Contains(View + "CloseBtn"), 5);
                 f.Click(View + "CloseBtn");
                 f.NoExceptionSince(mark);
             }
