@@ -573,6 +573,8 @@ namespace Px.Tests
                 Ensure();
                 GameServer.GuildMatch.Clock = DateTime.UtcNow.Date.AddHours(10) - DateTime.UtcNow;
                 Open("Match");
+                // The sign-up phase shows the countdown to the next race.
+                f.Must(() => f.Texts(View + "nextRaceTipsObj") == TxtConst.Instance.GuildMatchNextRaceTimeTips, 5);
                 f.Shown(() => Click(View + "_StoreButton", 0), o => o.Any(l => l.EndsWith("(GuildMatchExchangeDialog)")));
                 Assert.Equal("0", f.Texts(Dialogs + "GuildMatchExchangeDialog(Clone)/PropsRemainNumText"));
                 Assert.Equal(TOResults.FORBIDDEN, steward.Refused(TOCmds.GUILD_MATCH_BUY, TOGuildMatchBuyReq.CreateBuilder().SetId(1).Build()));
