@@ -77,7 +77,7 @@ namespace GameServer
                     TOMission now = e.Role.Missions.MissionsList.First(m => m.Type == req.Type);
                     var stars = now.StarsList.ToList();
                     while (stars.Count <= req.Difficulty) stars.Add(0);
-                    stars[req.Difficulty] = b.Star;
+                    stars[req.Difficulty] |= b.Star;
                     Used(e, now.ToBuilder().ClearStars().AddRangeStars(stars).Build());
                     return Fought.Articles(row, "rewards");
                 });
