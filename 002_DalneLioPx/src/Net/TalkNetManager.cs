@@ -417,8 +417,15 @@ namespace DalneLio.Px.Net
 
         private void OnEndConnect(IAsyncResult ar)
         {
-            if (_socket != null)
-                _socket.EndConnect(ar);
+            try
+            {
+                if (_socket != null)
+                    _socket.EndConnect(ar);
+            }
+            catch (Exception e)
+            {
+                Debug.LogError("_socket.EndConnect Exception:" + e.Message);
+            }
         }
 
         private IEnumerator StartConnect(string host, int port,
