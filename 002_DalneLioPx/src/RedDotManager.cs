@@ -435,9 +435,9 @@ namespace DalneLio.Px
             for (int i = 0; i < data.RequiredItemModels.Length; i++)
             {
                 // Needs at least one required item in the bag and a truth level below the last
-                // template; e.g. with 5 templates level 4 is the cap.
+                // template's; e.g. with 5 templates level 5 is the cap.
                 if (DalneLio.Px.Item.BagModel.Instance.GetItem(data.RequiredItemModels[i].Id, ItemType.HollyWood).Amount > 0
-                    && data.TruthLevel < TemplateCenter.Instance.HollywoodLevelTemplates.Count - 1)
+                    && data.TruthLevel < TemplateCenter.Instance.HollywoodLevelTemplates.Count)
                 {
                     return true;
                 }
