@@ -147,6 +147,7 @@ namespace DalneLio.Px
             if (_model.LastChallengeTimes<=0)
             {
                 m_AllowAdd.gameObject.SetActive(true);
+                m_AllowAdd.onClick.RemoveListener(OnAllowAddBtClick);
                 m_AllowAdd.onClick.AddListener(OnAllowAddBtClick);
             }
             else
