@@ -107,6 +107,7 @@ namespace DalneLio.Px
 
         public override void OnResume(UnityAction callback)
         {
+            callback();
         }
 
         void OnSpawned()

@@ -342,6 +342,7 @@ namespace DalneLio.Px.PhoneBoothView
             {
                 phoneBoothDrawRewardsBrowseDialog.GetComponent<PhoneBoothDrawRewardsBrowse>().UpdateView();
             }
+            callback();
         }
 
         public override void OnClose(UnityEngine.Events.UnityAction callback)
