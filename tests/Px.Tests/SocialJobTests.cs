@@ -173,6 +173,41 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
+        // The full window lists each of a channel's messages once, also past 49 of them (ten other roles send five rounds).
+        [Fact]
+        public void ChatFullWindowShowsEachOfManyWorldMessagesOnce()
+        {
+            var talkers = Enumerable.Range(0, 10).Select(i => new Talker(f, "W" + i + f.Id)).ToList();
+            string tag = Tag;
+            var sent = new List<string>();
+            try
+            {
+                for (int round = 0; round < 5; round++)
+                {
+                    // One message a role and second (the client keeps one message a role and second).
+                    long second = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    foreach (var t in talkers)
+                    {
+                        sent.Add("Row " + tag + " " + sent.Count);
+                        t.Send(TKCmds.SendReq, TKMsgSendReq.Msg, TKMsgSendReq.CreateBuilder().SetChannel(TKChannel.TK_CHN_WOLRD).SetText(sent[^1]).SetPortrait(0).SetVip(0).BuildPartial());
+                    }
+                    Assert.True(SpinWait.SpinUntil(() => DateTimeOffset.UtcNow.ToUnixTimeSeconds() > second + 1, 5000));
+                }
+                f.Must(() => sent.All(s => ChatModel.Instance.WorldTalks.Any(t => t.Text == s)), 10);
+                var refresher = ChatView.Instance.ChatFullWindow.GetComponent<ScrollViewRefresher>();
+                f.Shown(() => f.Game.Tap(Chat + "WorldMiniWindowPanel/openFullChatButton"), o => o.Contains("view: " + Full.TrimEnd('/') + " (ChatFullView)"));
+                f.Must(() => !refresher.IsLoading && refresher.GetContainerTR.childCount == ChatModel.Instance.WorldTalks.Count, 20);
+                var shown = f.Game.Texts(Full + "containerRT").Select(t => t.text).ToList();
+                foreach (string s in sent) Assert.True(shown.Count(t => t == s) == 1, s + " shown " + shown.Count(t => t == s) + " times");
+            }
+            finally
+            {
+                if (ChatView.Instance.ChatFullWindow.gameObject.activeSelf) f.Click(Full + "closeButton", 2);
+                talkers.ForEach(t => t.Dispose());
+                f.BackHome();
+            }
+        }
+
         [Fact]
         public void ChatGuildMessagesReachOnlyTheGuildsMembers()
         {
