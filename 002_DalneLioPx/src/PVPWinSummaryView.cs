@@ -120,14 +120,14 @@ namespace DalneLio.Px
             isLock = false;
             // Mask opens over 0.35 s, the title scales in, then at 1.8 s it fades for 0.3 s and
             // the foreground appears.
-            DOTween.Sequence().Append(DOTween.To(() => mask.sizeDelta, r => mask.sizeDelta = r, new Vector2(1920f, 1135f), 0.35f)).InsertCallback(0.35f, () =>
+            DOTween.Sequence().SetTarget(gameObject).Append(DOTween.To(() => mask.sizeDelta, r => mask.sizeDelta = r, new Vector2(1920f, 1135f), 0.35f)).InsertCallback(0.35f, () =>
             {
                 winImage.gameObject.SetActive(true);
-                winImage.transform.DOScale(new Vector3(1, 1, 1), 0.3f);
+                winImage.transform.DOScale(new Vector3(1, 1, 1), 0.3f).SetTarget(gameObject);
             }).InsertCallback(1.8f, () =>
             {
-                loadingImage.DOFade(0, 0.3f);
-                winImage.DOFade(0, 0.3f).OnComplete(() =>
+                loadingImage.DOFade(0, 0.3f).SetTarget(gameObject);
+                winImage.DOFade(0, 0.3f).SetTarget(gameObject).OnComplete(() =>
                 {
                     foreGround.gameObject.SetActive(true);
                     foreGround.transform.localPosition = Vector3.zero;
