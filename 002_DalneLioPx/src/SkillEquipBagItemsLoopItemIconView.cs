@@ -26,6 +26,10 @@ namespace DalneLio.Px
             SkillEquipBagView._changeItemEvent.AddListener(ChangeItemAction);
         }
 
+        void OnDestroy() {
+            SkillEquipBagView._changeItemEvent.RemoveListener(ChangeItemAction);
+        }
+
         void MyBtn_Click() {
                 Singleton<SoundManager>.Instance.Play (SoundManager.SoundType.ButtonIn);
             SkillEquipBagView._changeItemEvent.Invoke(_itemModel);
