@@ -23,6 +23,11 @@ namespace DalneLio.Px
 			// selection frame on all visible icons.
 			BagRootView._changeItemEvent.AddListener(this.ChangeItemAction);
 		}
+
+		void OnDestroy()
+		{
+			BagRootView._changeItemEvent.RemoveListener(this.ChangeItemAction);
+		}
 		#endregion
 
 		private void MyBtn_Click()
