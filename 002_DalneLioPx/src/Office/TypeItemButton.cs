@@ -22,6 +22,11 @@ namespace DalneLio.Px.Office
             SelectItemEvent.AddListener(OnSelectItem);
         }
 
+        void OnDestroy()
+        {
+            SelectItemEvent.RemoveListener(OnSelectItem);
+        }
+
         public void InitTypeItemButton(int characterT, Sprite typeSprite, string typeName)
         {
             // This adds the listener again on each call, so initialising a button twice makes one
