@@ -124,6 +124,8 @@ namespace DalneLio.Px.Guild
             {
                 if (responseInfo.Status == RequestStatus.SUCCESS)
                 {
+                    if (dialog == null)
+                        return;
                     dialog.GetComponent<GuildMemberDetailsDialog>().InitView(memberData, summaryData, guildModel, closeCallBack);
                 }
                 else
