@@ -644,10 +644,16 @@ namespace Px.Tests
                 Assert.Null(Worn(hero, 0));
                 f.Shown(() => f.Click(Root + "ReplacePanelParent/replacePanel(Clone)/slots/0/MyButton"), o => o.Contains("view: " + SBag.TrimEnd('/') + " (SkillEquipBagView)"));
                 Assert.Equal("Legend's Visor", f.Texts(SBag + "_LoppScrollRect/content/Item_0/icons/0/_ItemIcon/_infoName"));
-                f.Click(SBag + "_LoppScrollRect/content/Item_0/icons/0/_MyBtn");
+                // With the bag's "hide used" on, the visor leaves the list once it is worn.
+                int Listed() => f.Game.Find(SBag + "_normalNode") != null ? f.Game.Texts(SBag + "_LoppScrollRect/content").Count(t => t.path.EndsWith("/_ItemIcon/_infoName")) : 0;
+                f.Click(SBag + "_isHideUsedIcon");
+                int listed = Listed();
+                f.Click(Holding(SBag + "_LoppScrollRect/content", "Legend's Visor", "_ItemIcon/_infoName") + "/_MyBtn");
                 f.Click(SBag + "SkillEquipItemInfoDialog(Clone)/DoEquipBtn");
                 f.Must(() => Worn(hero, 0) != null && HeroManagerModel.Instance.GetHeroModelById(hero).HeroData.SkillEquipSlotsManager.Slots[0] != null, 10);
                 Assert.Equal(pieces, f.Account.Role.Bag.TechEquipsCount);
+                Assert.Equal(listed - 1, Listed());
+                f.Click(SBag + "_isHideUsedIcon");
 
                 // Levelled to its quality's top (level 2), raised a quality for 3000 gold, levelled on with the last 100 gear exp.
                 f.Click(Panel + "replacePanel(Clone)/slots/0/MyButton");
