@@ -216,6 +216,10 @@ namespace DalneLio.Px
                 UnityAction<int> callBack = new UnityAction<int>(this.OnChooseFinish);
                 Singleton<GeneralView>.Instance.OpenNodeView(NodeViewEnum.SelectTeam, SelectTeamRootView.CreateParam(status1, statusArray2, rules1, callBack, list2.ToArray(), 1, false, false, ScriptLocalization.Get("View-Training/SelectTeamSaveBtnText"), false));
             }
+            else
+            {
+                this._collider.enabled = true;
+            }
         }
 
         private void OnChooseFinish(int heroIds)
