@@ -247,6 +247,13 @@ namespace Px.Tests
                 f.Shown(() => f.Click(Join + "_window/Boss0/_actContainerGO/_creatRoomButton"), o => o.Any(l => l.EndsWith("(CloneBattleRoomView)")));
                 Troops.Room room = Troops.Of(f.State, f.Account);
                 Assert.Equal((1, 0, f.Name), (room.Boss, room.Leader, Seat(0)));
+                // Alone in the room the fight is refused: each try shows the refusal's tip, and the button takes the next try.
+                for (int i = 0; i < 2; i++)
+                {
+                    f.Shown(() => f.Click(Room + "_startChallengeButton", 0), o => o.Contains("text: NoticeTextView: " + ErrorConst.ServerGeneralError));
+                    f.Click(GlobalDialogPannel.Instance.name + "/_panel/_confirmBtn");
+                    f.Game.Wait(3);
+                }
 
                 // One joins fast, one by the invite the leader sends to the world chat (a wrong key is refused): the room shows them.
                 b.Ask(TOCmds.TROOP_FAST_JOIN, TOTroopFastJoinReq.CreateBuilder().SetBossId(1).SetHeroId(1).Build());
