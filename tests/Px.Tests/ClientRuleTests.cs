@@ -60,5 +60,21 @@ namespace Px.Tests
             Assert.Equal(5, table.GetValue<ItemModel>(0, "one").Amount);
             Assert.Equal(9, table.GetValue<ItemModel>(0, "list").Amount);
         }
+
+        // A countdown of a day and more (an activity's) ends when its days have run out too, one second a step: 1 d 1 h 1 min 1 s is 90061 steps.
+        [Fact]
+        public void ADayLongCountdownEndsOnlyWhenItsDaysHaveRunOut()
+        {
+            foreach (var countdown in new System.Func<UnityEngine.Events.UnityAction, System.Collections.IEnumerator>[]
+                { done => TimeUtility.CountdownChinese(90061, null, "", done, null), done => TimeUtility.CountdownChinese2(90061, "", done, null) })
+            {
+                bool ended = false;
+                var run = countdown(() => ended = true);
+                int seconds = 0;
+                while (!ended && run.MoveNext()) seconds++;
+                Assert.True(ended);
+                Assert.Equal(90061, seconds);
+            }
+        }
     }
 }
