@@ -350,7 +350,7 @@ namespace com.garratia.trash {
     
     public override bool Equals(object obj) {
       NewActivity_4_Data other = obj as NewActivity_4_Data;
-      if ((object) other == null) return false;
+      if (other == null) return false;
       // A field counts as equal only when both sides agree on whether it is set and, if set, on
       // its value; an unset field never equals a field explicitly set to 0.
       if (hasDiamond != other.hasDiamond || (hasDiamond && !diamond_.Equals(other.diamond_))) return false;
