@@ -317,7 +317,7 @@ namespace com.garratia.trash {
       return new Builder();
     }
     public static Builder CreateBuilder(TORedPacketHistory prototype) {
-      return new Builder((TORedPacketHistory) prototype);
+      return new Builder(prototype);
     }
     
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
