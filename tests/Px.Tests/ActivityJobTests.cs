@@ -30,11 +30,11 @@ namespace Px.Tests
 
         bool Tip(List<string> output, string tip) => output.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(tip));
 
-        // Job 36: the activity window lists the open activities of its category (the festival opening on day 30 is not among
+        // The activity window lists the open activities of its category (the festival opening on day 30 is not among
         // them); a gift code is refused when wrong, gives its rewards once, then is refused as used; the level reward counts
         // the level (raised by a sweep, told by ACTIVITY_CHANGED) and gives its diamonds. (A tip shows while no other does.)
         [Fact]
-        public void Job36_ActivitiesListOpenOnesAndGiveRewardsOnceTheirConditionIsMet()
+        public void ActivitiesListOpenOnesAndGiveRewardsOnceTheirConditionIsMet()
         {
             int mark = f.Mark;
             try
@@ -83,10 +83,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 36, the five-day recharge: today's 60 paid from its go-charge button (payments let through by the test) makes
+        // The five-day recharge: today's 60 paid from its go-charge button (payments let through by the test) makes
         // today's reward claimable in the same session, and it is taken.
         [Fact]
-        public void Job36_FiveDayRechargeTodaysRewardIsTakenAfterTodaysPayment()
+        public void FiveDayRechargeTodaysRewardIsTakenAfterTodaysPayment()
         {
             const string Charge = "GeneralRoot(Clone)/ChargeRoot(Clone)/", Five = Window + "_detailAddRoot/Activity_Group_114(Clone)/";
             int mark = f.Mark;
@@ -148,11 +148,11 @@ namespace Px.Tests
 
         int Infos() => f.Game.Texts(Spy + "infos").Where(t => t.path.EndsWith("/_numText")).Sum(t => int.Parse(t.text));
 
-        // Job 37: the spy-on (entered with its event) draws a free info (kept with the score), resets its infos at their price
+        // The spy-on (entered with its event) draws a free info (kept with the score), resets its infos at their price
         // (refused with the tip once they are full) and ranks the role by score; the group buy refuses a bundle above the role's
         // VIP level, sells one, and the people who bought, pushed to the roles, unlock the next bundle. (A tip shows while no other does.)
         [Fact]
-        public void Job37_SpyOnDrawsResetsAndRanksAndTheGroupBuySellsAndUnlocksByThePeoplePushed()
+        public void SpyOnDrawsResetsAndRanksAndTheGroupBuySellsAndUnlocksByThePeoplePushed()
         {
             int mark = f.Mark;
             try
@@ -202,12 +202,12 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 37, the other kinds: magic change converts gold (chosen among the owned key items) into popcorn and, on its other tab,
+        // The other kinds: magic change converts gold (chosen among the owned key items) into popcorn and, on its other tab,
         // splits popcorn into gold; the total strike counts that gold on its gold tab (kept by the server) and refuses a score chest
         // the score doesn't reach; the secret table turns its wheel (the score kept) and gives the score reward reached; the support
         // draws with the value the diamond draws earned, or is refused with its tip without it. (A tip shows while no other does.)
         [Fact]
-        public void Job37_MagicChangeConvertsTheTotalStrikeCountsItTheSecretTableTurnsAndTheSupportDraws()
+        public void MagicChangeConvertsTheTotalStrikeCountsItTheSecretTableTurnsAndTheSupportDraws()
         {
             const string Magic = "GeneralRoot(Clone)/MagicChangeUICanvas(Clone)/", Strike = "GeneralRoot(Clone)/TotalStrikeUICanvas(Clone)/",
                 Table = "GeneralRoot(Clone)/SecretTableUICanvas(Clone)/", Tele = "GeneralRoot(Clone)/TeleSupportUICanvas(Clone)/",

@@ -1,4 +1,4 @@
-// The dungeons, the mission board, the challenge tower, the legendary challenge and the training room (jobs 20-23, 29), played
+// The dungeons, the mission board, the challenge tower, the legendary challenge and the training room, played
 // from Home in the shared boot; and the server's rules they rest on, asked by another role on its own connection.
 using System;
 using System.Collections.Generic;
@@ -52,7 +52,7 @@ namespace Px.Tests
         }
 
         [Fact]
-        public void Job21_MissionBoardFightsTwoMissionsAndCoolsDown()
+        public void MissionBoardFightsTwoMissionsAndCoolsDown()
         {
             try
             {
@@ -86,7 +86,7 @@ namespace Px.Tests
 
         /// <summary>A fight asked for on the connection, approved to its end; its checkout.</summary>
         [Fact]
-        public void Job20_DungeonActsFoughtForShardsUntilTicketsLack()
+        public void DungeonActsFoughtForShardsUntilTicketsLack()
         {
             const string Posters = Dungeon + "_dungeonsRoot/DungeonInfo(Clone)";
             try
@@ -119,7 +119,7 @@ namespace Px.Tests
         }
 
         [Fact]
-        public void Job22_TowerClimbedPastTwoBossesAndAChestWithItsStarReward()
+        public void TowerClimbedPastTwoBossesAndAChestWithItsStarReward()
         {
             const string Summary = "CombatRoot(Clone)/ChallengeWinRoot(Clone)/uiButton", Start = Floor + "_difficultChoose/Difficulty";
             try
@@ -170,7 +170,7 @@ namespace Px.Tests
         }
 
         [Fact]
-        public void Job23_LegendaryChallengeFoughtTwiceOnTheDaysDungeon()
+        public void LegendaryChallengeFoughtTwiceOnTheDaysDungeon()
         {
             try
             {
@@ -207,7 +207,7 @@ namespace Px.Tests
         }
 
         [Fact]
-        public void Job29_TrainingRoomShowsItsPositionsAndAsksBeforeOpeningOne()
+        public void TrainingRoomShowsItsPositionsAndAsksBeforeOpeningOne()
         {
             const string Room = "GeneralRoot(Clone)/TrainRoot(Clone)/", Slots = Room + "_scrollSnap/content/_roomPrefab(Clone)";
             string Slot(int position) => Slots + (position < 4 ? "" : "#2") + "/slot" + position % 4;

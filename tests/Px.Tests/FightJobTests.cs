@@ -1,4 +1,4 @@
-// Fights and the story (jobs 26, 18, 19), played from Home in the shared boot; and the server's fight and story rules they rest on.
+// Fights and the story, played from Home in the shared boot; and the server's fight and story rules they rest on.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -72,7 +72,7 @@ namespace Px.Tests
             f.Shown(() => f.Click(Theater + "StartButton"), o => o.Contains("scene: Combat"), 20);
         }
 
-        // Job 26: a story act fought through the Theater (a hero put in and taken out of its side bar) and the combat scene: the win
+        // A story act fought through the Theater (a hero put in and taken out of its side bar) and the combat scene: the win
         // summary shows the act's exp, gold and drops, its close goes back to the story map, and the server kept the play, the stars,
         // the gold and the popcorn spent. A second fight is given up from the pause window (open once the third act is passed): the
         // lose summary, back to the story, nothing spent.
@@ -167,7 +167,7 @@ namespace Px.Tests
             throw new Xunit.Sdk.XunitException("no elite act won with all stars");
         }
 
-        // Job 18: the story map: the intro act swept ten times (the exp, gold and drops in the sweep's window), an act's first-clear
+        // The story map: the intro act swept ten times (the exp, gold and drops in the sweep's window), an act's first-clear
         // chest and the chapter's first star chest claimed; the elite page: an elite act swept until its plays are used up, its
         // plays bought back for diamonds, used up again, and a sweep with neither plays nor resets left refused with the tip.
         [Fact]
@@ -244,7 +244,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 19: the task window's story tab lists the story tasks with their progress; the reached ones are claimed (the reward
+        // The task window's story tab lists the story tasks with their progress; the reached ones are claimed (the reward
         // window, the next task of that kind in the row's place), one not reached offers only its way there; the server counts the
         // claims of each kind and gives the rewards.
         [Fact]

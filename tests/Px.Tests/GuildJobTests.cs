@@ -92,7 +92,7 @@ namespace Px.Tests
         public void Dispose() => tcp.Close();
     }
 
-    /// <summary>Guild jobs 40–46, from Home through the guild's views, with other members acting over their own connections.</summary>
+    /// <summary>The guild's jobs, from Home through the guild's views, with other members acting over their own connections.</summary>
     [Collection("Game")]
     public class GuildJobTests
     {
@@ -201,7 +201,7 @@ namespace Px.Tests
         }
 
         [Fact]
-        public void Job40GuildCore()
+        public void GuildCore()
         {
             try
             {
@@ -296,10 +296,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 41: the training room: two positions opened (the first free, the second for its diamonds), the hero trained in the
+        // The training room: two positions opened (the first free, the second for its diamonds), the hero trained in the
         // first; the hero already training refused by the picker for the second; the exp of the time trained settled on reopening.
         [Fact]
-        public void Job41GuildTraining()
+        public void GuildTraining()
         {
             const string Room = "GeneralRoot(Clone)/GuildTrainRoomRoot(Clone)/", Picker = "GeneralRoot(Clone)/SelectTeamRoot(Clone)/";
             string Slot(int i) => Room + "_scrollSnap/content/_roomPrefab(Clone)/slot" + i + "/";
@@ -341,10 +341,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 42: field work: no team refused by the view; a hero picked for a slot; the quick team sent (a field work of the day); sped
+        // Field work: no team refused by the view; a hero picked for a slot; the quick team sent (a field work of the day); sped
         // up for the diamonds of the time left; the task's reward and the hero's share taken, the next task given.
         [Fact]
-        public void Job42GuildFieldWork()
+        public void GuildFieldWork()
         {
             const string View = "GeneralRoot(Clone)/GuildFieldWorkTeam(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
             int mark = f.Mark;
@@ -389,10 +389,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 43: the slots, without the reels' spin: the day's three plays (guild_slots_play_level), the first one's reels without a
+        // The slots, without the reels' spin: the day's three plays (guild_slots_play_level), the first one's reels without a
         // seven changed for free (the sevens kept), each taken for the reward of its sevens (guild_slots_reward); a fourth refused.
         [Fact]
-        public void Job43GuildSlots()
+        public void GuildSlots()
         {
             const string View = "GeneralRoot(Clone)/GuildSlotsRoot(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
             int Sevens() => f.Account.Role.GuildData.SlotsList.Count(x => x == 0);
@@ -431,11 +431,11 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 44: the guild's tasks: the research task, done by the members' research of the founding, its base reward taken; the
+        // The guild's tasks: the research task, done by the members' research of the founding, its base reward taken; the
         // leader's reward refused by the view until the leader gives the day's gift (the members told), then taken; a member takes its
         // base reward once.
         [Fact]
-        public void Job44GuildTasks()
+        public void GuildTasks()
         {
             const string View = "GeneralRoot(Clone)/GuildTaskView(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/";
             string Gift(int i, string button) => View + "guildTaskDetails/rewards/reward" + i + "/" + button;
@@ -470,10 +470,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 45: red packets: a member's diamond packet told on the guild's chat; a gold packet sent from the view (its diamonds taken,
+        // Red packets: a member's diamond packet told on the guild's chat; a gold packet sent from the view (its diamonds taken,
         // its coins given); the member's packet grabbed (not offered twice), its ranking; the member grabs ours, and is refused twice.
         [Fact]
-        public void Job45GuildRedPackets()
+        public void GuildRedPackets()
         {
             const string View = "GeneralRoot(Clone)/GuildGift(Clone)/", Reward = "GeneralRoot(Clone)/RewardWindow(Clone)/", Grab = View + "panels/grab/";
             const string Dialog = View + "SecondaryParent/GuildGiftSendGiftDialog(Clone)/", Ranking = View + "SecondaryParent/GuildGiftGiftRakingDialog(Clone)/";
@@ -558,11 +558,11 @@ namespace Px.Tests
             finally { m.ForEach(x => x.Dispose()); }
         }
 
-        // Job 46: the guild match, at ten of the match's clock (its sign-up phase, guild: matchSignUpEnd): the rewards (no coins: nothing to
+        // The guild match, at ten of the match's clock (its sign-up phase, guild: matchSignUpEnd): the rewards (no coins: nothing to
         // buy); the status: signing up with the default teams (the heroes of each kind), another member too, the teams' dialog; the
         // ranking with no match yet; yesterday's results refused (no match); after the sign-up phase a member is refused.
         [Fact]
-        public void Job46GuildMatch()
+        public void GuildMatch()
         {
             static int Coins(TORole r) => r.Bag.ItemsList.Where(x => x.Id == TOItems.GUILD_MATCH_COIN).Sum(x => x.Count);
             const string View = "GeneralRoot(Clone)/GuildMatch(Clone)/", Dialogs = View + "SecondaryParent/";

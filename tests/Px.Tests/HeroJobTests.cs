@@ -33,7 +33,7 @@ namespace Px.Tests
             f.Shown(() => f.Click(Team + "charactersView/Character" + id + "/itemButton"), o => o.Contains("view: " + Window.TrimEnd('/') + " (CharacterAttributeView)"));
         }
 
-        // Job 7: the office lists the heroes; a hero's level-up panel buys an exp potion with diamonds (too many are refused with the
+        // The office lists the heroes; a hero's level-up panel buys an exp potion with diamonds (too many are refused with the
         // tip), uses it, and the server keeps the hero's new exp and level as the panel shows them when the window closes; the hero's
         // details window.
         [Fact]
@@ -83,7 +83,7 @@ namespace Px.Tests
         }
     
 
-        // Job 9: a hero's equipment panel levels the jacket to its cap and raises its quality (the result window), levels the
+        // A hero's equipment panel levels the jacket to its cap and raises its quality (the result window), levels the
         // trousers; the next quality's materials are missing and refused with the tip. The server keeps levels, quality and gold.
         [Fact]
         public void EquipmentLevelsAndQualityUpAndMissingMaterialsAreRefused()
@@ -125,7 +125,7 @@ namespace Px.Tests
         }
     
 
-        // Job 7: the store sells hero shards and universal shards for diamonds; in the office the Rookie levels a skill, rises a
+        // The store sells hero shards and universal shards for diamonds; in the office the Rookie levels a skill, rises a
         // quality and a star with its shards (a universal shard exchange is refused while the shards are enough), exchanges universal
         // shards one and ten at a time (the ten capped at those held, none left is refused); the Veteran is fused from its shards. The server keeps each.
         [Fact]
@@ -214,7 +214,7 @@ namespace Px.Tests
             f.Click(Store + "closeButton", 2);
         }
 
-        // Job 8: Home's reset tile opens the reset view on the first hero at the normal price; the hero's level (normal: its share
+        // Home's reset tile opens the reset view on the first hero at the normal price; the hero's level (normal: its share
         // of the exp back as potions) and its equipment (advanced: its extra diamonds, all the gold back) are reset and what came
         // back is shown in the reward window; a hero already at level 1 is refused with the tip; another hero picked in the team list
         // is the one the view names.
@@ -288,7 +288,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 10: the tech tree (Home's tile): a tech up without tech points is refused with the tip; with tech points bought in the
+        // The tech tree (Home's tile): a tech up without tech points is refused with the tip; with tech points bought in the
         // store the first tech rises to its max level (no level up offered then) and the second once (points and gold from
         // hero_tech_level), then the reset (its diamonds) gives the points and half the gold back and empties the tree.
         [Fact]
@@ -340,7 +340,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 12: gems (Home's tile): the day's free gold buy and a gold buy of several (gem config prices), three gems fused into one
+        // Gems (Home's tile): the day's free gold buy and a gold buy of several (gem config prices), three gems fused into one
         // of the next level for its gold (a level 1 gem's bonus reads a few percent; a gem held fewer than three times is refused
         // with the tip), a gem reformed for diamonds (gone up a level, or the failure tip); the server keeps the gems, gold and diamonds.
         [Fact]
@@ -401,7 +401,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 15: hollywood (Home's tile): the Rookie's entry without hollywood items is refused with the tip; with the two items
+        // Hollywood (Home's tile): the Rookie's entry without hollywood items is refused with the tip; with the two items
         // bought in the store, one is used by a touch and the rest at once: the entry rises (hollywood_level) to the next rank, whose
         // result window shows its reward (hollywood_quality), and the global bonus grows. The server keeps the level, exp and items.
         [Fact]
@@ -444,7 +444,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 14: artifacts (Home's tile): the first artifact unlocks once the story's stars, two heroes (a draw's hero when the role
+        // Artifacts (Home's tile): the first artifact unlocks once the story's stars, two heroes (a draw's hero when the role
         // holds one) and level 10 are reached; a strengthen without artifact chips is refused with the tip; with chips bought in the
         // store one strengthen's changes are dropped and ten strengthens' changes are kept, each within the attribute's max.
         [Fact]
@@ -490,7 +490,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 13: super weapons (Home's tile): the second weapon, without its parts, shows no build button; the first is built for
+        // Super weapons (Home's tile): the second weapon, without its parts, shows no build button; the first is built for
         // railgun parts bought in the store, offers no star up before its attributes are at 80% of their max, is strengthened for
         // gold bars (a result dropped, then results of ten kept) until they are, raised a star for gold and parts (the result
         // window; the parts left shown as the server holds them), and a gem is set at one touch and taken out again; the server
@@ -592,7 +592,7 @@ namespace Px.Tests
             Assert.Equal((20, 1000), (rookie.StarUpReqShard, rookie.QualityUpCost));
         }
 
-        // Job 11: a skill gear chest bought on the mystical shelf opens into the skill gear bag (two pieces); one piece is sold for gear
+        // A skill gear chest bought on the mystical shelf opens into the skill gear bag (two pieces); one piece is sold for gear
         // exp, the other put on the second hero (picked by its head), levelled up, raised a quality for gold, levelled again and taken off; with no gear exp
         // left a level up is refused with the tip; the bag's new marks are cleared when it closes.
         [Fact]

@@ -1,4 +1,4 @@
-// Home and the ways out of it (jobs 5, 6, 52, 53), played from Home in the shared boot.
+// Home and the ways out of it, played from Home in the shared boot.
 using System.Linq;
 using DalneLio;
 using DalneLio.Px;
@@ -13,7 +13,7 @@ namespace Px.Tests
         public HomeJobTests(GameFixture fixture) { f = fixture; }
 
         [Fact]
-        public void Job5_ATappedBuildingShowsItsOptionAndEntersItsViewUnlessAboveTheLevel()
+        public void ATappedBuildingShowsItsOptionAndEntersItsViewUnlessAboveTheLevel()
         {
             // At the new role's level 1 the arena (open at 10) shows its lock and no way in.
             Assert.Contains(("Arena", true), f.FirstArenaOption.Select(t => (t.text, t.path.EndsWith("/nameText"))));
@@ -34,10 +34,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
     
-        // Job 52: a view above the level is hidden on Home and Home tells the next unlock; once the level is reached the tile
+        // A view above the level is hidden on Home and Home tells the next unlock; once the level is reached the tile
         // shows, and the store, not yet unlocked, is unlocked on the server when it first opens.
         [Fact]
-        public void Job52_TilesFollowTheLevelAndTheStoreIsUnlockedWhenFirstOpened()
+        public void TilesFollowTheLevelAndTheStoreIsUnlockedWhenFirstOpened()
         {
             Assert.DoesNotContain(GameFixture.Tiles + "Arena", f.FirstHomeButtons);
             Assert.Contains(GameFixture.Tiles + "Office", f.FirstHomeButtons);
@@ -91,11 +91,11 @@ namespace Px.Tests
             }
         }
 
-        // Job 53: the debug console's commands run through their own code: levelup sweeps the story up to the level, item sends
+        // The debug console's commands run through their own code: levelup sweeps the story up to the level, item sends
         // a GM mail whose gold arrives by push and is taken, list and rating answer from the client and the rankings, pay is
         // refused as every unpaid purchase; an unknown command and -h answer as the console says.
         [Fact]
-        public void Job53_TheDebugConsoleRunsItsCommands()
+        public void TheDebugConsoleRunsItsCommands()
         {
             int mark = f.Mark, level = PlayerModel.Instance.Level + 2, mails;
             long gold;
@@ -118,11 +118,11 @@ namespace Px.Tests
             f.NoExceptionSince(mark);
         }
 
-        // Job 6: the top bar's info window shows the player; another portrait is chosen and kept after a new login; a second hero
+        // The top bar's info window shows the player; another portrait is chosen and kept after a new login; a second hero
         // is put in the team from the strongest team's empty slot and dragged to the first place, and the order is kept; the settings'
         // music is switched off and on.
         [Fact]
-        public void Job6_PortraitAndTeamOrderAreChosenAndKept()
+        public void PortraitAndTeamOrderAreChosenAndKept()
         {
             const string Top = "GeneralRoot(Clone)/topUiView/", Info = Top + "_chaInfoAndSettingWindow/characterInfo/", Portraits = Info + "_choosePortraitView/_unlockedContainerRt/";
             const string Strongest = "GeneralRoot(Clone)/StrongestTeamRoot(Clone)/", Select = "GeneralRoot(Clone)/SelectTeamRoot(Clone)/charactersView/", Array = "GeneralRoot(Clone)/BattleArrayRoot(Clone)/";

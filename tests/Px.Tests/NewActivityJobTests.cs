@@ -1,4 +1,4 @@
-// Job 37's other new activities, from Home: relics explore, the time-limited agent and the recharge ranking.
+// The other new activities, from Home: relics explore, the time-limited agent and the recharge ranking.
 using System;
 using System.Linq;
 using com.garratia.trash;
@@ -27,11 +27,11 @@ namespace Px.Tests
 
         bool Tip(System.Collections.Generic.List<string> o, string tip) => o.Any(l => l.StartsWith("text: NoticeTextView: ") && l.EndsWith(tip));
 
-        // Job 37: a relic explored directly (its price paid, its rewards doubled under a double reward, its score with the price) and
+        // A relic explored directly (its price paid, its rewards doubled under a double reward, its score with the price) and
         // ranked; the agent's draw (free once a day, else at its price) scored and ranked; the recharge ranking's score from a
         // payment made from its recharge button, its chest taken, and taken again refused with its tip.
         [Fact]
-        public void Job37_RelicsExploreTheAgentsDrawAndTheRechargeRankingsChest()
+        public void RelicsExploreTheAgentsDrawAndTheRechargeRankingsChest()
         {
             int mark = f.Mark;
             try
@@ -105,10 +105,10 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 37's resource fight: without a guild its tile refused with its tip; a shop's boss fought (after the cooldown at once, at
+        // The resource fight: without a guild its tile refused with its tip; a shop's boss fought (after the cooldown at once, at
         // its price) until the guild holds the shop, its item bought; the other shop's items refused with their tip.
         [Fact]
-        public void Job37_ResourceFightBossFoughtAndItsShopBought()
+        public void ResourceFightBossFoughtAndItsShopBought()
         {
             const string View = "GeneralRoot(Clone)/ResourceFightUICanvas(Clone)/", Shop = View + "_itemParent/_itemPrefab(Clone)/",
                 Store = "GeneralRoot(Clone)/ResourceFightStoreWindow(Clone)/", Win = "CombatRoot(Clone)/ResourceFightWinRoot(Clone)/_closeButton";

@@ -1,4 +1,4 @@
-// Issue 2: the protobuf lite runtime replacement writes and reads 001's messages in the binary wire format.
+// The protobuf lite runtime replacement writes and reads 001's messages in the binary wire format.
 using System.IO;
 using System.Linq;
 using com.garratia.trash;

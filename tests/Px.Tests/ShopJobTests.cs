@@ -27,7 +27,7 @@ namespace Px.Tests
             f.Must(() => Role.Diamond >= n, 10);
         }
 
-        // Job 17: the phone booth's free draw (a hero), a paid single and a multi draw (a hero among them, the booth's gift per draw),
+        // The phone booth's free draw (a hero), a paid single and a multi draw (a hero among them, the booth's gift per draw),
         // then a draw the diamonds no longer cover is refused with the client's tip.
         [Fact]
         public void PhoneBoothDrawsHeroesAndItemsAndRefusesWithoutDiamonds()
@@ -99,7 +99,7 @@ namespace Px.Tests
             f.Game.Wait(2.5f);
         }
 
-        // Job 30: the top bar's popcorn purchase (one, at the diamond_cost step) and gold's multi purchase (the rest of the day's
+        // The top bar's popcorn purchase (one, at the diamond_cost step) and gold's multi purchase (the rest of the day's
         // BUY_GOLD_TIMES_LMT at once); past the limit the window offers only to close, and nothing is bought.
         [Fact]
         public void TopBarBuysPopcornAndGoldUpToTheDailyLimit()
@@ -180,7 +180,7 @@ namespace Px.Tests
             }
         }
 
-        // Job 33 and issue 20: the charge screen lists the pay products; Google Play's purchase ends unpaid (the billing stand-in declines:
+        // The charge screen lists the pay products; Google Play's purchase ends unpaid (the billing stand-in declines:
         // the failure text, nothing credited); MyCard's opens the pay page the pay server returned for the order in the web view under
         // GeneralView; when the test lets payments through, the pay push credits the first purchase's doubled diamonds and VIP progress.
         [Fact]
@@ -227,7 +227,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 32: the gift bags from the tables, a limited one bought (payments let through by the test: its rewards come by mail, the
+        // The gift bags from the tables, a limited one bought (payments let through by the test: its rewards come by mail, the
         // gift is told by GIFT_NOTICE) and then refused as sold out; the VIP pages with their levels' gifts, the gift of the role's VIP
         // level bought with diamonds and the next level's gift not offered (its buy button off; the server refuses it too, see the rule
         // tests).
@@ -277,7 +277,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 34: the daily tasks from daily_task with their progress (a gold purchase counts), the done one claimed (its reward and exp),
+        // The daily tasks from daily_task with their progress (a gold purchase counts), the done one claimed (its reward and exp),
         // one not done offers no claim; the month card's daily diamonds once the role holds a month card (bought by the test's payment),
         // and Home's month card tile opens its page with the days left.
         [Fact]
@@ -354,7 +354,7 @@ namespace Px.Tests
             f.Click(Result + "resultView/buttonNode/CloseButton");
         }
 
-        // Job 31: the mystical shelf (the store unlocked on first opening) sells a phone card once (a second time refused as sold out),
+        // The mystical shelf (the store unlocked on first opening) sells a phone card once (a second time refused as sold out),
         // a paid refresh offers it again at the diamond_cost step; the equipment tab's multi draw gives weapon shards that buy in the
         // equipment store, and a good they no longer cover is refused.
         [Fact]
@@ -416,7 +416,7 @@ namespace Px.Tests
             finally { f.BackHome(); }
         }
 
-        // Job 16: a chest and a random chest (bought on the mystical shelf) shown in the bag (Home's chest button), the item's info
+        // A chest and a random chest (bought on the mystical shelf) shown in the bag (Home's chest button), the item's info
         // window, each opened with its use dialog: the chest's chosen option and the random chest's picks are shown and added.
         [Fact]
         public void BagOpensAChestWithTheChosenOptionAndARandomChest()
