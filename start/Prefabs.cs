@@ -17,7 +17,7 @@ namespace Px.Start
 {
     public partial class Game
     {
-        // The scene roots, the NodeView roots GeneralView opens by prefab name, and the other prefabs the job loads, with the
+        // The scene roots, the NodeView roots GeneralView opens by prefab name, and the other prefabs the client loads, with the
         // component types on their root (what the code that loads them, and their own Awake, take from it).
         static void RegisterPrefabs()
         {
