@@ -73,7 +73,7 @@ namespace DalneLio.Px
             }
 
             m_ListSprite = new List<Sprite>();
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < m_ListSprites; i++)
             {
                 m_ListSprite.Add(Resources.Load<Sprite>("Transition/run_" + i));
             }
@@ -116,7 +116,7 @@ namespace DalneLio.Px
 
             // Moves one run frame per rendered frame, so the speed depends on the frame rate; Init
             // must run before this is reached.
-            if (m_SpriteNum >= 6)
+            if (m_SpriteNum >= m_ListSprites)
             {
                 m_SpriteNum = 0;
             }

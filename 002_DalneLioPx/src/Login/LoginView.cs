@@ -78,7 +78,7 @@ namespace DalneLio.Px.Login
 			m_ListSprite = new List<Sprite>();
 			// Loads frames run_0 to run_5; Update cycles through exactly these six, so the count
 			// must match the files on disk.
-			for (var i=0;i<6;i++)
+			for (var i=0;i<m_ListSprites;i++)
 			{
 				m_ListSprite.Add(Resources.Load<Sprite>("Transition/run_" + i));
 			}
@@ -125,7 +125,7 @@ namespace DalneLio.Px.Login
 				}
 
 				//滚动图片
-				if(m_SpriteNum>=6)
+				if(m_SpriteNum>=m_ListSprites)
 				{
 					m_SpriteNum = 0;
 				}
