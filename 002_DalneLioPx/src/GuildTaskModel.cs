@@ -131,9 +131,9 @@ namespace DalneLio.Px
             // The reward type enum value is used directly as the index into the task's reward
             // array.
             GuildTaskRewardData rdata = data.Rewards[(int)rewardType];
-            // Status 0 is the only one that sends a request; any other value is rejected locally
+            // GetAble is the only status that sends a request; any other value is rejected locally
             // with the task's own reason.
-            if ((int)rdata.GetStatus == 0)
+            if (rdata.GetStatus == GetStatus.GetAble)
             {
                 OnGuildTaskGetRequest(taskId, rewardType, callBack);
             }
