@@ -66,7 +66,7 @@ namespace DalneLio.Px
                     DungeonButton.anchoredPosition3D = new Vector3(PageButtonW * col + PageButtonX, 205, 0);
                 }
                 _ButtonList.Add(DungeonButton.gameObject);//管理
-                DungeonMainPosterButton dungeonButton = DungeonButton.GetComponent<DungeonMainPosterButton>() as DungeonMainPosterButton;
+                DungeonMainPosterButton dungeonButton = DungeonButton.GetComponent<DungeonMainPosterButton>();
                 dungeonButton.Init(dungeonIds[i], callBack);
             }
             // The page still being filled is only added after the loop. With no ids, one empty

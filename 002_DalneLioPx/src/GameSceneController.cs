@@ -89,7 +89,7 @@ namespace DalneLio.Px
             else
             {
                 // 释放之前的资源
-                (PoolController.GetInstance() as PoolController).Reset();
+                PoolController.GetInstance().Reset();
                 PostProcess();
             }
 

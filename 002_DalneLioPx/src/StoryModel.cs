@@ -384,7 +384,7 @@ namespace DalneLio.Px
                     }
                     else
                     {
-                        switch ((LimitSource) limitData.Source)
+                        switch (limitData.Source)
                         {
                             case LimitSource.Vip:
                                 callBack.Invoke(ResponseInfo.ClientForbiddenCreate(ErrorConst.VipNotEnough(limitData.Key)), null, 0);

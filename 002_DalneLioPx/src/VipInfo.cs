@@ -60,7 +60,7 @@ namespace DalneLio.Px
         /// </summary>
         public void GiveGiftToPlayer()
         {
-            PlayerModel.Instance.ArticleCost(DiamondItemModel.Create(GiftPrice) as ItemModel, "Vip礼包");
+            PlayerModel.Instance.ArticleCost(DiamondItemModel.Create(GiftPrice), "Vip礼包");
             PlayerModel.Instance.ArticleGet(Gift, "Vip礼包");
             _gotten = true;
         }

@@ -148,7 +148,7 @@ namespace GameServer
             if (acc == null) return Error(TOResults.EXPIRED);
             foreach (ChatSession o in SessionsOf(acc).Where(o => o != s))
             {
-                o.Send(Talk(TKCmds.ERROR_RESPONSE, TKErrorRes.CreateBuilder().SetError((TOResults)(int)TKResults.PUSH_LOGIN_ELSEWHERE).BuildPartial()));
+                o.Send(Talk(TKCmds.ERROR_RESPONSE, TKErrorRes.CreateBuilder().SetError((TOResults)TKResults.PUSH_LOGIN_ELSEWHERE).BuildPartial()));
                 o.Client.Close();
             }
             s.Account = acc;

@@ -53,10 +53,10 @@ namespace DalneLio.Px.Home
             // Matches by name, not by reference, so any picked object named like
             // currentBuildingObj counts. planetView comes from InitView, which must run before the
             // first tap.
-            if (this._enableClick && gesture.pickedObject != null && currentBuildingObj!=null && ((UnityEngine.Object)gesture.pickedObject).name.Equals(((UnityEngine.Object)currentBuildingObj).name))
+            if (this._enableClick && gesture.pickedObject != null && currentBuildingObj!=null && gesture.pickedObject.name.Equals(currentBuildingObj.name))
             {
                 Singleton<SoundManager>.Instance.Play(SoundManager.SoundType.ButtonIn);
-                Debug.Log("点击了  " + ((UnityEngine.Object)this.gameObject).name);
+                Debug.Log("点击了  " + this.gameObject.name);
                 this.planetView.OnClickBuilding(buildingType);
             }
         }
@@ -71,7 +71,7 @@ namespace DalneLio.Px.Home
         {
             this.buildingData = bd;
             Text text = this.gameObject.GetComponentInChildren<Text>();
-            if (((bool)((UnityEngine.Object)text)))
+            if (text)
             {
                 // Child label showing the status and the id on two lines; it is skipped when there
                 // is no child Text.

@@ -49,7 +49,7 @@ new Vector3(34.6f, 233.2f, -19.7f),//公会
             }
             for (int i = 0; i < buildingViews.Length; i++)
             {
-                Buildings buildType = (Buildings)buildingViews[i].BuildingType;
+                Buildings buildType = buildingViews[i].BuildingType;
                 buildingViews[i].InitView(buildingDatas[buildType], this);
             }
         }

@@ -43,7 +43,7 @@ namespace DalneLio.Px.Net
         {
             TKMessage.Builder messageBuilder = TKMessage.CreateBuilder();
             messageBuilder.SetCmd(cmd);
-            messageBuilder.SetExtension(extension, (TExtension)value);
+            messageBuilder.SetExtension(extension, value);
             CoroutineUtil.StartMonoCoroutine(TalkNetManager.GetInstance().Send<TExceptExtension>(messageBuilder.Build(), exceptExtension, replyCallback));
         }
 
@@ -52,7 +52,7 @@ namespace DalneLio.Px.Net
         {
             TKMessage.Builder messageBuilder = TKMessage.CreateBuilder();
             messageBuilder.SetCmd(cmd);
-            messageBuilder.SetExtension(extension, (TExtension)value);
+            messageBuilder.SetExtension(extension, value);
             CoroutineUtil.StartMonoCoroutine(TalkNetManager.GetInstance().Send<TExceptExtension>(messageBuilder.Build(), exceptExtension,resCmd, replyCallback));
         }
 
@@ -84,7 +84,7 @@ namespace DalneLio.Px.Net
             }
 			com.garratia.trash.TOMessage.Builder messageBuilder = com.garratia.trash.TOMessage.CreateBuilder();
             messageBuilder.SetCmd(cmd);
-            messageBuilder.SetExtension(extension, (TExtension)value);
+            messageBuilder.SetExtension(extension, value);
 			if (NetManager.GetInstance().State.IsConnected)
 			{
 				CoroutineUtil.StartMonoCoroutine(NetManager.GetInstance().Send<TExceptExtension>(messageBuilder.Build(), exceptExtension, replyCallback));

@@ -166,7 +166,7 @@ namespace DalneLio.Px.Net
                 if (_instance == null)
                 {
                     GameObject go = new GameObject("TalkNetManager");
-                    _instance = go.AddComponent<TalkNetManager>() as TalkNetManager;
+                    _instance = go.AddComponent<TalkNetManager>();
                 }
             }
             return _instance;
