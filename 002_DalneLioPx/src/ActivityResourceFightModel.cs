@@ -73,7 +73,7 @@ namespace DalneLio.Px
             InitStores(exConfig.ShopsList, exData.ShopsList, exData.PurchaseList);
             InitConfig(exConfig);
             Point = exData.Score;
-            // The server sends the remaining cooldown, so the last battle time is rebuilt from it
+            // The server sends the seconds since the last battle, so the last battle time is rebuilt from it
             // and CountDown keeps counting down locally. Example: now 1000, Cd 300, gives a last
             // battle at 700.
             _timeOfLastTimeBattle = SingletonBase<TimeCenter>.Instance.TimeOfServerDay - exData.Cd;
