@@ -82,7 +82,8 @@ namespace DalneLio.Px
             if (null != countdownTime) CoroutineUtil.Instance.StopCoroutine(countdownTime);
             countdownTime = TimeUtility.CountdownChinese2(remainTime, tips, ()=>
             {
-                DailyTaskView.Instance.UpdateView();
+                if (DailyTaskView.Instance)
+                    DailyTaskView.Instance.UpdateView();
             },
             (string times) =>
             {

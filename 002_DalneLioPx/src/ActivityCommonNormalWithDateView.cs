@@ -72,7 +72,8 @@ namespace DalneLio.Px
             // this view is disabled unless stopped.
             countdownTime = TimeUtility.CountdownChinese2(remainTime, tips,  ()=>
             {
-                DailyTaskView.Instance.UpdateView();
+                if (DailyTaskView.Instance)
+                    DailyTaskView.Instance.UpdateView();
                 
                
             }, (string times)=>

@@ -244,7 +244,8 @@ namespace DalneLio.Px
             countdownTime = TimeUtility.CountdownChinese2(remainTime, tips, () =>
             {
                 //倒计时结束刷新每日任务红点
-                DailyTaskView.Instance.UpdateView();
+                if (DailyTaskView.Instance)
+                    DailyTaskView.Instance.UpdateView();
 
             }, (string times) =>
             {

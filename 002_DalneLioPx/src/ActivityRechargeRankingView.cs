@@ -111,7 +111,8 @@ namespace DalneLio.Px
             _countDownTween = TimeUtility.CountdownChinese2(remainTime, tips,
             () => {           
                 SetCountDownComplateTip();
-                DailyTaskView.Instance.UpdateView();
+                if (DailyTaskView.Instance)
+                    DailyTaskView.Instance.UpdateView();
             },
             (times) => { _combatDateText.text = times; }
                    );

@@ -119,7 +119,8 @@ namespace DalneLio.Px
             // the end-time text.
             countdownTime = TimeUtility.CountdownChinese2(remainTime, tips, delegate
             {
-                DailyTaskView.Instance.UpdateView();
+                if (DailyTaskView.Instance)
+                    DailyTaskView.Instance.UpdateView();
             }, times =>
             {
                 _endTimetext.text = times;
