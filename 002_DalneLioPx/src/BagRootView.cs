@@ -85,6 +85,11 @@ namespace DalneLio.Px
             _useItemIconBtn.onClick.AddListener(UseItemIconBtn_Click);
             _changeItemEvent.AddListener(ChangeItem_Event);
         }
+
+        void OnDestroy()
+        {
+            _changeItemEvent.RemoveListener(ChangeItem_Event);
+        }
         
         private void ChangeItem_Event(ItemModel model)
         {
