@@ -73,8 +73,16 @@ namespace DalneLio.Px
 
         private void OnPicLoadSuccess(Texture texture)
         {
-            // The sprite is created only once, so later loads after a refresh keep the first
-            // sprite.
+            // The sprite is made for each newly loaded texture; the previous one and its texture
+            // are destroyed.
+            if (_pic.sprite != null && _pic.sprite.texture != texture)
+            {
+                var oldSprite = _pic.sprite;
+                _pic.sprite = null;
+                Destroy(oldSprite.texture);
+                Destroy(oldSprite);
+            }
+
             if (_pic.sprite == null)
             {
                 _pic.sprite = Sprite.Create((Texture2D)texture,
