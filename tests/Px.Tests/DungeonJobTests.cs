@@ -154,7 +154,8 @@ namespace Px.Tests
                 // The day's score (20 and 30, the bosses' scores at that difficulty) reaches the first star reward: claimed from the history.
                 f.Click(Tower + "HistoryButton");
                 f.Must(() => f.Texts(Tower + "HistoryWindow/_scrollRect/00/_progressStarText") == "30/30", 5);
-                f.Click(Tower + "HistoryWindow/_scrollRect/00/_getButton", 2);
+                f.Shown(() => f.Click(Tower + "HistoryWindow/_scrollRect/00/_getButton", 2), o => o.Any(l => l.EndsWith("(RewardWindowView)")));
+                f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
                 f.Click(Tower + "HistoryWindow/_closeButton");
                 Server(r =>
                 {
