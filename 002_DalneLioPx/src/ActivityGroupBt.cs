@@ -39,6 +39,7 @@ namespace DalneLio.Px
 
         private int _id;
         private int _prefabId;
+        public int PrefabId { get { return _prefabId; } }
         public ActivityGroupBtType BtnType;
         BoolGetter _redDot;
 

@@ -234,14 +234,15 @@ namespace DalneLio.Px
 
             //打开
             var type = _activityTypeInfos.Find(info => info.TypeId == _openParamId);
-            int newPrefabId;
+            // A new activity's tab is found by its button's id (its type id plus 1000); only open ones have a button.
+            var newActivityBt = _groupBts.Find(bt => bt.BtnType == ActivityGroupBtType.New && bt.GetBtnId() == _openParamId);
             if (type != null)
             {
                 OnGroupSelect(_openParamId, type.PrefabId);
             }
-            else if (TryGetNewActivityPrefabId(_openParamId, out newPrefabId))
+            else if (newActivityBt != null)
             {
-                OnGroupSelect(_openParamId, newPrefabId);
+                OnGroupSelect(_openParamId, newActivityBt.PrefabId);
             }
             else
             {
@@ -274,22 +275,6 @@ namespace DalneLio.Px
                 //通知类型不符
                 OnGroupSelect(_activityTypeInfos[0].TypeId, _activityTypeInfos[0].PrefabId);
             }
-        }
-
-        private bool TryGetNewActivityPrefabId(int id, out int prefabId)
-        {
-            var newInfos = SingletonBase<TemplateCenter>.Instance.NewActivityTypeInfos;
-            for (int i = 0; i < newInfos.Count; ++i)
-            {
-                // A new activity's button id is its type id plus 1000 (ActivityGroupBt.GetBtnId).
-                if (newInfos[i].TypeId + 1000 == id && ActivityManagerModel.Instance.IsActivityOpen((NewActivitys)newInfos[i].TypeId))
-                {
-                    prefabId = newInfos[i].PrefabId;
-                    return true;
-                }
-            }
-            prefabId = 0;
-            return false;
         }
 
         int GetSelectIndex(int id)
