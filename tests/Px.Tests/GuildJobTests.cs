@@ -276,8 +276,8 @@ namespace Px.Tests
                 // The announcement, a mail to all, a research.
                 Click(Home + "_editorAnnounceButton");
                 f.Game.Type("GeneralRoot(Clone)/GuildAnnouncement(Clone)/inputField", "Train at dawn");
-                Click("GeneralRoot(Clone)/GuildAnnouncement(Clone)/_saveButton", 1);
-                Assert.Equal("Train at dawn", f.Texts(Home + "_announceText"));
+                Click("GeneralRoot(Clone)/GuildAnnouncement(Clone)/_saveButton");
+                f.Must(() => f.Texts(Home + "_announceText") == "Train at dawn", 10);
                 Click(Home + "_sendAllEmailBtn");
                 f.Game.Type("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_titleInputField", "Muster");
                 f.Game.Type("GeneralRoot(Clone)/GuildSendAllEmail(Clone)/_contentInputField", "At the hall");
