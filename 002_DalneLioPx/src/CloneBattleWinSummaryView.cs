@@ -49,6 +49,10 @@ namespace DalneLio.Px
         /// 发奖时的图标位置 的索引
         /// </summary>
         private int RewardIconPosIndex { get; set; }
+        /// <summary>
+        /// Set while a paid chest waits for its answer, so further taps send nothing.
+        /// </summary>
+        private bool _waitingReward;
 
         private BattleResultTroop Reward
         {
@@ -154,6 +158,10 @@ namespace DalneLio.Px
         /// </summary>
         private void OnClickGetReward(int buttonIndex)
         {
+            if (_waitingReward)
+            {
+                return;
+            }
             var curButton = ArrayOfRewardButton[buttonIndex];
             // Only the counter decides the cost; it goes up only after a successful open, so a
             // failed free request leaves the next click free.
@@ -177,8 +185,10 @@ namespace DalneLio.Px
                 return;
             }
 
+            _waitingReward = true;
             BattleModel.Instance.BuyChest((responseInfo, rewardItemList) =>
             {
+                _waitingReward = false;
                 if (responseInfo.Status == RequestStatus.SUCCESS)
                 {
                     for (int i = 0; i < rewardItemList.Count; i++)

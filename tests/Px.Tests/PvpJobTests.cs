@@ -293,8 +293,12 @@ namespace Px.Tests
                 f.Click(Summary + "_rewardButtonContainer/Chest0");
                 f.Must(() => f.Account.Role.Gold.Gold == gold + 3000, 10);
                 f.Must(() => !f.Game.Buttons().Contains(Summary + "_rewardButtonContainer/Chest0"), 5);
-                f.Click(Summary + "_rewardButtonContainer/Chest1");
+                // Tapped twice before its answer: one chest is bought.
+                f.Click(Summary + "_rewardButtonContainer/Chest1", 0);
+                Assert.True(f.Game.Click(Summary + "_rewardButtonContainer/Chest1"));
                 f.Must(() => f.Account.Role.Gold.Gold == gold + 6000 && f.Account.Role.Diamond == diamonds - 50, 10);
+                f.Game.Wait(2);
+                Assert.Equal((gold + 6000, diamonds - 50), (f.Account.Role.Gold.Gold, f.Account.Role.Diamond));
                 f.Shown(() => f.Click(Summary + "_closeButton"), o => o.Any(l => l.EndsWith("(CloneBattleRoomView)")), 30);
                 f.Must(() => f.Texts(Room + "_playerListContainer/Seat0/_playerStateGO/_palyerProgressText").Contains("CloneBattleProgressFormatStr"), 10);
                 Assert.Equal(1, room.Members.First(m => m.Account == f.Account).Win);
