@@ -271,7 +271,12 @@ namespace DalneLio.Px
             {
                 InitView();
             }
-            OnClickSwitchItem(_lastItemModel);
+            // The shown tab's own formula is refreshed: the item picked last may belong to the other tab.
+            var content = CurChangeMode == Changemode.Change ? MagicChangeContent : MagicResolveContent;
+            if (content.TemplateFormulaData != null)
+            {
+                OnClickSwitchItem(content.TemplateFormulaData.KeyItem);
+            }
         }
 
     }

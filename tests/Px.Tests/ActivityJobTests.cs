@@ -240,6 +240,11 @@ namespace Px.Tests
                 f.Shown(() => f.Click(Magic + "tabs/resolve/MagicResolveContent/ChangeBtn"), o => o.Contains("view: GeneralRoot(Clone)/RewardWindow(Clone) (RewardWindowView)"));
                 Assert.Equal((gold + 8000, popcorn - 100), (f.Account.Role.Gold.Gold, f.Account.Role.Popcorn.Popcorn));
                 f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
+                // Back on the change tab (popcorn picked last, on the other tab), its gold formula converts and stays shown.
+                f.Click(Magic + "tabs/change");
+                f.Shown(() => f.Click(Magic + "tabs/change/MagicChangeContent/ChangeBtn"), o => o.Contains("view: GeneralRoot(Clone)/RewardWindow(Clone) (RewardWindowView)"));
+                f.Click("GeneralRoot(Clone)/RewardWindow(Clone)/CloseButton");
+                Assert.Equal("5000", f.Texts(Magic + "tabs/change/MagicChangeContent/KeyItemPosTran/ItemIcon(Clone)/_textAmount"));
                 f.Click(Magic + "CloseBtn");
 
                 f.Shown(() => f.Click(GameFixture.Tiles + "TotalStrike"), o => o.Contains("view: " + Strike.TrimEnd('/') + " (TotalStrikeActivityView)"));
