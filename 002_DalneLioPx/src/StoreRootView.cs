@@ -191,7 +191,7 @@ namespace DalneLio.Px
 			float row = storeItemData.Length / 4 + 1;
 			GridLayoutGroup gridGroup = ItemDetailList.GetComponent<GridLayoutGroup> ();
 			float posY = (gridGroup.cellSize.y + gridGroup.spacing.y) * row;
-			GetComponent<RectTransform> ().sizeDelta = new Vector2 (GetComponent<RectTransform> ().sizeDelta.x, posY);
+			ItemDetailList.GetComponent<RectTransform> ().sizeDelta = new Vector2 (ItemDetailList.GetComponent<RectTransform> ().sizeDelta.x, posY);
 		}
 
 		/// <summary>
@@ -231,8 +231,7 @@ namespace DalneLio.Px
 				break;
 			case STC.SILVER_STORE:
 
-				// If the bag has no entry for this currency, the Amount read on the next line
-				// fails.
+				// With no bag entry for this currency, GetItem gives a model of amount 0.
 				ItemModel silver = BagModel.Instance.GetItem ((int)Items.SILVER, ItemType.Misc);
 			
 				PriceNumText.text = silver.Amount.ToString ();

@@ -366,6 +366,8 @@ namespace Px.Tests
                 Diamonds(100 + 100 + 100 + 100 + Int(Row("phone_booth"), "equipPrice10"));
                 f.Click(GameFixture.Tiles + "Store");
                 f.Must(() => Role.HasStore && Role.Store.StoresCount == 4, 10);
+                // The item list, not the store's root, is given the height of its rows.
+                f.Must(() => f.Game.Find(Store + "NormalNode/ItemDetailList").GetComponent<UnityEngine.RectTransform>().sizeDelta.y > 0, 10);
                 int cards = Items(TOItems.PHONE_TICKET);
                 BuyOnShelf(TOStores.MYSTICAL_STORE, "Phone card");
                 Assert.Equal(cards + 1, Items(TOItems.PHONE_TICKET));
