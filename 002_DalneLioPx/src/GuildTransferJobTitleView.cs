@@ -90,9 +90,11 @@ namespace DalneLio.Px {
         }
 
         private void JobTransferNetRequest() {
-            // The server call here is GuildKick with the member's RoleId, and the chosen
-            // _selectJobType is not sent.
-            _model.GuildKick(_guildMemberData.RoleId, responseInfo => {
+            // The chosen title picks the request: Leader hands the guild over, ViceLeader promotes,
+            // Normal demotes.
+            UnityAction<int, UnityAction<ResponseInfo>> transfer = _selectJobType == GuildMemberJob.Leader ? _model.GuildDemise
+                : _selectJobType == GuildMemberJob.ViceLeader ? _model.GuildPromotion : _model.GuildDemotion;
+            transfer(_guildMemberData.RoleId, responseInfo => {
                 switch (responseInfo.Status) {
                     case RequestStatus.SUCCESS:
                         CloseBtn_Click();
