@@ -69,17 +69,16 @@ namespace DalneLio.Px {
         }
 
         /// <summary>
-        /// The action runs before the panel hides, so an action that calls Show again is hidden
-        /// straight after.
+        /// The panel hides before the action runs, so an action that calls Show again stays shown.
         /// </summary>
         private void OnClickConfirmBtn() {
-            _confirmAction.SafeInvoke();
             _panel.SetActive(false);
+            _confirmAction.SafeInvoke();
         }
 
         private void OnClickCancelBtn() {
-            _cancelAction.SafeInvoke();
             _panel.SetActive(false);
+            _cancelAction.SafeInvoke();
         }
     }
 }
