@@ -118,12 +118,12 @@ namespace DalneLio{
                     for (int i = 0; i < Parent.childCount; i++)
                     {
                         RectTransform child = Parent.GetChild(i) as RectTransform;
-                        Rect rectIcon = RectRelativeTo(child, (Transform)VisibleRect);
 
 
                         // Children that are not RectTransforms give null and are skipped.
                         if (child)
                         {
+                            Rect rectIcon = RectRelativeTo(child, (Transform)VisibleRect);
                             // Children inside the load margin are shown; all others, including
                             // those in the preload band, are hidden.
                             if (rectIcon.Overlaps(rectVisible))
