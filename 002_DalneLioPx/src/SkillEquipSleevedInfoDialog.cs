@@ -47,14 +47,14 @@ namespace DalneLio.Px
             UpdateView();
             SetCanvas();
 
-            // A null forePosition falls back to the origin.
+            // A null forePosition falls back to a fixed local offset.
             if (forePosition)
                 foreObj.GetComponent<RectTransform>().anchoredPosition = forePosition.anchoredPosition;
             else
+            {
                 foreObj.GetComponent<RectTransform>().anchoredPosition = Vector3.zero;
-            // This overwrites the anchored position set just above with a fixed local offset, so
-            // the final spot is the same whatever forePosition is passed.
-            foreObj.transform.localPosition = new Vector3(-24,-56,0);
+                foreObj.transform.localPosition = new Vector3(-24,-56,0);
+            }
             foreObj.SetActive(true);
         }
 
