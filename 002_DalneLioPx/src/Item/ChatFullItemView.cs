@@ -86,6 +86,9 @@ namespace DalneLio.Px.Item
 
         public void Init(TKChannel chan, ChatDetailBaseData msg)
         {
+            // The first row is measured here, before it changes: its Start comes a frame after the
+            // coroutines below.
+            InitOriginalSizes();
             Data = msg;
             Channel = chan;
 
@@ -340,8 +343,7 @@ namespace DalneLio.Px.Item
             // Estimates wrapped lines by dividing the preferred width, measured after one frame
             // with horizontal fit on, by the usable single-line width, both less padding. With a
             // width of 500, padding 20 and a preferred width of 980: (980-20)/(500-20)=2 lines.
-            // Until InitOriginalSizes has run, the width can still be zero, which gives infinity
-            // or NaN.
+            // A width measured as zero gives infinity or NaN.
             _contentLineCount = Mathf.CeilToInt((contentText.rectTransform.rect.width - DeltaWidth) / (width - DeltaWidth));
             if (_contentLineCount <= 1)
             {
