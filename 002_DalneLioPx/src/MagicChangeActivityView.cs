@@ -275,7 +275,7 @@ namespace DalneLio.Px
             var content = CurChangeMode == Changemode.Change ? MagicChangeContent : MagicResolveContent;
             if (content.TemplateFormulaData != null)
             {
-                OnClickSwitchItem(content.TemplateFormulaData.KeyItem);
+                content.InitChangeContent(content.TemplateFormulaData);
             }
         }
 
